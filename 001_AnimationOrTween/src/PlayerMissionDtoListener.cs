@@ -1,0 +1,30 @@
+using com.obrevel.xy.modules.mission.dto;
+using System;
+using com.bao.pelrelix.model.constant;
+
+/// <summary>
+/// 通知:玩家任务
+/// </summary>
+public class PlayerMissionDtoListener : BaseDtoListener
+{
+    public PlayerMissionDtoListener() { }
+
+    protected override Type getDtoClass()
+    {
+
+        return typeof(PlayerMissionDto);
+    }
+    public override void process(object dto)
+    {
+
+        PlayerMissionDto notify = dto as PlayerMissionDto;
+        // The log line reads notify.mission.name, so a message without a mission object fails here
+        // before the model update.
+        GameDebuger.Log("*********************************" + notify.mission.name + " id=" + notify.missionId + " status=" + notify.status, true);
+
+        // The forge check runs before UpdateMission, so it still sees the mission state from
+        // before this update.
+        MissionManager.Instance.GetMinssionModel().JudgeForgeMissionDto(notify);
+        MissionManager.Instance.GetMinssionModel().UpdateMission(notify);
+    }
+}

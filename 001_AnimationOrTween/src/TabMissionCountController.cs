@@ -1,0 +1,52 @@
+using UnityEngine;
+using com.obrevel.xy.modules.mission.dto;
+
+/// <summary>
+/// Badge on the mission tab showing how many quests are accepted, shown at most as 10.
+/// </summary>
+public class TabMissionCountController : MonoBehaviour
+{
+	public GameObject missionCount;
+	public UILabel count;
+	// Use this for initialization
+	void Start ()
+	{
+		// Subscribed to model updates and removed in OnDestroy.
+		MissionManager.Instance.GetMinssionModel().callMissionUpdate += UpdateMissionCount;
+		if(MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count > 0)
+		{
+			missionCount.SetActive(true);
+			if(MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count>10)
+			{
+				int tempCount = 10;
+				count.text = "[f33244]" + tempCount.ToString();
+			}else{
+				count.text = "[f33244]" +  MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count.ToString();
+			}
+			
+		}else{
+			missionCount.SetActive(false);
+		}
+		
+	}
+	
+	/// <summary>
+	/// Only the text is refreshed here, so a badge hidden at Start stays hidden even after the
+	/// count rises above zero.
+	/// </summary>
+	private void UpdateMissionCount (PlayerMissionDto playerMissionDto)
+	{
+		if(MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count>10)
+			{
+				int tempCount = 10;
+				count.text = "[f33244]" + tempCount.ToString();
+			}else{
+				count.text = "[f33244]" +  MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count.ToString();
+			}
+	}
+	
+	void OnDestroy ()
+	{
+		MissionManager.Instance.GetMinssionModel().callMissionUpdate -= UpdateMissionCount;
+	}
+}

@@ -1,0 +1,22 @@
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.game.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.scene.dto;
+using com.obrevel.xy.modules.goods.data;
+using com.obrevel.xy.modules.goods.dto;
+using com.obrevel.xy.modules.player.dto;
+
+
+
+namespace com.obrevel.xy.modules.game.dto
+{
+	/// <summary>
+	/// Target state that carries an mp value for a revert step in a replay.
+	/// </summary>
+	public class MpRevertState : GameVideoTargetState
+	{
+		public int mp;
+	
+		
+	}
+}

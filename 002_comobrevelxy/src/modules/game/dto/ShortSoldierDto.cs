@@ -1,0 +1,24 @@
+using System;
+
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.game.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.scene.dto;
+using com.obrevel.xy.modules.goods.data;
+using com.obrevel.xy.modules.goods.dto;
+using com.obrevel.xy.modules.player.dto;
+
+
+
+
+namespace com.obrevel.xy.modules.game.dto
+{
+	/// <summary>
+	/// Soldier reduced to its id.
+	/// </summary>
+	public class ShortSoldierDto
+	{
+		public String id;
+	
+	}
+}

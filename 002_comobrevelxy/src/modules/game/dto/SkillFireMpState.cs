@@ -1,0 +1,21 @@
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.game.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.scene.dto;
+using com.obrevel.xy.modules.goods.data;
+using com.obrevel.xy.modules.goods.dto;
+using com.obrevel.xy.modules.player.dto;
+
+
+
+namespace com.obrevel.xy.modules.game.dto
+{
+	/// <summary>
+	/// Target state for the mp used when a skill fires.
+	/// </summary>
+	public class SkillFireMpState : GameVideoTargetState
+	{
+		public int mp;
+		
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.game.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.scene.dto;
+using com.obrevel.xy.modules.goods.data;
+using com.obrevel.xy.modules.goods.dto;
+using com.obrevel.xy.modules.player.dto;
+
+
+
+namespace com.obrevel.xy.modules.game.dto
+{
+	/// <summary>
+	/// Target state for a squelch, naming its source and carrying an hp value.
+	/// </summary>
+	public class SquelchState : GameVideoTargetState
+	{
+		public String squelchId;
+		public int hp;
+		
+
+	}
+}

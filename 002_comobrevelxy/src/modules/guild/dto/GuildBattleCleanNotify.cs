@@ -1,0 +1,15 @@
+using com.obrevel.xy.modules;
+
+
+namespace com.obrevel.xy.modules.guild.dto
+{
+	/// <summary>
+	/// Signal with no payload.
+	/// </summary>
+	public class GuildBattleCleanNotify
+	{
+		public GuildBattleCleanNotify() {
+		
+		}
+	}
+}

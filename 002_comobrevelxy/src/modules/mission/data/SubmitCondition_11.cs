@@ -1,0 +1,21 @@
+namespace com.obrevel.xy.modules.mission.data
+{
+    /// <summary>
+    /// Condition on a tollgate by id, with a required count and a display name.
+    /// </summary>
+    public class SubmitCondition_11 : SubmitCondition
+    {
+
+        public int tollgateId = 0;
+
+        public int tollgateCount = 0;
+
+        public string tollgateName = null;
+
+        public bool autoGuide = false;
+
+        public SubmitCondition_11()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+	/// <summary>
+	/// Prop parameter that holds an hp amount.
+	/// </summary>
+	public class PropsParam_1 : PropsParam
+	{
+
+		public int hp;
+	}
+}

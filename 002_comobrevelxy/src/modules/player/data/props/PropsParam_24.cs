@@ -1,0 +1,10 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+	/// <summary>
+	/// Prop parameter that holds an exp amount.
+	/// </summary>
+	public class PropsParam_24 : PropsParam
+	{
+		public int exp;
+	}
+}

@@ -1,0 +1,11 @@
+namespace com.obrevel.xy.modules.player.data.props
+{
+	/// <summary>
+	/// Prop parameter that holds an exp amount.
+	/// </summary>
+	public class PropsParam_42 : PropsParam
+	{
+
+		public int exp;
+	}
+}

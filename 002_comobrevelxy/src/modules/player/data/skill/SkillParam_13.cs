@@ -1,0 +1,11 @@
+namespace com.obrevel.xy.modules.player.data.skill
+{
+	/// <summary>
+	/// Skill parameter that holds a rate.
+	/// </summary>
+	public class SkillParam_13 : SkillParam
+	{
+
+		public int rate;
+	}
+}

@@ -1,0 +1,33 @@
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// Chat record that shows a prop; its constants must keep the same values as those in
+	/// ChannelTalk.
+	/// </summary>
+	public class ChannelShowProp
+	{
+		public const int ChannelType_CurrentChannel = 0;
+
+		public const int ChannelType_WorldChannel = 1;
+
+		public const int ChannelType_SystemChannel = 2;
+
+		public const int ChannelType_GuildChannel = 3;
+
+		public const int ChannelType_TeamChannel = 4;
+
+		public const int ChannelType_PrivalChannel = 5;
+
+		public const int ChannelShowType_Props = 0;
+
+		public const int ChannelShowType_Equipment = 1;
+
+		public const int ChannelShowType_Pet = 2;
+
+		public int propId;
+
+		public com.obrevel.xy.modules.player.dto.ChannelTalk ct;
+	}
+}

@@ -1,0 +1,19 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.commons.data;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// Check-in reply carrying only a success flag.
+	/// </summary>
+	public class CheckInResultDto
+	{
+		public bool success;
+	}
+}

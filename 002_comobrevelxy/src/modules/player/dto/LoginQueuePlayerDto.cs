@@ -1,0 +1,22 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// Login queue state; waitCount is how many are ahead and waitCd is the wait time.
+	/// </summary>
+	public class LoginQueuePlayerDto : cn.gecko.broadcast.GeneralResponse
+	{
+		public string token;
+
+		public int waitCd;
+
+		public int waitCount;
+	}
+}

@@ -1,0 +1,18 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// List of mall purchases; it may arrive null or empty.
+	/// </summary>
+	public class PlayerBuyMallItemListDto : cn.gecko.broadcast.GeneralResponse
+	{
+		public System.Collections.Generic.List<com.obrevel.xy.modules.player.dto.PlayerBuyMallItemDto> items;
+	}
+}

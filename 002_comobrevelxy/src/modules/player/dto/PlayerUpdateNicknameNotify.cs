@@ -1,0 +1,14 @@
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// Rename notice for another player.
+	/// </summary>
+	public class PlayerUpdateNicknameNotify
+	{
+		public string playerId;
+
+		public string newNickname;
+	}
+}

@@ -1,0 +1,34 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.player.dto
+{
+	/// <summary>
+	/// Reduced set of battle stats.
+	/// </summary>
+	public class SimpleBattlePropertiesDto : cn.gecko.broadcast.GeneralResponse
+	{
+		public int maxHp;
+
+		public int mp;
+
+		public int maxMp;
+
+		public int actionSpeed;
+
+		public int phyAttack;
+
+		public int phyDefense;
+
+		public int magicAttack;
+
+		public int magicDefense;
+
+		public int treatment;
+	}
+}

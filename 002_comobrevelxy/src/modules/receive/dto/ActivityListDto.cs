@@ -1,0 +1,19 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.receive.dto
+{
+	/// <summary>
+	/// 复数 活动列表
+	/// 
+	/// </summary>
+	public class ActivityListDto : cn.gecko.broadcast.GeneralResponse
+	{
+		//活动列表
+		public System.Collections.Generic.List<com.obrevel.xy.modules.receive.dto.ActivityDto> activities;
+	}
+}

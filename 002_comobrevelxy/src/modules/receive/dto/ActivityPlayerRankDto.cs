@@ -1,0 +1,20 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.receive.dto
+{
+	/// <summary>
+	/// One entry on an activity ranking.
+	/// </summary>
+	public class ActivityPlayerRankDto
+	{
+		public int rank;
+
+		public com.obrevel.xy.modules.player.dto.ShortXYPlayerDto player;
+	}
+}

@@ -1,0 +1,30 @@
+using cn.gecko.broadcast;
+using cn.gecko.broadcast.message;
+using cn.gecko.broadcast.net;
+using cn.gecko.broadcast.serialize;
+using cn.gecko.player.data;
+
+using Sharpen;
+
+namespace com.obrevel.xy.modules.receive.dto
+{
+	/// <summary>
+	/// Announcement shown between startTime and endTime.
+	/// </summary>
+	public class AnnouncementDto
+	{
+		public int id;
+
+		public string subject;
+
+		public string body;
+
+		public string signature;
+
+		public string remark;
+
+		public long startTime;
+
+		public long endTime;
+	}
+}

@@ -1,0 +1,9 @@
+namespace com.obrevel.xy.modules.scene.data
+{
+    /// <summary>
+    /// 摆件NPC
+    /// </summary>
+    public class NpcOrnament : Npc
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using cn.gecko.player.data;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.coreUtils;
+
+namespace com.obrevel.xy.modules.scene.dto
+{
+    /// <summary>
+    /// 区域场景
+    /// </summary>
+    public class AreaMapSceneDto : GeneralResponse
+    {
+        #region property
+        /// <summary>
+        /// 场景编号
+        /// </summary>
+        public int sceneId;
+
+        /// <summary>
+        /// 已探索
+        /// </summary>
+        public bool explored;
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using cn.gecko.player.data;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.coreUtils;
+
+namespace com.obrevel.xy.modules.tower.dto
+{
+    /// <summary>
+    /// Tower ranking list.
+    /// </summary>
+    public class TowerRankListDto : GeneralResponse
+    {
+        #region property
+        public List<TowerRankDto> ranks;
+        #endregion
+
+    }
+}

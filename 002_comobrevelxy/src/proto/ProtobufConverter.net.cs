@@ -1,0 +1,9 @@
+namespace com.obrevel.xy.proto
+{
+    public partial class ProtobufConverterNet
+    {
+        public ProtobufConverterNet()
+        {
+        }
+    }
+}
