@@ -1,5 +1,4 @@
 using UnityEngine;
-using Module.Log;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.guild.dto;
 

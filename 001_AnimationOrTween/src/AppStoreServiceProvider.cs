@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelmeLin.Unity;
 using UnityEngine;
 
 #region 业务类

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Module.Log;
 using com.obrevel.xy.modules.guild.dto;
 
 public class ApprovalAlliancesContent : MonoBehaviour

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u9.sdk.unity;
 
 
 

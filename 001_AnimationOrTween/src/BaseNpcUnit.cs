@@ -5,21 +5,12 @@ using System;
 using UnityEngine;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
-using com.obrevel.xy.configs;
-using com.obrevel.xy.modules.npc;
 using com.obrevel.xy.modules.mission;
 using com.obrevel.xy.modules.mission.data;
-using com.obrevel.xy.modules.menu;
-using com.obrevel.xy.modules.menu.cmd;
-using com.obrevel.xy.modules.userCenter;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.talk.data;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.disney;
-using com.obrevel.xy.protobuf;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.pet.data.logic_pet_hatch.param;
 
 /// </summary> 
 public class BaseNpcUnit : INpcUnit

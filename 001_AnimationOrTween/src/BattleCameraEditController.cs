@@ -1,5 +1,4 @@
 using UnityEngine;
-using CameraConfigInside;
 
 /// <summary>
 /// Wires the edit camera into the sibling BattleCameraController at start, using the back-head

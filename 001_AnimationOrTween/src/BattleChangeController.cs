@@ -1,14 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Com.Game.EventActions;
 using UnityEngine;
 using com.obrevel.xy.modules.pet.dto;
-using com.game;
-using Com.Game.Globle;
-using Com.Game.Data;
-using Com.Game.Manager;
-using Com.Game.Module;
-using Module.Log;
 
 public class BattleChangeController : MonoBehaviour {
 

@@ -1,33 +1,16 @@
 using cn.gecko.broadcast;
-using cn.soul.dto;
-using com.obrevel.xy.command.character;
-using com.obrevel.xy.command.game;
-using com.obrevel.xy.command.pet;
-using com.obrevel.xy.command.science;
-using com.obrevel.xy.common.model;
-using com.obrevel.xy.dto;
 using com.obrevel.xy.modules.cross.dto;
-using com.obrevel.xy.modules.facebook;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.interactive.model;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.model;
-using com.obrevel.xy.modules.skill.dto;
-using com.obrevel.xy.modules.welfare.dto;
 using com.obrevel.xy.services;
-using com.obrevel.xy.utils;
-using com.obrevel.xy.window;
-using CrossServerBattle;
-using PauseController;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TSGameStory.Global;
 using UnityEngine;
-using BattleChangeModel = com.obrevel.xy.modules.game.model.BattleChangeModel;
 
 /// <summary>
 /// Receives server battle notifies and turns player commands into server requests; the replay it

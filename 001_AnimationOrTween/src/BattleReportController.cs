@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using cn.gecko.broadcast.util;
 using com.obrevel.xy.modules.game.dto;
-using gecko.core;
 using UnityEngine;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.scene.model;

@@ -2,7 +2,6 @@ using System;
 using com.obrevel.xy.modules.activitys.boss.dto;
 using cn.gecko.broadcast;
 using UnityEngine;
-using com.obrevel.xy.modules.activitys.daily.dto;
 
 public class BossActivityBeginNotifyListener : BaseDtoListener
 {

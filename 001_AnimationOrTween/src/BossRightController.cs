@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using com.mitania.utils;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.activitys.boss.dto;
 using com.obrevel.xy.services;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.obrevel.xy.controls;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.player.data;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using cn.gecko.tsgame.data;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;

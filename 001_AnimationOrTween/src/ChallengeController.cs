@@ -2,16 +2,12 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using cn.gecko.broadcast;
-using cn.gecko.dto.shared;
-using cn.gecko.generals.dto;
-using cn.gecko.generals;
 using cn.gecko.player.data;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.rank.data;
-using com.obrevel.xy.modules.rank.dto;
 using com.obrevel.xy.services;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.story.dto;
 
 public class ChapterItem : MonoBehaviour {
 	public delegate void OnChapterItemSelected(int id_, bool open);

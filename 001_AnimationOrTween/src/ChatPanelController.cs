@@ -4,21 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.obrevel.xy.modules.player.dto;
 using cn.gecko.broadcast;
-using ts.script.language;
 using com.obrevel.xy.services;
-using com.game.module.core;
-using xy.script.language;
-using com.game.module.fight;
-using ts.script.module.vo;
-using ts.script.module.debug;
-using com.game.module.pet;
-using com.game.module.tips;
-using com.game.module.fight.view;
-using dto.mission.guide;
-using ts.script.game_public.services;
-using ts.script.util;
 using com.obrevel.xy.modules.challenge.dto;
-using com.obrevel.fight.manager;
 
 public class ChatPanelController : UIViewController {
     

@@ -4,7 +4,6 @@ using cn.gecko.player.msg;
 using com.obrevel.xy.modules.pet.data;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
-using XyHierarchicalClassification;
 //@描述：宠物装备界面
 
 public class ChatShowPetEquipmentInfoContent : BaseTabContentView

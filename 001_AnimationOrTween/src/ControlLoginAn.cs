@@ -1,22 +1,10 @@
 using System;
 using cn.gecko.commons.data;
-using cn.gecko.commons.safekv;
-using com.obrevel.xy.modules.gameserver.service;
-using Game.Scene;
-using Snowfish;
 
 using UnityEngine;
-using TSGame.StoryLogic;
-using TSGame.Data.DataModel;
-using TSGame.DataModel.DataModel;
-using FoxCSharp;
-using GM.Data;
-using com.obrevel.xy.modules.gameserver.data;
 using cn.gecko.commons;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
-using HongBaoAoFriend;
-using Combat;
 
 public class ControlLoginAn : MonoBehaviour
 {

@@ -1,14 +1,7 @@
 using ProtoBuf;
 using System.Collections.Generic;
 using UnityEngine;
-using Mix;
 using cn.gecko.broadcast;
-using com.obrevel.player.view;
-using g2.fg.en;
-using cn.gecko.player.view.component.npc;
-using com.demon.mmo.core;
-using com.demon.mmo.receiver;
-using GarvobexTools;
 
 
 /// <summary>

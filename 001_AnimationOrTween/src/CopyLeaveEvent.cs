@@ -1,13 +1,6 @@
 using ProtoBuf;
 using UnityEngine;
-using Mix;
 using cn.gecko.broadcast;
-using com.obrevel.player.view;
-using g2.fg.en;
-using cn.gecko.player.view.component.npc;
-using com.demon.mmo.core;
-using com.demon.mmo.receiver;
-using GarvobexTools;
 
 /// <summary>
 /// In-run overlay: shows the remaining monster count or a cleared state, and handles leaving the

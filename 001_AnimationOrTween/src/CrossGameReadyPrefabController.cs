@@ -4,7 +4,6 @@ using com.obrevel.xy.modules.cross.data;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.escort.dto;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.common.data;
 
 /// <summary>
 /// 跨服战斗战前准备Ui

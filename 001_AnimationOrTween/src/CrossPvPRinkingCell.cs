@@ -2,7 +2,6 @@ using UnityEngine;
 using com.obrevel.xy.modules.cross.dto;
 using com.obrevel.xy.modules.cross.data;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.common.data;
 using com.obrevel.xy.modules.player.data;
 
 /// <summary>

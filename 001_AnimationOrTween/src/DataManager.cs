@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.services;
-using com.obrevel.xy.models;
 
 /**
  * 游戏静态数据加载器

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Threading;
-using com.obrevel.xy.models;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 

@@ -1,4 +1,4 @@
-using System.Collections.EZData;
+using System.Collections;
 using UnityEngine;
 
 /// <summary>

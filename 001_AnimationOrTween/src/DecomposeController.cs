@@ -1,5 +1,4 @@
 using UnityEngine;
-using Syvalio;
 using System.Collections.Generic;
 using cn.gecko.player.msg;
 using com.obrevel.xy.services;

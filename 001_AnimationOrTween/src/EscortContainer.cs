@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using com.obrevel.xy.modules.player.dto;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.player.services;
 using com.obrevel.xy.modules.scene.data;
 /// <summary>
 /// Escort widget. It shows the buff countdown and sends the player to the escort NPC.

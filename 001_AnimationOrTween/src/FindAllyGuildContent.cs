@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Module.Log;
 using com.obrevel.xy.modules.guild.dto;
 
 public class FindAllyGuildContent : MonoBehaviour

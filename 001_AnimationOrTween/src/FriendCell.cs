@@ -1,5 +1,4 @@
 using com.obrevel.xy.modules.friend.dto;
-using com.obrevel.xy.modules.friend.ui.v;
 using UnityEngine;
 
 public class FriendCell : MonoBehaviour {

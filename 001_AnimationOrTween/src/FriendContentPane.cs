@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using cn.gecko.net;
 using com.obrevel.xy.modules.friend.dto;
-using com.obrevel.xy.modules.friend.ui.v;
 using UnityEngine;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules;

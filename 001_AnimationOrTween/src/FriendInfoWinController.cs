@@ -5,7 +5,6 @@ using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using cn.gecko.commons.data;
 
-using com.obrevel.xy.modules.chat;
 
 /// <summary>
 /// Friend profile window with the friend's lineup pets and mail, chat, gift and remove actions. It

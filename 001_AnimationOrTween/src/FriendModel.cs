@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using cn.gecko.net;
-using com.obrevel.xy.models;
 using com.obrevel.xy.modules.friend.dto;
 using com.obrevel.xy.services;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.friend.dto;
-using com.obrevel.xy.modules.friend.ui.v;
 using com.obrevel.xy.services;
 using UnityEngine;
 using com.obrevel.xy.modules;

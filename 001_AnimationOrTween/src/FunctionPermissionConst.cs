@@ -1,16 +1,11 @@
 using cn.gecko.player;
 using cn.gecko.player.data;
-using cn.gecko.player.dto;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.modules.pet.enums;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.challenge.dto;
-using com.obrevel.xy.modules.pet.protocol;
-using com.obrevel.xy.modules.challenge.protocol;
-using com.obrevel.xy.modules.player.protocol;
 using com.obrevel.xy.modules.scene.data;
 using System;
 

@@ -1,10 +1,6 @@
 using UnityEngine;
 using System;
-using com.u3d.bases.debug;
-using Joypac.HttpDebug;
 using System.Text;
-using com.u3d.bases.consts;
-using starry;
 
 public class GameDebuger : MonoBehaviour {
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using ZenneRix.MicroBattleX.Components;
-using starry;
 
 
 /// <summary>

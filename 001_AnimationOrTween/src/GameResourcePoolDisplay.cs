@@ -1,6 +1,4 @@
 using UnityEngine;
-using ZenneRix.MicroBattleX.Components;
-using starry;
 
 public class GameResourcePoolDisplay : MonoBehaviour
 {

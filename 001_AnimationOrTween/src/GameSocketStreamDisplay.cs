@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.u3d.bases.net;
 
 
 /// <summary>

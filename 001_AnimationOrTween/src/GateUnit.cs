@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.guild.dto;
-using com.obrevel.xy.modules.team.dto;
 
 /// <summary>
 /// NPC unit for a guild-battle gate; keeps the server's gate state and the list of players queued

@@ -1,15 +1,9 @@
 using System;
 using System.Text;
-using cn.gecko.commons.safekv;
-using com.obrevel.xy.modules.gameserver.service;
-using Snowfish;
 
 using UnityEngine;
 
-using FoxCSharp;
 
-using GM.Data;
-using com.obrevel.xy.modules.gameserver.data;
 
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.corgi.core.bo;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.services;
 

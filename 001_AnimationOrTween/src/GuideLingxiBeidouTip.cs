@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.services;
-using com.weldanix.corgi.core.bo;
 
 /// <summary>
 /// Reminder icon that opens the Lingxi Beidou panel when clicked.

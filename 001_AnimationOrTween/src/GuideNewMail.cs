@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using com.weldanix.corgi.core.bo;
 
 /// <summary>
 /// Reminder icon for new mail. Clicking it opens the mail panel on the type given by setType.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.corgi.core.bo;
 /// <summary>
 /// Reminder icon for a new pet card. It opens the bag, and on the first guide in new-player mode it
 /// continues into a bag step.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.corgi.core.bo;
 
 /// <summary>
 /// Reward icon. Clicking it opens the activity panel.

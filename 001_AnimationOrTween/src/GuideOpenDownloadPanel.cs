@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.seer.core.file;
 
 /// <summary>
 /// Points at the resource download button and finishes immediately.

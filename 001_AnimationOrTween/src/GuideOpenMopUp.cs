@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.services;
-using com.weldanix.corgi.core.bo;	
 
 /// <summary>
 /// Sweep icon. Clicking it requests the tower sweep data.

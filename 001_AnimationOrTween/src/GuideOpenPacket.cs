@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.corgi.core.bo;
 
 /// <summary>
 /// Points at the head menu, then at the bag tab, and finishes right after the second pointer.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.weldanix.corgi.core.bo;
 
 /// <summary>
 /// Opens the main button group if it is collapsed, then points at the handbook and its summon

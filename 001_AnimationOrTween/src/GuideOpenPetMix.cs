@@ -1,8 +1,5 @@
 using UnityEngine;
-using com.obrevel.xy.modules.general.mediator;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.res.part;
-using com.obrevel.xy.modules.twingames.proxy;
 
 /// <summary>
 /// 点击指引妖灵合成

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.res.part;
 
 /// <summary>
 /// 指引开启坐骑

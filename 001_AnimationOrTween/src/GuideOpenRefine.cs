@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.obrevel.xy.modules.pet.dto;
 using UnityEngine;
-using com.obrevel.xy.res.part;
 
 /// <summary>
 /// 点击引导强化功能开启

@@ -1,6 +1,4 @@
-using com.obrevel.xy.modules.trigger.proxy;
 using UnityEngine;
-using com.obrevel.xy.cfg.data;
 
 /// <summary>
 /// 修炼

@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.res.part;
-using com.obrevel.xy.cfg.data;
-using com.obrevel.xy.modules.twingames.proxy;
 
 /// <summary>
 /// 点击指引开启延维塔

@@ -1,6 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.core;
-using com.obrevel.xy.cfg.data;
 
 /// <summary>
 /// 背包已满

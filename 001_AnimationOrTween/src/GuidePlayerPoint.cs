@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.core;
-using com.obrevel.xy.cfg.data;
-using com.obrevel.xy.modules.twingames.proxy;
 
 /// <summary>
 /// 体力不足

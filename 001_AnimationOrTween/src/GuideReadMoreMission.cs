@@ -1,13 +1,5 @@
-using com.obrevel.xy.modules.pet.mediator;
-using com.obrevel.xy.cfg.data;
-using com.obrevel.xy.modules.incense.proxy;
-using com.obrevel.xy.modules.sprite.dto;
 using UnityEngine;
-using com.obrevel.xy.modules.sprite.proxy;
-using com.obrevel.xy.net;
-using com.obrevel.xy.net.req;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.mission.mediator;
 
 /// <summary>
 /// 点击指引查看更多任务

@@ -1,7 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.modules.twingames.proxy;
-using com.obrevel.xy.modules.trial.proxy;
-using com.obrevel.xy.modules.signTotal.proxy;
 
 /// <summary>
 /// 签到栏位

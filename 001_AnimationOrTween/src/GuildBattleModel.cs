@@ -1,5 +1,4 @@
 using UnityEngine;
-using PCustomDataType;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using ProtoBuf;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using NGUI.Meow;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.guild.data;
 using com.obrevel.xy.services;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.modules.guild.data;
 using com.obrevel.xy.modules.guild.dto;
-using cn.gecko.broadcast.data;
 
 public class GuildOptCell : MonoBehaviour
 {

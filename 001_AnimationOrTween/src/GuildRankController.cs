@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.game.module.core;
-using com.game.manager;
-using com.game.utils;
-using com.game;
 
 /// <summary>
 /// Lists guilds one server page at a time in a fixed pool of cells; a horizontal swipe on any cell

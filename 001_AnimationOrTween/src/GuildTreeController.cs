@@ -1,10 +1,5 @@
 using UnityEngine;
-using com.game.module.core;
-using com.game.module.test;
-using com.game.manager;
 using cn.gecko.broadcast;
-using com.game.utils;
-using com.game;
 using com.obrevel.xy.services;
 	
 	/// <summary>

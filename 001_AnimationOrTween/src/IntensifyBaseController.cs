@@ -1,5 +1,4 @@
 using UnityEngine;
-using cn.gecko.ui;
 
 /// <summary>
 /// 强化界面的基类

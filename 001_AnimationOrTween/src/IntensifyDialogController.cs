@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using cn.gecko.ui;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.services;
-using cn.gecko.player.components;
-using cn.gecko.player.log;
 
 public class IntensifyItemSelectController : UIViewController {
 

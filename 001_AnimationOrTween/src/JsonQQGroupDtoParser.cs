@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.dto;
-using cn.gecko.r2;
-using cn.gecko.utils.support;
 
 /// <summary>
 /// Converts QQGroupDto to and from a key/value map in the shape of parsed JSON.

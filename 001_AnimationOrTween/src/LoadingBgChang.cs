@@ -2,7 +2,6 @@ using UnityEngine;
 using Mono.Xml;
 using System.Text;
 using System.Security;
-using com.u3d.bases.display;
 
 public class LoadingBgChang : MonoBehaviour
 {

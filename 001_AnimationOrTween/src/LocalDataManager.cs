@@ -4,6 +4,8 @@ using System.IO;
 using UnityEngine;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.proto;
+using DataList = com.obrevel.xy.modules.DataList;
+using DataListVersion = com.obrevel.xy.modules.DataListVersion;
 
 /// <summary>
 /// Reads the version file and the cached data files from persistentDataPath, hands them to

@@ -2,8 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using com.obrevel.xy.modules.player.dto;
-using com.xy.pause;
-using Sgxy.Util;
 
 public class Login : MonoBehaviour,IServiceProviderCallback{
 

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-using FoxCSharp;
 
-using GM.Data;
 
 
 /// <summary>

@@ -1,6 +1,5 @@
 using com.obrevel.xy.modules.mail.dto;
 using System;
-using com.bao.pelrelix.model.constant;
 
 /// <summary>
 /// 通知:邮件通知

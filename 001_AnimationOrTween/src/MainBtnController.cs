@@ -1,7 +1,4 @@
 using UnityEngine;
-using GameConfigs;
-using com.game.sound;
-using Module.Log;
 
 /// <summary>
 /// Main-menu toggle panel with feature buttons and their red-dot markers.

@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using GameConfigs;
-using com.game.sound;
-using LuaInterface;
 
 /// <summary>
 /// A main-UI button with an optional spawned highlight, a twinkle effect and a countdown label.

@@ -1,4 +1,3 @@
-using MelmeLin.Unity;
 using UnityEngine;
 
 /// <summary>

@@ -2,12 +2,7 @@ using UnityEngine;
 
 using System;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.utils;
-using com.obrevel.xy.media;
-using com.obrevel.xy.modules.pet.utils;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.combat.data;
-using com.obrevel.xy.modules.combat.utils;
 
 /// <summary>
 /// Debug overlay with a button that unloads unused assets and then forces garbage collection.

@@ -4,7 +4,6 @@ using com.obrevel.xy.services;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.common.data;
 using cn.gecko.broadcast;
 
 /// <summary>

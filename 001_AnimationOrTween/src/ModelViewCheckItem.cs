@@ -1,11 +1,5 @@
 using UnityEngine;
 
-public enum ModelViewType
-{
-    Npc,
-    Monster
-}
-
 /// <summary>
 /// One row in the model list; forwards its checkbox state to the controller and tints its label.
 /// </summary>

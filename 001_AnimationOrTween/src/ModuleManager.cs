@@ -1,12 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using Family.gecko.util;
 
 /// <summary>
 /// Opens, hides and closes UI windows by name; at most one instance per name is kept.
 /// </summary>
-public class ModuleManager
+public partial class ModuleManager
 {
 	private static readonly ModuleManager instance = new ModuleManager();
 	public static ModuleManager Instance 

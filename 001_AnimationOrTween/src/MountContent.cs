@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using cn.gecko.component.asyncloader;
 using com.obrevel.xy.modules.mount.data;
 
 public class MountContent : BaseTabContentView {

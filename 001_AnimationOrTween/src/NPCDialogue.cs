@@ -6,6 +6,7 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.guild.dto;
 using cn.gecko.broadcast;
+using com.obrevel.xy.services;
 using com.obrevel.xy.modules.scene.dto;
 using System.Collections.Generic;
 

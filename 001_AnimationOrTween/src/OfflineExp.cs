@@ -1,6 +1,7 @@
 using UnityEngine;
 using com.obrevel.xy.modules.player.dto;
 using cn.gecko.broadcast;
+using com.obrevel.xy.services;
 
 public class OfflineExp : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 
-using com.obrevel.xy.modules.gameserver.data;
 using cn.gecko.commons.data;
 
 public class OpenAnimationController : MonoBehaviour {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 
-using ACT.THANDLE;
 
 public class OriginMain : MonoBehaviour, IServiceProviderCallback
 {

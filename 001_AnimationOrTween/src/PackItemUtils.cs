@@ -1,9 +1,7 @@
 using cn.gecko.player;
 using cn.gecko.player.data;
-using cn.gecko.player.dto;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.pet.enums;
 using com.obrevel.xy.modules.player.dto;
 using System;
 

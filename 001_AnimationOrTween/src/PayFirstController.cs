@@ -5,10 +5,6 @@ using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.skill.data;
-using com.obrevel.xy.modules.skill.dto;
-using com.obrevel.xy.modules.item.dto;
-using com.obrevel.xy.modules.item.data;
 
 public class PayFirstController : MonoBehaviour
 {

@@ -9,8 +9,6 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using cn.gecko.player.data;
 using cn.gecko.broadcast;
-using UI.Bag;
-using com.obrevel.xy.modules.pay.dto;
 
 /// <summary>
 /// Pet summon screen controller. Receives server push notifies through ExcuteDto while its listener

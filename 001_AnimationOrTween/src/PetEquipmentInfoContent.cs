@@ -6,7 +6,6 @@ using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.modules.pve.dto;
 using cn.gecko.broadcast;
 
 /// <summary>

@@ -1,16 +1,12 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.packet.data;
 
-using cn.gecko.unity;
 using cn.gecko.player.msg;
 
-using com.obrevel.xy.components;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.player.data;
 using service = com.obrevel.xy.services;
-using com.obrevel.xy.service;
 
 /// <summary>
 /// Panel that lists experience items (Props with logicId 42) and applies one to the current

@@ -4,7 +4,6 @@ using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
-using I18n;
 
 /// <summary>
 /// Singleton holding, per player id, the loaded pet model; its parent is the PetFollowInfo holder.

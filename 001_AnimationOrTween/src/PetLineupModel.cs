@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using FluorineFx.IO;
 using cn.gecko.player.msg;
 using cn.gecko.broadcast;
-using cn.gecko.game;
 
 /// <summary>
 /// Copying this struct copies the array reference, so all copies share the same elements.

@@ -1,9 +1,5 @@
 using UnityEngine;
-using com.assist;
 using cn.gecko.broadcast;
-using com.belroria.commons.assets.blocker.assetRespone_x;
-using com.obrevel.xy.consts;
-using com.belroria.app.domain.response.common;
 using com.obrevel.xy.modules.pet.dto;
 /// <summary>
 /// Singleton that flags when any pet in the lineup, first row or bench, can afford a skill step.

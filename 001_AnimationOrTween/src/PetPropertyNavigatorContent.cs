@@ -4,7 +4,6 @@ using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.modules.task.data;
 using System;
 
 public class PetPropertyNavigatorContent : BaseTabContentView {

@@ -1,10 +1,8 @@
 using UnityEngine;
 using cn.gecko.player.data;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.pet.module;
 using com.obrevel.xy.modules.pet.data;
 using cn.gecko.broadcast;
-using com.obrevel.xy.core;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.services;
 using System;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.modules.packet.data;
 using com.obrevel.xy.modules.pet.dto;
 using cn.gecko.player.msg;
 

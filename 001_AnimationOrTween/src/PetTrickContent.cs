@@ -1,7 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.petbag.module;
 using cn.gecko.broadcast;
 using System;
 using com.obrevel.xy.services;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using com.obrevel.xy.modules.pet.data;
 using System;
-using com.obrevel.xy.modules.role.data;
 
 public class PetView : MonoBehaviour
 {

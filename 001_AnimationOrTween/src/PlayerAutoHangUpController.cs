@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using GameConfigs;
-using com.game.sound;
 
 /// <summary>
 /// Auto-combat toggle button. It also shows or hides the boss button during boss events.

@@ -1,6 +1,5 @@
 using System;
 using com.obrevel.xy.modules.guild.dto;
-using com.bao.pelrelix.model.constant;
 
 /// <summary>
 /// 通知：非断线重练,采集点采集结果

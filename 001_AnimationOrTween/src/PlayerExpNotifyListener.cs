@@ -1,15 +1,11 @@
 using System;
-using com.obrevel.xy.modules.achievement.data;
-using com.obrevel.xy.modules.maketalent.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.tower.dto;
-using com.obrevel.xy.modules.clevelevel.data;
 using com.obrevel.xy.modules.scene.data;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.clevelevel.mgr;
 
 /// <summary>
 /// 玩家升级通知

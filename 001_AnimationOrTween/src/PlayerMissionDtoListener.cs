@@ -1,6 +1,5 @@
 using com.obrevel.xy.modules.mission.dto;
 using System;
-using com.bao.pelrelix.model.constant;
 
 /// <summary>
 /// 通知:玩家任务

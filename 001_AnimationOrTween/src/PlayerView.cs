@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.modules.player.domain;
 using com.obrevel.xy.modules.pet.data;
-using s2c_message;
 
 public class PlayerView : MonoBehaviour
 {

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using TSGameStory;
-using TSGameStorySerializer;
 
 /// <summary>
 /// Tutorial pointer. It shows a tip bubble, or a finger for the joystick, over a target, and ends

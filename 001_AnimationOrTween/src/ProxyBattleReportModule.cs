@@ -1,5 +1,4 @@
 using System;
-using cn.quatevan.jx.dto.battle;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
@@ -11,8 +10,6 @@ using com.obrevel.xy.modules.activitys.boss.dto;
 using com.obrevel.xy.modules.escort.dto;
 using com.obrevel.xy.modules.tower.dto;
 using com.obrevel.xy.modules.cross.dto;
-using com.obrevel.xy.modules.scene.exception;
-using BattleProcedure.Skill;
 using com.obrevel.xy.modules.guild;
 
 /// <summary>

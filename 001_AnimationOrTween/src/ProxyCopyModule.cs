@@ -4,8 +4,6 @@ using com.obrevel.xy.modules.copy.dto;
 using com.obrevel.xy.services;
 using UnityEngine;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.modules.arpg.dto;
-using cn.quatevan.jx.common;
 
 /// <summary>
 /// Opens the entry screen for one dungeon copy, then fills it from the server.

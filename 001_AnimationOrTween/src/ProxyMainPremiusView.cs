@@ -1,8 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.proxy.dto;
-using com.obrevel.xy.gameconfig.vo;
-using com.obrevel.xy.modules.game.statics;
 
 /// <summary>
 /// Entry point for the premium view that is shown over a battle replay.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.services;
-using NGUI.Tool;
 
 public class ProxyOperatingActivitiesModule
 {

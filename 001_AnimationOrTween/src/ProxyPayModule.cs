@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.obrevel.xy.gameconfig;
 
 class ProxyPayModule
 {

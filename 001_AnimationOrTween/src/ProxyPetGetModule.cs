@@ -1,8 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.gameconfig.vo;
-using com.obrevel.xy.gameconfig;
 
 public class ProxyPetGetModule
 {

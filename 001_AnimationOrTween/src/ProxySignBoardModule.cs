@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using com.obrevel.xy.data;
-using com.obrevel.xy.data.configs;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using cn.gecko.player.data;
-using com.obrevel.xy.utils;
 using com.obrevel.xy.services;
 
 public class ProxySignBoardModule

@@ -1,9 +1,6 @@
 using UnityEngine;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.tower.dto;
-using cn.best.main.game.story;
-using cn.best.main.game.model;
-using cn.best.main.game.story.model;
 
 /// <summary>
 /// Static entry points for the tower views, plus shared tower state such as the tower being

@@ -1,7 +1,6 @@
 using System;
 using com.obrevel.xy.modules.guild.dto;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.map.data;
 using com.obrevel.xy.modules.scene.data;
 using UnityEngine;
 /// <summary>

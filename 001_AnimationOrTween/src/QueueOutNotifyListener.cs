@@ -1,6 +1,5 @@
 using System;
 using com.obrevel.xy.modules.guild.dto;
-using com.obrevel.xy.modules.map.data;
 using com.obrevel.xy.modules.scene.data;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,31 +1,17 @@
-using com.obrevel.xy.modules.world.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.copy.dto;
 using com.obrevel.xy.modules.friend.dto;
-using com.obrevel.xy.modules.@event.dto;
-using com.obrevel.xy.modules.op.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.mail.dto;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.op.dto;
 using com.obrevel.xy.modules.game.dto;
-using com.obrevel.xy.modules.chat.dto;
 using com.obrevel.xy.modules.escort.dto;
 using System;
 
 
 using com.obrevel.xy.modules.tower.dto;
-using com.obrevel.xy.modules.globalvar.dto;
 using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.mount.dto;
-
-/// <summary>
-/// Callback for a single dispatched DTO, used by BaseDtoExcuteListener and MultipleNotifyListener.
-/// </summary>
-public interface IDtoListenerExcute
-{
-    void ExcuteDto(object dto);
-}
 
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.guild.dto;
-using com.obrevel.xy.modules.team.dto;
 using com.obrevel.xy.modules.scene.data;
 
 /// <summary>

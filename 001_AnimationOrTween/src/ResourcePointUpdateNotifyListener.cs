@@ -1,6 +1,5 @@
 using System;
 using com.obrevel.xy.modules.guild.dto;
-using com.bao.pelrelix.model.constant;
 using UnityEngine;
 
 /// <summary>

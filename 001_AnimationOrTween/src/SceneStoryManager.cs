@@ -5,7 +5,6 @@ using com.obrevel.xy.modules.scene.data;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.services;
-using com.obrevel.xy.modules.scene.service;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.game.dto;
 using UnityEngine;

@@ -3,13 +3,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.backpack.data;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
 using com.obrevel.xy.modules.friend.dto;
 using com.obrevel.xy.modules.cross.data;
-using com.obrevel.xy.modules.applinkgift.dto;
 
 /// <summary>
 /// Shop window with one tab for the given shop plus a tab for each related shop. Random shops,

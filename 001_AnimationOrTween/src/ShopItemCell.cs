@@ -1,11 +1,8 @@
 using UnityEngine;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
-using com.obrevel.xy.data;
-using com.obrevel.xy.data.configs;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.utils;
 
 /// <summary>
 /// One shop slot; it serves both the fixed shop (ShopItem) and the random shop (RandomShopItemDto),

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using Com.Game.Data;
 using com.obrevel.xy.services;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.dto;

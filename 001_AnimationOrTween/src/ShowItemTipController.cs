@@ -2,9 +2,7 @@ using System;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
 using UnityEngine;
-using com.obrevel.xy.data;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.utils;
 /// <summary>
 /// Tooltip that shows one item's details or a list of reward items, with its background resized to
 /// fit the text.

@@ -1,14 +1,11 @@
 using System;
 using UnityEngine;
 using cn.gecko.broadcast;
-using com.obrevel.xy.data;
-using com.obrevel.xy.data.configs;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
-using com.obrevel.xy.utils;
 /// <summary>
 /// One cumulative reward box on the check-in board, showing its day count and received state, and
 /// highlighting it when the reward can be claimed.

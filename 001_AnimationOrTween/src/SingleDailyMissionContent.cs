@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Module.Log;
 /// <summary>
 /// 日常内容V3
 /// </summary>

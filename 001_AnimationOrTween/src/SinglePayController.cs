@@ -3,7 +3,6 @@ using cn.gecko.player.data;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.receive.dto;
 using com.obrevel.xy.modules.player.data;
-using cn.gecko.core.language;
 using com.obrevel.xy.services;
 
 //单笔充值

@@ -4,7 +4,6 @@ using com.obrevel.xy.modules.player.data;
 using System;
 using com.obrevel.xy.modules.player.dto;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.petbag.module;
 
 /// <summary>
 /// One skill entry. Learned skills are drawn opaque and unlearned ones faded.

@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.modules.curePanel.module;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.data;
 

@@ -1,7 +1,6 @@
 using System;
 using com.obrevel.xy.modules.player.dto;
 using UnityEngine;
-using com.probuf;
 public class SystemTimeDtoListener: BaseDtoListener
 {
     public SystemTimeDtoListener()

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Timers;
-using com.bratevel.xy.model;
 
 //系统级别的时间管理
 public class SystemTimeManager {

@@ -3,19 +3,11 @@ using cn.gecko.broadcast;
 using cn.gecko.commons.data;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
-using cn.gecko.server.request;
 using UnityEngine;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.resourceCache;
 using com.obrevel.xy.modules.pet;
-using com.obrevel.xy.resourceCache.dataAssets;
 using com.obrevel.xy.services;
-using com.obrevel.xy.@struct;
-using com.obrevel.xy.ui.model;
-using com.obrevel.xy.resourceCache.gameResAssets;
-using com.obrevel.core.io.zenum;
-using com.obrevel.xy.com.obrevel.xy.actions;
 
 public class TabPetSkillInfoContent : BaseTabContentView {
     //UI elements

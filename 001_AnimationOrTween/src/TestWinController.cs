@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
-using com.obrevel.xy.modules.scene.sm;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.player.data;

@@ -5,7 +5,6 @@ using com.obrevel.xy.modules.tower.dto;
 using com.obrevel.xy.modules.tower.data;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.player.data;
-using com.obrevel.xy.modules.guide.data;
 using cn.gecko.player.data;
 using cn.gecko.broadcast;
 using com.obrevel.xy.services;

@@ -1,9 +1,5 @@
 using UnityEngine;
-using com.assist;
 using cn.gecko.broadcast;
-using com.belroria.commons.assets.blocker.assetRespone_x;
-using com.obrevel.xy.consts;
-using com.belroria.app.domain.response.common;
 using com.obrevel.xy.modules.tower.dto;
 /// <summary>
 /// Singleton that fetches tower info and shows the mark while attempts remain (remainCount &gt; 0).

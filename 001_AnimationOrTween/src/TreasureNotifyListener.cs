@@ -1,5 +1,4 @@
 using System;
-using com.obrevel.xy.modules.player.dto.customtrace;
 using UnityEngine;
 using com.obrevel.xy.modules.treasure.dto;
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
-using cn.gecko.protos;
-using cn.gecko.protos.config;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.data.props;
 

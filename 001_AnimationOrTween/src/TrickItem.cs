@@ -1,5 +1,4 @@
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.petbag.module;
 using UnityEngine;
 using com.obrevel.xy.modules.player.data;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Object = System.Object;
 using UnityEngine;
-using Security;
 
 /// <summary>
 /// Singleton that toggles the scene's UI roots between world, battle and story modes; Setup must

@@ -2,20 +2,10 @@ using com.obrevel.xy.modules.player.data;
 using UnityEngine;
 using System;
 using System.IO;
-using com.obrevel.echo.core.utils;
 using System.Collections.Generic;
-using com.obrevel.xy.modules.entity.vo;
-using com.obrevel.xy.modules.consts;
 using cn.gecko.player.msg;
-using com.obrevel.xy.modules.consts.player;
-using com.obrevel.xy.modules.consts.skill;
 using com.obrevel.xy.modules.game.data;
-using com.obrevel.xy.modules.consts.game;
-using com.obrevel.echo.core.render;
-using com.obrevel.xy.modules.common.utils;
 using System.Text;
-using com.obrevel.xy.modules.map.data;
-using TSGame;
 
 
 

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using garmetix;
 using UnityEngine;
 using com.obrevel.xy.modules.scene.dto;
 using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.services;
 
 /// <summary>
 /// Presents the shared scene. While active is false, incoming player, position and NPC notices are

@@ -130,14 +130,3 @@ public enum AniNameFlag
         MaxAni = 3
     }
 
-
-    /// <summary>
-    /// Native转场动画类型
-    /// </summary>
-    public enum NativeTransitionAnimation
-    {
-        None,
-        CoverVertical,
-        Flip,
-        CrossDissolve,
-    }

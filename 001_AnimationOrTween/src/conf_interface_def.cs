@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using cn.gecko.player.msg;
-using cn.gecko.ha.message;
 using com.obrevel.xy.modules.scene.data;
 
 /// <summary>
@@ -316,12 +315,4 @@ public interface IServiceProvider
     void GameApplicationResume();
 
     void Exit();
-}
-
-public interface IReferencesCtl
-{
-    //增加引用
-    void SetupReference(List<int> instanceID);
-    //解引用
-    void DeleteReference(List<int> instanceID);
 }

@@ -1,7 +1,4 @@
 using UnityEngine;
-using pelveto.protobuf;
-using Module.Log;
-using TSTools;
 
 /// <summary>
 /// List row for one optional resource pack; it writes state changes into the shared

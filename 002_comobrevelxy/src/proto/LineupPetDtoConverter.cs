@@ -1,7 +1,5 @@
 using System;
 using com.obrevel.xy.modules.pet.dto;
-using com.obrevel.xy.framework.proto.pojo;
-using com.obrevel.xy.framework.proto.serializer;
 
 namespace com.obrevel.xy.proto
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.framework.proto.pojo;
-using com.obrevel.xy.framework.proto.serializer;
 
 namespace com.obrevel.xy.proto
 {

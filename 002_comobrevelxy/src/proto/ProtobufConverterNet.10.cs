@@ -3,10 +3,7 @@ using System.Collections.Generic;
 
 using System.IO;
 using ProtoBuf;
-using com.pisces.common.communication.message;
-using com.pisces.common.datastructure;
 
-using com.obrevel.xy.config.Annotation;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.proto;
 namespace com.obrevel.xy.proto

@@ -1,8 +1,8 @@
 namespace com.obrevel.xy.proto {
     using Dto = com.obrevel.xy.modules.player.dto;
-    using Talent = com.obrevel.xy.modules.player.data.talent;
+    using TalentData = com.obrevel.xy.modules.player.data.talent;
     using TitleData = com.obrevel.xy.modules.player.data.title;
-    using Trick = com.obrevel.xy.modules.player.data.trick;
+    using TrickData = com.obrevel.xy.modules.player.data.trick;
 
     public partial class ProtobufConverterNet {
         /// <summary>
@@ -11,7 +11,7 @@ namespace com.obrevel.xy.proto {
         /// the message.
         /// </summary>
         public static class TalentGradeParam_2Converter {
-            public static void fillFrom(Talent.TalentGradeParam_2 target, TalentGradeParam_2 source) {
+            public static void fillFrom(TalentData.TalentGradeParam_2 target, TalentGradeParam_2 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -54,7 +54,7 @@ namespace com.obrevel.xy.proto {
                 }
             }
 
-            public static void fillInto(Talent.TalentGradeParam_2 source, TalentGradeParam_2 target) {
+            public static void fillInto(TalentData.TalentGradeParam_2 source, TalentGradeParam_2 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -86,7 +86,7 @@ namespace com.obrevel.xy.proto {
         }
 
         public static class TalentGradeParam_3Converter {
-            public static void fillFrom(Talent.TalentGradeParam_3 target, TalentGradeParam_3 source) {
+            public static void fillFrom(TalentData.TalentGradeParam_3 target, TalentGradeParam_3 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -105,7 +105,7 @@ namespace com.obrevel.xy.proto {
                 target.failedEffect = source.failedEffect;
             }
 
-            public static void fillInto(Talent.TalentGradeParam_3 source, TalentGradeParam_3 target) {
+            public static void fillInto(TalentData.TalentGradeParam_3 source, TalentGradeParam_3 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -320,7 +320,7 @@ namespace com.obrevel.xy.proto {
         }
 
         public static class TrickParam_1Converter {
-            public static void fillFrom(Trick.TrickParam_1 target, TrickParam_1 source) {
+            public static void fillFrom(TrickData.TrickParam_1 target, TrickParam_1 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -333,7 +333,7 @@ namespace com.obrevel.xy.proto {
                 }
             }
 
-            public static void fillInto(Trick.TrickParam_1 source, TrickParam_1 target) {
+            public static void fillInto(TrickData.TrickParam_1 source, TrickParam_1 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -348,7 +348,7 @@ namespace com.obrevel.xy.proto {
         }
 
         public static class TrickParam_2Converter {
-            public static void fillFrom(Trick.TrickParam_2 target, TrickParam_2 source) {
+            public static void fillFrom(TrickData.TrickParam_2 target, TrickParam_2 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -372,7 +372,7 @@ namespace com.obrevel.xy.proto {
                 }
             }
 
-            public static void fillInto(Trick.TrickParam_2 source, TrickParam_2 target) {
+            public static void fillInto(TrickData.TrickParam_2 source, TrickParam_2 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -390,7 +390,7 @@ namespace com.obrevel.xy.proto {
         }
 
         public static class TrickParam_3Converter {
-            public static void fillFrom(Trick.TrickParam_3 target, TrickParam_3 source) {
+            public static void fillFrom(TrickData.TrickParam_3 target, TrickParam_3 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -423,7 +423,7 @@ namespace com.obrevel.xy.proto {
                 }
             }
 
-            public static void fillInto(Trick.TrickParam_3 source, TrickParam_3 target) {
+            public static void fillInto(TrickData.TrickParam_3 source, TrickParam_3 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -446,7 +446,7 @@ namespace com.obrevel.xy.proto {
         }
 
         public static class TrickParam_4Converter {
-            public static void fillFrom(Trick.TrickParam_4 target, TrickParam_4 source) {
+            public static void fillFrom(TrickData.TrickParam_4 target, TrickParam_4 source) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }
@@ -467,7 +467,7 @@ namespace com.obrevel.xy.proto {
                 }
             }
 
-            public static void fillInto(Trick.TrickParam_4 source, TrickParam_4 target) {
+            public static void fillInto(TrickData.TrickParam_4 source, TrickParam_4 target) {
                 if (source == null) {
                     throw new System.ArgumentNullException("source == null");
                 }

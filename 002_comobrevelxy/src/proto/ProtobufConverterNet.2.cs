@@ -1,4 +1,3 @@
-using com.obrevel.xy.config;
 using com.obrevel.xy.modules.active.data;
 using com.obrevel.xy.modules.active.dto;
 using com.obrevel.xy.modules.activitys.boss.data;

@@ -7,14 +7,14 @@ public static partial class SystemNoticeNotify_23Converter
 			/// <summary>
 			/// 提醒的通用包
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 source, global::SystemNoticeNotify_23 target)
+			public static void fillInto(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_23 source, SystemNoticeNotify_23 target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				// The notice part of the message is created only if missing and is then always
 				// filled from this notice.
 				if(target.parentSystemNoticeNotify_23==null)
-					target.parentSystemNoticeNotify_23 = new global::SystemNotify();
+					target.parentSystemNoticeNotify_23 = new SystemNotify();
 				
 					ProtobufConverterNet.SystemNotifyConverter.fillInto(source, target.parentSystemNoticeNotify_23);
 				
@@ -24,7 +24,7 @@ public static partial class SystemNoticeNotify_23Converter
 				{	
 					// A new message object is built on each call, so the outgoing player info
 					// never aliases the internal one.
-					global::PlayerInfoNotify temp_playerInfo = new global::PlayerInfoNotify();
+					PlayerInfoNotify temp_playerInfo = new PlayerInfoNotify();
 					ProtobufConverterNet.PlayerInfoNotifyConverter.fillInto(source.playerInfo, temp_playerInfo);
 					target.playerInfo = temp_playerInfo;
 				}
@@ -36,7 +36,7 @@ public static partial class SystemNoticeNotify_23Converter
 
 public static class SceneBossDtoConverter
 		{
-			public static void fillFrom(com.obrevel.xy.modules.scene.dto.SceneBossDto target, global::SceneBossDto source)
+			public static void fillFrom(com.obrevel.xy.modules.scene.dto.SceneBossDto target, SceneBossDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -53,14 +53,14 @@ public static class SceneBossDtoConverter
 				target.killedByName = source.killedByName;
 				target.bossRefreshTime = source.bossRefreshTime;
 			}
-			public static void fillInto(com.obrevel.xy.modules.scene.dto.SceneBossDto source, global::SceneBossDto target)
+			public static void fillInto(com.obrevel.xy.modules.scene.dto.SceneBossDto source, SceneBossDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				// The parent message is made on demand and always filled, unlike fillFrom, which
 				// skips the parent when it is absent.
 				if(target.parentSceneBossDto==null)
-					target.parentSceneBossDto = new global::GeneralResponse();
+					target.parentSceneBossDto = new GeneralResponse();
 				
 					// The internal boss object itself is passed as the source of the general
 					// response fields, so its inherited members feed the parent message.
@@ -92,7 +92,7 @@ public static class TowerAutoGameDtoConverter
 			/// <summary>
 			/// 请求封魔自动挑战的响应包
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerAutoGameDto target, global::TowerAutoGameDto source)
+			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerAutoGameDto target, TowerAutoGameDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -128,7 +128,7 @@ public static class TowerAutoGameDtoConverter
 				{
 					global::System.Collections.Generic.List<com.obrevel.xy.modules.player.dto.ItemDto> temp = new global::System.Collections.Generic.List<com.obrevel.xy.modules.player.dto.ItemDto>();
 					target.rewardItems = temp;
-					foreach( global::ItemDto _listElem in source.rewardItems)
+					foreach( ItemDto _listElem in source.rewardItems)
 					{
 						com.obrevel.xy.modules.player.dto.ItemDto _listElem2 = new com.obrevel.xy.modules.player.dto.ItemDto();
 						ProtobufConverterNet.ItemDtoConverter.fillFrom(_listElem2, _listElem);
@@ -145,7 +145,7 @@ public static class TowerAutoGameDtoConverter
 			/// <summary>
 			/// 请求封魔自动挑战的响应包
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerAutoGameDto source, global::TowerAutoGameDto target)
+			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerAutoGameDto source, TowerAutoGameDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -153,7 +153,7 @@ public static class TowerAutoGameDtoConverter
 				// so every outgoing auto-challenge response carries the general response fields,
 				// even when the internal object left them at their defaults.
 				if(target.parentTowerAutoGameDto==null)
-					target.parentTowerAutoGameDto = new global::GeneralResponse();
+					target.parentTowerAutoGameDto = new GeneralResponse();
 				
 					ProtobufConverterNet.GeneralResponseConverter.fillInto(source, target.parentTowerAutoGameDto);
 				
@@ -176,7 +176,7 @@ public static class TowerAutoGameDtoConverter
 				{
 					foreach( com.obrevel.xy.modules.player.dto.ItemDto _listElem in source.rewardItems)
 					{
-						global::ItemDto _listElem2 = new global::ItemDto();
+						ItemDto _listElem2 = new ItemDto();
 						ProtobufConverterNet.ItemDtoConverter.fillInto(_listElem, _listElem2);
 						target.rewardItems.Add(_listElem2);
 					}
@@ -191,7 +191,7 @@ public static class TowerAutoGameStopNotifyConverter
 			/// <summary>
 			/// 封魔达到最高层通知
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerAutoGameStopNotify target, global::TowerAutoGameStopNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerAutoGameStopNotify target, TowerAutoGameStopNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -200,7 +200,7 @@ public static class TowerAutoGameStopNotifyConverter
 			/// <summary>
 			/// 封魔达到最高层通知
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerAutoGameStopNotify source, global::TowerAutoGameStopNotify target)
+			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerAutoGameStopNotify source, TowerAutoGameStopNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -214,7 +214,7 @@ public static class TowerLevelUpdateNotifyConverter
 			/// <summary>
 			/// 封魔楼层通知
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerLevelUpdateNotify target, global::TowerLevelUpdateNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerLevelUpdateNotify target, TowerLevelUpdateNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -223,7 +223,7 @@ public static class TowerLevelUpdateNotifyConverter
 			/// <summary>
 			/// 封魔楼层通知
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerLevelUpdateNotify source, global::TowerLevelUpdateNotify target)
+			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerLevelUpdateNotify source, TowerLevelUpdateNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -234,7 +234,7 @@ public static class TowerLevelUpdateNotifyConverter
 
 public static class SubmitCondition_34Converter
 		{
-			public static void fillFrom(com.obrevel.xy.modules.mission.data.SubmitCondition_34 target, global::SubmitCondition_34 source)
+			public static void fillFrom(com.obrevel.xy.modules.mission.data.SubmitCondition_34 target, SubmitCondition_34 source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -247,14 +247,14 @@ public static class SubmitCondition_34Converter
 				target.copyId = source.copyId;
 				target.passCount = source.passCount;
 			}
-			public static void fillInto(com.obrevel.xy.modules.mission.data.SubmitCondition_34 source, global::SubmitCondition_34 target)
+			public static void fillInto(com.obrevel.xy.modules.mission.data.SubmitCondition_34 source, SubmitCondition_34 target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				// The parent condition is created if absent, and the internal condition fills it
 				// as its base type.
 				if(target.parentSubmitCondition_34==null)
-					target.parentSubmitCondition_34 = new global::CycleSubmitCondition();
+					target.parentSubmitCondition_34 = new CycleSubmitCondition();
 				
 					ProtobufConverterNet.CycleSubmitConditionConverter.fillInto(source, target.parentSubmitCondition_34);
 				
@@ -266,7 +266,7 @@ public static class SubmitCondition_34Converter
 
 public static class SystemNoticeNotify_24Converter
 		{
-			public static void fillFrom(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 target, global::SystemNoticeNotify_24 source)
+			public static void fillFrom(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 target, SystemNoticeNotify_24 source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -287,20 +287,20 @@ public static class SystemNoticeNotify_24Converter
 				}
 				
 			}
-			public static void fillInto(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 source, global::SystemNoticeNotify_24 target)
+			public static void fillInto(com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_24 source, SystemNoticeNotify_24 target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				// The parent notice is created on demand so that the base fields are always
 				// written.
 				if(target.parentSystemNoticeNotify_24==null)
-					target.parentSystemNoticeNotify_24 = new global::SystemNotify();
+					target.parentSystemNoticeNotify_24 = new SystemNotify();
 				
 					ProtobufConverterNet.SystemNotifyConverter.fillInto(source, target.parentSystemNoticeNotify_24);
 				
 				if(source.playerInfo != null) //common-minor
 				{	
-					global::PlayerInfoNotify temp_playerInfo = new global::PlayerInfoNotify();
+					PlayerInfoNotify temp_playerInfo = new PlayerInfoNotify();
 					ProtobufConverterNet.PlayerInfoNotifyConverter.fillInto(source.playerInfo, temp_playerInfo);
 					target.playerInfo = temp_playerInfo;
 				}
@@ -313,7 +313,7 @@ public static class TowerStateUpdateNotifyConverter
 			/// <summary>
 			/// 封魔状态刷新通知
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerStateUpdateNotify target, global::TowerStateUpdateNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.tower.dto.TowerStateUpdateNotify target, TowerStateUpdateNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -323,7 +323,7 @@ public static class TowerStateUpdateNotifyConverter
 			/// <summary>
 			/// 封魔状态刷新通知
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerStateUpdateNotify source, global::TowerStateUpdateNotify target)
+			public static void fillInto(com.obrevel.xy.modules.tower.dto.TowerStateUpdateNotify source, TowerStateUpdateNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -338,7 +338,7 @@ public static class PetCallPlatformConverter
 			/// <summary>
 			/// 仙宠召唤配置对象
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.pet.data.PetCallPlatform target, global::PetCallPlatform source)
+			public static void fillFrom(com.obrevel.xy.modules.pet.data.PetCallPlatform target, PetCallPlatform source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -390,7 +390,7 @@ public static class PetCallPlatformConverter
 			/// <summary>
 			/// 仙宠召唤配置对象
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.pet.data.PetCallPlatform source, global::PetCallPlatform target)
+			public static void fillInto(com.obrevel.xy.modules.pet.data.PetCallPlatform source, PetCallPlatform target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -443,7 +443,7 @@ public static class ChapterConverter
 			/// <summary>
 			/// 日志故事章节
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.player.data.Chapter target, global::Chapter source)
+			public static void fillFrom(com.obrevel.xy.modules.player.data.Chapter target, Chapter source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -454,7 +454,7 @@ public static class ChapterConverter
 			/// <summary>
 			/// 日志故事章节
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.player.data.Chapter source, global::Chapter target)
+			public static void fillInto(com.obrevel.xy.modules.player.data.Chapter source, Chapter target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -474,7 +474,7 @@ public static class JournalConverter
 			/// <summary>
 			/// 日志对象
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.player.data.Journal target, global::Journal source)
+			public static void fillFrom(com.obrevel.xy.modules.player.data.Journal target, Journal source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -506,7 +506,7 @@ public static class JournalConverter
 			/// <summary>
 			/// 日志对象
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.player.data.Journal source, global::Journal target)
+			public static void fillInto(com.obrevel.xy.modules.player.data.Journal source, Journal target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -540,7 +540,7 @@ public static class JournalDtoConverter
 			/// <summary>
 			/// 获得日志列表响应包
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.journal.dto.JournalDto target, global::JournalDto source)
+			public static void fillFrom(com.obrevel.xy.modules.journal.dto.JournalDto target, JournalDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -570,7 +570,7 @@ public static class JournalDtoConverter
 			/// <summary>
 			/// 获得日志列表响应包
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.journal.dto.JournalDto source, global::JournalDto target)
+			public static void fillInto(com.obrevel.xy.modules.journal.dto.JournalDto source, JournalDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -586,7 +586,7 @@ public static class JournalDtoConverter
 				// The parent is created if missing and always filled, even though the journals are
 				// written first.
 				if(target.parentJournalDto==null)
-					target.parentJournalDto = new global::GeneralResponse();
+					target.parentJournalDto = new GeneralResponse();
 				
 					ProtobufConverterNet.GeneralResponseConverter.fillInto(source, target.parentJournalDto);
 				
@@ -599,7 +599,7 @@ public static class PetCallResultDtoConverter
 			/// <summary>
 			/// 仙宠召唤结果
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.pet.PetCallResultDto target, global::PetCallResultDto source)
+			public static void fillFrom(com.obrevel.xy.modules.pet.PetCallResultDto target, PetCallResultDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -614,7 +614,7 @@ public static class PetCallResultDtoConverter
 				{
 					global::System.Collections.Generic.List<com.obrevel.xy.modules.pet.dto.PetItem> temp = new global::System.Collections.Generic.List<com.obrevel.xy.modules.pet.dto.PetItem>();
 					target.petItems = temp;
-					foreach( global::PetItem _listElem in source.petItems)
+					foreach( PetItem _listElem in source.petItems)
 					{
 						com.obrevel.xy.modules.pet.dto.PetItem _listElem2 = new com.obrevel.xy.modules.pet.dto.PetItem();
 						ProtobufConverterNet.PetItemConverter.fillFrom(_listElem2, _listElem);
@@ -632,12 +632,12 @@ public static class PetCallResultDtoConverter
 			/// <summary>
 			/// 仙宠召唤结果
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.pet.PetCallResultDto source, global::PetCallResultDto target)
+			public static void fillInto(com.obrevel.xy.modules.pet.PetCallResultDto source, PetCallResultDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				if(target.parentPetCallResultDto==null)
-					target.parentPetCallResultDto = new global::GeneralResponse();
+					target.parentPetCallResultDto = new GeneralResponse();
 				
 					ProtobufConverterNet.GeneralResponseConverter.fillInto(source, target.parentPetCallResultDto);
 				
@@ -648,7 +648,7 @@ public static class PetCallResultDtoConverter
 				{
 					foreach( com.obrevel.xy.modules.pet.dto.PetItem _listElem in source.petItems)
 					{
-						global::PetItem _listElem2 = new global::PetItem();
+						PetItem _listElem2 = new PetItem();
 						ProtobufConverterNet.PetItemConverter.fillInto(_listElem, _listElem2);
 						target.petItems.Add(_listElem2);
 					}
@@ -664,7 +664,7 @@ public static class JournalNotifyConverter
 			/// <summary>
 			/// 日志相关信息Notify
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.journal.dto.JournalNotify target, global::JournalNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.journal.dto.JournalNotify target, JournalNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -689,7 +689,7 @@ public static class JournalNotifyConverter
 			/// <summary>
 			/// 日志相关信息Notify
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.journal.dto.JournalNotify source, global::JournalNotify target)
+			public static void fillInto(com.obrevel.xy.modules.journal.dto.JournalNotify source, JournalNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -710,7 +710,7 @@ public static class PetMountConverter
 			/// <summary>
 			/// 坐骑表
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.pet.data.PetMount target, global::PetMount source)
+			public static void fillFrom(com.obrevel.xy.modules.pet.data.PetMount target, PetMount source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -802,7 +802,7 @@ public static class PetMountConverter
 			/// <summary>
 			/// 坐骑表
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.pet.data.PetMount source, global::PetMount target)
+			public static void fillInto(com.obrevel.xy.modules.pet.data.PetMount source, PetMount target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -859,7 +859,7 @@ public static class PetMountConverter
 
 public static class PlayerPetDrawUpdateNotifyConverter
 		{
-			public static void fillFrom(com.obrevel.xy.modules.pet.dto.PlayerPetDrawUpdateNotify target, global::PlayerPetDrawUpdateNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.pet.dto.PlayerPetDrawUpdateNotify target, PlayerPetDrawUpdateNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -873,7 +873,7 @@ public static class PlayerPetDrawUpdateNotifyConverter
 			/// <summary>
 			/// 仙宠招财信息
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.pet.dto.PlayerPetDrawUpdateNotify source, global::PlayerPetDrawUpdateNotify target)
+			public static void fillInto(com.obrevel.xy.modules.pet.dto.PlayerPetDrawUpdateNotify source, PlayerPetDrawUpdateNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -890,7 +890,7 @@ public static class CycleRefreshRewardLevelConverter
 			/// <summary>
 			/// 刷新任务奖励等级对象
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.mission.data.CycleRefreshRewardLevel target, global::CycleRefreshRewardLevel source)
+			public static void fillFrom(com.obrevel.xy.modules.mission.data.CycleRefreshRewardLevel target, CycleRefreshRewardLevel source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -909,7 +909,7 @@ public static class CycleRefreshRewardLevelConverter
 			/// <summary>
 			/// 刷新任务奖励等级对象
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.mission.data.CycleRefreshRewardLevel source, global::CycleRefreshRewardLevel target)
+			public static void fillInto(com.obrevel.xy.modules.mission.data.CycleRefreshRewardLevel source, CycleRefreshRewardLevel target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -931,7 +931,7 @@ public static class CycleRefreshMissonDtoConverter
 			/// <summary>
 			/// 刷新任务
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.mission.dto.CycleRefreshMissonDto target, global::CycleRefreshMissonDto source)
+			public static void fillFrom(com.obrevel.xy.modules.mission.dto.CycleRefreshMissonDto target, CycleRefreshMissonDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -947,7 +947,7 @@ public static class CycleRefreshMissonDtoConverter
 				{
 					global::System.Collections.Generic.List<com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto> temp = new global::System.Collections.Generic.List<com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto>();
 					target.missions = temp;
-					foreach( global::PlayerCycleRefreshMissonDto _listElem in source.missions)
+					foreach( PlayerCycleRefreshMissonDto _listElem in source.missions)
 					{
 						com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto _listElem2 = new com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto();
 						ProtobufConverterNet.PlayerCycleRefreshMissonDtoConverter.fillFrom(_listElem2, _listElem);
@@ -965,12 +965,12 @@ public static class CycleRefreshMissonDtoConverter
 			/// <summary>
 			/// 刷新任务
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.mission.dto.CycleRefreshMissonDto source, global::CycleRefreshMissonDto target)
+			public static void fillInto(com.obrevel.xy.modules.mission.dto.CycleRefreshMissonDto source, CycleRefreshMissonDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				if(target.parentCycleRefreshMissonDto==null)
-					target.parentCycleRefreshMissonDto = new global::GeneralResponse();
+					target.parentCycleRefreshMissonDto = new GeneralResponse();
 				
 					ProtobufConverterNet.GeneralResponseConverter.fillInto(source, target.parentCycleRefreshMissonDto);
 				
@@ -982,7 +982,7 @@ public static class CycleRefreshMissonDtoConverter
 				{
 					foreach( com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto _listElem in source.missions)
 					{
-						global::PlayerCycleRefreshMissonDto _listElem2 = new global::PlayerCycleRefreshMissonDto();
+						PlayerCycleRefreshMissonDto _listElem2 = new PlayerCycleRefreshMissonDto();
 						ProtobufConverterNet.PlayerCycleRefreshMissonDtoConverter.fillInto(_listElem, _listElem2);
 						target.missions.Add(_listElem2);
 					}
@@ -995,7 +995,7 @@ public static class CycleRefreshMissonDtoConverter
 
 public static class PlayerCycleRefreshMissonDtoConverter
 		{
-			public static void fillFrom(com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto target, global::PlayerCycleRefreshMissonDto source)
+			public static void fillFrom(com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto target, PlayerCycleRefreshMissonDto source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -1011,14 +1011,14 @@ public static class PlayerCycleRefreshMissonDtoConverter
 			/// <summary>
 			/// 玩家刷新任务
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto source, global::PlayerCycleRefreshMissonDto target)
+			public static void fillInto(com.obrevel.xy.modules.mission.dto.PlayerCycleRefreshMissonDto source, PlayerCycleRefreshMissonDto target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
 				// The parent mission message is created if missing, and this mission fills it as
 				// its base type.
 				if(target.parentPlayerCycleRefreshMissonDto==null)
-					target.parentPlayerCycleRefreshMissonDto = new global::PlayerMissionDto();
+					target.parentPlayerCycleRefreshMissonDto = new PlayerMissionDto();
 				
 					ProtobufConverterNet.PlayerMissionDtoConverter.fillInto(source, target.parentPlayerCycleRefreshMissonDto);
 				
@@ -1033,7 +1033,7 @@ public static class ChallengeWinStreakNotifyConverter
 			/// <summary>
 			/// 连胜更新
 			/// </summary>
-			public static void fillFrom(com.obrevel.xy.modules.challenge.dto.ChallengeWinStreakNotify target, global::ChallengeWinStreakNotify source)
+			public static void fillFrom(com.obrevel.xy.modules.challenge.dto.ChallengeWinStreakNotify target, ChallengeWinStreakNotify source)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");
@@ -1042,7 +1042,7 @@ public static class ChallengeWinStreakNotifyConverter
 			/// <summary>
 			/// 连胜更新
 			/// </summary>
-			public static void fillInto(com.obrevel.xy.modules.challenge.dto.ChallengeWinStreakNotify source, global::ChallengeWinStreakNotify target)
+			public static void fillInto(com.obrevel.xy.modules.challenge.dto.ChallengeWinStreakNotify source, ChallengeWinStreakNotify target)
 			{
 				if(source == null) throw new global::System.ArgumentNullException("source == null");
 				if(target == null) throw new global::System.ArgumentNullException("target == null");

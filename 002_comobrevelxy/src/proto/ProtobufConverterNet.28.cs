@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using com.obrevel.xy.protocol;
 using com.obrevel.xy.proto;
 
 namespace com.obrevel.xy.proto {

@@ -2,9 +2,7 @@ using System;
 using com.obrevel.xy.tsmodels;
 using System.IO;
 using ProtoBuf;
-using com.obrevel.xy.types;
 using UnityEngine;
-using com.obrevel.xy.Util;
 
 namespace com.obrevel.xy.proto
 {

@@ -1,10 +1,7 @@
 using cn.gecko.broadcast;
-using cn.gecko.slf4j;
-using com.obrevel.xy.commons;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
-using com.obrevel.xy.notify;
 
 
 namespace com.obrevel.xy.modules.notice.dto

@@ -1,8 +1,6 @@
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.pet.data;
-using com.obrevel.xy.notify;
-using com.obrevel.xy.commons;
 
 namespace com.obrevel.xy.modules.notice.dto
 {

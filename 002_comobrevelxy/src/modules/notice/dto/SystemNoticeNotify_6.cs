@@ -1,8 +1,5 @@
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.player.dto;
-using com.obrevel.xy.commons;
-using com.obrevel.xy.modules.type.data;
-using com.obrevel.xy.notify;
 
 
 namespace com.obrevel.xy.modules.notice.dto

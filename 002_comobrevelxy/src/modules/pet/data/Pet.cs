@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using com.obrevel.xy.modules.player.data;
-using cn.gecko.app;
 namespace com.obrevel.xy.modules.pet.data
 {
     /// <summary>

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using com.obrevel.xy.proto;
 using com.obrevel.xy.modules.player.data.tip;
-using com.obrevel.xy.modules.end.data;
 using com.obrevel.xy.modules.challenge.data;
-using com.obrevel.xy.modules.vip.data;
-using com.obrevel.xy.modules.embattle.data;
 namespace com.obrevel.xy.modules.pet.dto
 {
 	public class PetDrawResultListDto:GeneralResponse

@@ -1,4 +1,3 @@
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.pet.dto
 {

@@ -1,6 +1,5 @@
 using System;
 using com.obrevel.xy.modules.player.dto;
-using com.zenvofen.resource.cache;
 using com.obrevel.xy.modules.pet.data;
 
 namespace com.obrevel.xy.modules.pet.dto

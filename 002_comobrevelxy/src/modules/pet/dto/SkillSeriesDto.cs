@@ -1,8 +1,4 @@
 using com.obrevel.xy.modules.player.data;
-using cn.gecko.common.util;
-using cn.gecko.console;
-using cn.gecko.game.util;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.pet.dto
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using cn.gecko.common.util;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.player.data
 {

@@ -1,6 +1,5 @@
 using System;
 using com.obrevel.xy.modules.scene.data;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.player.data
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using XYModel;
 
 namespace com.obrevel.xy.modules.player.data
 {

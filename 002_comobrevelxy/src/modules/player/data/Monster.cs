@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.scene.data;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.player.data
 {

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using com.obrevel.xy.proto;
-using com.obrevel.xy.modules.bag.data.shell;
 namespace com.obrevel.xy.modules.player.data
 {
 	/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.player.data
 {

@@ -1,5 +1,4 @@
 using cn.gecko.player.data;
-using com.zenvofen.resource.cache;
 
 namespace com.obrevel.xy.modules.player.data
 {

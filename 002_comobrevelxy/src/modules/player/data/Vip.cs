@@ -1,14 +1,4 @@
 using System.Collections.Generic;
-using TSS.display;
-using TSS.global;
-using TSS.logic.swf.husky.global;
-using TSS.logic.swf.husky.wing.dialog;
-using TSS.logic.swf.husky.wing.singal;
-using TSS.logic.swf.husky.wing.tool;
-using TSS.loutain.components.collection;
-using TSS.module.common.data;
-using TSS.vvv.tool;
-using xy.util;
 
 
 namespace com.obrevel.xy.modules.player.data

@@ -1,8 +1,6 @@
 using cn.gecko.broadcast;
-using cn.gecko.service.protobuf;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using xy.protocol.dto.player;
 
 
 namespace com.obrevel.xy.modules.player.dto

@@ -1,4 +1,3 @@
-using Sharpen;
 using com.obrevel.xy.modules.guild.data;
 
 namespace com.obrevel.xy.modules.player.dto

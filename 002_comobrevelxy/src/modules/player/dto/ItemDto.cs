@@ -1,6 +1,4 @@
-using cn.gecko.broadcast.serialize;
 
-using Sharpen;
 
 namespace com.obrevel.xy.modules.player.dto
 {

@@ -1,6 +1,5 @@
 using System;
 
-using Sharpen;
 
 namespace com.obrevel.xy.modules.player.dto
 {

@@ -1,4 +1,3 @@
-using Sharpen;
 
 namespace com.obrevel.xy.modules.player.dto
 {

@@ -1,6 +1,5 @@
 using cn.gecko.broadcast;
 
-using Sharpen;
 
 namespace com.obrevel.xy.modules.player.dto
 {

@@ -1,4 +1,3 @@
-using Sharpen;
 using com.obrevel.xy.modules.player.data.title;
 
 namespace com.obrevel.xy.modules.player.dto

@@ -1,12 +1,7 @@
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.message;
-using cn.gecko.broadcast.net;
-using cn.gecko.broadcast.serialize;
 using cn.gecko.commons.data;
 using cn.gecko.player.data;
 
-using Sharpen;
-using cn.gecko.unity.data;
 using com.obrevel.xy.modules.config.dto;
 using com.obrevel.xy.modules.cross.data;
 using com.obrevel.xy.modules.gameonhook.dto;

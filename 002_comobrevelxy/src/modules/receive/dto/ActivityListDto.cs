@@ -1,9 +1,5 @@
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.message;
-using cn.gecko.broadcast.net;
-using cn.gecko.broadcast.serialize;
 
-using Sharpen;
 
 namespace com.obrevel.xy.modules.receive.dto
 {

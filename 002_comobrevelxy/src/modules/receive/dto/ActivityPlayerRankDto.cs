@@ -1,10 +1,6 @@
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.message;
-using cn.gecko.broadcast.net;
-using cn.gecko.broadcast.serialize;
 using cn.gecko.player.data;
 
-using Sharpen;
 
 namespace com.obrevel.xy.modules.receive.dto
 {

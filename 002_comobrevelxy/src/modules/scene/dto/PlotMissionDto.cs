@@ -1,6 +1,5 @@
 using cn.gecko.player.data;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.mission.dto;
 

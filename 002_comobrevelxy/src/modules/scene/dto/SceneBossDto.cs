@@ -1,8 +1,6 @@
 using com.obrevel.xy.modules.scene.data;
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.communicater.compress.algorithm.gzip;
 using cn.gecko.player.data;
-using com.obrevel.xy.modules.coreUtils;
 
 namespace com.obrevel.xy.modules.scene.dto
 {

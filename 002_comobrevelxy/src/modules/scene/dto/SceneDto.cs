@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using cn.gecko.player.data;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 

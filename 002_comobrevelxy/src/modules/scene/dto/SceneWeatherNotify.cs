@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using cn.gecko.broadcast.communicater.generator;
-using com.obrevel.xy.modules.coreUtils;
-using com.obrevel.xy.modules.core;
 using cn.gecko.player.data;
 using com.obrevel.xy.modules.scene.data;
-using cn.gecko.broadcast.communicater.compress.algorithm.gzip;
 
 namespace com.obrevel.xy.modules.scene.dto
 {

@@ -1,5 +1,4 @@
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
 
 namespace com.obrevel.xy.modules.tower.dto
 {

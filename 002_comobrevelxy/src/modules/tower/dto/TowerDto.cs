@@ -1,6 +1,5 @@
 using cn.gecko.player.data;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.tower.data;
 

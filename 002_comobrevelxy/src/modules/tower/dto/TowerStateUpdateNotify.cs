@@ -1,6 +1,4 @@
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
-using cn.gecko.broadcast.communicater.compress.algorithm.gzip;
 
 
 namespace com.obrevel.xy.modules.tower.dto

@@ -1,9 +1,7 @@
 using cn.gecko.player.data;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
-using com.obrevel.xy.modules.coreUtils;
 using com.obrevel.xy.modules.player.dto;
-using cn.gecko.broadcast.communicater.compress.algorithm.gzip;
 
 namespace com.obrevel.xy.modules.treasure.dto
 {

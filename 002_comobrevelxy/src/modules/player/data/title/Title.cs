@@ -1,9 +1,3 @@
-using TSS.display;
-using TSS.global;
-using TSS.logic.swf.husky.wing.dialog;
-using TSS.logic.swf.husky.wing.singal;
-using TSS.logic.swf.husky.wing.tool;
-using TSS.loutain.components.collection;
 
 
 namespace com.obrevel.xy.modules.player.data.title

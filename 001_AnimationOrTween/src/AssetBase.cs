@@ -1,0 +1,14 @@
+/// <summary>
+/// One loaded asset handed to the asynchronous load callbacks; asset is null when the load failed.
+/// </summary>
+public class AssetBase
+{
+	public string path;
+	public UnityEngine.Object asset;
+
+	public AssetBase(string path, UnityEngine.Object asset)
+	{
+		this.path = path;
+		this.asset = asset;
+	}
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.player.data.Dress.
+	/// </summary>
+	[ProtoContract]
+	public class Dress
+	{
+		[ProtoMember(1)]
+		public int id;
+		[ProtoMember(2)]
+		public int sex;
+		[ProtoMember(3)]
+		public int part;
+		[ProtoMember(4)]
+		public string model;
+		[ProtoMember(5)]
+		public string texture;
+		[ProtoMember(6)]
+		public List<int> mainPropertyId = new List<int>();
+		[ProtoMember(7)]
+		public List<int> mainPropertyValue = new List<int>();
+		[ProtoMember(8)]
+		public List<float> factor1 = new List<float>();
+		[ProtoMember(9)]
+		public List<float> factor2 = new List<float>();
+		[ProtoMember(10)]
+		public List<int> formula = new List<int>();
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+
+namespace com.obrevel.xy.proto
+{
+	public partial class ProtobufConverterNet
+	{
+		/// <summary>
+		/// Copies com.obrevel.xy.modules.guild.dto.GuildHolyTreeUpGradeNotify
+		/// to and from its wire message, field by field.
+		/// </summary>
+		public static class GuildHolyTreeUpGradeNotifyConverter
+		{
+			public static void fillFrom(global::com.obrevel.xy.modules.guild.dto.GuildHolyTreeUpGradeNotify target, GuildHolyTreeUpGradeNotify source)
+			{
+				if (source == null)
+				{
+					throw new ArgumentNullException("source == null");
+				}
+				if (target == null)
+				{
+					throw new ArgumentNullException("target == null");
+				}
+				target.guildId = source.guildId;
+				target.newGrade = source.newGrade;
+			}
+
+			public static void fillInto(global::com.obrevel.xy.modules.guild.dto.GuildHolyTreeUpGradeNotify source, GuildHolyTreeUpGradeNotify target)
+			{
+				if (source == null)
+				{
+					throw new ArgumentNullException("source == null");
+				}
+				if (target == null)
+				{
+					throw new ArgumentNullException("target == null");
+				}
+				if (source.guildId != null)
+				{
+					target.guildId = source.guildId;
+				}
+				target.newGrade = source.newGrade;
+			}
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.pet.data.HelpDesc.
+	/// </summary>
+	[ProtoContract]
+	public class HelpDesc
+	{
+		[ProtoMember(1)]
+		public int id;
+		[ProtoMember(2)]
+		public string name;
+		[ProtoMember(3)]
+		public string desc;
+	}
+}

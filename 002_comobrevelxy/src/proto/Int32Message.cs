@@ -1,0 +1,14 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire wrapper of one boxed primitive value (ProtobufUtilsNet ids 1 to 6).
+	/// </summary>
+	[ProtoContract]
+	public class Int32Message
+	{
+		[ProtoMember(1)]
+		public int value;
+	}
+}

@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.player.data.props.PropsParam_9.
+	/// The base-class fields travel in parentPropsParam_9, not in this message.
+	/// </summary>
+	[ProtoContract]
+	public class PropsParam_9
+	{
+		[ProtoMember(1)]
+		public PropsParam parentPropsParam_9;
+		[ProtoMember(2)]
+		public int rate;
+		[ProtoMember(3)]
+		public int round;
+		[ProtoMember(4)]
+		public int buffId;
+	}
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.rank.data.RankAwards.
+	/// </summary>
+	[ProtoContract]
+	public class RankAwards
+	{
+		[ProtoMember(1)]
+		public int id;
+		[ProtoMember(2)]
+		public List<int> itemConfigId = new List<int>();
+	}
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.player.data.skill.SkillParam_17.
+	/// The base-class fields travel in parentSkillParam_17, not in this message.
+	/// </summary>
+	[ProtoContract]
+	public class SkillParam_17
+	{
+		[ProtoMember(1)]
+		public int buffId;
+		[ProtoMember(2)]
+		public int round;
+		[ProtoMember(3)]
+		public SkillParam parentSkillParam_17;
+	}
+}

@@ -1,0 +1,17 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.mission.data.SubmitCondition_16.
+	/// The base-class fields travel in parentSubmitCondition_16, not in this message.
+	/// </summary>
+	[ProtoContract]
+	public class SubmitCondition_16
+	{
+		[ProtoMember(1)]
+		public int count;
+		[ProtoMember(2)]
+		public SubmitCondition parentSubmitCondition_16;
+	}
+}

@@ -1,0 +1,19 @@
+using ProtoBuf;
+
+namespace com.obrevel.xy.proto
+{
+	/// <summary>
+	/// Wire message of com.obrevel.xy.modules.mission.data.SubmitCondition_38.
+	/// The base-class fields travel in parentSubmitCondition_38, not in this message.
+	/// </summary>
+	[ProtoContract]
+	public class SubmitCondition_38
+	{
+		[ProtoMember(1)]
+		public CycleSubmitCondition parentSubmitCondition_38;
+		[ProtoMember(2)]
+		public int equipmentId;
+		[ProtoMember(3)]
+		public int starCount;
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+
+namespace com.obrevel.xy.proto
+{
+	public partial class ProtobufConverterNet
+	{
+		/// <summary>
+		/// Copies com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_13
+		/// to and from its wire message, field by field.
+		/// The base-class fields go through SystemNotifyConverter into parentSystemNoticeNotify_13,
+		/// which fillInto creates when absent.
+		/// </summary>
+		public static class SystemNoticeNotify_13Converter
+		{
+			public static void fillFrom(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_13 target, SystemNoticeNotify_13 source)
+			{
+				if (source == null)
+				{
+					throw new ArgumentNullException("source == null");
+				}
+				if (target == null)
+				{
+					throw new ArgumentNullException("target == null");
+				}
+				if (source.parentSystemNoticeNotify_13 != null)
+				{
+					SystemNotifyConverter.fillFrom(target, source.parentSystemNoticeNotify_13);
+				}
+				target.npcMonsterId = source.npcMonsterId;
+				if (source.playerInfo != null)
+				{
+					global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify value = new global::com.obrevel.xy.modules.notice.dto.PlayerInfoNotify();
+					PlayerInfoNotifyConverter.fillFrom(value, source.playerInfo);
+					target.playerInfo = value;
+				}
+			}
+
+			public static void fillInto(global::com.obrevel.xy.modules.notice.dto.SystemNoticeNotify_13 source, SystemNoticeNotify_13 target)
+			{
+				if (source == null)
+				{
+					throw new ArgumentNullException("source == null");
+				}
+				if (target == null)
+				{
+					throw new ArgumentNullException("target == null");
+				}
+				if (target.parentSystemNoticeNotify_13 == null)
+				{
+					target.parentSystemNoticeNotify_13 = new SystemNotify();
+				}
+				SystemNotifyConverter.fillInto(source, target.parentSystemNoticeNotify_13);
+				target.npcMonsterId = source.npcMonsterId;
+				if (source.playerInfo != null)
+				{
+					PlayerInfoNotify msg = new PlayerInfoNotify();
+					PlayerInfoNotifyConverter.fillInto(source.playerInfo, msg);
+					target.playerInfo = msg;
+				}
+			}
+		}
+	}
+}

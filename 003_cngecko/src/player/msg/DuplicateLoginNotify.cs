@@ -1,0 +1,12 @@
+namespace cn.gecko.player.msg
+{
+	/// <summary>
+	/// Pushed when the same account logs in elsewhere; this client is then put out.
+	/// </summary>
+	public class DuplicateLoginNotify
+	{
+		public DuplicateLoginNotify()
+		{
+		}
+	}
+}

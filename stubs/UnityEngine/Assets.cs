@@ -1,0 +1,146 @@
+// Stand-in for Unity's asset loading (Resources, TextAsset, AsyncOperation, WWW, WWWForm): Resources.Load reads the project's
+// resources folder (a settable root); art that is missing comes back as a blank placeholder; WWW does a real HTTP request.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	public class TextAsset : Object
+	{
+		readonly byte[] m_Bytes;
+		public TextAsset(byte[] bytes) { m_Bytes = bytes; }
+		public byte[] bytes { get { return m_Bytes; } }
+		public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
+		public override string ToString() { return text; }
+	}
+
+	public class AsyncOperation : YieldInstruction
+	{
+		bool m_Done;
+		internal AsyncOperation(bool done) { m_Done = done; }
+		public bool isDone { get { return m_Done; } }
+		public float progress { get { return m_Done ? 1f : 0f; } }
+		public bool allowSceneActivation { get; set; } = true;
+		internal override bool KeepWaiting { get { return !isDone; } }
+	}
+
+	public static class Resources
+	{
+		static string s_Root;
+		static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
+		static readonly string[] s_TextExt = { ".txt", ".xml", ".json", ".bytes", ".csv", ".html", ".yaml" };
+		static readonly string[] s_ImageExt = { ".png", ".jpg", ".jpeg" };
+
+		/// <summary>The folder Resources.Load reads; by default the Resources folder under Application.dataPath.</summary>
+		public static void SetRootFolder(string folder) { s_Root = folder; s_Loaded.Clear(); }
+		static string Root { get { return s_Root ?? Path.Combine(Application.dataPath, "Resources"); } }
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			string key = systemTypeInstance.FullName + ":" + path;
+			if (s_Loaded.TryGetValue(key, out Object cached) && cached) return cached;
+			Object asset = Read(path, systemTypeInstance);
+			if (asset != null) s_Loaded[key] = asset;
+			return asset;
+		}
+
+		static Object Read(string path, Type type)
+		{
+			string file = Path.Combine(Root, path.Replace('/', Path.DirectorySeparatorChar));
+			string dir = Path.GetDirectoryName(file), stem = Path.GetFileName(file);
+			string assetName = Path.GetFileName(path);
+			if (Directory.Exists(dir))
+				foreach (string f in Directory.GetFiles(dir, stem + ".*"))
+				{
+					string ext = Path.GetExtension(f).ToLowerInvariant();
+					if (Array.IndexOf(s_TextExt, ext) >= 0 && type.IsAssignableFrom(typeof(TextAsset)))
+						return new TextAsset(File.ReadAllBytes(f)) { name = assetName };
+					if (Array.IndexOf(s_ImageExt, ext) >= 0 && type.IsAssignableFrom(typeof(Texture2D)))
+					{
+						Texture2D t = new Texture2D(2, 2) { name = assetName };
+						t.LoadImage(File.ReadAllBytes(f));
+						return t;
+					}
+				}
+			// missing art: a blank placeholder of the asked type (text data stays missing)
+			if (type == typeof(TextAsset)) return null;
+			if (type == typeof(Object) || type == typeof(GameObject)) return new GameObject(assetName, true);
+			if (type.IsAssignableFrom(typeof(Texture2D))) return new Texture2D(2, 2) { name = assetName };
+			if (typeof(Component).IsAssignableFrom(type))
+			{
+				GameObject go = new GameObject(assetName, true);
+				return go.AddComponent(type);
+			}
+			if (type.IsAbstract) return null;
+			Object o = (Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+			o.name = assetName;
+			return o;
+		}
+
+		public static void UnloadAsset(Object assetToUnload)
+		{
+			foreach (KeyValuePair<string, Object> kv in new List<KeyValuePair<string, Object>>(s_Loaded))
+				if (ReferenceEquals(kv.Value, assetToUnload)) s_Loaded.Remove(kv.Key);
+		}
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
+	}
+
+	public sealed class WWWForm
+	{
+		readonly StringBuilder m_Body = new StringBuilder();
+		public void AddField(string fieldName, string value)
+		{
+			if (m_Body.Length > 0) m_Body.Append('&');
+			m_Body.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value ?? ""));
+		}
+		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+		public byte[] data { get { return Encoding.UTF8.GetBytes(m_Body.ToString()); } }
+	}
+
+	public sealed class WWW : YieldInstruction, IDisposable
+	{
+		static readonly HttpClient s_Http = new HttpClient();
+		readonly Task m_Task;
+		byte[] m_Bytes;
+		string m_Error;
+
+		public WWW(string url) : this(url, (byte[])null) { }
+		public WWW(string url, WWWForm form) : this(url, form.data) { }
+		public WWW(string url, byte[] postData)
+		{
+			this.url = url;
+			m_Task = Task.Run(async () =>
+			{
+				try
+				{
+					HttpResponseMessage r;
+					if (postData == null) r = await s_Http.GetAsync(url);
+					else
+					{
+						ByteArrayContent body = new ByteArrayContent(postData);
+						body.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
+						r = await s_Http.PostAsync(url, body);
+					}
+					m_Bytes = await r.Content.ReadAsByteArrayAsync();
+					if (!r.IsSuccessStatusCode) m_Error = (int)r.StatusCode + " " + r.ReasonPhrase;
+				}
+				catch (Exception e) { m_Error = e.Message; }
+			});
+		}
+
+		public string url { get; private set; }
+		public bool isDone { get { return m_Task.IsCompleted; } }
+		public float progress { get { return isDone ? 1f : 0f; } }
+		public string error { get { return isDone ? m_Error : null; } }
+		public byte[] bytes { get { return isDone ? m_Bytes : null; } }
+		public string text { get { return isDone && m_Bytes != null ? Encoding.UTF8.GetString(m_Bytes) : ""; } }
+		internal override bool KeepWaiting { get { return !isDone; } }
+		public void Dispose() { }
+	}
+}
