@@ -598,7 +598,7 @@ public class MapAreasDataController
         {
             // Scene ids are parsed as int here. A non-numeric id that is present in the scene map
             // throws FormatException.
-            com.obrevel.xy.modules.scene.data.SceneMap map= com.obrevel.xy.modules.data.DataCache.getDtoByCls<com.obrevel.xy.modules.scene.data.SceneMap>(int.Parse(sceneId));
+            com.obrevel.xy.modules.scene.data.SceneMap map= DataCache.getDtoByCls<com.obrevel.xy.modules.scene.data.SceneMap>(int.Parse(sceneId));
             if (map != null)
                 return map.name;
         }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using com.obrevel.xy.modules.scene.data;
 using UnityEngine;
 
 public class MapInfo

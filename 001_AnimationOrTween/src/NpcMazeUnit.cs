@@ -37,7 +37,7 @@ public class NpcMazeUnit : TriggerNpcUnit
 		// Both triggers are switched off before the request, so a repeated arrival does not send a
 		// second request.
 		NpcView.EnableTrigger = false;
-		com.peldevex.framework.net.core.RequestVO requestVO = com.obrevel.xy.services.MazeService.deliver();
+		var requestVO = com.obrevel.xy.services.MazeService.deliver();
 		ServiceRequestAction.requestServer(requestVO);
 	}
 }

@@ -173,7 +173,7 @@ public class PetFollowInfo : MonoBehaviour
 	
 	public void GoOnInitPet()
 	{
-		Pet p = com.obrevel.xy.modules.pet.data.DataCache.getDtoByCls<Pet>(petId);
+		Pet p = DataCache.getDtoByCls<Pet>(petId);
 		if(p != null)
 		{
 			pet = p;
@@ -248,7 +248,7 @@ public class PetFollowInfo : MonoBehaviour
 	
 	private float GetPetShadowSize(int petId)
 	{
-		Pet p = com.obrevel.xy.modules.pet.data.DataCache.getDtoByCls<Pet>(petId);
+		Pet p = DataCache.getDtoByCls<Pet>(petId);
 		if(p != null)
 		{
 			switch(p.population)

@@ -134,7 +134,7 @@ public class PetFollowModel
 			return;
 		}
 		
-		Pet pet = com.obrevel.xy.modules.pet.data.DataCache.getDtoByCls<Pet>(_petId);
+		Pet pet = DataCache.getDtoByCls<Pet>(_petId);
 		
 		// Follow pets are never shown in boss or guild battle scenes.
 		if(BossModel.Instance.InBossScene() || GuildBattleModel.Instance.InGuildBattleScene())
@@ -262,7 +262,7 @@ public class PetFollowModel
             if(dto.id == _playerId)
             {
                 dto.followPetId = _petId;
-				Pet pet = com.obrevel.xy.modules.pet.data.DataCache.getDtoByCls<Pet>(_petId);
+				Pet pet = DataCache.getDtoByCls<Pet>(_petId);
                 if(pet != null)
                 {
                     dto.followPet = pet;

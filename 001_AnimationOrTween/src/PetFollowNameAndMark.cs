@@ -52,7 +52,7 @@ public class PetFollowNameAndMark : MonoBehaviour {
 	public void InitNameAndMark(int petId, string _playerId)
 	{
 		playerId = _playerId;
-		Pet p = com.obrevel.xy.modules.pet.data.DataCache.getDtoByCls<Pet>(petId);
+		Pet p = DataCache.getDtoByCls<Pet>(petId);
 		if(p != null && petNameLbl != null)
 		{
 			petNameLbl.text = p.name;

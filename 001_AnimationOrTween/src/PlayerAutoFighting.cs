@@ -1,3 +1,5 @@
+using com.obrevel.xy.modules.scene.data;
+
 /// <summary>
 /// 处理任务系统中地图丢任务时自动挂机的逻辑
 /// 1.拿到当前地图的随机挂机区域坐标

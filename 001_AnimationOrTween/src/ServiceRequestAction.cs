@@ -21,7 +21,7 @@ public class ServiceRequestAction : ActionCallback
 	private CallbackOnTimeout _onFinish;
 	private CallbackWithBytes _onSuccessWithBytes;
 
-	private ServiceRequestAction() {}
+	protected ServiceRequestAction() {}
 
 	/**
 	 * onFinish 在成功、错误或放弃后都会调用；
