@@ -527,8 +527,8 @@ public class AppUtils
 	// 奖励、宠物
 	//------------------------------------------------------
 
-	/** 提示获得的物品；petIds 为同时获得的宠物 */
-	public static void GetItemDtos(List<ItemDto> items, bool showTip = false, List<string> petIds = null) {
+	/** 提示获得的物品；petIds 为同时获得的宠物（宠物表 id） */
+	public static void GetItemDtos(List<ItemDto> items, bool showTip = false, List<int> petIds = null) {
 		if (items != null) {
 			foreach (ItemDto dto in items) {
 				if (dto == null || dto.item == null) {
@@ -542,8 +542,13 @@ public class AppUtils
 				}
 			}
 		}
-		if (petIds != null && petIds.Count > 0) {
-			TipManager.AddGreenTip(toText(I18nMessagesManager.gettext("获得{}只妖灵"), petIds.Count));
+		if (petIds != null) {
+			foreach (int petId in petIds) {
+				Pet pet = DataCache.getDtoByCls<Pet>(petId);
+				if (pet != null) {
+					TipManager.AddGreenTip(I18nMessagesManager.gettext("获得妖灵") + " " + createColorText(pet.name, GetColorByPetQuality(pet)));
+				}
+			}
 		}
 	}
 

@@ -22,8 +22,8 @@ public abstract class BaseGuideIconTipAction : BaseGuideAction
             Object.DestroyImmediate(_guideButtonMessage.gameObject);
             _guideButtonMessage = null;
         }
-        GameObject icon = Utility.AddChild(GuideManager.Instance.GetGuideIconAnchor(),
-            ResourcePoolManager.Instance.SpawnUIPrefab(prefabName) as GameObject);
+        GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(prefabName) as GameObject;
+        GameObject icon = prefab == null ? null : Utility.AddChild(GuideManager.Instance.GetGuideIconAnchor(), prefab);
         if (icon == null)
         {
             return;

@@ -1,4 +1,5 @@
 using com.obrevel.xy.modules.pet.dto;
+using com.obrevel.xy.modules.player.dto;
 using UnityEngine;
 using System.Text;
 

@@ -273,4 +273,39 @@ public class GoogleInAppBillingController:MonoBehaviour
 		INABManager.buyProduct(info.commodityId,PlayerModel.Instance.GetPlayer ().uid.ToString ());
 	}
 }
+#else
+/// <summary>
+/// Builds without Google Play: the same controller with no billing service behind it. Nothing can
+/// be bought; every payment is reported to the callback as failed (unpaid).
+/// </summary>
+public class GoogleInAppBillingController:MonoBehaviour
+{
+	static GoogleInAppBillingController _instance = null;
+
+	public static GoogleInAppBillingController Instance
+	{
+		get { return _instance; }
+	}
+
+	public	IServiceProviderCallback	callback;			//Unity回调接口
+
+	public static void Setup()
+	{
+		GameObject GoogleInAppBillingControllerObject = new GameObject ("GoogleInAppBillingController");
+		_instance = GoogleInAppBillingControllerObject.AddComponent<GoogleInAppBillingController>();
+		DontDestroyOnLoad(GoogleInAppBillingControllerObject);
+	}
+
+	public	void	Init()
+	{
+		Debug.Log ("GoogleInAppBillingController: no billing service on this platform");
+	}
+
+	public	void pay(ChargeInfo info )
+	{
+		if (callback != null) {
+			callback.OnPayError();
+		}
+	}
+}
 #endif

@@ -186,15 +186,22 @@ public class GuideManager
     }
 
     /// <summary>
-    /// The summon (pet handbook) guide, when the handbook opens at the grade just reached.
+    /// The guides of the features that open at the grade just reached: the summon (pet
+    /// handbook), the tower and the riding page.
     /// </summary>
     public void ActiveHeroLevelUp(int grade)
     {
-        FunctionOpen open = DataCache.getDtoByCls<FunctionOpen>(FunctionPermissionConst.Fun_HandBook_Id);
-        if (open != null && open.grade == grade && FunctionPermissionConst.checkFunctionPermission(FunctionPermissionConst.Fun_HandBook_Id))
-        {
-            Run<GuideOpenPetHandBook>();
-        }
+        RunWhenOpensAt<GuideOpenPetHandBook>(FunctionPermissionConst.Fun_HandBook_Id, grade);
+        RunWhenOpensAt<GuideOpenTower>(FunctionPermissionConst.Fun_Tower_Id, grade);
+        RunWhenOpensAt<GuideOpenPetRiding>(FunctionPermissionConst.Tab_Player_Mount_Id, grade);
+    }
+
+    /// <summary>
+    /// A duel challenge came in: the guide to the challenge arena, where it is answered.
+    /// </summary>
+    public void ActiveGuideChallenge(bool show, ChallengeInviteNotify notify)
+    {
+        Toggle<GuideOpenChallenge>(show);
     }
 
     // The scripts hold no guide for the triggers below (no guide class, no mission table), so
@@ -225,10 +232,6 @@ public class GuideManager
     }
 
     public void ActiveGuideGuildAlly(bool show)
-    {
-    }
-
-    public void ActiveGuideChallenge(bool show, ChallengeInviteNotify notify)
     {
     }
 
@@ -372,6 +375,15 @@ public class GuideManager
         if (action != null)
         {
             action.DestroyIt();
+        }
+    }
+
+    private void RunWhenOpensAt<T>(int functionId, int grade) where T : BaseGuideAction
+    {
+        FunctionOpen open = DataCache.getDtoByCls<FunctionOpen>(functionId);
+        if (open != null && open.grade == grade && FunctionPermissionConst.checkFunctionPermission(functionId))
+        {
+            Run<T>();
         }
     }
 

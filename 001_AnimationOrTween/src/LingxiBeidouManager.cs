@@ -182,7 +182,8 @@ public class LingxiBeidouManager
     }
 
     /// <summary>
-    /// Keeps the hole's state; a cooldown end still in the future (re)starts its countdown.
+    /// Keeps the hole's state; a cooldown end still in the future (re)starts its countdown, one
+    /// already past ends it.
     /// </summary>
     private void UpdateGrowth(PlayerPetGrowthDto growth_)
     {
@@ -190,6 +191,7 @@ public class LingxiBeidouManager
         long remainTime = growth_.lastCdTimes - SystemTimeManager.Instance.GetUTCTimeStamp();
         if (remainTime <= 0)
         {
+            CancelCoolDown(growth_.holeId);
             return;
         }
         if (IsCoolDownExist(growth_.holeId))

@@ -135,7 +135,7 @@ public class PetPropertyUtils
                 if (index != -1 && equipmentExtraDto.star != null)
                 {
                     float value = (equipData.mainPropertyEffect[index] * equipmentExtraDto.star.factor / 10000) 
-                        * Mathf.Pow((float)equipData.factor1[index], (float)(petGrade - 1)) * equipData.factor3[index]
+                        * Mathf.Pow((float)equipData.factor1[index], (float)(petGrade - 1)) * (float)equipData.factor3[index]
                         + equipmentExtraDto.star.fixValue + equipData.factor2[index];
                   
                     valueTotal += Mathf.RoundToInt(value);

@@ -110,7 +110,7 @@ public class PetTrickContent : BaseTabContentView
 
     void OnClickPetFace()
     {
-        ProxyChosePet.Open(PetCageModel.Instance.getPets(), OnPetSelectCallBack);
+        ProxyChosePet.Open(PetCageModel.Instance.getPets(), OnPetSelectCallBack, true);
     }
 
     void OnPetSelectCallBack(PetDto petDto, int page)

@@ -4,7 +4,7 @@ using UnityEngine;
 /// One row of the rebate list. The row passes itself to the callback so the owner can read
 /// GetItemId and decide what to claim.
 /// </summary>
-public class RebateItem : MonoBehaviour
+public partial class RebateItem : MonoBehaviour
 {
     int _itemId;
     public UILabel _dayLbl;

@@ -25,8 +25,8 @@ public class RequestLoadingTip : MonoBehaviour
     {
         if (_view == null)
         {
-            GameObject go = Utility.AddChild(LayerManager.Instance.getUILayer(),
-                ResourcePoolManager.Instance.SpawnUIPrefab(NAME) as GameObject, 0, 0, DEPTH);
+            GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(NAME) as GameObject;
+            GameObject go = prefab == null ? null : Utility.AddChild(LayerManager.Instance.getUILayer(), prefab, 0, 0, DEPTH);
             if (go == null)
             {
                 return;

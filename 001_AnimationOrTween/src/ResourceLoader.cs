@@ -65,9 +65,9 @@ public class ResourceLoader
 		return asset;
 	}
 
-	public static void LoadAsync(string path, Action<AssetBase> callBack)
+	public static void LoadAsync(string path, Action<AssetBase> callBack, string extension = "", bool cache = true)
 	{
-		UnityEngine.Object asset = Load(path);
+		UnityEngine.Object asset = Load(path, extension, cache);
 		if (callBack != null)
 		{
 			callBack(asset == null ? null : new AssetBase(path, asset));

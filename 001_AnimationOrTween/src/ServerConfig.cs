@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// The list of game servers, read from the settings file Resources "Setting/ServerList" (a JSON
-/// object {"apkServerPath": "...", "list": [{"name", "accessId", "serviceId", "runState",
+/// object {"apkServerPath": "...", "resServerPath": "...", "list": [{"name", "accessId", "serviceId", "runState",
 /// "recommend", "host", "port", "loginUrl", "payUrl", "node", "limitVer", "limitMaxVer",
 /// "dboState"}, ...]}). onServerListReturn is called once the list is read.
 /// </summary>
@@ -20,6 +20,9 @@ public class ServerConfig
 	/// <summary>Where new application packages are downloaded from.</summary>
 	public static string ApkServerPath = string.Empty;
 
+	/// <summary>Where the resource data and asset packages are downloaded from.</summary>
+	public static string ResServerPath = string.Empty;
+
 	private static List<ServerInfo> _servers = new List<ServerInfo>();
 
 	public static void Setup()
@@ -30,6 +33,7 @@ public class ServerConfig
 		if (json != null)
 		{
 			ApkServerPath = ReadString(json, "apkServerPath", ApkServerPath);
+			ResServerPath = ReadString(json, "resServerPath", ResServerPath);
 			List<object> list = json.ContainsKey("list") ? json["list"] as List<object> : null;
 			if (list != null)
 			{

@@ -71,7 +71,11 @@ public class TipManager
         }
 
         GameObject prefab = ResourcePoolManager.Instance.SpawnUIPrefab(NAME) as GameObject;
-        GameObject go = Utility.AddChild(LayerManager.Instance.getUILayer(), prefab, 0, START_Y, -200f);
+        GameObject go = prefab == null ? null : Utility.AddChild(LayerManager.Instance.getUILayer(), prefab, 0, START_Y, -200f);
+        if (go == null)
+        {
+            return;
+        }
         UILabel label = go.GetComponentInChildren<UILabel>();
         if (label == null)
         {

@@ -7,7 +7,7 @@ using UnityEngine;
 /// Singleton that toggles the scene's UI roots between world, battle and story modes; Setup must
 /// run before any other member, since every cached object starts null.
 /// </summary>
-public class UIManager
+public partial class UIManager
 {
     private static readonly UIManager instance = new UIManager();
     public enum UI_MODES

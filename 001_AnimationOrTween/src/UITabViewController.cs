@@ -796,7 +796,7 @@ public class UITabViewController : UIViewController
 
     /** 根据类型打开某个子TAB（实现跨模块切子TAB） */
 
-    public void OpenSubTab(string tabId, string subTabName, bool animation)
+    public void OpenSubTab(string tabId, string subTabName, bool animation = false)
     {
         _nextSubTabName = subTabName;
         _tabBar.jumpTab(tabId);

@@ -55,17 +55,18 @@ public class WindowManager
     public static int showMessageBox(string msg, CallBackOkHandler callBack = null, bool showCloseBtn = false, WINDOW_LEVEL level = WINDOW_LEVEL.NORMAL_LEVEL)
     {
         int id;
-        GameObject view = OpenView(MESSAGE_WINDOW, level, out id);
+        MessageWindowView view = OpenView<MessageWindowView>(MESSAGE_WINDOW, level, out id);
         if (view == null)
         {
             return 0;
         }
-        Transform closeBtn = view.transform.FindChild("CloseButton");
+        GameObject root = _windows[id].view;
+        Transform closeBtn = root.transform.FindChild("CloseButton");
         if (closeBtn != null)
         {
             closeBtn.gameObject.SetActive(showCloseBtn);
         }
-        view.GetComponentInChildren<MessageWindowView>().Open(view, msg, callBack);
+        view.Open(root, msg, callBack);
         return id;
     }
 
@@ -139,12 +140,12 @@ public class WindowManager
         string checkBoxLabel_1, CallBackIsChecked callBackIsChecked, string checkBoxLabel_2, CallBackIsChecked_2 callBackIsChecked_2)
     {
         int id;
-        GameObject view = OpenView(TWO_CHECKBOX_WINDOW, WINDOW_LEVEL.NORMAL_LEVEL, out id);
+        WindowWithTwoCheckBoxView view = OpenView<WindowWithTwoCheckBoxView>(TWO_CHECKBOX_WINDOW, WINDOW_LEVEL.NORMAL_LEVEL, out id);
         if (view == null)
         {
             return 0;
         }
-        view.GetComponentInChildren<WindowWithTwoCheckBoxView>().SetData(title, content, btnOkLabel,
+        view.SetData(title, content, btnOkLabel,
             delegate()
             {
                 CloseViewByWindowHandleID(id);
@@ -182,12 +183,12 @@ public class WindowManager
         string btnCancelLabel, System.Action callBackCanel = null)
     {
         int id;
-        GameObject view = OpenView(SINGLE_GOLD_WINDOW, WINDOW_LEVEL.NORMAL_LEVEL, out id);
+        WindowSingleGoldView view = OpenView<WindowSingleGoldView>(SINGLE_GOLD_WINDOW, WINDOW_LEVEL.NORMAL_LEVEL, out id);
         if (view == null)
         {
             return 0;
         }
-        view.GetComponentInChildren<WindowSingleGoldView>().Open(view, msg, btnOkLabel, btnOkCost, callBack, btnCancelLabel, callBackCanel,
+        view.Open(_windows[id].view, msg, btnOkLabel, btnOkCost, callBack, btnCancelLabel, callBackCanel,
             delegate(bool onlyClosed)
             {
                 CloseViewByWindowHandleID(id);
@@ -204,12 +205,12 @@ public class WindowManager
         string btnCancelLabel, System.Action<int> closeCallBack, WINDOW_LEVEL level = WINDOW_LEVEL.NORMAL_LEVEL)
     {
         int id;
-        GameObject view = OpenView(TIMER_WINDOW, level, out id);
+        WindowTimerView view = OpenView<WindowTimerView>(TIMER_WINDOW, level, out id);
         if (view == null)
         {
             return 0;
         }
-        view.GetComponentInChildren<WindowTimerView>().Open(remainTime, msg, timeOutTip, btnOkLabel, callBack, btnCancelLabel, closeCallBack,
+        view.Open(remainTime, msg, timeOutTip, btnOkLabel, callBack, btnCancelLabel, closeCallBack,
             delegate()
             {
                 CloseViewByWindowHandleID(id);
@@ -265,12 +266,12 @@ public class WindowManager
         string checkBoxLabel, CallBackIsChecked callBackIsChecked)
     {
         int id;
-        GameObject view = OpenView(prefabName, level, out id);
+        WindowConfirmView view = OpenView<WindowConfirmView>(prefabName, level, out id);
         if (view == null)
         {
             return 0;
         }
-        view.GetComponentInChildren<WindowConfirmView>().Open(title, msg, btnOkLabel, callBack, btnCancelLabel, callBackCanel, showCloseBtn,
+        view.Open(title, msg, btnOkLabel, callBack, btnCancelLabel, callBackCanel, showCloseBtn,
             closeCallBack, checkBoxLabel, callBackIsChecked,
             delegate()
             {
@@ -280,9 +281,10 @@ public class WindowManager
     }
 
     /// <summary>
-    /// Puts a copy of the window prefab on the UI layer, in front of the windows already open.
+    /// Puts a copy of the window prefab on the UI layer, in front of the windows already open, and
+    /// gives its controller T; none (and no window) when the prefab holds no T.
     /// </summary>
-    private static GameObject OpenView(string prefabName, WINDOW_LEVEL level, out int id)
+    private static T OpenView<T>(string prefabName, WINDOW_LEVEL level, out int id) where T : Component
     {
         id = 0;
         ForgetDestroyed();
@@ -298,13 +300,20 @@ public class WindowManager
         {
             return null;
         }
+        T controller = view.GetComponentInChildren<T>();
+        if (controller == null)
+        {
+            GameDebuger.Log("WindowManager: no " + typeof(T).Name + " in " + prefabName);
+            GameObject.Destroy(view);
+            return null;
+        }
         view.SetActive(true);
         id = ++_lastId;
         WindowInfo info = new WindowInfo();
         info.view = view;
         info.level = level;
         _windows.Add(id, info);
-        return view;
+        return controller;
     }
 
     // A window may go by itself (the message box destroys its own view).

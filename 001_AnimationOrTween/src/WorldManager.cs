@@ -117,6 +117,7 @@ public class WorldManager
 		{
 			_worldView.CallFinishAllMap();
 		}
+		NpcView.EnableTrigger = !UIManager.UILOCK;
 		LoadWorldSceneMusic();
 		if (OnSceneChanged != null)
 		{

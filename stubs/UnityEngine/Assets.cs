@@ -78,7 +78,7 @@ namespace UnityEngine
 				return go.AddComponent(type);
 			}
 			if (type.IsAbstract) return null;
-			Object o = (Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+			Object o = (Object)FrameLoop.Create(type);
 			o.name = assetName;
 			return o;
 		}

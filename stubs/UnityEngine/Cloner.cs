@@ -55,7 +55,7 @@ namespace UnityEngine
 			foreach (Component c in src.m_Components)
 			{
 				if (c is Transform || c.m_Destroyed) continue;
-				Component n = FrameLoop.Create(c.GetType());
+				Component n = (Component)FrameLoop.Create(c.GetType());
 				dst.AttachRaw(n);
 				if (c is Behaviour b) ((Behaviour)n).m_Enabled = b.m_Enabled;
 				map[c] = n;
@@ -111,8 +111,7 @@ namespace UnityEngine
 			}
 			if (shallow || t.IsValueType && t.Assembly == typeof(Object).Assembly) return v;
 			if (t.IsValueType) return v;
-			object n = t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
-				? Activator.CreateInstance(t, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(t);
+			object n = FrameLoop.Create(t);
 			CopyFields(v, n, map);
 			return n;
 		}

@@ -88,10 +88,10 @@ namespace UnityEngine
 		internal static void Register(GameObject go) { s_Objects.Add(go); }
 		internal static IEnumerable<GameObject> AllObjects() { return s_Objects.ToArray(); }
 
-		internal static Component Create(Type type)
+		internal static object Create(Type type)
 		{
-			try { return (Component)Activator.CreateInstance(type, true); }
-			catch (MissingMethodException) { return (Component)RuntimeHelpers.GetUninitializedObject(type); }
+			try { return Activator.CreateInstance(type, true); }
+			catch (MissingMethodException) { return RuntimeHelpers.GetUninitializedObject(type); }
 		}
 
 		// ---- messages by name ----

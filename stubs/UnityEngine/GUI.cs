@@ -1,5 +1,5 @@
-// Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, GUIStyle): nothing is drawn, so no button is ever clicked
-// and fields return the value they were given.
+// Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, GUIStyle, GUIUtility): nothing is drawn, so no button is ever
+// clicked and fields return the value they were given; the copy buffer is a plain string kept in the process.
 namespace UnityEngine
 {
 	public class GUIStyleState
@@ -38,5 +38,10 @@ namespace UnityEngine
 		public static void BeginVertical(params GUILayoutOption[] options) { }
 		public static void EndVertical() { }
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(width); }
+	}
+
+	public static class GUIUtility
+	{
+		public static string systemCopyBuffer { get; set; } = "";
 	}
 }

@@ -73,7 +73,7 @@ namespace UnityEngine
 				if (rc.m_Type0 != null && GetComponent(rc.m_Type0) == null) AddComponent(rc.m_Type0);
 				if (rc.m_Type1 != null && GetComponent(rc.m_Type1) == null) AddComponent(rc.m_Type1);
 			}
-			Component c = FrameLoop.Create(type);
+			Component c = (Component)FrameLoop.Create(type);
 			AttachRaw(c);
 			if (activeInHierarchy) FrameLoop.Awaken(c);
 			return c;

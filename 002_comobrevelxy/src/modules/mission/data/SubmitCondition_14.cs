@@ -5,6 +5,10 @@ namespace com.obrevel.xy.modules.mission.data
     /// </summary>
     public class SubmitCondition_14 : SubmitCondition
     {
+        /// <summary>
+        /// The condition kind: SubmitCondition.id of a condition of this class.
+        /// </summary>
+        public const int ID = 14;
 
         public float x = 0;
 

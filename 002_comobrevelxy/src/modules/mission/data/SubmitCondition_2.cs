@@ -8,6 +8,10 @@ namespace com.obrevel.xy.modules.mission.data
     /// </summary>
     public class SubmitCondition_2 : SubmitCondition
     {
+        /// <summary>
+        /// The condition kind: SubmitCondition.id of a condition of this class.
+        /// </summary>
+        public const int ID = 2;
 
         public int itemId = 0;
 

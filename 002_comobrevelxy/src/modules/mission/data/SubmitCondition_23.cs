@@ -7,6 +7,10 @@ namespace com.obrevel.xy.modules.mission.data
     /// </summary>
     public class SubmitCondition_23 : CycleSubmitCondition
     {
+        /// <summary>
+        /// The condition kind: SubmitCondition.id of a condition of this class.
+        /// </summary>
+        public const int ID = 23;
 
         public int npcMonsterId = 0;
 

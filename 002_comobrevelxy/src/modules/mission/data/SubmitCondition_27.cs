@@ -7,6 +7,10 @@ namespace com.obrevel.xy.modules.mission.data
     /// </summary>
     public class SubmitCondition_27 : SubmitCondition
     {
+        /// <summary>
+        /// The condition kind: SubmitCondition.id of a condition of this class.
+        /// </summary>
+        public const int ID = 27;
 
         public int itemCount = 0;
 

@@ -20,6 +20,15 @@ namespace com.obrevel.xy.modules.mission.dto
 
         public const int PlayerMissionStatus_Over = 3;
 
+        /// <summary>
+        /// The same status values under the names the mission guide uses; accepted is in progress.
+        /// </summary>
+        public const int STATUS_ACCEPTABLE = PlayerMissionStatus_Acceptable;
+
+        public const int STATUS_ACCEPTED = PlayerMissionStatus_Progress;
+
+        public const int STATUS_SUBMITABLE = PlayerMissionStatus_Submitable;
+
         public int missionId = 0;
 
         public int status = 0;

@@ -1,0 +1,202 @@
+// Stand-in for the game server (not the real server): the HA gate and one application server on 127.0.0.1,
+// speaking the client's framing (HaConnector states it) and answering its protobuf requests from Actions.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using cn.gecko.broadcast;
+using com.obrevel.xy.proto;
+
+namespace GameServer
+{
+	public static class GameServerStub
+	{
+		/// <summary>The one application server the gate lists.</summary>
+		public const string SERVICE_ID = "xy";
+		const int GATE_ID = 1;
+
+		static TcpListener s_Listener;
+		static readonly List<TcpClient> s_Clients = new List<TcpClient>();
+		static int s_NextClientId;
+		static Actions s_Actions;
+
+		/// <summary>Listens on 127.0.0.1:port (0: any free port) and returns the bound port. Static tables come from dataDir
+		/// (default: the StaticData folder beside this program).</summary>
+		public static int Start(int port, string dataDir = null)
+		{
+			Stop();
+			s_Actions = new Actions(new StaticTables(dataDir ?? Path.Combine(AppContext.BaseDirectory, "StaticData")), new PlayerStore());
+			s_Listener = new TcpListener(IPAddress.Loopback, port);
+			s_Listener.Start();
+			TcpListener listener = s_Listener;
+			Thread accept = new Thread(() => AcceptLoop(listener)) { IsBackground = true, Name = "GameServerStub accept" };
+			accept.Start();
+			return ((IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		/// <summary>Closes the listener and every connection; the player state is dropped.</summary>
+		public static void Stop()
+		{
+			if (s_Listener != null) s_Listener.Stop();
+			s_Listener = null;
+			lock (s_Clients)
+			{
+				foreach (TcpClient c in s_Clients) c.Close();
+				s_Clients.Clear();
+			}
+		}
+
+		static void AcceptLoop(TcpListener listener)
+		{
+			while (true)
+			{
+				TcpClient client;
+				try { client = listener.AcceptTcpClient(); }
+				catch (Exception) { return; }
+				lock (s_Clients) s_Clients.Add(client);
+				Actions actions = s_Actions;
+				Thread t = new Thread(() => Serve(client, actions)) { IsBackground = true, Name = "GameServerStub client" };
+				t.Start();
+			}
+		}
+
+		static void Serve(TcpClient client, Actions actions)
+		{
+			uint clientId = (uint)Interlocked.Increment(ref s_NextClientId);
+			Session session = new Session();
+			try
+			{
+				NetworkStream stream = client.GetStream();
+				while (true)
+				{
+					int type;
+					ProtoByteArray body = ReadPacket(stream, out type);
+					if (body == null) break;
+					switch (type)
+					{
+						case HaConnector.JOIN:
+							body.ReadUnsignedInt();
+							Log("join " + clientId + " " + body.ReadUTF());
+							ProtoByteArray joined = new ProtoByteArray();
+							joined.WriteUnsignedInt(clientId);
+							joined.WriteUnsignedInt(GATE_ID);
+							Send(stream, clientId, HaConnector.JOINED, joined);
+							break;
+						case HaConnector.QUERY_SERVICES:
+							ProtoByteArray services = new ProtoByteArray();
+							services.WriteUnsignedInt(1);
+							services.WriteUTF(SERVICE_ID);
+							services.WriteUTF("game server stand-in");
+							Send(stream, clientId, HaConnector.SERVICES, services);
+							break;
+						case HaConnector.MESSAGE:
+							string serviceId = body.ReadUTF();
+							body.ReadUnsignedInt();
+							byte[] payload = new byte[body.BytesAvailable];
+							body.ReadBytes(payload, 0, payload.Length);
+							GeneralResponse reply = Answer(actions, session, payload);
+							if (reply != null) SendMessage(stream, clientId, serviceId, reply);
+							break;
+					}
+				}
+			}
+			catch (Exception e)
+			{
+				if (!(e is IOException || e is ObjectDisposedException)) Log("connection " + clientId + ": " + e);
+			}
+			lock (s_Clients) s_Clients.Remove(client);
+			client.Close();
+		}
+
+		static GeneralResponse Answer(Actions actions, Session session, byte[] payload)
+		{
+			GeneralRequest request = ProtobufUtilsNet.parseTypedMessageFrom(payload) as GeneralRequest;
+			if (request == null)
+			{
+				Log("unreadable message");
+				return null;
+			}
+			GeneralResponse reply;
+			try { reply = actions.Handle(session, request); }
+			catch (Exception e)
+			{
+				Log(request.action + " failed: " + e);
+				reply = Actions.Error(e.Message);
+			}
+			reply.serial = request.serial;
+			if (reply is ErrorResponse) ((ErrorResponse)reply).serialCode = request.serial;
+			return reply;
+		}
+
+		static void SendMessage(Stream stream, uint clientId, string serviceId, object message)
+		{
+			byte[] data = ProtobufUtilsNet.packIntoData(message);
+			if (data == null)
+			{
+				Log("cannot pack " + message.GetType());
+				return;
+			}
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(serviceId);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			Send(stream, clientId, HaConnector.MESSAGE, body);
+		}
+
+		static void Send(Stream stream, uint clientId, int type, ProtoByteArray body)
+		{
+			byte[] data = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + data.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(clientId);
+			packet.WriteBytes(new byte[] { (byte)type, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(data, 0, data.Length);
+			byte[] bytes = packet.ToArray();
+			lock (stream) stream.Write(bytes, 0, bytes.Length);
+		}
+
+		/// <summary>One whole packet (body unzipped when its flag says so); null at the end of the stream.</summary>
+		static ProtoByteArray ReadPacket(Stream stream, out int type)
+		{
+			type = 0;
+			byte[] head = new byte[HaConnector.HEADER_SIZE];
+			if (!ReadFully(stream, head)) return null;
+			uint size = new ProtoByteArray(head).ReadUnsignedInt();
+			if (size < HaConnector.HEADER_SIZE) throw new IOException("bad packet size " + size);
+			type = head[12];
+			byte[] body = new byte[size - HaConnector.HEADER_SIZE];
+			if (!ReadFully(stream, body)) return null;
+			if ((head[15] & HaConnector.FLAG_GZIP) != 0)
+			{
+				using (GZipStream zip = new GZipStream(new MemoryStream(body), CompressionMode.Decompress))
+				using (MemoryStream plain = new MemoryStream())
+				{
+					zip.CopyTo(plain);
+					body = plain.ToArray();
+				}
+			}
+			return new ProtoByteArray(body);
+		}
+
+		static bool ReadFully(Stream stream, byte[] buffer)
+		{
+			int read = 0;
+			while (read < buffer.Length)
+			{
+				int n = stream.Read(buffer, read, buffer.Length - read);
+				if (n <= 0) return false;
+				read += n;
+			}
+			return true;
+		}
+
+		internal static void Log(string text)
+		{
+			Console.Error.WriteLine("[server] " + text);
+		}
+	}
+}
