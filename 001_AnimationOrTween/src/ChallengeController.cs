@@ -795,7 +795,7 @@ public class ChallengeController : MonoBehaviour, IDtoListenerExcute
 									I18nMessagesManager.gettext("元宝不足，是否充值"),
 									I18nMessagesManager.gettext("充值"),
 									delegate() {
-										ProxyPayModule.Open((long)CurrencyType.Yuanbao);
+										ProxyPayModule.Open((int)CurrencyType.Yuanbao);
 									},
 									I18nMessagesManager.gettext("取消"));
 							}
@@ -1126,7 +1126,7 @@ public class ChallengeController : MonoBehaviour, IDtoListenerExcute
 							I18nMessagesManager.gettext("元宝不足，是否充值"),
 							I18nMessagesManager.gettext("充值"),
 							delegate() {
-								ProxyPayModule.Open((long)CurrencyType.Yuanbao);
+								ProxyPayModule.Open((int)CurrencyType.Yuanbao);
 							},
 							I18nMessagesManager.gettext("取消"));
 					}
@@ -1157,7 +1157,7 @@ public class ChallengeController : MonoBehaviour, IDtoListenerExcute
 	/// </summary>
 	private void OnShoptBtn()
 	{
-		ProxyShopModule.Open((int)Pop_Type.Shop_Type_TuJianShuiJing, (long)CurrencyType.Yuanbao);
+		ProxyShopModule.Open((int)Pop_Type.Shop_Type_TuJianShuiJing, (int)CurrencyType.Yuanbao);
 	}
 
 	private void handleChallenge()

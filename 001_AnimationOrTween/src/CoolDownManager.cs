@@ -12,8 +12,6 @@ public class CoolDownManager : MonoBehaviour
 	{
 		public delegate void OnUpdate(long remainTime);
 		public delegate void OnFinished();
-		/// <summary>A finish handler that itself takes a completion callback (given none).</summary>
-		public delegate void OnFinishedWithCallBack(PlayerModel.CallbackDelegateVoid callBack);
 
 		public string name;
 		public long remainTime;
@@ -56,11 +54,6 @@ public class CoolDownManager : MonoBehaviour
 		_tasks.Add(name, task);
 		Tick(task, 0);
 		return true;
-	}
-
-	public bool SetupCoolDown(string name, long remainTime, CoolDownTask.OnUpdate onUpdate, CoolDownTask.OnFinishedWithCallBack onFinished)
-	{
-		return SetupCoolDown(name, remainTime, onUpdate, onFinished == null ? (CoolDownTask.OnFinished)null : delegate { onFinished(null); });
 	}
 
 	public bool IsCoolDownExist(string name)

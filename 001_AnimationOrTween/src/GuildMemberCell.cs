@@ -220,7 +220,7 @@ public class GuildMemberCell : MonoBehaviour
     {
         NGUITools.SetActiveSelf(selectBg.gameObject, false);
         NGUITools.SetActiveSelf(playerControlPanel.gameObject, false);
-        ProxyChatPanelModule.Open(_playerDto.nickName, (long)_playerDto.playerId);
+        ProxyChatPanelModule.Open(_playerDto.nickName, _playerDto.playerId);
     }
 
     public void OnMailBtn()

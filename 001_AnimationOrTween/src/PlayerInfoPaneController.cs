@@ -346,7 +346,7 @@ public class PlayerInfoPaneController : MonoBehaviour
 			heroView.GetComponent<PlayerView>().StopAndIdle();
 		}
 		ProxyEscortModule.MyEscortDto = null;
-		MissionGuidePathFinder.Instance.JudgeMissionOrEscort(isOpenDialog: true);
+		MissionGuidePathFinder.Instance.JudgeMissionOrEscort(isMove: true);
 	}
 
 	private void SetEscortContainer(bool b)

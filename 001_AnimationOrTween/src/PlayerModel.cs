@@ -1024,7 +1024,7 @@ public class PlayerModel
 			{
 				CoolDownManager.Instance.ResetCoolDownTime(I18nMessagesManager.gettext("CorRemainTimer"), res);
 			}else{
-				CoolDownManager.Instance.SetupCoolDown(I18nMessagesManager.gettext("CorRemainTimer"), res,null, UpdateCornucopia);
+				CoolDownManager.Instance.SetupCoolDown(I18nMessagesManager.gettext("CorRemainTimer"), res,null, () => UpdateCornucopia());
 			}
 		}else{
 			ProxyJuBaoPotModule.overdue = true;

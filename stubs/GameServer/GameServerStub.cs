@@ -8,7 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using cn.gecko.broadcast;
-using com.obrevel.xy.proto;
+using ProtobufUtilsNet = com.obrevel.xy.proto.ProtobufUtilsNet;
 
 namespace GameServer
 {
