@@ -241,24 +241,14 @@ public class AppUtils
 		AudioManager.Instance.PlayEffectSound(path);
 	}
 
-	/** 黑屏淡入（画面变黑），结束后回调 */
-	public static void FadeOut(StoryBlackScreen.FinishFadeEffect callBack, string msg = "", float time = 1f) {
-		BlackScreenInst inst = new BlackScreenInst();
-		inst.color = 0;
-		inst.alpha = 1f;
-		inst.inTime = Mathf.CeilToInt(time);
-		inst.stayTime = 0;
-		inst.outTIme = 0;
-		inst.msg = msg;
-		StoryBlackScreen.Show(inst, callBack);
+	/** 画面渐黑（可显示一行字），黑了以后回调 */
+	public static void FadeOut(Action callBack, string msg = "", float time = 1f) {
+		NGUIFadeInOut.FadeOut(callBack, msg, time);
 	}
 
-	/** 去掉黑屏 */
-	public static void FadeIn(StoryBlackScreen.FinishFadeEffect callBack = null, float time = 1f) {
-		StoryBlackScreen.HideIt();
-		if (callBack != null) {
-			callBack();
-		}
+	/** 画面由黑渐显，显完回调 */
+	public static void FadeIn(Action callBack = null, float time = 1f) {
+		NGUIFadeInOut.FadeIn(callBack, time);
 	}
 
 	//======================================================

@@ -1,0 +1,113 @@
+// Unity's scene files, played by code: the objects each scene the game loads holds, with the game's own components
+// on them and their fields wired as the scene would have them. No game logic: the components do the work.
+using System;
+using UnityEngine;
+
+namespace Host
+{
+	public static class Scenes
+	{
+		/// <summary>Builds the objects of the level of that name; false when the host knows no such level.</summary>
+		public static bool Build(string level)
+		{
+			if (level == "OriginMain") { BuildOriginMain(); return true; }
+			if (level == "GameScene") { BuildGameScene(); return true; }
+			int mapId;
+			if (int.TryParse(level, out mapId)) { Node(null, "SceneLayer"); return true; }
+			return false;
+		}
+
+		static GameObject Node(GameObject parent, string name)
+		{
+			GameObject go = new GameObject(name);
+			if (parent != null) go.transform.parent = parent.transform;
+			return go;
+		}
+
+		static T Add<T>(GameObject parent, string name) where T : Component
+		{
+			return Node(parent, name).AddComponent<T>();
+		}
+
+		static UILabel Label(GameObject parent, string name, string text = "")
+		{
+			UILabel label = Add<UILabel>(parent, name);
+			label.text = text;
+			return label;
+		}
+
+		static GameObject Button(GameObject parent, string name, string caption)
+		{
+			GameObject go = Node(parent, name);
+			go.AddComponent<BoxCollider>();
+			go.AddComponent<UIButton>();
+			Label(go, "Label", caption);
+			return go;
+		}
+
+		/// <summary>The first scene: the loading screen with OriginMain and the widgets it looks up. The root stays inactive
+		/// while the fields are wired, so OriginMain's Awake sees them all, as after a scene load.</summary>
+		static void BuildOriginMain()
+		{
+			GameObject root = Node(null, "UIRoot");
+			root.SetActive(false);
+			root.AddComponent<UIRoot>();
+			Add<Camera>(root, "Camera").gameObject.AddComponent<UICamera>();
+			GameObject panel = Add<UIPanel>(root, "Panel").gameObject;
+
+			LoadingBgChang bg = Add<LoadingBgChang>(panel, "LoadingBg");
+			bg.oneTexture = Add<UITexture>(bg.gameObject, "OneTexture");
+			bg.oneTexture.gameObject.AddComponent<TweenAlpha>();
+			bg.twoTexture = Add<UITexture>(bg.gameObject, "TwoTexture");
+			bg.twoTexture.gameObject.AddComponent<TweenAlpha>();
+
+			OriginMain main = panel.AddComponent<OriginMain>();
+			main.loadingBgChang = bg;
+			main.initWord = Label(panel, "InitWord").gameObject;
+			main.startButtonGroup = Node(panel, "StartButtonGroup");
+			main.StartBtn = Button(main.startButtonGroup, "StartBtn", "开始游戏");
+			main.LoginBtn = Button(main.startButtonGroup, "LoginBtn", "用户登录");
+			main.effectGameObject = Node(panel, "Effect");
+			main.tipsGroup = Node(panel, "TipsGroup");
+			main.tipsGroup.AddComponent<LoadingTips>();
+			main.loadGroup = Node(panel, "LoadGroup");
+			main.loadingLabel = Label(main.loadGroup, "LoadingLabel");
+			main.updateMessageLabel = Label(main.loadGroup, "UpdateMessageLabel");
+			main.noticeLabel = Label(main.loadGroup, "NoticeLabel");
+			main.loadingProgress = Add<UISlider>(main.loadGroup, "LoadingProgress");
+			main.loadingProgress.foreground = Add<UISprite>(main.loadingProgress.gameObject, "Foreground").transform;
+			main.loadingPanel = Node(panel, "LoadingPanel");
+			main.loadingTipLabel = Label(main.loadingPanel, "LoadingTipLabel");
+			main.circleSpirte = Add<UISprite>(main.loadingPanel, "Circle").gameObject;
+			root.SetActive(true);
+		}
+
+		/// <summary>The game scene: the layers and cameras LayerManager finds by name, kept across the map levels loaded
+		/// into it, and InitGameScene, which starts the login.</summary>
+		static void BuildGameScene()
+		{
+			foreach (string layer in new string[] { "WorldLayer", "StoryLayer", "BattleLayer", "CamPrivot" })
+			{
+				Node(null, layer).AddComponent<DontDestroyObject>();
+			}
+			GameObject ui = Node(null, "UILayer");
+			ui.AddComponent<UIRoot>();
+			ui.AddComponent<UIPanel>();
+			ui.AddComponent<DontDestroyObject>();
+			GameObject uiCamera = Node(ui, "UICamera");
+			uiCamera.AddComponent<Camera>();
+			uiCamera.AddComponent<UICamera>();
+			GameObject world = Node(null, "WorldCamera");
+			world.AddComponent<Camera>();
+			world.AddComponent<CameraController>();
+			world.AddComponent<DontDestroyObject>();
+			GameObject names = Node(null, "PlayerNameCamera");
+			names.AddComponent<Camera>();
+			names.AddComponent<DontDestroyObject>();
+			GameObject main = Node(null, "Main Camera");
+			main.AddComponent<Camera>();
+			main.AddComponent<DontDestroyObject>();
+			Node(null, "InitGameScene").AddComponent<InitGameScene>();
+		}
+	}
+}

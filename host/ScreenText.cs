@@ -1,0 +1,50 @@
+// The screen as text: what is drawn when nothing is drawn. Lists the active objects that show text or take clicks,
+// by their object path, grouped under their root (a window, a layer).
+using System.Collections.Generic;
+using System.Text;
+using UnityEngine;
+
+namespace Host
+{
+	public static class ScreenText
+	{
+		public static string Describe()
+		{
+			StringBuilder text = new StringBuilder();
+			foreach (Transform t in (Transform[])Object.FindObjectsOfType(typeof(Transform)))
+			{
+				if (t.parent != null) continue;
+				StringBuilder lines = new StringBuilder();
+				Walk(t, t.name, lines);
+				if (lines.Length > 0) text.Append("[" + t.name + "]\n").Append(lines);
+			}
+			return text.Length > 0 ? text.ToString() : "(nothing shown)\n";
+		}
+
+		static void Walk(Transform t, string path, StringBuilder lines)
+		{
+			GameObject go = t.gameObject;
+			if (!go.activeInHierarchy) return;
+			UILabel label = go.GetComponent<UILabel>();
+			UIInput input = go.GetComponent<UIInput>();
+			if (input != null) lines.Append("  input  " + path + " = \"" + input.text + "\"\n");
+			else if (label != null && !string.IsNullOrEmpty(label.text)) lines.Append("  label  " + path + ": " + label.text + "\n");
+			if (input == null && (go.GetComponent<UIButton>() != null || go.GetComponent<UIButtonMessage>() != null || go.GetComponent<UIEventListener>() != null))
+				lines.Append("  button " + path + "\n");
+			foreach (Transform child in Children(t)) Walk(child, path + "/" + child.name, lines);
+		}
+
+		static List<Transform> Children(Transform t)
+		{
+			List<Transform> list = new List<Transform>();
+			for (int i = 0; i < t.childCount; i++) list.Add(t.GetChild(i));
+			return list;
+		}
+
+		/// <summary>The active object at path ("Root/Child/..."), as Describe writes it.</summary>
+		public static GameObject Find(string path)
+		{
+			return GameObject.Find("/" + path.TrimStart('/'));
+		}
+	}
+}
