@@ -16,7 +16,7 @@ namespace Host
 				if (t.parent != null) continue;
 				StringBuilder lines = new StringBuilder();
 				Walk(t, t.name, lines);
-				if (lines.Length > 0) text.Append("[" + t.name + "]\n").Append(lines);
+				text.Append("[" + t.name + "]\n").Append(lines);
 			}
 			return text.Length > 0 ? text.ToString() : "(nothing shown)\n";
 		}

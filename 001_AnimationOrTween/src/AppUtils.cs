@@ -733,18 +733,14 @@ public class AppUtils
 	// 迷雾、界面
 	//------------------------------------------------------
 
-	private static string _fogMapId;
-	private static object _fogRenderInfo;
-
-	/** 记下当前地图的迷雾数据，交给地图渲染 */
-	public static void SetMapFog(string mapId, object renderInfo, SceneMap sceneMap) {
-		_fogMapId = mapId;
-		_fogRenderInfo = renderInfo;
+	/** 进入地图时打开场景雾（地图没有渲染数据时不开） */
+	public static void SetMapFog(string mapId, MapDataInfo renderInfo, SceneMap sceneMap) {
+		RenderSettings.fog = renderInfo != null;
 	}
 
+	/** 离开地图时关掉场景雾 */
 	public static void CleanMapFog() {
-		_fogMapId = null;
-		_fogRenderInfo = null;
+		RenderSettings.fog = false;
 	}
 
 	/** 通知主界面刷新下载按钮 */
