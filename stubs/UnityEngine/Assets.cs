@@ -59,6 +59,10 @@ namespace UnityEngine
 				foreach (string f in Directory.GetFiles(dir, stem + ".*"))
 				{
 					string ext = Path.GetExtension(f).ToLowerInvariant();
+					if (ext == ".prefab" && (type == typeof(Object) || type == typeof(GameObject)))
+						return Prefab.Read(File.ReadAllText(f), assetName);
+					if (ext == ".prefab" && typeof(Component).IsAssignableFrom(type))
+						return Prefab.Read(File.ReadAllText(f), assetName).GetComponent(type);
 					if (Array.IndexOf(s_TextExt, ext) >= 0 && type.IsAssignableFrom(typeof(TextAsset)))
 						return new TextAsset(File.ReadAllBytes(f)) { name = assetName };
 					if (Array.IndexOf(s_ImageExt, ext) >= 0 && type.IsAssignableFrom(typeof(Texture2D)))

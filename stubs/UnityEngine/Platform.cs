@@ -33,8 +33,10 @@ namespace UnityEngine
 			get { string p = Path.Combine(s_Root, "Persistent"); Directory.CreateDirectory(p); return p; }
 		}
 
+		public static string loadedLevelName { get; private set; } = "";
 		public static void LoadLevel(string name)
 		{
+			loadedLevelName = name;
 			FrameLoop.UnloadScene();
 		}
 		public static AsyncOperation LoadLevelAsync(string name)
