@@ -34,6 +34,7 @@ namespace Host
 				Console.WriteLine("game server stand-in on 127.0.0.1:" + port);
 			}
 
+			Application.LoadLevel("OriginMain");
 			Load("OriginMain");
 			Frames(30);
 			Console.WriteLine("commands: look | click PATH | type PATH TEXT | frames N | quit");

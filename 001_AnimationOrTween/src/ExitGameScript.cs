@@ -56,7 +56,6 @@ public class ExitGameScript : MonoBehaviour
 		ServiceProviderManager.Logout();
 		SocketManager.destroyInstance();
 		WindowManager.ClostAllTheConfirmView();
-		AppManager.InitAppManager();
 		_clickEnabled = true;
 		Login.StartLogin();
 	}

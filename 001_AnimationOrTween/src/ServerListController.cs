@@ -91,6 +91,7 @@ public class ServerListController : MonoBehaviour
 			return;
 		}
 		PlayerPrefs.SetString("lastServerName", info.name);
+		PlayerPrefs.SetString("lastServerId", info.serviceId.ToString());
 		PlayerPrefs.Save();
 		if (_startGameMethod != null)
 		{

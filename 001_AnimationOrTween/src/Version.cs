@@ -11,7 +11,8 @@ public class Version
 
 	public static bool Release = true;
 
-	public static int ClientMode = AgencyPlatform.ClientMode_release;
+	/// <summary>This build has no channel SDK, so it is a test client: the player types the account on the login screen.</summary>
+	public static int ClientMode = AgencyPlatform.ClientMode_test;
 
 	/// <summary>Whether this build sells gold in-app (shows the recharge prompts).</summary>
 	public static bool IsInAppPurchase = true;

@@ -39,6 +39,9 @@ public class XSocket
 
 	private static int _serial = 0;
 
+	// This socket's own link state: IsOnLink is shared and may still tell of a socket SocketManager dropped.
+	private bool _linked;
+
 	private HASocket _ha;
 	private XSocketMsgSyn _syn;
 	private List<MessageProcessor> _processors = new List<MessageProcessor>();
@@ -70,6 +73,7 @@ public class XSocket
 			_ha.removeListeners();
 		}
 		IsOnLink = false;
+		_linked = false;
 		if (_syn == null)
 		{
 			GameObject go = new GameObject("XSocketMsgSyn");
@@ -110,7 +114,7 @@ public class XSocket
 		p.callback = callback;
 		p.time = DateTime.UtcNow;
 		req.serial = ++_serial;
-		if (IsOnLink)
+		if (_linked)
 		{
 			sendNow(p);
 			return;
@@ -194,6 +198,7 @@ public class XSocket
 	private void onLinked()
 	{
 		IsOnLink = true;
+		_linked = true;
 		List<Pending> waiting = _waiting;
 		_waiting = new List<Pending>();
 		foreach (Pending p in waiting)
@@ -246,6 +251,7 @@ public class XSocket
 	private void onClosed()
 	{
 		IsOnLink = false;
+		_linked = false;
 		List<Pending> lost = new List<Pending>(_sent.Values);
 		lost.AddRange(_waiting);
 		_sent.Clear();

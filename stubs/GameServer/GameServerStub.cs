@@ -165,6 +165,7 @@ namespace GameServer
 			type = 0;
 			byte[] head = new byte[HaConnector.HEADER_SIZE];
 			if (!ReadFully(stream, head)) return null;
+			if (RefuseHttp(stream, head)) return null;
 			uint size = new ProtoByteArray(head).ReadUnsignedInt();
 			if (size < HaConnector.HEADER_SIZE) throw new IOException("bad packet size " + size);
 			type = head[12];
@@ -180,6 +181,21 @@ namespace GameServer
 				}
 			}
 			return new ProtoByteArray(body);
+		}
+
+		/// <summary>A web request (the client's channel addresses point here) is read to the end of its head and refused
+		/// with 404, as a web server without that page does; true when the bytes were one.</summary>
+		static bool RefuseHttp(Stream stream, byte[] head)
+		{
+			string start = System.Text.Encoding.ASCII.GetString(head);
+			if (!start.StartsWith("GET ") && !start.StartsWith("POST ") && !start.StartsWith("HEAD ")) return false;
+			Log("web request refused: " + start.Split(' ')[1]);
+			int matched = 0, b;
+			string end = "\r\n\r\n";
+			while (matched < 4 && (b = stream.ReadByte()) >= 0) matched = b == end[matched] ? matched + 1 : (b == '\r' ? 1 : 0);
+			byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+			stream.Write(reply, 0, reply.Length);
+			return true;
 		}
 
 		static bool ReadFully(Stream stream, byte[] buffer)

@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using com.obrevel.xy.modules.game.dto;
+using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.pet.dto;
+using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.scene.data;
+using com.obrevel.xy.modules.scene.model;
+using UnityEngine;
+using Xunit;
+
+public class BattleTests
+{
+	static GameObject Node(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		if (parent != null) go.transform.parent = parent.transform;
+		return go;
+	}
+
+	/// <summary>The game scene's layers and UI roots that the battle and UIManager look up, with the player "p1" logged on.</summary>
+	static void GameScene()
+	{
+		Setup.Client();
+		foreach (string layer in new string[] { "WorldLayer", "StoryLayer", "BattleLayer", "CamPrivot" }) Node(null, layer);
+		GameObject ui = Node(null, "UILayer");
+		ui.AddComponent<UIRoot>();
+		ui.AddComponent<UIPanel>();
+		Node(ui, "UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+		foreach (string n in new string[] { "MainUIObject", "JoystickAnchor", "GuideUIAnchor", "GuideAnchor", "BottomRightAnchor", "GuidAssistantAnchor" }) Node(ui, n);
+		GameObject story = Node(ui, "StoryAnchor");
+		Node(story, "StoryReplayButton");
+		Node(story, "UnderSprite");
+		Node(Node(ui, "TopRightAutoHangUpAnchor"), "PlayAutoHangUp");
+		Node(null, "WorldCamera").AddComponent<Camera>().gameObject.AddComponent<WeatherController>();
+		FrameLoop.Tick(0.05f);
+		UIManager.Instance.Setup();
+
+		XYPlayerDto player = new XYPlayerDto();
+		player.id = "p1";
+		player.lineupDto = new LineupDto();
+		player.lineupDto.first = new List<LineupPetDto>();
+		player.lineupDto.bench = new List<LineupPetDto>();
+		PlayerModel.Instance.UpdateDto(player);
+	}
+
+	static ContingentDto Side(string playerId, string soldierId, int hp)
+	{
+		SoldierDto s = new SoldierDto();
+		s.id = soldierId;
+		s.name = soldierId;
+		s.hp = s.maxHp = hp;
+		s.pet = new Pet();
+		s.pet.population = 1;
+		s.pet.style = "12";
+		ContingentDto c = new ContingentDto();
+		c.playerId = playerId;
+		c.first = new RoundSoldierDto();
+		c.first.soldiers = new List<SoldierDto> { s };
+		c.benchs = new List<RoundSoldierDto>();
+		return c;
+	}
+
+	static ActionState Hit(string soldierId, int hp, bool dead = false)
+	{
+		ActionState hit = new ActionState();
+		hit.id = soldierId;
+		hit.hp = hp;
+		hit.dead = dead;
+		return hit;
+	}
+
+	static GameVideoRound Round(int count, string winId, params GameVideoTargetState[] states)
+	{
+		GameVideoGeneralAction action = new GameVideoGeneralAction();
+		action.allTargetState = new List<GameVideoTargetState>(states);
+		GameVideoRound round = new GameVideoRound();
+		round.count = count;
+		round.over = winId != null;
+		round.winId = winId;
+		round.actions = new List<GameVideoAction> { action };
+		return round;
+	}
+
+	/// <summary>A wild-monster video: side A and B as given, playing the given rounds.</summary>
+	static PveGameVideo Video(ContingentDto a, ContingentDto b, params GameVideoRound[] rounds)
+	{
+		PveGameVideo video = new PveGameVideo();
+		video.id = "g1";
+		video.npcMonster = new NpcMonster();
+		video.AContingent = a;
+		video.BContingent = b;
+		video.proccess = new GameVideoProcess();
+		video.proccess.gameVideoRounds = new List<GameVideoRound>(rounds);
+		return video;
+	}
+
+	/// <summary>Plays the video as the wild monster's battle reply does and runs frames until the report is up.</summary>
+	static BattleReportController PlayToReport(GameVideo video)
+	{
+		BattleManager.Instance.PlayBattle(video);
+		for (int i = 0; i < 400; i++)
+		{
+			FrameLoop.Tick(0.05f);
+			BattleReportController report = (BattleReportController)Object.FindObjectOfType(typeof(BattleReportController));
+			if (report != null) return report;
+		}
+		return null;
+	}
+
+	/// <summary>The report closes itself after its countdown and takes the battle down.</summary>
+	static void RunToEnd()
+	{
+		for (int i = 0; i < 100; i++) FrameLoop.Tick(0.05f);
+		Assert.False(BattleManager.IsBattlePlaying());
+	}
+
+	[Fact]
+	public void TwoRoundVideoIsPlayedToTheResultItHolds()
+	{
+		GameScene();
+		PveGameVideo video = Video(Side("p1", "a", 100), Side("npc", "b", 80),
+			Round(1, null, Hit("b", -50)),
+			Round(2, "p1", Hit("a", -20), Hit("b", -30, true)));
+		PlayerGameReport mine = new PlayerGameReport();
+		mine.playerDto = new ShortXYPlayerDto();
+		mine.playerDto.id = "p1";
+		mine.items = new List<ItemDto> { new ItemDto { itemId = 2, itemCount = 30 } };
+		GameReport gameReport = new GameReport();
+		gameReport.reports = new List<PlayerGameReport> { mine };
+		video.proccess.gameVideoRounds[1].actions.Add(gameReport);
+
+		BattleReportController report = PlayToReport(video);
+
+		Assert.NotNull(report);
+		Assert.Equal("BattleSuccess", report.resultSprite.spriteName);
+		Assert.True(report.winView.activeSelf);
+		Assert.Equal("+30", report.silverLabel.text);
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		Assert.Equal(2, bc.battleRound);
+		Assert.Equal(80, bc.GetMonsterFromSoldierID("a").monsterData.hp);
+		Assert.Equal(0, bc.GetMonsterFromSoldierID("b").monsterData.hp);
+		Assert.True(bc.GetMonsterFromSoldierID("b").IsDead());
+		RunToEnd();
+	}
+
+	/// <summary>The outcome is the winner id against the player's own side, wherever the video lists it.</summary>
+	[Theory]
+	[InlineData(false, "npc", "BattleFailed")]
+	[InlineData(true, "p1", "BattleSuccess")]
+	public void ResultFollowsTheWinnerIdForThePlayersSide(bool playerListedSecond, string winId, string shown)
+	{
+		GameScene();
+		ContingentDto mine = Side("p1", "a", 100);
+		ContingentDto wild = Side("npc", "b", 80);
+		PveGameVideo video = playerListedSecond ? Video(wild, mine, Round(1, winId, Hit("b", -80, true)))
+			: Video(mine, wild, Round(1, winId, Hit("a", -100, true)));
+
+		BattleReportController report = PlayToReport(video);
+
+		Assert.Equal(shown, report.resultSprite.spriteName);
+		Assert.Equal(MonsterController.MonsterSide.Player, BattleManager.Instance.GetBattleController().GetMonsterFromSoldierID("a").side);
+		RunToEnd();
+	}
+}
