@@ -12,8 +12,8 @@ public class AppManager
 	/// <summary>The role screen, opened as a module of the UI layer.</summary>
 	public const string CREATE_ROLE = "Prefabs/Module/LoginPrefab/CreateRole";
 
-	/// <summary>The main UI of the world (player pane, anchors UIManager looks up by name).</summary>
-	public const string MAIN_UI = "Prefabs/Module/MainUIPrefab/MainUIObject";
+	/// <summary>The main UI of the world: MainUIObject (the player pane) and the anchors UIManager looks up by name.</summary>
+	public const string MAIN_UI = "Prefabs/Module/MainUIPrefab/MainUI";
 
 	/// <summary>The player is still in the new-player guide.</summary>
 	public static bool NewPlayerMode = false;
@@ -64,8 +64,7 @@ public class AppManager
 	{
 		if (GameObject.Find("MainUIObject") == null)
 		{
-			GameObject mainUI = NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(MAIN_UI) as GameObject);
-			mainUI.name = "MainUIObject";
+			NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(MAIN_UI) as GameObject);
 			UIManager.Instance.Setup();
 		}
 		NGUIFadeInOut.FadeIn(null, 1, 0);

@@ -60,6 +60,11 @@ public class MapWalkGrid
 					{
 						continue;
 					}
+					// a diagonal step cuts no corner: both cells beside it must be walkable
+					if (dc != 0 && dr != 0 && (info.grids[(cur / cols) * cols + c] == '0' || info.grids[r * cols + cur % cols] == '0'))
+					{
+						continue;
+					}
 					int next = r * cols + c;
 					float g = cost[cur] + Dist(cur, next, cols);
 					float old;

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using com.obrevel.xy.modules.mount.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
@@ -15,6 +16,9 @@ namespace GameServer
 		static readonly string[] s_Surnames = { "李", "王", "张", "刘", "陈", "杨", "赵", "周" };
 		static readonly string[] s_FemaleNames = { "月", "雪", "灵儿", "紫烟", "清荷", "若兰" };
 		static readonly string[] s_MaleNames = { "云", "风", "天行", "逍遥", "长空", "子墨" };
+
+		/// <summary>The TraceType row (StaticData/TraceType.json) of the silver a new role is given.</summary>
+		const int TRACE_CREATE_ROLE = 1;
 
 		readonly StaticTables _tables;
 		readonly PlayerStore _players;
@@ -128,6 +132,7 @@ namespace GameServer
 			p.y = hero.y;
 			p.moveSpeed = hero.moveSpeed;
 			p.silver = hero.silver;
+			session.notifies.Add(Wealth(p, TRACE_CREATE_ROLE));
 			GameServerStub.Log("role " + p.id + " " + p.nickname);
 			return new SuccessResponse();
 		}
@@ -158,6 +163,18 @@ namespace GameServer
 			return dto;
 		}
 
+		/// <summary>The role's wealth, as the notify that tells the client of a change (traceTypeId: why, a TraceType row).</summary>
+		static WealthNotify Wealth(PlayerState p, int traceTypeId)
+		{
+			WealthNotify w = new WealthNotify();
+			w.silver = p.silver;
+			w.gold = p.gold;
+			w.copper = p.copper;
+			w.point = p.point;
+			w.traceTypeId = traceTypeId;
+			return w;
+		}
+
 		static XYPlayerDto PlayerDto(PlayerState p)
 		{
 			XYPlayerDto dto = new XYPlayerDto();
@@ -173,11 +190,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.type = p.type;
-			dto.wealth = new WealthNotify();
-			dto.wealth.silver = p.silver;
-			dto.wealth.gold = p.gold;
-			dto.wealth.copper = p.copper;
-			dto.wealth.point = p.point;
+			dto.wealth = Wealth(p, 0);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.titleIds = new List<int>();
@@ -200,6 +213,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
+			dto.mountDto = new PlayerMountDto();
 			return dto;
 		}
 	}

@@ -99,6 +99,8 @@ namespace GameServer
 							body.ReadBytes(payload, 0, payload.Length);
 							GeneralResponse reply = Answer(actions, session, payload);
 							if (reply != null) SendMessage(stream, clientId, serviceId, reply);
+							foreach (object notify in session.notifies) SendMessage(stream, clientId, serviceId, notify);
+							session.notifies.Clear();
 							break;
 					}
 				}

@@ -26,10 +26,12 @@ namespace GameServer
 		public int point;
 	}
 
-	/// <summary>What one connection has told the server: the account that logged in on it.</summary>
+	/// <summary>What one connection has told the server: the account that logged in on it; and the notifies to push
+	/// to it after the current answer.</summary>
 	public class Session
 	{
 		public PlayerState player;
+		public readonly List<object> notifies = new List<object>();
 	}
 
 	public class PlayerStore
