@@ -29,10 +29,12 @@ public class AppManager
 
 	/// <summary>
 	/// Starts the game for the player who just logged in (NewPlayerMode says whether the role is
-	/// still to be made): the role screen first, or straight the main UI and the world.
+	/// still to be made): the server's pushes get their listeners on the new link, then the role
+	/// screen comes first, or straight the main UI and the world.
 	/// </summary>
 	public static void InitAppManager()
 	{
+		ListenerRegister.Setup();
 		if (NewPlayerMode)
 		{
 			GameObject module = ModuleManager.Instance.OpenModule(CREATE_ROLE);

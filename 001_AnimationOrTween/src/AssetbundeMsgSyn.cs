@@ -15,7 +15,6 @@ public class AssetbundeMsgSyn
 	public class BuildSceneData
 	{
 		public string sceneName;
-		public UnityEngine.GameObject[] roots;
 	}
 
 	public delegate void AssetsHandlerFunc(BuildSceneData data);

@@ -9,7 +9,6 @@ using com.obrevel.xy.modules.game.dto;
 public class BaseBattleInstPlayer
 {
     protected BattleInstController _instController;
-    protected GameVideoAction _inst;
 
     /// <summary>
     /// Set while the action depends on something not ready yet; the controller plays the same
@@ -25,19 +24,8 @@ public class BaseBattleInstPlayer
         _instController = instController;
     }
 
-    public GameVideoAction GetInst()
-    {
-        return _inst;
-    }
-
-    public bool IsFinished()
-    {
-        return _finished;
-    }
-
     public virtual void Excute(GameVideoAction inst)
     {
-        _inst = inst;
         DoExcute(inst);
     }
 

@@ -55,19 +55,4 @@ public class BattleArrow : MonoBehaviour
     {
         _width = width;
     }
-
-    public float GetWidth()
-    {
-        return _width;
-    }
-
-    public int GetVertexCount()
-    {
-        return _positions.Length;
-    }
-
-    public Vector3 GetPosition(int index)
-    {
-        return _positions[index];
-    }
 }

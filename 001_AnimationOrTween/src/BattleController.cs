@@ -40,8 +40,6 @@ public class BattleController : MonoBehaviour
 
     /// <summary>The result once the battle is over (BATTLE_WIN or BATTLE_LOST), NONE before.</summary>
     public BattleCommand.Command battleResult = BattleCommand.Command.NONE;
-    public string currentCamera;
-    public string skillPanelText;
 
     private BattleNetworkHandler _networkHandler;
     private BattleInstController _instController;
@@ -97,19 +95,9 @@ public class BattleController : MonoBehaviour
         isAutoPlayMode = gameVideo != null && gameVideo.auto;
     }
 
-    public GameVideo GetGameVideo()
-    {
-        return _gameVideo;
-    }
-
     public void SetDemo(bool demo)
     {
         _isDemo = demo;
-    }
-
-    public bool IsDemo()
-    {
-        return _isDemo;
     }
 
     /// <summary>
@@ -197,7 +185,6 @@ public class BattleController : MonoBehaviour
 
     public void SwitchCamera(string cameraName, Action onFinish = null)
     {
-        currentCamera = cameraName;
         if (onFinish != null)
         {
             onFinish();
@@ -364,7 +351,6 @@ public class BattleController : MonoBehaviour
 
     public void SetSkillPanelText(string text)
     {
-        skillPanelText = text;
         BattleSkillDisplayPanel panel = (BattleSkillDisplayPanel)FindObjectOfType(typeof(BattleSkillDisplayPanel));
         if (panel != null)
         {
@@ -375,11 +361,6 @@ public class BattleController : MonoBehaviour
     public void SetCatchPetResult(CatchPetResult result)
     {
         _catchPetResult = result;
-    }
-
-    public CatchPetResult GetCatchPetResult()
-    {
-        return _catchPetResult;
     }
 
     /// <summary>A failed catch makes the wild pets warier: 10 more, up to 100.</summary>
@@ -461,19 +442,9 @@ public class BattleController : MonoBehaviour
         _drawAction = drawAction;
     }
 
-    public DrawAction GetGameDrawAction()
-    {
-        return _drawAction;
-    }
-
     public void SetGameReport(GameReport gameReport)
     {
         _gameReport = gameReport;
-    }
-
-    public GameReport GetGameReport()
-    {
-        return _gameReport;
     }
 
     /// <summary>

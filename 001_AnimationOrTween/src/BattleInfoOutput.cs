@@ -1,28 +1,18 @@
-using System.Collections.Generic;
 using System.Text;
 using com.obrevel.xy.modules.buff.dto;
 using com.obrevel.xy.modules.game.dto;
 
 /// <summary>
 /// The battle log: one line per action played, naming who acted and what each target got (HP and
-/// MP change, dodge, buff, death). Lines go to the debug log and the last ones are kept.
+/// MP change, dodge, buff, death). Lines go to the debug log.
 /// </summary>
 public class BattleInfoOutput
 {
-    private const int MaxLines = 100;
-
     private static readonly BattleInfoOutput instance = new BattleInfoOutput();
 
     public static BattleInfoOutput Instance
     {
         get { return instance; }
-    }
-
-    private readonly List<string> _lines = new List<string>();
-
-    public List<string> GetLines()
-    {
-        return _lines;
     }
 
     public void ShowGameVideoAction(GameVideoAction action, BattleController bc)
@@ -61,11 +51,7 @@ public class BattleInfoOutput
                     line.Append(" dead");
             }
         }
-        string text = line.ToString();
-        _lines.Add(text);
-        if (_lines.Count > MaxLines)
-            _lines.RemoveAt(0);
-        GameDebuger.Log(text);
+        GameDebuger.Log(line.ToString());
     }
 
     private static string SoldierName(string id, BattleController bc)

@@ -46,16 +46,6 @@ public class BattleInstController
         return _battleController;
     }
 
-    public bool IsPlaying()
-    {
-        return _currentRound != null;
-    }
-
-    public bool IsOver()
-    {
-        return _over;
-    }
-
     /// <summary>The tip text a video action gave for the report, if any.</summary>
     public string GetTips()
     {

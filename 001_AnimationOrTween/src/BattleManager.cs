@@ -132,24 +132,9 @@ public class BattleManager
         _secondLineup = second;
     }
 
-    public List<LineupPetDto> GetFirstLineup()
-    {
-        return _firstLineup;
-    }
-
-    public List<LineupPetDto> GetSecondLineup()
-    {
-        return _secondLineup;
-    }
-
     public void SetDrawResult(DrawResult drawResult)
     {
         _drawResult = drawResult;
-    }
-
-    public DrawResult GetDrawResult()
-    {
-        return _drawResult;
     }
 
     /// <summary>Asks for the equipment screen once the battle is gone (read back by the world).</summary>

@@ -60,22 +60,6 @@ public class GamePoolManager
 		return true;
 	}
 
-	/// <summary>Destroys the pooled (not spawned) instances.</summary>
-	public void Clear()
-	{
-		foreach (Stack<GameObject> free in _free.Values)
-		{
-			foreach (GameObject go in free)
-			{
-				if (go != null)
-				{
-					Object.Destroy(go);
-				}
-			}
-		}
-		_free.Clear();
-	}
-
 	/// <summary>One line per path: spawned and pooled counts.</summary>
 	public string GetSituation()
 	{

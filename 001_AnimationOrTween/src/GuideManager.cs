@@ -239,7 +239,6 @@ public class GuideManager
     {
     }
 
-
     public void ActiveNewPackItem(object packItem)
     {
     }

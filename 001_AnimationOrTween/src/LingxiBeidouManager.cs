@@ -139,14 +139,6 @@ public class LingxiBeidouManager
         return mGrowths.TryGetValue(holeId_, out dto) && dto.hasOpen;
     }
 
-    public bool IsLoaded
-    {
-        get
-        {
-            return mLoaded;
-        }
-    }
-
     private void RequestGrowthEnter()
     {
         if (mLoading)

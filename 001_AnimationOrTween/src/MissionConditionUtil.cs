@@ -1,7 +1,6 @@
 using com.obrevel.xy.modules.copy.data;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.mission.dto;
-using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.scene.data;
 using cn.gecko.player.data;
 

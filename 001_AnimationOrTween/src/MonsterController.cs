@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.obrevel.xy.modules.buff.data;
 using com.obrevel.xy.modules.buff.dto;
 using com.obrevel.xy.modules.game.dto;
 
@@ -107,26 +106,6 @@ public class MonsterController : MonoBehaviour
     public bool IsDead()
     {
         return monsterData.dead || monsterData.hp <= 0;
-    }
-
-    public List<RoundBuffState> GetBuffs()
-    {
-        return _buffs;
-    }
-
-    public List<ShowMessageEffect> GetMessageEffects()
-    {
-        return _messageEffects;
-    }
-
-    public bool IsVisible()
-    {
-        return _visible;
-    }
-
-    public float GetAlpha()
-    {
-        return _alpha;
     }
 
     /// <summary>

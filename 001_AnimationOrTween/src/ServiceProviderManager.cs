@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using MiniJSON;
-using UnityEngine;
 
 /// <summary>
 /// The channel SDK registry: the build's channel provider (a BaseIServiceProvider) is set up at

@@ -30,11 +30,6 @@ public class ShowChecker : MonoBehaviour
 	private bool mRunning = false;
 	private float mNextCheck = 0f;
 
-	public bool IsShown
-	{
-		get { return mShown; }
-	}
-
 	/// <summary>
 	/// Starts checking at once; a unit already in range shows on this call.
 	/// </summary>

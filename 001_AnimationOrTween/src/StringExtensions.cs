@@ -9,11 +9,6 @@ public static class StringExtensions
 		return AppUtils.createColorText(text, color);
 	}
 
-	public static string createColorText(this string text, int color)
-	{
-		return AppUtils.createColorText(text, color);
-	}
-
 	public static string gettext(this string text)
 	{
 		return I18nMessagesManager.gettext(text);

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Player-side settings of the client. The display switches are kept by the settings pane (as
 /// "True"/"False" local strings) and read back here on first use.

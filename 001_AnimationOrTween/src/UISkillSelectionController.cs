@@ -17,11 +17,6 @@ public class UISkillSelectionController : MonoBehaviour
         NGUITools.SetActiveSelf(gameObject, true);
     }
 
-    public List<Skill> GetSkills()
-    {
-        return _skills;
-    }
-
     /// <summary>Picks the index-th skill for the pet being commanded.</summary>
     public void ChooseSkill(int index)
     {

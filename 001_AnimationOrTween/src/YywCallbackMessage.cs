@@ -10,8 +10,6 @@ using UnityEngine;
 public class YywCallbackMessage : MonoBehaviour
 {
 	public IServiceProviderCallback callback;
-	public YywConfig yywConfig = YywConfig.configInit();
-
 	public void OnYywSdkCallback(string jsonstr)
 	{
 		log("CallbackMessage - OnYywSdkCallback message received");

@@ -214,6 +214,9 @@ namespace GameServer
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
 			dto.mountDto = new PlayerMountDto();
+			dto.vip = new VipDto();
+			dto.vip.playerId = p.id;
+			dto.dress = new PlayerDressDto();
 			return dto;
 		}
 	}
