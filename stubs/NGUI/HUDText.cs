@@ -1,4 +1,4 @@
-// Stands in for the HUDText add-on of NGUI (HUDText, HUDRoot): floating lines of text over a unit. Each Add
+// Stand-in for the HUDText add-on of NGUI (HUDText, HUDRoot): floating lines of text over a unit. Each Add
 // puts a label under the object that stays for its time, then fades out over half a second and is removed;
 // newer lines push older ones up. HUDRoot marks the object that holds all of them.
 using System.Collections.Generic;

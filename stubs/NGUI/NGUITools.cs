@@ -1,4 +1,4 @@
-// Stands in for NGUI's NGUITools and NGUIMath: the static helpers the screens call, working on the
+// Stand-in for NGUI's NGUITools and NGUIMath: the static helpers the screens call, working on the
 // UnityEngine stand-in's object tree (children, activation, layers, colours, widget bounds).
 using System.Globalization;
 using System.Text;

@@ -1,5 +1,5 @@
-// Stands in for NGUI's placement helpers (UIAnchor, UIDragPanelContents, UIButtonOffset) and the HUDText
-// add-on's UIFollowTarget: they place objects against the UI camera's screen, pass drags on to a
+// Stand-in for NGUI's placement helpers (UIAnchor, UIDragPanelContents, UIButtonOffset) and the HUDText
+// add-on's UIFollowTarget: they place objects against the UI camera's screen, pass presses on to a
 // draggable panel, nudge a pressed button, and keep a UI object over a world object.
 using UnityEngine;
 
@@ -34,7 +34,7 @@ public class UIAnchor : MonoBehaviour
 	}
 }
 
-// Passes presses and drags on its object to the draggable panel, so that items scroll their list.
+// Passes presses on its object to the draggable panel, which pulls its content back into view on release.
 public class UIDragPanelContents : MonoBehaviour
 {
 	public UIDraggablePanel draggablePanel;
@@ -47,11 +47,6 @@ public class UIDragPanelContents : MonoBehaviour
 	void OnPress(bool pressed)
 	{
 		if (enabled && draggablePanel != null) draggablePanel.Press(pressed);
-	}
-
-	void OnDrag(Vector2 delta)
-	{
-		if (enabled && draggablePanel != null) draggablePanel.Drag(delta);
 	}
 }
 

@@ -1,5 +1,5 @@
-// Stands in for NGUI's buttons and checkboxes (UIButton, UIButtonMessage, UIButtonSound, UIEventListener,
-// UICheckbox): they react to the OnClick / OnPress / OnHover / OnSelect / OnDrag messages that UICamera
+// Stand-in for NGUI's buttons and checkboxes (UIButton, UIButtonMessage, UIButtonSound, UIEventListener,
+// UICheckbox): they react to the OnClick / OnPress / OnSelect messages that UICamera
 // sends, keep their state and pass events on to delegates and to message targets by name.
 using UnityEngine;
 
@@ -84,19 +84,14 @@ public class UIEventListener : MonoBehaviour
 {
 	public delegate void VoidDelegate(GameObject go);
 	public delegate void BoolDelegate(GameObject go, bool state);
-	public delegate void VectorDelegate(GameObject go, Vector2 delta);
 
 	public VoidDelegate onClick;
 	public BoolDelegate onPress;
-	public BoolDelegate onHover;
 	public BoolDelegate onSelect;
-	public VectorDelegate onDrag;
 
 	void OnClick() { if (onClick != null) onClick(gameObject); }
 	void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
-	void OnHover(bool isOver) { if (onHover != null) onHover(gameObject, isOver); }
 	void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
-	void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
 
 	// The listener on go, added when it has none.
 	public static UIEventListener Get(GameObject go)

@@ -1,4 +1,4 @@
-// Stands in for NGUI's font and atlas data (UIFont, BMFont, BMGlyph, UIAtlas): holders of glyph and sprite
+// Stand-in for NGUI's font and atlas data (UIFont, BMFont, BMGlyph, UIAtlas): holders of glyph and sprite
 // tables, with text measuring. Sizes are in units of the font's size, as NGUI 2 measures them.
 // A font with no glyph table of its own (the art is not here) serves Latin, digits and Chinese: a half-width
 // glyph for ASCII and a full-width glyph for CJK ideographs and full-width forms.
@@ -10,8 +10,6 @@ using UnityEngine;
 public class BMGlyph
 {
 	public int index;
-	public int width;
-	public int height;
 	public int advance;
 }
 
@@ -34,7 +32,7 @@ public class BMFont
 		if (glyphs.Count > 0) return null;
 		int advance = PlaceholderAdvance(index);
 		if (advance == 0) return null;
-		glyph = new BMGlyph { index = index, width = advance, height = charSize, advance = advance };
+		glyph = new BMGlyph { index = index, advance = advance };
 		mDict[index] = glyph;
 		return glyph;
 	}
@@ -49,7 +47,7 @@ public class BMFont
 
 public class UIFont : MonoBehaviour
 {
-	public enum SymbolStyle { None, Uncolored, Colored }
+	public enum SymbolStyle { None }
 
 	[SerializeField] BMFont mFont = new BMFont();
 
@@ -149,7 +147,6 @@ public class UIAtlas : MonoBehaviour
 	{
 		public string name;
 		public Rect outer = new Rect(0f, 0f, 1f, 1f);
-		public Rect inner = new Rect(0f, 0f, 1f, 1f);
 	}
 
 	public List<Sprite> spriteList = new List<Sprite>();

@@ -1,4 +1,4 @@
-// Stands in for NGUI's layout components (UIGrid, UITable): they lay out their child objects in order,
+// Stand-in for NGUI's layout components (UIGrid, UITable): they lay out their child objects in order,
 // by name when sorted, leaving out inactive ones when hideInactive is set. Layout runs on Reposition(),
 // at Start, and on the next Update after repositionNow is set.
 using System.Collections.Generic;
@@ -6,10 +6,7 @@ using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-	public enum Arrangement { Horizontal, Vertical }
-
-	public Arrangement arrangement = Arrangement.Horizontal;
-	// Cells per row (horizontal) or column (vertical) before a new one starts; 0 = one line.
+	// Cells per row before a new one starts; 0 = one line.
 	public int maxPerLine = 0;
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
@@ -26,7 +23,7 @@ public class UIGrid : MonoBehaviour
 		Reposition();
 	}
 
-	// Places the i-th child at its cell: left to right then down (or top to bottom then right), from the origin.
+	// Places the i-th child at its cell: left to right then down, from the origin.
 	public void Reposition()
 	{
 		List<Transform> list = UITable.Children(transform, sorted, hideInactive);
@@ -34,9 +31,7 @@ public class UIGrid : MonoBehaviour
 		foreach (Transform t in list)
 		{
 			float z = t.localPosition.z;
-			t.localPosition = arrangement == Arrangement.Horizontal
-				? new Vector3(cellWidth * x, -cellHeight * y, z)
-				: new Vector3(cellWidth * y, -cellHeight * x, z);
+			t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, z);
 			if (++x >= maxPerLine && maxPerLine > 0) { x = 0; ++y; }
 		}
 	}

@@ -1,6 +1,6 @@
-// Stands in for NGUI's value controls (UIInput, UISlider, UIScrollBar, UIPopupList): each keeps its value
-// and reports changes to its delegate and, by name, to functionName on eventReceiver (its own object when
-// unset). A UIInput that has the focus (UICamera.selectedObject) types what Input.inputString holds each frame.
+// Stand-in for NGUI's value controls (UIInput, UISlider, UIScrollBar, UIPopupList): each keeps its value
+// and reports changes to its delegate and (UIInput, UISlider), by name, to functionName on eventReceiver
+// (its own object when unset). A UIInput that has the focus (UICamera.selectedObject) types what Input.inputString holds each frame.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -124,30 +124,8 @@ public class UIScrollBar : MonoBehaviour
 	}
 }
 
+// The list of choices; nothing opens the list here, so no item is ever picked.
 public class UIPopupList : MonoBehaviour
 {
-	public delegate void OnSelectionChange(string item);
-
 	public List<string> items = new List<string>();
-	public UILabel textLabel;
-	public GameObject eventReceiver;
-	public string functionName = "OnSelectionChange";
-	public OnSelectionChange onSelectionChange;
-
-	[SerializeField] string mSelectedItem;
-
-	// The chosen item; choosing another one shows it on textLabel and reports it.
-	public string selection
-	{
-		get { return mSelectedItem; }
-		set
-		{
-			if (mSelectedItem == value) return;
-			mSelectedItem = value;
-			if (textLabel != null) textLabel.text = value;
-			if (onSelectionChange != null) onSelectionChange(value);
-			GameObject go = eventReceiver != null ? eventReceiver : gameObject;
-			if (!string.IsNullOrEmpty(functionName)) go.SendMessage(functionName, value, SendMessageOptions.DontRequireReceiver);
-		}
-	}
 }

@@ -1,19 +1,20 @@
-// Stands in for NGUI's panels (UIPanel, UIDrawCall's clipping modes, UIRoot, UIDraggablePanel, UICenterOnChild):
+// Stand-in for NGUI's panels (UIPanel, UIDrawCall's clipping modes, UIRoot, UIDraggablePanel, UICenterOnChild):
 // they keep alpha, clip and scroll state and move their content; nothing is drawn. The clip range is
 // (centre x, centre y, width, height) in the panel's local space, as in NGUI 2.
 using UnityEngine;
 
 public class UIDrawCall
 {
-	public enum Clipping { None, HardClip, AlphaClip, SoftClip }
+	public enum Clipping { None, SoftClip }
 }
 
 public class UIPanel : MonoBehaviour
 {
+	public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
+	public Vector4 clipRange = Vector4.zero;
+	public Vector2 clipSoftness = new Vector2(40f, 40f);
+
 	[SerializeField] float mAlpha = 1f;
-	[SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
-	[SerializeField] Vector4 mClipRange = Vector4.zero;
-	[SerializeField] Vector2 mClipSoftness = new Vector2(40f, 40f);
 
 	public float alpha
 	{
@@ -21,30 +22,8 @@ public class UIPanel : MonoBehaviour
 		set { mAlpha = Mathf.Clamp01(value); }
 	}
 
-	public UIDrawCall.Clipping clipping
-	{
-		get { return mClipping; }
-		set { mClipping = value; }
-	}
-
-	public Vector4 clipRange
-	{
-		get { return mClipRange; }
-		set { mClipRange = value; }
-	}
-
-	public Vector2 clipSoftness
-	{
-		get { return mClipSoftness; }
-		set { mClipSoftness = value; }
-	}
-
-	// Marks every widget of the panel as changed, so that all of them count as redrawn.
-	public void Refresh()
-	{
-		foreach (UIWidget w in GetComponentsInChildren<UIWidget>(true))
-			if (w.panel == this) w.MarkAsChanged();
-	}
+	// Redraws the panel's widgets: nothing is drawn here.
+	public void Refresh() { }
 }
 
 public class UIRoot : MonoBehaviour
@@ -80,11 +59,6 @@ public class UIDraggablePanel : MonoBehaviour
 		Vector2 size = new Vector2(p.clipRange.z, p.clipRange.w);
 		if (p.clipping == UIDrawCall.Clipping.SoftClip) size -= p.clipSoftness * 2f;
 		return size;
-	}
-
-	public bool shouldMoveHorizontally
-	{
-		get { return scale.x != 0f && NGUIMath.CalculateRelativeWidgetBounds(transform).size.x > ViewSize().x; }
 	}
 
 	public bool shouldMoveVertically
@@ -141,20 +115,7 @@ public class UIDraggablePanel : MonoBehaviour
 	// A press on the content; on release the content is pulled back inside the view.
 	public void Press(bool pressed)
 	{
-		if (pressed)
-		{
-			// a drag that goes past the threshold no longer counts as a click on the item
-			if (UICamera.currentTouch != null) UICamera.currentTouch.clickNotification = UICamera.ClickNotification.BasedOnDelta;
-			return;
-		}
-		RestrictWithinBounds();
-	}
-
-	// Drags the content by delta screen pixels along the free axes.
-	public void Drag(Vector2 delta)
-	{
-		float adjust = UIRoot.GetPixelSizeAdjustment(gameObject);
-		MoveRelative(Vector3.Scale(new Vector3(delta.x, delta.y, 0f) * adjust, scale));
+		if (!pressed) RestrictWithinBounds();
 	}
 
 	// Moves the content back so that it covers the view, or starts at its top-left when it is smaller.

@@ -1,4 +1,4 @@
-// Stands in for NGUI's tweens (IgnoreTimeScale, UITweener, TweenPosition, TweenRotation, TweenScale,
+// Stand-in for NGUI's tweens (IgnoreTimeScale, UITweener, TweenPosition, TweenRotation, TweenScale,
 // TweenAlpha, TweenColor): each Update moves a value from `from` to `to` over `duration` seconds after
 // `delay`, shaped by `method`, once, looping or ping-ponging; a tween that runs once then disables itself
 // and calls onFinished and callWhenFinished on eventReceiver. Time is Unity's (real time when
@@ -8,15 +8,11 @@ using UnityEngine;
 public class IgnoreTimeScale : MonoBehaviour
 {
 	[System.NonSerialized] float mRealTime;
-	[System.NonSerialized] float mRealDelta;
 	[System.NonSerialized] bool mTimeStarted;
-
-	public float realTimeDelta { get { return mRealDelta; } }
 
 	protected virtual void OnEnable()
 	{
 		mTimeStarted = true;
-		mRealDelta = 0f;
 		mRealTime = Time.realtimeSinceStartup;
 	}
 
@@ -24,10 +20,10 @@ public class IgnoreTimeScale : MonoBehaviour
 	protected float UpdateRealTimeDelta()
 	{
 		float now = Time.realtimeSinceStartup;
-		mRealDelta = mTimeStarted ? Mathf.Max(0f, now - mRealTime) : 0f;
+		float delta = mTimeStarted ? Mathf.Max(0f, now - mRealTime) : 0f;
 		mTimeStarted = true;
 		mRealTime = now;
-		return mRealDelta;
+		return delta;
 	}
 }
 
@@ -54,7 +50,6 @@ public abstract class UITweener : IgnoreTimeScale
 	[System.NonSerialized] float mTime;
 
 	// How far the tween is, 0..1, before the method's curve.
-	public float tweenFactor { get { return mFactor; } }
 
 	void Update()
 	{
@@ -128,6 +123,12 @@ public abstract class UITweener : IgnoreTimeScale
 		Sample(mFactor, false);
 	}
 
+	// A tween of no duration is at its end at once.
+	protected void EndAtOnceIfInstant()
+	{
+		if (duration <= 0f) { Sample(1f, true); enabled = false; }
+	}
+
 	// The tween T on go (added if missing), started over to run once forward over duration.
 	public static T Begin<T>(GameObject go, float duration) where T : UITweener
 	{
@@ -157,7 +158,7 @@ public class TweenPosition : UITweener
 		TweenPosition comp = Begin<TweenPosition>(go, duration);
 		comp.from = comp.position;
 		comp.to = pos;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		comp.EndAtOnceIfInstant();
 		return comp;
 	}
 }
@@ -180,7 +181,7 @@ public class TweenRotation : UITweener
 		TweenRotation comp = Begin<TweenRotation>(go, duration);
 		comp.from = comp.rotation.eulerAngles;
 		comp.to = rot.eulerAngles;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		comp.EndAtOnceIfInstant();
 		return comp;
 	}
 }
@@ -199,7 +200,7 @@ public class TweenScale : UITweener
 		TweenScale comp = Begin<TweenScale>(go, duration);
 		comp.from = comp.scale;
 		comp.to = scale;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		comp.EndAtOnceIfInstant();
 		return comp;
 	}
 }
@@ -238,7 +239,7 @@ public class TweenAlpha : UITweener
 		TweenAlpha comp = Begin<TweenAlpha>(go, duration);
 		comp.from = comp.alpha;
 		comp.to = alpha;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		comp.EndAtOnceIfInstant();
 		return comp;
 	}
 }
@@ -264,7 +265,7 @@ public class TweenColor : UITweener
 		TweenColor comp = Begin<TweenColor>(go, duration);
 		comp.from = comp.color;
 		comp.to = color;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		comp.EndAtOnceIfInstant();
 		return comp;
 	}
 }

@@ -1,32 +1,19 @@
-// Stands in for NGUI's widgets (UIWidget, UISprite, UISlicedSprite, UIFilledSprite, UITexture): each keeps
+// Stand-in for NGUI's widgets (UIWidget, UISprite, UISlicedSprite, UIFilledSprite, UITexture): each keeps
 // its colour, alpha, pivot, sprite or texture; nothing is drawn. As in NGUI 2, a widget's size in pixels is
 // its transform's local scale times its relativeSize.
 using UnityEngine;
 
 public abstract class UIWidget : MonoBehaviour
 {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+	public enum Pivot { TopLeft = 0, Left = 3, Center = 4 }
 
-	[SerializeField] Color mColor = Color.white;
-	[SerializeField] Pivot mPivot = Pivot.Center;
-	[System.NonSerialized] bool mChanged = true;
-
-	public Color color
-	{
-		get { return mColor; }
-		set { if (mColor != value) { mColor = value; MarkAsChanged(); } }
-	}
+	public Color color = Color.white;
+	public Pivot pivot = Pivot.Center;
 
 	public float alpha
 	{
-		get { return mColor.a; }
-		set { Color c = mColor; c.a = value; color = c; }
-	}
-
-	public Pivot pivot
-	{
-		get { return mPivot; }
-		set { if (mPivot != value) { mPivot = value; MarkAsChanged(); } }
+		get { return color.a; }
+		set { color.a = value; }
 	}
 
 	public Transform cachedTransform { get { return transform; } }
@@ -37,15 +24,13 @@ public abstract class UIWidget : MonoBehaviour
 	// Size in units of the local scale.
 	public virtual Vector2 relativeSize { get { return Vector2.one; } }
 
-	// Set whenever something visible changed; the panel's Refresh sets it again.
-	public bool isChanged { get { return mChanged; } }
-
-	public void MarkAsChanged() { mChanged = true; }
+	// Nothing is drawn, so there is nothing to redraw.
+	public void MarkAsChanged() { }
 
 	// The widget's rectangle in its local space, placed around the pivot.
 	internal void GetLocalCorners(out Vector2 min, out Vector2 max)
 	{
-		int p = (int)mPivot;
+		int p = (int)pivot;
 		float fx = (p % 3) * 0.5f;      // 0 left, 0.5 centre, 1 right
 		float fy = (p / 3) * 0.5f;      // 0 top, 0.5 middle, 1 bottom
 		Vector2 s = relativeSize;
@@ -61,39 +46,26 @@ public abstract class UIWidget : MonoBehaviour
 		t.localScale = new Vector3(Mathf.Round(s.x), Mathf.Round(s.y), 1f);
 		Vector3 pos = t.localPosition;
 		t.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), Mathf.Round(pos.z));
-		MarkAsChanged();
 	}
 }
 
 public class UISprite : UIWidget
 {
-	[SerializeField] UIAtlas mAtlas;
-	[SerializeField] string mSpriteName;
+	public UIAtlas atlas;
+	public string spriteName;
 	[SerializeField] float mFillAmount = 1f;
-
-	public UIAtlas atlas
-	{
-		get { return mAtlas; }
-		set { if (mAtlas != value) { mAtlas = value; MarkAsChanged(); } }
-	}
-
-	public string spriteName
-	{
-		get { return mSpriteName; }
-		set { if (mSpriteName != value) { mSpriteName = value; MarkAsChanged(); } }
-	}
 
 	// Part of the sprite shown, 0..1.
 	public float fillAmount
 	{
 		get { return mFillAmount; }
-		set { float v = Mathf.Clamp01(value); if (mFillAmount != v) { mFillAmount = v; MarkAsChanged(); } }
+		set { mFillAmount = Mathf.Clamp01(value); }
 	}
 
 	// Scales the widget to its sprite's size in the atlas, in whole pixels.
 	public override void MakePixelPerfect()
 	{
-		UIAtlas.Sprite sp = mAtlas != null ? mAtlas.GetSprite(mSpriteName) : null;
+		UIAtlas.Sprite sp = atlas != null ? atlas.GetSprite(spriteName) : null;
 		if (sp != null) transform.localScale = new Vector3(sp.outer.width, sp.outer.height, 1f);
 		base.MakePixelPerfect();
 	}
@@ -105,18 +77,6 @@ public class UIFilledSprite : UISprite { }
 
 public class UITexture : UIWidget
 {
-	[SerializeField] Texture mTexture;
-	[SerializeField] Shader mShader;
-
-	public Texture mainTexture
-	{
-		get { return mTexture; }
-		set { if (mTexture != value) { mTexture = value; MarkAsChanged(); } }
-	}
-
-	public Shader shader
-	{
-		get { return mShader; }
-		set { if (mShader != value) { mShader = value; MarkAsChanged(); } }
-	}
+	public Texture mainTexture;
+	public Shader shader;
 }

@@ -17,11 +17,9 @@ namespace UnityEngine
 	{
 		internal AnimationClip m_Clip;
 		internal float m_StartTime = -1f;
-		public string name;
 		public float speed = 1f;
 		public WrapMode wrapMode;
 		public bool enabled;
-		public AnimationClip clip { get { return m_Clip; } }
 		internal AnimationState Copy() { return (AnimationState)MemberwiseClone(); }
 		public float length { get { return m_Clip != null ? m_Clip.length : 0f; } }
 		public float time
@@ -43,7 +41,7 @@ namespace UnityEngine
 
 		public void AddClip(AnimationClip c, string newName)
 		{
-			m_States[newName] = new AnimationState { name = newName, m_Clip = c, wrapMode = c != null && c.wrapMode != WrapMode.Default ? c.wrapMode : wrapMode };
+			m_States[newName] = new AnimationState { m_Clip = c, wrapMode = c != null && c.wrapMode != WrapMode.Default ? c.wrapMode : wrapMode };
 		}
 		public AnimationClip GetClip(string name) { return m_States.TryGetValue(name, out AnimationState s) ? s.m_Clip : null; }
 
@@ -76,14 +74,12 @@ namespace UnityEngine
 			return true;
 		}
 		public void CrossFade(string name) { Play(name); }
-		public void CrossFade(string name, float fadeLength) { Play(name); }
 		public void PlayQueued(string name)
 		{
 			if (isPlaying) m_Queued = name;
 			else Play(name);
 		}
 		public void Stop() { foreach (AnimationState s in m_States.Values) s.enabled = false; m_Queued = null; }
-		public void Stop(string name) { if (m_States.TryGetValue(name, out AnimationState s)) s.enabled = false; }
 		public void Sample() { }
 		internal override void OnCloned()
 		{
@@ -96,16 +92,12 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		bool m_Playing;
 		public float emissionRate = 10f;
 		public float startSize = 1f;
 		public float startSpeed = 5f;
-		public bool isPlaying { get { return m_Playing; } }
-		public void Play() { m_Playing = true; }
-		public void Play(bool withChildren) { m_Playing = true; }
-		public void Stop() { m_Playing = false; }
-		public void Stop(bool withChildren) { m_Playing = false; }
+		// nothing is emitted or drawn, so starting, stopping and clearing change nothing that is read
+		public void Play() { }
+		public void Stop() { }
 		public void Clear() { }
-		public void Clear(bool withChildren) { }
 	}
 }

@@ -1,11 +1,9 @@
-// Stand-in for Unity's asset loading (Resources, TextAsset, AsyncOperation, WWW, WWWForm): Resources.Load reads the project's
-// resources folder (a settable root); art that is missing comes back as a blank placeholder; WWW does a real HTTP request.
+// Stand-in for Unity's asset loading (Resources, TextAsset, AsyncOperation): Resources.Load reads the project's
+// resources folder (a settable root); art that is missing comes back as a blank placeholder.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net.Http;
 using System.Text;
-using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -18,14 +16,12 @@ namespace UnityEngine
 		public override string ToString() { return text; }
 	}
 
+	// level loads and asset unloads are done at once here, so every operation is already finished
 	public class AsyncOperation : YieldInstruction
 	{
-		bool m_Done;
-		internal AsyncOperation(bool done) { m_Done = done; }
-		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : 0f; } }
+		internal AsyncOperation() { }
+		public float progress { get { return 1f; } }
 		public bool allowSceneActivation { get; set; } = true;
-		internal override bool KeepWaiting { get { return !isDone; } }
 	}
 
 	public static class Resources
@@ -39,8 +35,6 @@ namespace UnityEngine
 		public static void SetRootFolder(string folder) { s_Root = folder; s_Loaded.Clear(); }
 		static string Root { get { return s_Root ?? Path.Combine(Application.dataPath, "Resources"); } }
 
-		public static Object Load(string path) { return Load(path, typeof(Object)); }
-		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			string key = systemTypeInstance.FullName + ":" + path;
@@ -92,59 +86,6 @@ namespace UnityEngine
 			foreach (KeyValuePair<string, Object> kv in new List<KeyValuePair<string, Object>>(s_Loaded))
 				if (ReferenceEquals(kv.Value, assetToUnload)) s_Loaded.Remove(kv.Key);
 		}
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
-	}
-
-	public sealed class WWWForm
-	{
-		readonly StringBuilder m_Body = new StringBuilder();
-		public void AddField(string fieldName, string value)
-		{
-			if (m_Body.Length > 0) m_Body.Append('&');
-			m_Body.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value ?? ""));
-		}
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-		public byte[] data { get { return Encoding.UTF8.GetBytes(m_Body.ToString()); } }
-	}
-
-	public sealed class WWW : YieldInstruction, IDisposable
-	{
-		static readonly HttpClient s_Http = new HttpClient();
-		readonly Task m_Task;
-		byte[] m_Bytes;
-		string m_Error;
-
-		public WWW(string url) : this(url, (byte[])null) { }
-		public WWW(string url, WWWForm form) : this(url, form.data) { }
-		public WWW(string url, byte[] postData)
-		{
-			this.url = url;
-			m_Task = Task.Run(async () =>
-			{
-				try
-				{
-					HttpResponseMessage r;
-					if (postData == null) r = await s_Http.GetAsync(url);
-					else
-					{
-						ByteArrayContent body = new ByteArrayContent(postData);
-						body.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
-						r = await s_Http.PostAsync(url, body);
-					}
-					m_Bytes = await r.Content.ReadAsByteArrayAsync();
-					if (!r.IsSuccessStatusCode) m_Error = (int)r.StatusCode + " " + r.ReasonPhrase;
-				}
-				catch (Exception e) { m_Error = e.Message; }
-			});
-		}
-
-		public string url { get; private set; }
-		public bool isDone { get { return m_Task.IsCompleted; } }
-		public float progress { get { return isDone ? 1f : 0f; } }
-		public string error { get { return isDone ? m_Error : null; } }
-		public byte[] bytes { get { return isDone ? m_Bytes : null; } }
-		public string text { get { return isDone && m_Bytes != null ? Encoding.UTF8.GetString(m_Bytes) : ""; } }
-		internal override bool KeepWaiting { get { return !isDone; } }
-		public void Dispose() { }
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 	}
 }

@@ -11,15 +11,13 @@ namespace UnityEngine
 	{
 		const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-		internal static Object Instantiate(Object original, Transform parent, bool pose, Vector3 position, Quaternion rotation)
+		internal static Object Instantiate(Object original)
 		{
 			if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
 			Object copy = original.CloneObject();
 			GameObject go = copy as GameObject ?? (copy as Component)?.gameObject;
 			if (go == null) return copy;
 			go.name = (original is GameObject g ? g.name : ((Component)original).gameObject.name) + "(Clone)";
-			if (parent != null) go.transform.SetParentRaw(parent);
-			if (pose) { go.transform.position = position; go.transform.rotation = rotation; }
 			if (go.activeInHierarchy) FrameLoop.ActivationChanged(go, true);
 			return copy;
 		}
@@ -109,8 +107,7 @@ namespace UnityEngine
 				foreach (object e in (IList)v) r.Add(Copy(e, map, shallow));
 				return r;
 			}
-			if (shallow || t.IsValueType && t.Assembly == typeof(Object).Assembly) return v;
-			if (t.IsValueType) return v;
+			if (shallow || t.IsValueType) return v;
 			object n = FrameLoop.Create(t);
 			CopyFields(v, n, map);
 			return n;

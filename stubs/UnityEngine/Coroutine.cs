@@ -12,7 +12,6 @@ namespace UnityEngine
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal readonly MonoBehaviour m_Owner;
-		internal readonly IEnumerator m_Root;
 		internal readonly string m_MethodName;
 		internal readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		internal YieldInstruction m_Wait;
@@ -23,7 +22,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator root, string methodName)
 		{
 			m_Owner = owner;
-			m_Root = root;
 			m_MethodName = methodName;
 			m_Stack.Push(root);
 		}

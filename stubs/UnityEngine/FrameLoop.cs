@@ -307,7 +307,7 @@ namespace UnityEngine
 		}
 		internal static bool IsInvoking(MonoBehaviour owner, string name)
 		{
-			return s_Invokes.Exists(i => i.owner == owner && (name == null || i.name == name));
+			return s_Invokes.Exists(i => i.owner == owner && i.name == name);
 		}
 	}
 }

@@ -15,17 +15,13 @@ namespace UnityEngine
 			return r is IEnumerator e ? FrameLoop.StartCoroutine(this, e, methodName) : null;
 		}
 		public void StopCoroutine(string methodName) { FrameLoop.StopCoroutines(this, c => c.m_MethodName == methodName); }
-		public void StopCoroutine(IEnumerator routine) { FrameLoop.StopCoroutines(this, c => c.m_Root == routine); }
-		public void StopCoroutine(Coroutine routine) { FrameLoop.StopCoroutines(this, c => c == routine); }
 		public void StopAllCoroutines() { FrameLoop.StopCoroutines(this, c => true); }
 
 		public void Invoke(string methodName, float time) { FrameLoop.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { FrameLoop.AddInvoke(this, methodName, time, repeatRate); }
 		public void CancelInvoke() { FrameLoop.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { FrameLoop.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return FrameLoop.IsInvoking(this, null); }
 		public bool IsInvoking(string methodName) { return FrameLoop.IsInvoking(this, methodName); }
 
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -18,7 +18,6 @@ namespace UnityEngine
 		public bool SetDestination(Vector3 target) { m_Destination = target; m_HasPath = true; m_Stopped = false; return true; }
 		public void ResetPath() { m_HasPath = false; }
 		public void Stop() { m_Stopped = true; }
-		public void Stop(bool stopUpdates) { m_Stopped = true; }
 
 		internal override void EngineUpdate()
 		{

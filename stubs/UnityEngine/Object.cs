@@ -38,8 +38,7 @@ namespace UnityEngine
 		}
 		internal virtual void DestroyNow() { m_Destroyed = true; }
 
-		public static Object Instantiate(Object original) { return Cloner.Instantiate(original, null, false, Vector3.zero, Quaternion.identity); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Instantiate(original, null, true, position, rotation); }
+		public static Object Instantiate(Object original) { return Cloner.Instantiate(original); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
@@ -49,7 +48,6 @@ namespace UnityEngine
 			FrameLoop.QueueDestroy(obj, t);
 		}
 		public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) obj.DestroyNow(); }
-		public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyImmediate(obj); }
 
 		public static void DontDestroyOnLoad(Object target)
 		{

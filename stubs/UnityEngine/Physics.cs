@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public bool isTrigger;
-		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
 	public class BoxCollider : Collider
@@ -16,7 +15,7 @@ namespace UnityEngine
 		public Vector3 center;
 		public Vector3 size = Vector3.one;
 		public Vector3 extents { get { return size * 0.5f; } set { size = value * 2f; } }
-		public override Bounds bounds
+		public Bounds bounds
 		{
 			get
 			{
@@ -28,10 +27,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class MeshCollider : Collider
-	{
-		public Mesh sharedMesh;
-	}
+	public class MeshCollider : Collider { }
 
 	public class CharacterController : Collider
 	{
@@ -39,12 +35,7 @@ namespace UnityEngine
 		public Vector3 center;
 	}
 
-	public class Collision
-	{
-		public GameObject gameObject;
-		public Collider collider;
-		public Transform transform { get { return gameObject != null ? gameObject.transform : null; } }
-	}
+	public class Collision { }
 
 	public struct Ray
 	{
@@ -59,7 +50,6 @@ namespace UnityEngine
 		public Vector3 point;
 		public float distance;
 		public Collider collider;
-		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
 	public static class Physics
@@ -70,7 +60,6 @@ namespace UnityEngine
 		{
 			return Raycast(ray.origin, ray.direction, out hit, distance, layerMask);
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray, out hit, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { return Raycast(origin, direction, out hit, distance, DefaultRaycastLayers); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask)
 		{

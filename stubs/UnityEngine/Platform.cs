@@ -8,7 +8,7 @@ using System.Text;
 
 namespace UnityEngine
 {
-	public enum DeviceType { Unknown, Handheld, Console, Desktop }
+	public enum DeviceType { Desktop = 3 }
 
 	public static class Application
 	{
@@ -26,7 +26,6 @@ namespace UnityEngine
 				return RuntimePlatform.LinuxPlayer;
 			}
 		}
-		public static bool isPlaying { get { return true; } }
 		public static string dataPath { get { return Path.Combine(s_Root, "Data"); } }
 		public static string persistentDataPath
 		{
@@ -42,16 +41,15 @@ namespace UnityEngine
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
 			LoadLevel(name);
-			return new AsyncOperation(true);
+			return new AsyncOperation();
 		}
 		public static void Quit() { Debug.Log("Application.Quit"); }
 	}
 
 	public static class Screen
 	{
-		public static int width { get; private set; } = 1280;
-		public static int height { get; private set; } = 720;
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
+		public static int width { get; } = 1280;
+		public static int height { get; } = 720;
 	}
 
 	public static class SystemInfo
@@ -73,6 +71,7 @@ namespace UnityEngine
 		public static string processorType { get { return RuntimeInformation.ProcessArchitecture.ToString(); } }
 		public static int processorCount { get { return Environment.ProcessorCount; } }
 		public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes >> 20); } }
+		// no graphics device: nothing is drawn
 		public static string graphicsDeviceName { get { return "None"; } }
 		public static string graphicsDeviceVendor { get { return "None"; } }
 		public static int graphicsDeviceVendorID { get { return 0; } }
@@ -135,25 +134,22 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		static readonly HashSet<KeyCode> s_Keys = new HashSet<KeyCode>(), s_PrevKeys = new HashSet<KeyCode>();
-		static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
+		static readonly HashSet<int> s_Buttons = new HashSet<int>(), s_PrevButtons = new HashSet<int>();
 
-		/// <summary>No device is attached: the start or a test presses keys, mouse buttons and moves the mouse.</summary>
-		public static void SetKey(KeyCode key, bool down) { if (down) s_Keys.Add(key); else s_Keys.Remove(key); }
-		public static void SetMouseButton(int button, bool down) { SetKey(KeyCode.Mouse0 + button, down); }
-		public static void SetAxis(string axisName, float value) { s_Axes[axisName] = value; }
-		internal static void EndFrame() { s_PrevKeys.Clear(); s_PrevKeys.UnionWith(s_Keys); inputString = ""; }
+		/// <summary>No device is attached: the start or a test presses the mouse buttons and moves the mouse.</summary>
+		public static void SetMouseButton(int button, bool down) { if (down) s_Buttons.Add(button); else s_Buttons.Remove(button); }
+		internal static void EndFrame() { s_PrevButtons.Clear(); s_PrevButtons.UnionWith(s_Buttons); inputString = ""; }
 
 		/// <summary>The characters typed this frame; the start or a test sets it, each frame clears it.</summary>
 		public static string inputString { get; set; } = "";
 
 		public static Vector3 mousePosition { get; set; }
-		public static bool GetKey(KeyCode key) { return s_Keys.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return s_Keys.Contains(key) && !s_PrevKeys.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return !s_Keys.Contains(key) && s_PrevKeys.Contains(key); }
-		public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
-		public static float GetAxis(string axisName) { return s_Axes.TryGetValue(axisName, out float v) ? v : 0f; }
+		public static bool GetMouseButton(int button) { return s_Buttons.Contains(button); }
+		public static bool GetMouseButtonUp(int button) { return !s_Buttons.Contains(button) && s_PrevButtons.Contains(button); }
+		// no keyboard or joystick is attached: no key is ever held or pressed, every axis rests at 0
+		public static bool GetKey(KeyCode key) { return false; }
+		public static bool GetKeyDown(KeyCode key) { return false; }
+		public static float GetAxis(string axisName) { return 0f; }
 	}
 
 	public static class Random

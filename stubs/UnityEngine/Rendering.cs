@@ -23,7 +23,6 @@ namespace UnityEngine
 			set { sharedMaterial = m_Instance = value; }
 		}
 		internal override void OnCloned() { m_Instance = null; }
-		public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 	}
 
 	public class MeshRenderer : Renderer { }
@@ -31,7 +30,6 @@ namespace UnityEngine
 	public class SkinnedMeshRenderer : Renderer
 	{
 		public Transform rootBone;
-		public Mesh sharedMesh;
 		public Bounds localBounds;
 	}
 
@@ -48,10 +46,8 @@ namespace UnityEngine
 		public Material(Shader shader) { this.shader = shader; }
 		public Material(Material source) { shader = source.shader; m_Props = new Dictionary<string, object>(source.m_Props); name = source.name; }
 		internal override Object CloneObject() { return new Material(this); }
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 		public void SetColor(string property, Color c) { m_Props[property] = c; }
-		public Color GetColor(string property) { return m_Props.TryGetValue(property, out object v) ? (Color)v : Color.white; }
 		public void SetTexture(string property, Texture t) { m_Props[property] = t; }
 		Texture GetTexture(string property) { return m_Props.TryGetValue(property, out object v) ? (Texture)v : null; }
 	}
@@ -112,7 +108,6 @@ namespace UnityEngine
 			else return false;
 			return true;
 		}
-		public void Apply() { }
 	}
 
 	public class Mesh : Object
@@ -219,7 +214,6 @@ namespace UnityEngine
 		public LightType type = LightType.Point;
 		public Color color = Color.white;
 		public float intensity = 1f;
-		public float range = 10f;
 	}
 
 	public static class RenderSettings

@@ -1,30 +1,27 @@
-// Stand-in for the A* path-finding library's Cartography types (Point3D, Node, Arc, Graph, AStar):
-// a directed graph of positioned nodes joined by weighted arcs, and a search for the cheapest path.
+// Stand-in for the A* path-finding library's Cartography types (Point3D, Node, Arc, Graph, AStar): a
+// directed graph of nodes joined by weighted arcs, and a search for the cheapest path. A node keeps only
+// the coordinate the scripts read (x); the search goes by arc weights alone.
 using System.Collections.Generic;
 
 namespace Cartography
 {
 	public class Point3D
 	{
-		public Point3D(double x, double y, double z)
+		internal Point3D(double x)
 		{
 			X = x;
-			Y = y;
-			Z = z;
 		}
 
 		public double X { get; private set; }
-		public double Y { get; private set; }
-		public double Z { get; private set; }
 	}
 
 	public class Node
 	{
 		internal readonly List<Arc> outgoing = new List<Arc>();
 
-		public Node(double x, double y, double z)
+		internal Node(double x)
 		{
-			Position = new Point3D(x, y, z);
+			Position = new Point3D(x);
 		}
 
 		public Point3D Position { get; private set; }
@@ -53,13 +50,10 @@ namespace Cartography
 
 	public class Graph
 	{
-		internal readonly List<Node> nodes = new List<Node>();
-
+		/// <summary>A new node; it joins the graph through the arcs added to and from it.</summary>
 		public Node AddNode(float x, float y, float z)
 		{
-			Node node = new Node(x, y, z);
-			nodes.Add(node);
-			return node;
+			return new Node(x);
 		}
 
 		/// <summary>Adds a one-way arc from start to end.</summary>
@@ -77,12 +71,11 @@ namespace Cartography
 	/// </summary>
 	public class AStar
 	{
-		private readonly Graph _graph;
 		private Arc[] _path;
 
+		/// <summary>A search over the graph's arcs, which it reaches from the start node of each search.</summary>
 		public AStar(Graph graph)
 		{
-			_graph = graph;
 		}
 
 		/// <summary>The arcs of the last path found, first to last; null when the last search failed.</summary>
