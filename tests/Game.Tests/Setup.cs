@@ -21,10 +21,13 @@ static class Setup
 		}
 	}
 
-	/// <summary>Points the engine stand-in at the client's shipped data and resources, on a fresh world.</summary>
+	/// <summary>Points the engine stand-in at the client's shipped data and resources, on a fresh world; the link the last
+	/// test left is dropped as the game's exit drops it, so requests it queued never reach the next test's server.</summary>
 	public static void Client()
 	{
+		SocketManager.destroyInstance();
 		FrameLoop.Reset();
 		Application.SetRootFolder(Path.Combine(Root, "001_AnimationOrTween"));
+		Resources.SetRootFolder(null);
 	}
 }

@@ -5,20 +5,39 @@ using Xunit;
 
 // The start path as the host plays it: loading screen, login screen, role screen, main city; against the game-server
 // stand-in on a free port, with the client's server list pointed at it.
-public class StartTests
+public class StartTests : System.IDisposable
 {
 	const string LOGIN = "LoginManager/ServerPanel/ServerStartPanel/";
 	const string ROLE = "UILayer/CreateRole(Clone)/";
 
 	static string s_Level;
+	string _root;
+
+	/// <summary>The session ends as the game ends it: the role screen (a module the game keeps open by name across scenes)
+	/// closed, the world's view destroyed, then the game's exit (the link dropped); so the next start begins afresh.</summary>
+	public void Dispose()
+	{
+		ModuleManager.Instance.CloseModule(AppManager.CREATE_ROLE);
+		if (WorldManager.Instance.GetWorldView() != null)
+		{
+			WorldManager.KeepSceneMode = false;
+			WorldManager.Instance.HideScene();
+			WorldManager.KeepSceneMode = true;
+		}
+		ExitGameScript.Instance.HanderExitGame();
+		GameServer.GameServerStub.Stop();
+		try { Directory.Delete(_root, true); } catch (IOException) { }
+	}
 
 	/// <summary>A fresh client (own data and persistent folders, resources copied with the server list naming the
-	/// stand-in's port), the first scene built and run until the login screen shows.</summary>
-	static void StartClient()
+	/// stand-in's port), the first scene built and run until the login screen shows. As in a new run of the game, the
+	/// first entry into the world is still to come (another test may have entered it in this process).</summary>
+	void StartClient()
 	{
 		Setup.Client();
+		WorldView.FirstEnter = true;
 		int port = GameServer.GameServerStub.Start(0, Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData"));
-		string root = Path.Combine(Path.GetTempPath(), "StartTests-" + System.Guid.NewGuid().ToString("N"));
+		string root = _root = Path.Combine(Path.GetTempPath(), "StartTests-" + System.Guid.NewGuid().ToString("N"));
 		string resources = Path.Combine(root, "Data", "Resources");
 		foreach (string file in Directory.GetFiles(Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "Resources"), "*", SearchOption.AllDirectories))
 		{
@@ -36,10 +55,12 @@ public class StartTests
 		Until(() => Find(LOGIN + "StartGameBtn") != null);
 	}
 
-	/// <summary>Runs frames (at real pace: the server answers in real time), building each level the game loads, until done.</summary>
+	/// <summary>Runs frames (a short pause after each: the server answers in real time), building each level the game loads,
+	/// until done; at most thirty seconds.</summary>
 	static void Until(System.Func<bool> done)
 	{
-		for (int i = 0; i < 1500 && !done(); i++)
+		System.DateTime end = System.DateTime.UtcNow.AddSeconds(30);
+		while (!done() && System.DateTime.UtcNow < end)
 		{
 			FrameLoop.Tick(1f / 30f);
 			if (Application.loadedLevelName != s_Level)
@@ -47,7 +68,7 @@ public class StartTests
 				s_Level = Application.loadedLevelName;
 				Host.Scenes.Build(s_Level);
 			}
-			Thread.Sleep(20);
+			Thread.Sleep(2);
 		}
 		Assert.True(done());
 	}
@@ -107,53 +128,37 @@ public class StartTests
 	public void NewPlayerLogsInMakesRoleAndEntersMainCity()
 	{
 		StartClient();
-		try
-		{
-			Assert.Equal("本地服", Text(LOGIN + "ServerName"));
-			LogIn("hero1");
-			Type(ROLE + "ChoseRole/InputName/NameInput", "云天行");
-			Click(ROLE + "ChoseRole/BeginGameBtn");
-			Until(() => Find(ROLE + "SelectPetPanel") != null);
-			PickPetAndEnter();
+		Assert.Equal("本地服", Text(LOGIN + "ServerName"));
+		LogIn("hero1");
+		Type(ROLE + "ChoseRole/InputName/NameInput", "云天行");
+		Click(ROLE + "ChoseRole/BeginGameBtn");
+		Until(() => Find(ROLE + "SelectPetPanel") != null);
+		PickPetAndEnter();
 
-			Assert.Equal("[00deff]云天行", Text("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
-			Transform hero = Find("WorldLayer/hero").transform;
-			Assert.Equal(32f, Mathf.Ceil(hero.position.x));
-			Assert.Equal(18f, Mathf.Ceil(hero.position.z));
-			string pane = "UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/PlayerInfoPane/";
-			Assert.Equal("1", Text(pane + "LvLabel"));
-			Until(() => Text(pane + "SilverLabel") == "1000");
-		}
-		finally
-		{
-			GameServer.GameServerStub.Stop();
-		}
+		Assert.Equal("[00deff]云天行", Text("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
+		Transform hero = Find("WorldLayer/hero").transform;
+		Assert.Equal(32f, Mathf.Ceil(hero.position.x));
+		Assert.Equal(18f, Mathf.Ceil(hero.position.z));
+		string pane = "UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/PlayerInfoPane/";
+		Assert.Equal("1", Text(pane + "LvLabel"));
+		Until(() => Text(pane + "SilverLabel") == "1000");
 	}
 
 	[Fact]
 	public void RoleNameTakenOrEmptyIsRefused()
 	{
 		StartClient();
-		try
-		{
-			LogIn("first");
-			Assert.True(TryName("云天行"));
-			PickPetAndEnter();
+		LogIn("first");
+		Assert.True(TryName("云天行"));
+		PickPetAndEnter();
 
-			ExitGameScript.Instance.HanderRelogin();
-			Until(() => Find(LOGIN + "StartGameBtn") != null);
-			LogIn("second");
-			Assert.False(TryName("云天行"));
-			Assert.Equal("角色名已被使用", Text(ROLE + "ChoseRole/ErrorLabel"));
-			Assert.False(TryName(""));
-			Assert.Equal("角色名不能为空", Text(ROLE + "ChoseRole/ErrorLabel"));
-			Assert.True(TryName("李逍遥"));
-		}
-		finally
-		{
-			// the role screen is a module the game keeps open by name across scenes: closed so the next start opens a new one
-			ModuleManager.Instance.CloseModule(AppManager.CREATE_ROLE);
-			GameServer.GameServerStub.Stop();
-		}
+		ExitGameScript.Instance.HanderRelogin();
+		Until(() => Find(LOGIN + "StartGameBtn") != null);
+		LogIn("second");
+		Assert.False(TryName("云天行"));
+		Assert.Equal("角色名已被使用", Text(ROLE + "ChoseRole/ErrorLabel"));
+		Assert.False(TryName(""));
+		Assert.Equal("角色名不能为空", Text(ROLE + "ChoseRole/ErrorLabel"));
+		Assert.True(TryName("李逍遥"));
 	}
 }
