@@ -17,7 +17,7 @@ public class BattleTests
 		return go;
 	}
 
-	/// <summary>The game scene's layers and UI roots that the battle and UIManager look up, with the player "p1" logged on.</summary>
+	/// <summary>The game scene's layers and cameras, the player "p1" logged on, and the main UI that the battle and UIManager look up.</summary>
 	static void GameScene()
 	{
 		Setup.Client();
@@ -26,21 +26,20 @@ public class BattleTests
 		ui.AddComponent<UIRoot>();
 		ui.AddComponent<UIPanel>();
 		Node(ui, "UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
-		foreach (string n in new string[] { "MainUIObject", "JoystickAnchor", "GuideUIAnchor", "GuideAnchor", "BottomRightAnchor", "GuidAssistantAnchor" }) Node(ui, n);
-		GameObject story = Node(ui, "StoryAnchor");
-		Node(story, "StoryReplayButton");
-		Node(story, "UnderSprite");
-		Node(Node(ui, "TopRightAutoHangUpAnchor"), "PlayAutoHangUp");
 		Node(null, "WorldCamera").AddComponent<Camera>().gameObject.AddComponent<WeatherController>();
 		FrameLoop.Tick(0.05f);
-		UIManager.Instance.Setup();
 
 		XYPlayerDto player = new XYPlayerDto();
 		player.id = "p1";
+		player.wealth = new WealthNotify();
+		player.expGrade = new com.obrevel.xy.modules.player.data.ExpGrade();
 		player.lineupDto = new LineupDto();
 		player.lineupDto.first = new List<LineupPetDto>();
 		player.lineupDto.bench = new List<LineupPetDto>();
 		PlayerModel.Instance.UpdateDto(player);
+		// the main UI, put on the UI layer as the game does when it enters the world
+		NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(AppManager.MAIN_UI) as GameObject);
+		UIManager.Instance.Setup();
 	}
 
 	static ContingentDto Side(string playerId, string soldierId, int hp)

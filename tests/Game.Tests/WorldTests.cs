@@ -47,20 +47,10 @@ public class WorldTests : System.IDisposable
 		Frames(1);
 	}
 
-	/// <summary>The main screen's anchors that UIManager looks up (the main UI does this at game start).</summary>
+	/// <summary>The main UI, put on the UI layer and its anchors handed to UIManager as the game does when it enters the world.</summary>
 	static void MainUI()
 	{
-		GameObject ui = LayerManager.Instance.getUILayer();
-		foreach (string name in new string[] { "MainUIObject", "JoystickAnchor", "VirtualJoystick", "GuideUIAnchor", "GuideAnchor",
-			"BottomRightAnchor", "runButton", "BossBtnSprite", "GuidAssistantAnchor" })
-		{
-			Kept(name, ui);
-		}
-		GameObject story = Kept("StoryAnchor", ui);
-		Kept("StoryReplayButton", story);
-		Kept("UnderSprite", story);
-		Kept("PlayAutoHangUp", Kept("TopRightAutoHangUpAnchor", ui));
-		GameObject.Find("GuideAnchor").AddComponent<PointToGameObject>();
+		NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(AppManager.MAIN_UI) as GameObject);
 		UIManager.Instance.Setup();
 	}
 
@@ -77,6 +67,8 @@ public class WorldTests : System.IDisposable
 		XYPlayerDto me = new XYPlayerDto();
 		me.id = "p1"; me.nickname = "hero"; me.sceneId = 1001; me.x = 32; me.y = 18; me.moveSpeed = 5; me.gender = 1;
 		me.playerPlots = new List<int>();
+		me.wealth = new WealthNotify();
+		me.expGrade = new com.obrevel.xy.modules.player.data.ExpGrade();
 		PlayerModel.Instance.UpdateDto(me);
 		// the story player is made once a run, its timer on an object kept across levels: a test's fresh world needs a fresh one
 		typeof(SceneStoryManager).GetField("_storyPlayer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(SceneStoryManager.Instance, null);
