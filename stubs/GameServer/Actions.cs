@@ -1,5 +1,6 @@
 // Stand-in for the game server's request handlers (not the real server): one handler per action the client's start
-// path sends (login, role creation, static data, entering a scene), answered from the request and PlayerStore.
+// path sends (login, role creation, static data, entering a scene), answered from the request and PlayerStore. The other
+// services' handlers stand one file a service (<Service>Actions.cs), each adding its own in a method named Register<Service>.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -11,7 +12,7 @@ using com.obrevel.xy.modules.scene.dto;
 
 namespace GameServer
 {
-	public class Actions
+	public partial class Actions
 	{
 		static readonly string[] s_Surnames = { "李", "王", "张", "刘", "陈", "杨", "赵", "周" };
 		static readonly string[] s_FemaleNames = { "月", "雪", "灵儿", "紫烟", "清荷", "若兰" };
@@ -38,6 +39,10 @@ namespace GameServer
 			_handlers["/player/logout"] = (s, p) => new SuccessResponse();
 			_handlers["/staticData/dataTableVersions"] = (s, p) => _tables.Versions();
 			_handlers["/scene/transmit"] = Transmit;
+			foreach (System.Reflection.MethodInfo register in typeof(Actions).GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+			{
+				if (register.Name.StartsWith("Register") && register.GetParameters().Length == 0) register.Invoke(this, null);
+			}
 		}
 
 		public static ErrorResponse Error(string message)

@@ -4,8 +4,9 @@ using System.Collections.Generic;
 
 namespace GameServer
 {
-	/// <summary>One account's role. A new account has no nickname and type 0 (PlayerType.player_type_normal) until a role is made.</summary>
-	public class PlayerState
+	/// <summary>One account's role. A new account has no nickname and type 0 (PlayerType.player_type_normal) until a role is made.
+	/// What a service's jobs add to it stands beside that service's handlers (PlayerState.<Service>.cs).</summary>
+	public partial class PlayerState
 	{
 		public string id;
 		public int uid;
