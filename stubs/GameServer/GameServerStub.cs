@@ -22,13 +22,17 @@ namespace GameServer
 		static readonly List<TcpClient> s_Clients = new List<TcpClient>();
 		static int s_NextClientId;
 		static Actions s_Actions;
+		static string s_WebDir;
 
 		/// <summary>Listens on 127.0.0.1:port (0: any free port) and returns the bound port. Static tables come from dataDir
-		/// (default: the StaticData folder beside this program).</summary>
+		/// (default: the StaticData folder beside this program); the web pages of the operator's addresses from the Web
+		/// folder beside it.</summary>
 		public static int Start(int port, string dataDir = null)
 		{
 			Stop();
-			s_Actions = new Actions(new StaticTables(dataDir ?? Path.Combine(AppContext.BaseDirectory, "StaticData")), new PlayerStore());
+			dataDir = dataDir ?? Path.Combine(AppContext.BaseDirectory, "StaticData");
+			s_WebDir = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataDir).TrimEnd(Path.DirectorySeparatorChar)), "Web");
+			s_Actions = new Actions(new StaticTables(dataDir), new PlayerStore());
 			s_Listener = new TcpListener(IPAddress.Loopback, port);
 			s_Listener.Start();
 			TcpListener listener = s_Listener;
@@ -167,7 +171,7 @@ namespace GameServer
 			type = 0;
 			byte[] head = new byte[HaConnector.HEADER_SIZE];
 			if (!ReadFully(stream, head)) return null;
-			if (RefuseHttp(stream, head)) return null;
+			if (ServeHttp(stream, head)) return null;
 			uint size = new ProtoByteArray(head).ReadUnsignedInt();
 			if (size < HaConnector.HEADER_SIZE) throw new IOException("bad packet size " + size);
 			type = head[12];
@@ -185,18 +189,24 @@ namespace GameServer
 			return new ProtoByteArray(body);
 		}
 
-		/// <summary>A web request (the client's channel addresses point here) is read to the end of its head and refused
-		/// with 404, as a web server without that page does; true when the bytes were one.</summary>
-		static bool RefuseHttp(Stream stream, byte[] head)
+		/// <summary>A web request (the client's web addresses point here) is read to the end of its head and answered with
+		/// the file of its path (query left off) under the Web folder, or refused with 404, as a web server without that page
+		/// does; true when the bytes were one.</summary>
+		static bool ServeHttp(Stream stream, byte[] head)
 		{
 			string start = System.Text.Encoding.ASCII.GetString(head);
 			if (!start.StartsWith("GET ") && !start.StartsWith("POST ") && !start.StartsWith("HEAD ")) return false;
-			Log("web request refused: " + start.Split(' ')[1]);
-			int matched = 0, b;
-			string end = "\r\n\r\n";
-			while (matched < 4 && (b = stream.ReadByte()) >= 0) matched = b == end[matched] ? matched + 1 : (b == '\r' ? 1 : 0);
-			byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+			System.Text.StringBuilder text = new System.Text.StringBuilder(start);
+			int b;
+			while (!text.ToString().EndsWith("\r\n\r\n") && (b = stream.ReadByte()) >= 0) text.Append((char)b);
+			string path = text.ToString().Split(' ')[1].Split('?')[0];
+			string file = Path.GetFullPath(Path.Combine(s_WebDir, Uri.UnescapeDataString(path).TrimStart('/')));
+			byte[] page = file.StartsWith(s_WebDir) && File.Exists(file) ? File.ReadAllBytes(file) : null;
+			Log("web request " + path + (page != null ? "" : " refused"));
+			string status = page != null ? "200 OK" : "404 Not Found";
+			byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Length: " + (page != null ? page.Length : 0) + "\r\nConnection: close\r\n\r\n");
 			stream.Write(reply, 0, reply.Length);
+			if (page != null) stream.Write(page, 0, page.Length);
 			return true;
 		}
 
