@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Text;
 using MiniJSON;
 
@@ -172,84 +170,34 @@ public class ServiceProviderManager
 		}, null, null, false, SimpleWWW.ConnectionType.Short_Connect);
 	}
 
-	private static void RequestObject<T>(string url, Action<T> callBack) where T : class
-	{
-		RequestJson(url, json => callBack(FromJson(json, typeof(T)) as T));
-	}
-
-	/// <summary>Fills an object of the type from JSON by field name (lists and nested objects included).</summary>
-	private static object FromJson(object json, Type type)
-	{
-		if (json == null)
-		{
-			return null;
-		}
-		if (type == typeof(string))
-		{
-			return json.ToString();
-		}
-		if (type.IsPrimitive)
-		{
-			return Convert.ChangeType(json, type, System.Globalization.CultureInfo.InvariantCulture);
-		}
-		if (typeof(IList).IsAssignableFrom(type) && type.IsGenericType)
-		{
-			IList list = (IList)Activator.CreateInstance(type);
-			List<object> items = json as List<object>;
-			if (items != null)
-			{
-				foreach (object item in items)
-				{
-					list.Add(FromJson(item, type.GetGenericArguments()[0]));
-				}
-			}
-			return list;
-		}
-		Dictionary<string, object> dict = json as Dictionary<string, object>;
-		if (dict == null)
-		{
-			return null;
-		}
-		object result = Activator.CreateInstance(type);
-		foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			object value;
-			if (dict.TryGetValue(field.Name, out value) && value != null)
-			{
-				field.SetValue(result, FromJson(value, field.FieldType));
-			}
-		}
-		return result;
-	}
-
 	public static void RequestActivitylabels(Action<ActivityLogicTypeVOList> callBack)
 	{
-		RequestObject(ChannelUrl("activitylabels"), callBack);
+		RequestJson(ChannelUrl("activitylabels"), json => callBack(new JsonActivityLogicTypeVOListParser().DeserializeJson_ActivityLogicTypeVOList(json)));
 	}
 
 	public static void RequestNotices(Action<NoticeVOList> callBack)
 	{
-		RequestObject(ChannelUrl("notices"), callBack);
+		RequestJson(ChannelUrl("notices"), json => callBack(new JsonNoticeVOListParser().DeserializeJson_NoticeVOList(json)));
 	}
 
 	public static void RequestPayconfig(Action<PayInfoVO> callBack)
 	{
-		RequestObject(ChannelUrl("payconfig"), callBack);
+		RequestJson(ChannelUrl("payconfig"), json => callBack(new JsonPayInfoVOParser().DeserializeJson_PayInfoVO(json)));
 	}
 
 	public static void RequestClientversion(Action<VersionCheckData> callBack)
 	{
-		RequestObject(ChannelUrl("clientversion"), callBack);
+		RequestJson(ChannelUrl("clientversion"), json => callBack(new JsonVersionCheckDataParser().DeserializeJson_VersionCheckData(json)));
 	}
 
 	public static void RequestSocial(Action<SocialFileDto> callBack)
 	{
-		RequestObject(GameInfo.CHANNEL_social, callBack);
+		RequestJson(GameInfo.CHANNEL_social, json => callBack(new JsonSocialFileDtoParser().DeserializeJson_SocialFileDto(json)));
 	}
 
 	public static void RequestActivityTipsMessageList(Action<ActivityTipsMessageList> callBack)
 	{
-		RequestObject(ChannelUrl("activitytips"), callBack);
+		RequestJson(ChannelUrl("activitytips"), json => callBack(new JsonActivityTipsMessageListParser().DeserializeJson_ActivityTipsMessageList(json)));
 	}
 
 	public static void RequestAnnouncements(Action<AnnouncementData> callBack)
