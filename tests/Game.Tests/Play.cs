@@ -29,8 +29,8 @@ public class Play : System.IDisposable
 		try { Directory.Delete(_root, true); } catch (IOException) { }
 	}
 
-	/// <summary>A fresh client (own data and persistent folders, resources copied with the server list naming the
-	/// stand-in's port), the first scene built and run until the login screen shows. As in a new run of the game, the
+	/// <summary>A fresh client (own data and persistent folders, resources copied with the server list and the web roots
+	/// naming the stand-in's port), the first scene built and run until the login screen shows. As in a new run of the game, the
 	/// first entry into the world is still to come (another test may have entered it in this process).</summary>
 	protected void StartClient()
 	{
@@ -47,6 +47,8 @@ public class Play : System.IDisposable
 		}
 		string list = Path.Combine(resources, "Setting", "ServerList.txt");
 		File.WriteAllText(list, File.ReadAllText(list).Replace("\"port\": 8000", "\"port\": " + port));
+		string setting = Path.Combine(resources, "Setting", "GameSetting.txt");
+		File.WriteAllText(setting, File.ReadAllText(setting).Replace("127.0.0.1:8000", "127.0.0.1:" + port));
 		Application.SetRootFolder(root);
 		Resources.SetRootFolder(resources);
 		Application.LoadLevel("OriginMain");
