@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public abstract class BaseIServiceProvider
+public abstract class BaseIServiceProvider : IServiceProvider
 {
     public PlatformCommonInfo platformCommonInfo = null;
     public BaseIGameSdk baseIGameSdk = null;

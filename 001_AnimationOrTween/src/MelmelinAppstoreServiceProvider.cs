@@ -4,7 +4,7 @@ using UnityEngine;
  * iOS 登录服务
  * 
  * */
-public class MelmelinAppstoreServiceProvider : BaseIServiceProvider
+public class MelmelinAppstoreServiceProvider : BaseIServiceProvider, IServiceProvider
 {
     private int _loginMode = 0;//默认为账号模式登录
     public MelmelinAppstoreConfig config;

@@ -4,7 +4,7 @@ using System.Text;
 using MiniJSON;
 
 /// <summary>
-/// The channel SDK registry: the build's channel provider (a BaseIServiceProvider) is set up at
+/// The channel SDK registry: the build's channel provider (an IServiceProvider) is set up at
 /// start, and sign-in, accounts and payment go through it. A build without a channel provider has
 /// no channel sign-in and no payment: Charge then pays nothing. Also fetches the operation data
 /// of the channel server (activity labels, notices, pay configuration, version, social links,
@@ -12,9 +12,9 @@ using MiniJSON;
 /// </summary>
 public class ServiceProviderManager
 {
-	private static BaseIServiceProvider _sp = null;
+	private static IServiceProvider _sp = null;
 
-	public static void Setup(BaseIServiceProvider sp)
+	public static void Setup(IServiceProvider sp)
 	{
 		_sp = sp;
 	}
@@ -38,13 +38,13 @@ public class ServiceProviderManager
 		{
 			return;
 		}
-		if (itemID < 0)
+		if (itemID < 0 || !(_sp is BaseIServiceProvider))
 		{
 			_sp.Login();
 		}
 		else
 		{
-			_sp.Login_new(itemID);
+			((BaseIServiceProvider)_sp).Login_new(itemID);
 		}
 	}
 

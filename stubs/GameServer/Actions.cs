@@ -195,6 +195,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.type = p.type;
+			dto.guildName = string.Empty;
 			dto.wealth = Wealth(p, 0);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;

@@ -1,0 +1,48 @@
+using UnityEngine;
+using Xunit;
+
+// Group K: a channel provider set up as a channel build sets it up, its calls going to the native side (the engine's
+// Android bridge stand-in, which signs nobody in and pays nothing); and the SNS share, which goes there too.
+public class ChannelTests : Play, IServiceProviderCallback
+{
+	int _paid;
+
+	public void OnInitSuccess() { }
+	public void OnLoginSuccess(string sid, string uid) { }
+	public void OnLoginError() { }
+	public void OnLoginCancle() { }
+	public void OnLogout() { }
+	public void OnPaySuccess() { _paid++; }
+	public void OnPayError() { }
+	public void OnPayCancle() { }
+
+	[Fact]
+	public void ProviderSignsInThroughItsSdkAndAChargeGrantsNothing()
+	{
+		EnterCity("channel", "渠道客");
+		int gold = PlayerModel.Instance.GetPlayer().wealth.gold;
+		AndroidJavaObject.Calls.Clear();
+		ServiceProviderManager.Setup(new MiServiceProvider());
+		try
+		{
+			ServiceProviderManager.Init(this);
+			ServiceProviderManager.Login();
+			ServiceProviderManager.Logout();
+			ServiceProviderManager.Charge(6, "1");
+			Until(() => true);
+			Assert.Same(this, Find("Main Camera").GetComponent<MiCallbackMessage>().callback);
+			Assert.Equal(new[] { "miInit", "miLogin", "miLogout", "miPay" }, AndroidJavaObject.Calls.ConvertAll(c => c.Substring(c.LastIndexOf('.') + 1)));
+			Assert.Equal(0, _paid);
+			Assert.Equal(gold, PlayerModel.Instance.GetPlayer().wealth.gold);
+		}
+		finally
+		{
+			ServiceProviderManager.Setup(null);
+		}
+
+		Until(() => SocialFileModel.SocialFile != null);
+		AndroidJavaObject.Calls.Clear();
+		SNSShare.SimpleShare(SNSShareController.GOT_PET, "一阶小火龙", null);
+		Assert.Equal(new[] { "com.obrevel.unity3d.umeng.UmengShareContent.openUmengShare" }, AndroidJavaObject.Calls);
+	}
+}
