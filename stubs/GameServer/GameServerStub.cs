@@ -20,6 +20,7 @@ namespace GameServer
 
 		static TcpListener s_Listener;
 		static readonly List<TcpClient> s_Clients = new List<TcpClient>();
+		static readonly Dictionary<Session, KeyValuePair<Stream, uint>> s_Sessions = new Dictionary<Session, KeyValuePair<Stream, uint>>();
 		static int s_NextClientId;
 		static Actions s_Actions;
 		static string s_WebDir;
@@ -71,9 +72,11 @@ namespace GameServer
 		{
 			uint clientId = (uint)Interlocked.Increment(ref s_NextClientId);
 			Session session = new Session();
+			NetworkStream stream = null;
 			try
 			{
-				NetworkStream stream = client.GetStream();
+				stream = client.GetStream();
+				lock (s_Sessions) s_Sessions[session] = new KeyValuePair<Stream, uint>(stream, clientId);
 				while (true)
 				{
 					int type;
@@ -102,8 +105,11 @@ namespace GameServer
 							byte[] payload = new byte[body.BytesAvailable];
 							body.ReadBytes(payload, 0, payload.Length);
 							GeneralResponse reply = Answer(actions, session, payload);
-							if (reply != null) SendMessage(stream, clientId, serviceId, reply);
-							foreach (object notify in session.notifies) SendMessage(stream, clientId, serviceId, notify);
+							lock (stream)
+							{
+								if (reply != null) SendMessage(stream, clientId, serviceId, reply);
+								foreach (object notify in session.notifies) SendMessage(stream, clientId, serviceId, notify);
+							}
 							session.notifies.Clear();
 							break;
 					}
@@ -113,8 +119,45 @@ namespace GameServer
 			{
 				if (!(e is IOException || e is ObjectDisposedException)) Log("connection " + clientId + ": " + e);
 			}
+			lock (s_Sessions) s_Sessions.Remove(session);
 			lock (s_Clients) s_Clients.Remove(client);
 			client.Close();
+		}
+
+		/// <summary>Sends notify now to every other logged-in session whose role stands in the same scene as from's.</summary>
+		public static void PushToScene(Session from, object notify)
+		{
+			foreach (KeyValuePair<Session, KeyValuePair<Stream, uint>> other in OthersInScene(from))
+			{
+				lock (other.Value.Key)
+				{
+					try { SendMessage(other.Value.Key, other.Value.Value, SERVICE_ID, notify); }
+					catch (IOException) { }
+				}
+			}
+		}
+
+		/// <summary>The roles of the other sessions in from's scene.</summary>
+		public static List<PlayerState> PlayersInScene(Session from)
+		{
+			List<PlayerState> list = new List<PlayerState>();
+			foreach (KeyValuePair<Session, KeyValuePair<Stream, uint>> other in OthersInScene(from)) list.Add(other.Key.player);
+			return list;
+		}
+
+		static List<KeyValuePair<Session, KeyValuePair<Stream, uint>>> OthersInScene(Session from)
+		{
+			List<KeyValuePair<Session, KeyValuePair<Stream, uint>>> list = new List<KeyValuePair<Session, KeyValuePair<Stream, uint>>>();
+			lock (s_Sessions)
+			{
+				foreach (KeyValuePair<Session, KeyValuePair<Stream, uint>> s in s_Sessions)
+				{
+					PlayerState p = s.Key.player;
+					if (s.Key != from && p != null && from.player != null && p != from.player && !string.IsNullOrEmpty(p.nickname) && p.sceneId == from.player.sceneId)
+						list.Add(s);
+				}
+			}
+			return list;
 		}
 
 		static GeneralResponse Answer(Actions actions, Session session, byte[] payload)
