@@ -1,5 +1,6 @@
 // Stand-in for the game server's static data (not the real server): the tables the client fetches through
-// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields).
+// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields;
+// a row of a subclass names it in "$type", e.g. {"$type": "Props", ...} in GeneralItem.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,12 +50,33 @@ namespace GameServer
 				string file = FileOf(table);
 				if (File.Exists(file))
 				{
-					System.Collections.IList read = (System.Collections.IList)JsonSerializer.Deserialize(File.ReadAllText(file), typeof(List<>).MakeGenericType(table), s_Json);
-					foreach (object row in read) rows.Add(row);
+					using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
+					{
+						foreach (JsonElement row in doc.RootElement.EnumerateArray())
+						{
+							JsonElement type;
+							Type rowType = row.TryGetProperty("$type", out type) ? Subclass(table, type.GetString()) : table;
+							rows.Add(row.Deserialize(rowType, s_Json));
+						}
+					}
 				}
 				_rows[table] = rows;
 				return rows;
 			}
+		}
+
+		/// <summary>The class of that name that is, or derives from, table (a table such as GeneralItem holds rows of its
+		/// subclasses: a row names its class in "$type").</summary>
+		static Type Subclass(Type table, string name)
+		{
+			foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (Type t in a.GetTypes())
+				{
+					if (t.Name == name && table.IsAssignableFrom(t)) return t;
+				}
+			}
+			throw new InvalidDataException(table.Name + ": no row class " + name);
 		}
 
 		public List<T> Rows<T>()
