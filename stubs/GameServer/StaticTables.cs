@@ -1,6 +1,6 @@
 // Stand-in for the game server's static data (not the real server): the tables the client fetches through
 // StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields;
-// a row of a subclass names it in "$type", e.g. {"$type": "Props", ...} in GeneralItem.json).
+// an object of a subclass, a row or a field, names its class in "$type", e.g. {"$type": "Props", ...} in GeneralItem.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,7 +13,7 @@ namespace GameServer
 {
 	public class StaticTables
 	{
-		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true, Converters = { new SubclassConverter() } };
 
 		readonly string _dir;
 		// action -> table class, as the client's DataCacheMap pairs them
@@ -50,33 +50,12 @@ namespace GameServer
 				string file = FileOf(table);
 				if (File.Exists(file))
 				{
-					using (JsonDocument doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true }))
-					{
-						foreach (JsonElement row in doc.RootElement.EnumerateArray())
-						{
-							JsonElement type;
-							Type rowType = row.TryGetProperty("$type", out type) ? Subclass(table, type.GetString()) : table;
-							rows.Add(row.Deserialize(rowType, s_Json));
-						}
-					}
+					System.Collections.IList read = (System.Collections.IList)JsonSerializer.Deserialize(File.ReadAllText(file), typeof(List<>).MakeGenericType(table), s_Json);
+					foreach (object row in read) rows.Add(row);
 				}
 				_rows[table] = rows;
 				return rows;
 			}
-		}
-
-		/// <summary>The class of that name that is, or derives from, table (a table such as GeneralItem holds rows of its
-		/// subclasses: a row names its class in "$type").</summary>
-		static Type Subclass(Type table, string name)
-		{
-			foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				foreach (Type t in a.GetTypes())
-				{
-					if (t.Name == name && table.IsAssignableFrom(t)) return t;
-				}
-			}
-			throw new InvalidDataException(table.Name + ": no row class " + name);
 		}
 
 		public List<T> Rows<T>()
@@ -124,6 +103,54 @@ namespace GameServer
 				list.items.Add(v);
 			}
 			return list;
+		}
+	}
+
+	/// <summary>Reads an object of a game class as the class its "$type" names (a subclass of the field's or row's class),
+	/// filling the fields by name.</summary>
+	class SubclassConverter : System.Text.Json.Serialization.JsonConverterFactory
+	{
+		public override bool CanConvert(Type type)
+		{
+			return type.IsClass && type.Assembly == typeof(DataCacheMap).Assembly;
+		}
+
+		public override System.Text.Json.Serialization.JsonConverter CreateConverter(Type type, JsonSerializerOptions options)
+		{
+			return (System.Text.Json.Serialization.JsonConverter)Activator.CreateInstance(typeof(Converter<>).MakeGenericType(type));
+		}
+
+		class Converter<T> : System.Text.Json.Serialization.JsonConverter<T>
+		{
+			public override T Read(ref Utf8JsonReader reader, Type type, JsonSerializerOptions options)
+			{
+				JsonElement e = JsonElement.ParseValue(ref reader);
+				JsonElement name;
+				Type t = e.TryGetProperty("$type", out name) ? Subclass(type, name.GetString()) : type;
+				object o = Activator.CreateInstance(t);
+				foreach (JsonProperty p in e.EnumerateObject())
+				{
+					if (p.Name == "$type") continue;
+					System.Reflection.FieldInfo f = t.GetField(p.Name);
+					if (f == null) throw new JsonException(t.Name + " has no field " + p.Name);
+					f.SetValue(o, p.Value.Deserialize(f.FieldType, options));
+				}
+				return (T)o;
+			}
+
+			public override void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions options)
+			{
+				throw new NotSupportedException();
+			}
+
+			static Type Subclass(Type type, string name)
+			{
+				foreach (Type t in type.Assembly.GetTypes())
+				{
+					if (t.Name == name && type.IsAssignableFrom(t)) return t;
+				}
+				throw new JsonException(type.Name + ": no subclass " + name);
+			}
 		}
 	}
 }

@@ -53,12 +53,24 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>The component class of that name, in a loaded assembly or one that a loaded assembly references (a
+		/// plug-in that nothing has touched yet is not loaded).</summary>
 		static Type FindType(string name)
 		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type t = a.GetType(name, false);
 				if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+			}
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (AssemblyName r in a.GetReferencedAssemblies())
+				{
+					Type t;
+					try { t = Assembly.Load(r).GetType(name, false); }
+					catch (System.IO.IOException) { continue; }
+					if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+				}
 			}
 			return null;
 		}
