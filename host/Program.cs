@@ -100,13 +100,13 @@ namespace Host
 			Frames(30);
 		}
 
-		/// <summary>Focuses the input, as a tap on it does, and types text into it during one frame.</summary>
+		/// <summary>Focuses the input, as a tap on it does, deletes what it holds and types text into it during one frame.</summary>
 		static void Type(string path, string text)
 		{
 			GameObject go = ScreenText.Find(path);
 			if (go == null || go.GetComponent<UIInput>() == null) { Console.WriteLine("no active input " + path); return; }
 			UICamera.Click(go);
-			Input.inputString = text;
+			Input.inputString = new string('\b', go.GetComponent<UIInput>().text.Length) + text;
 			Frames(30);
 		}
 	}

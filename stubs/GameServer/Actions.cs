@@ -180,7 +180,7 @@ namespace GameServer
 			return w;
 		}
 
-		static XYPlayerDto PlayerDto(PlayerState p)
+		XYPlayerDto PlayerDto(PlayerState p)
 		{
 			XYPlayerDto dto = new XYPlayerDto();
 			dto.id = p.id;
@@ -199,7 +199,10 @@ namespace GameServer
 			dto.wealth = Wealth(p, 0);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
-			dto.titleIds = new List<int>();
+			dto.titleIds = TitleIds(p);
+			dto.dress = new PlayerDressDto();
+			dto.dress.dress = new List<DressDto>();
+			dto.configDto = ConfigDto(p);
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
 			dto.playerPlots = new List<int>();

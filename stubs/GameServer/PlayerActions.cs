@@ -1,0 +1,105 @@
+// Stand-in for the game server's handlers of PlayerService past the start path (not the real server): renaming the role,
+// and the role's exp, grade and grade titles as the other handlers grant them.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using cn.gecko.commons.data;
+using cn.gecko.player.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.data.title;
+using com.obrevel.xy.modules.player.dto;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The StaticConfig row whose value is the rename card's item id (the card's buyPrice in gold pays instead).</summary>
+		const int CONFIG_RENAME_CARD = 1258;
+		/// <summary>The TraceType rows of a rename and of a GM command.</summary>
+		const int TRACE_RENAME = 2;
+		const int TRACE_GM = 3;
+
+		void RegisterPlayer()
+		{
+			_handlers["/player/modify"] = Rename;
+		}
+
+		/// <summary>modify(nickname): takes a free name for the rename card's price in gold; refused when the name is
+		/// empty or held, or the gold is short.</summary>
+		GeneralResponse Rename(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			string nickname = args.Count > 0 ? args[0] as string : null;
+			string refused = _players.CheckName(nickname, p);
+			if (refused != null)
+			{
+				return Error(refused);
+			}
+			StaticConfig config = _tables.Row<StaticConfig>(CONFIG_RENAME_CARD);
+			RealItem card = config != null ? _tables.Row<GeneralItem>(int.Parse(config.value)) as RealItem : null;
+			int price = card != null ? card.buyPrice : 0;
+			if (p.gold < price)
+			{
+				return Error("元宝不足");
+			}
+			refused = _players.TakeName(nickname, p);
+			if (refused != null)
+			{
+				return Error(refused);
+			}
+			p.gold -= price;
+			session.notifies.Add(Wealth(p, TRACE_RENAME));
+			PlayerUpdateNicknameNotify notify = new PlayerUpdateNicknameNotify();
+			notify.playerId = p.id;
+			notify.newNickname = nickname;
+			session.notifies.Add(notify);
+			return new SuccessResponse();
+		}
+
+		/// <summary>Adds exp to the role, raising its grade while the ExpGrade row of its grade is filled; pushes the exp
+		/// notify, and a title notify for each grade title the new grade reaches.</summary>
+		void GainExp(Session session, long exp, int traceTypeId)
+		{
+			PlayerState p = session.player;
+			PlayerExpNotify notify = new PlayerExpNotify();
+			notify.oldGrade = p.grade;
+			p.exp += exp;
+			ExpGrade row;
+			while ((row = _tables.Row<ExpGrade>(p.grade)) != null && _tables.Row<ExpGrade>(p.grade + 1) != null && p.exp >= row.needExp)
+			{
+				p.exp -= row.needExp;
+				p.grade++;
+			}
+			notify.playerId = p.id;
+			notify.exp = p.exp;
+			notify.grade = p.grade;
+			notify.traceTypeId = traceTypeId;
+			session.notifies.Add(notify);
+			foreach (Title title in _tables.Rows<Title>())
+			{
+				int grade = GradeOf(title);
+				if (grade > notify.oldGrade && grade <= p.grade)
+				{
+					TitleNotify gained = new TitleNotify();
+					gained.playerId = p.id;
+					gained.otType = Title.TitleNotifyOpType_Add;
+					gained.title = title;
+					session.notifies.Add(gained);
+				}
+			}
+		}
+
+		/// <summary>The grade a title of the player-grade logic asks for; 0 for titles of other logics.</summary>
+		static int GradeOf(Title title)
+		{
+			TitleUnlockCondition_1 condition = title.titleUnlockCondition as TitleUnlockCondition_1;
+			return condition != null ? condition.playerGrade : 0;
+		}
+
+		/// <summary>The titles the role holds: those whose grade it has reached.</summary>
+		List<int> TitleIds(PlayerState p)
+		{
+			return _tables.Rows<Title>().FindAll(t => GradeOf(t) > 0 && GradeOf(t) <= p.grade).ConvertAll(t => t.id);
+		}
+	}
+}

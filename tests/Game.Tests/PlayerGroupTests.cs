@@ -1,0 +1,66 @@
+using UnityEngine;
+using Xunit;
+
+// Group U through the game as the start joins it: the player tab, the settings tabs, the test window's GM commands.
+public class PlayerGroupTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+	const string TEST = "UILayer/TestModulePrefab(Clone)/";
+
+	/// <summary>Opens the test window from the main UI and runs a GM command; true when the server took it.</summary>
+	static bool Gm(string command)
+	{
+		if (Find(TEST + "Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Type(TEST + "Command", command);
+		Click(TEST + "SubmitBtn");
+		string tip = null;
+		Until(() => (tip = TipText()) != null && tip.StartsWith("Gm Cmd"));
+		return tip == "Gm Cmd Success";
+	}
+
+	/// <summary>Clicks, then runs the frames a user waits before the next click (the screen's Start runs).</summary>
+	static void ClickAndWait(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
+	}
+
+	static string TipText()
+	{
+		GameObject tip = Find("UILayer/TipLabelPrefab(Clone)");
+		return tip != null ? tip.GetComponent<UILabel>().text : null;
+	}
+
+	// U4: the test window's GM command adds gold, which the main UI shows; a command the server doesn't know is refused.
+	[Fact]
+	public void GmCommandAddsGoldAndUnknownOneIsRefused()
+	{
+		EnterCity("u4gm", "测试员");
+		Assert.True(Gm("#add_gold 500"));
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "500");
+		Until(() => TipText() == null || !TipText().StartsWith("Gm Cmd"));
+		Assert.False(Gm("#add_gold many"));
+		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
+	}
+
+	// U3: the tips tab's switch is sent to the server when the tab is left; the other tab's switch is kept locally.
+	[Fact]
+	public void SettingsSwitchesAreKept()
+	{
+		EnterCity("u3set", "设置员");
+		ClickAndWait(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		ClickAndWait(MENU + "TabBarGroup/TabBar/System(Clone)");
+		ClickAndWait(MENU + "TabBar(Clone)/3TabButton_Tab_Sys_Tips");
+		Assert.True(PlayerModel.Instance.getPlayerConfigDto().challengeInviteEnable);
+		ClickAndWait(MENU + "ContentLocator/SystemTipsContentPanePrefab(Clone)/ChallengeSwitch");
+		ClickAndWait(MENU + "TabBar(Clone)/2TabButton_Tab_Sys_Other");
+		Until(() => !PlayerModel.Instance.getPlayerConfigDto().challengeInviteEnable);
+
+		bool shown = SystemSetting.ShowPlayer;
+		ClickAndWait(MENU + "ContentLocator/SystemSetOtherContentPanePrefab(Clone)/PlayerSwitch");
+		Assert.Equal(!shown, SystemSetting.ShowPlayer);
+		ClickAndWait(MENU + "ContentLocator/SystemSetOtherContentPanePrefab(Clone)/PlayerSwitch");
+		Assert.Equal(shown, SystemSetting.ShowPlayer);
+	}
+}
