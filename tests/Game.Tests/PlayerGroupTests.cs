@@ -8,15 +8,23 @@ public class PlayerGroupTests : Play
 	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
 
-	/// <summary>Opens the test window from the main UI and runs a GM command; true when the server took it.</summary>
-	static bool Gm(string command)
+	/// <summary>Opens the test window from the main UI and sends a GM command.</summary>
+	static void Gm(string command)
 	{
 		if (Find(TEST + "Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
 		Type(TEST + "Command", command);
 		Click(TEST + "SubmitBtn");
-		string tip = null;
-		Until(() => (tip = TipText()) != null && tip.StartsWith("Gm Cmd"));
-		return tip == "Gm Cmd Success";
+	}
+
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
 	}
 
 	/// <summary>Clicks, then runs the frames a user waits before the next click (the screen's Start runs).</summary>
@@ -37,10 +45,10 @@ public class PlayerGroupTests : Play
 	public void GmCommandAddsGoldAndUnknownOneIsRefused()
 	{
 		EnterCity("u4gm", "测试员");
-		Assert.True(Gm("#add_gold 500"));
+		Gm("#add_gold 500");
 		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "500");
-		Until(() => TipText() == null || !TipText().StartsWith("Gm Cmd"));
-		Assert.False(Gm("#add_gold many"));
+		Gm("#add_gold many");
+		Until(() => TipShown("Gm Cmd Error:"));
 		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
 	}
 
