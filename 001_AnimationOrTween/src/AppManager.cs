@@ -69,6 +69,7 @@ public class AppManager
 			NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(MAIN_UI) as GameObject);
 			UIManager.Instance.Setup();
 			SceneStoryManager.Instance.Setup(PlayerModel.Instance.GetPlayer().playerPlots);
+			PacketModel.Instance.update();
 		}
 		NGUIFadeInOut.FadeIn(null, 1, 0);
 		WorldManager.Instance.Enter(sceneId);

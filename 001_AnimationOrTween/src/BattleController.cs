@@ -4,6 +4,8 @@ using System.Text;
 using UnityEngine;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.pet.dto;
+using com.obrevel.xy.modules.game.data;
+using com.obrevel.xy.modules.player.data;
 
 /// <summary>
 /// The battle field: the monsters of both sides, the battle state the UI reads (ready for
@@ -273,6 +275,31 @@ public class BattleController : MonoBehaviour
         _choosePet = mc;
         battlePortraitManager.ShowFocus(mc.GetSoldierID());
         battleState = BattleSceneStat.ON_SELECT_TARGET;
+        // The pet's skills (of its skill series) and the AIs a pet may take show on the left
+        // panel: the skill picked there is the one used on the target chosen next.
+        List<Skill> skills = new List<Skill>();
+        if (mc.monsterData.skillSeriesIds != null)
+        {
+            foreach (int seriesId in mc.monsterData.skillSeriesIds)
+            {
+                SkillSeries series = DataCache.getDtoByCls<SkillSeries>(seriesId);
+                if (series == null || series.skillId == null)
+                    continue;
+                foreach (int skillId in series.skillId)
+                {
+                    Skill skill = DataCache.getDtoByCls<Skill>(skillId);
+                    if (skill != null)
+                        skills.Add(skill);
+                }
+            }
+        }
+        List<GameAi> ais = DataCache.getArrayByClsWithoutSort<GameAi>().FindAll(ai => ai.petAiable);
+        Utility.ShowLeftPanelUI(skills, mc.monsterData.name, ais, mc);
+        GameObject leftPanel = GameObject.Find("Anchor-Left_Center");
+        if (leftPanel != null && skills.Count > 0)
+        {
+            leftPanel.GetComponent<UILeftButtonPanel>().InitPanel(skills, mc.monsterData.name, ais, mc);
+        }
     }
 
     public void SetChooseSkill(int skillId)
@@ -294,6 +321,7 @@ public class BattleController : MonoBehaviour
         _petTargets[_choosePet.GetSoldierID()] = target.GetSoldierID();
         target.ShowTargetPrefab();
         _choosePet = null;
+        HideSkillPanel();
         battlePortraitManager.HideFocus();
         battleState = BattleSceneStat.BATTLE_READY;
 
@@ -315,6 +343,70 @@ public class BattleController : MonoBehaviour
         if (_networkHandler != null && _networkHandler.RequestSkillTarget(commands.ToString()))
         {
             isInBattle = true;
+        }
+    }
+
+    private void HideSkillPanel()
+    {
+        GameObject skillPanel = GameObject.Find("SkillPanel");
+        if (skillPanel != null)
+        {
+            skillPanel.GetComponent<UISkillSelectionController>().DestroyAll();
+        }
+    }
+
+    /// <summary>The battle button: the round starts with the commands given (pets without one act by themselves).</summary>
+    public void OnBattleButtonClick()
+    {
+        if (_networkHandler == null || isInBattle || battleState == BattleSceneStat.BATTLE_OVER)
+            return;
+        HideSkillPanel();
+        _networkHandler.RequestBattleStart();
+    }
+
+    public void OnEscapeButtonClick()
+    {
+        if (_networkHandler == null || isInBattle || battleState == BattleSceneStat.BATTLE_OVER)
+            return;
+        isInBattle = true;
+        _networkHandler.RequestEscape();
+    }
+
+    /// <summary>The catch button: the player's chosen target, else the first wild pet standing on the field.</summary>
+    public void OnCatchPetButtonClick()
+    {
+        if (_networkHandler == null || isInBattle || battleState == BattleSceneStat.BATTLE_OVER)
+            return;
+        MonsterController target = null;
+        foreach (string targetId in _petTargets.Values)
+        {
+            MonsterController mc = GetMonsterFromSoldierID(targetId);
+            if (mc != null && mc.side == MonsterController.MonsterSide.Enemy && !mc.IsDead())
+                target = mc;
+        }
+        if (target == null)
+        {
+            target = GetMonsters(MonsterController.MonsterSide.Enemy, true).Find(mc => !mc.IsDead());
+        }
+        if (target != null)
+        {
+            HideSkillPanel();
+            _networkHandler.RequestPetCapture(target.GetSoldierID());
+        }
+    }
+
+    public void OnBattleEndButtonClick()
+    {
+        if (_networkHandler == null || battleState == BattleSceneStat.BATTLE_OVER)
+            return;
+        _networkHandler.RequestBattleEnd();
+    }
+
+    public void OnWatchEndButtonClick()
+    {
+        if (_networkHandler != null)
+        {
+            _networkHandler.RequestWatchEnd();
         }
     }
 

@@ -93,6 +93,25 @@ public class MonsterController : MonoBehaviour
         ShowObject(!bench);
     }
 
+    /// <summary>
+    /// A tap on the pet on the field: while the player gives commands it picks his own pet to
+    /// command, or, once one is picked, the target of that pet's skill.
+    /// </summary>
+    void OnClick()
+    {
+        BattleController bc = BattleManager.Instance.GetBattleController();
+        if (bc == null || BattleManager.Instance.isWatchMode() || bc.isInBattle || bc.isAutoPlayMode)
+            return;
+        if (bc.battleState == BattleController.BattleSceneStat.ON_SELECT_TARGET)
+        {
+            bc.ChooseTargetPet(this);
+        }
+        else if (bc.battleState == BattleController.BattleSceneStat.BATTLE_READY)
+        {
+            bc.ChoosePet(this);
+        }
+    }
+
     public string GetSoldierID()
     {
         return monsterData.id;

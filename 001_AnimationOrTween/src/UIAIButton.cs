@@ -30,7 +30,7 @@ public class UIAIButton : MonoBehaviour {
 	{
 		BattleController bc = GameObject.Find ("BattleController").GetComponent<BattleController>();
 		UILeftButtonPanel leftPanel = GameObject.Find("Anchor-Left_Center").GetComponent<UILeftButtonPanel>();
-		battleNetworkHandler = GameObject.Find ("BattleNetworkHandler").GetComponent<BattleNetworkHandler>();
+		battleNetworkHandler = LayerManager.Instance.getBattleLayer().GetComponent<BattleNetworkHandler>();
 		if (bc != null)
 		{
 			if(leftPanel == null){

@@ -161,3 +161,60 @@ public class BattleTests
 		RunToEnd();
 	}
 }
+
+// Group B through the game as the start joins it: a new role walks up to the field monster of the main city and fights it.
+public class BattlePlayTests : Play
+{
+	const string UI = "UILayer/BattleSceneUIPrefab(Clone)/";
+	const int FIELD_MONSTER = 19001;
+
+	static int Silver()
+	{
+		return PlayerModel.Instance.GetPlayer().wealth.silver;
+	}
+
+	/// <summary>The hero is sent to the field monster as a tap on it does; the battle comes up ready for commands.</summary>
+	static BattleController MeetMonster()
+	{
+		MonsterUnit monster = (MonsterUnit)WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(FIELD_MONSTER);
+		// the monster's place on the ground, once the level's ground is in (the world places units before it is)
+		monster.UpdateNpc(monster.GetNpc());
+		monster.Trigger();
+		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+			&& Find(UI + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		// the video starts a second after the field is set
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		return BattleManager.Instance.GetBattleController();
+	}
+
+	static string Field(MonsterController.MonsterSide side)
+	{
+		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
+	}
+
+	[Fact]
+	public void FieldMonsterFightWithChosenSkillEndsInReportAndBackToCity()
+	{
+		EnterCity("b1", "战天");
+		BattleController bc = MeetMonster();
+		MonsterController wild = bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0];
+		Assert.Equal("山野狐", wild.monsterData.name);
+		int silver = Silver();
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			Click(Field(MonsterController.MonsterSide.Player));
+			Assert.Equal("烈焰", Text(UI + "Anchor-Left_Center/SkillPanel/Skill1/Label"));
+			Click(UI + "Anchor-Left_Center/SkillPanel/Skill1");
+			int hp = wild.monsterData.hp;
+			Click(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => wild.monsterData.hp < hp || Find("UILayer/GameReportPrefab(Clone)") != null);
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+		}
+		Assert.True(wild.IsDead());
+		Until(() => Silver() > silver);
+		Assert.Equal("+" + (Silver() - silver), Text("UILayer/GameReportPrefab(Clone)/WinView/SilverLabel"));
+		Until(() => !BattleManager.IsBattlePlaying());
+		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
+	}
+}

@@ -1,0 +1,135 @@
+// Stand-in for the game server's PveService handlers (not the real server): a battle against a field monster's tollgate,
+// played round by round by StandInBattle, and its report (exp, silver and pet exp for a win) added to the role.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.game.dto;
+using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.scene.data;
+using com.obrevel.xy.modules.scene.model;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The TraceType row of the silver a battle brings.</summary>
+		const int TRACE_BATTLE = 19001;
+		/// <summary>Report item ids the client reads: player exp, silver, pet exp.</summary>
+		const int ITEM_EXP = 4, ITEM_SILVER = 2, ITEM_PET_EXP = 5;
+
+		void RegisterPveService()
+		{
+			_handlers["/pve/ready"] = PveReady;
+			_handlers["/pve/start"] = PveStart;
+			_handlers["/pve/over"] = PveOver;
+		}
+
+		/// <summary>ready(npcMonsterId): the battle against the monster of the role's scene; answered with its video.</summary>
+		GeneralResponse PveReady(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			NpcMonster npc = _tables.Row<Npc>(Convert.ToInt32(args[0])) as NpcMonster;
+			if (npc == null || npc.sceneId != p.sceneId)
+			{
+				return Error("妖灵不在这里");
+			}
+			if (p.battle != null && !p.battle.over)
+			{
+				return Error("正在战斗中");
+			}
+			Tollgate tollgate = _tables.Row<Tollgate>(npc.tollgateId);
+			List<SoldierDto> monsters = StandInBattle.Monsters(_tables, npc.tollgateId);
+			if (tollgate == null || monsters.Count == 0)
+			{
+				return Error("妖灵不在这里");
+			}
+			PveGameVideo video = new PveGameVideo();
+			video.npcMonsterId = npc.id;
+			video.gameMapId = tollgate.gameMapId;
+			p.battle = new StandInBattle(_tables, video,
+				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
+				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
+			p.battle.tollgate = tollgate;
+			GameServerStub.Log("battle " + p.battle.id + " " + p.id + " vs npc " + npc.id);
+			return video;
+		}
+
+		/// <summary>The role's battle named by gameId, or null.</summary>
+		static StandInBattle Battle(PlayerState p, List<object> args)
+		{
+			return p.battle != null && !p.battle.over && p.battle.id == args[0] as string ? p.battle : null;
+		}
+
+		/// <summary>start(gameId): the next round, from the commands given (pets without one use their first skill).</summary>
+		GeneralResponse PveStart(Session session, List<object> args)
+		{
+			StandInBattle battle = Battle(session.player, args);
+			if (battle == null)
+			{
+				return Error("战斗已结束");
+			}
+			return Round(session, battle, battle.NextRound());
+		}
+
+		/// <summary>over(gameId): the battle fought out at once; answered with its last round and report.</summary>
+		GeneralResponse PveOver(Session session, List<object> args)
+		{
+			StandInBattle battle = Battle(session.player, args);
+			if (battle == null)
+			{
+				return Error("战斗已结束");
+			}
+			GameVideoRound round;
+			do
+			{
+				round = battle.NextRound();
+			}
+			while (!battle.over);
+			return Round(session, battle, round);
+		}
+
+		/// <summary>The round as played; the round that ends the battle carries its report.</summary>
+		GeneralResponse Round(Session session, StandInBattle battle, GameVideoRound round)
+		{
+			if (battle.over)
+			{
+				round.actions.Add(Report(session, battle));
+			}
+			return round;
+		}
+
+		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and pets) and silver after the monsters' grades.</summary>
+		GameReport Report(Session session, StandInBattle battle)
+		{
+			PlayerState p = session.player;
+			PlayerGameReport mine = new PlayerGameReport();
+			mine.playerDto = new ShortXYPlayerDto();
+			mine.playerDto.id = p.id;
+			mine.playerDto.nickname = p.nickname;
+			mine.playerDto.grade = p.grade;
+			mine.items = new List<ItemDto>();
+			mine.petIds = new List<int>();
+			mine.playerPetIds = new List<string>();
+			if (battle.winId == p.id && battle.video is PveGameVideo)
+			{
+				int exp = 0, silver = 0;
+				foreach (SoldierDto s in battle.b.first.soldiers)
+				{
+					exp += 20 + s.grade * 10;
+					silver += 10 + s.grade * 5;
+				}
+				p.exp += exp;
+				p.silver += silver;
+				mine.items.Add(new ItemDto { itemId = ITEM_EXP, itemCount = exp });
+				mine.items.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
+				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
+				session.notifies.Add(Wealth(p, TRACE_BATTLE));
+			}
+			p.battle = null;
+			GameReport report = new GameReport();
+			report.reports = new List<PlayerGameReport> { mine };
+			GameServerStub.Log("battle " + battle.id + " over, winner " + battle.winId);
+			return report;
+		}
+	}
+}
