@@ -188,6 +188,13 @@ public class BattlePlayTests : Play
 		return BattleManager.Instance.GetBattleController();
 	}
 
+	/// <summary>A tap, and the frames until the next one (as the host's click runs them).</summary>
+	static void Tap(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
+	}
+
 	static string Field(MonsterController.MonsterSide side)
 	{
 		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
@@ -203,11 +210,11 @@ public class BattlePlayTests : Play
 		int silver = Silver();
 		while (Find("UILayer/GameReportPrefab(Clone)") == null)
 		{
-			Click(Field(MonsterController.MonsterSide.Player));
+			Tap(Field(MonsterController.MonsterSide.Player));
 			Assert.Equal("烈焰", Text(UI + "Anchor-Left_Center/SkillPanel/Skill1/Label"));
-			Click(UI + "Anchor-Left_Center/SkillPanel/Skill1");
+			Tap(UI + "Anchor-Left_Center/SkillPanel/Skill1");
 			int hp = wild.monsterData.hp;
-			Click(Field(MonsterController.MonsterSide.Enemy));
+			Tap(Field(MonsterController.MonsterSide.Enemy));
 			Until(() => wild.monsterData.hp < hp || Find("UILayer/GameReportPrefab(Clone)") != null);
 			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
 		}
@@ -216,5 +223,51 @@ public class BattlePlayTests : Play
 		Assert.Equal("+" + (Silver() - silver), Text("UILayer/GameReportPrefab(Clone)/WinView/SilverLabel"));
 		Until(() => !BattleManager.IsBattlePlaying());
 		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
+	}
+
+	[Fact]
+	public void CatchTakesTheWildPetAndEndsTheBattle()
+	{
+		EnterCity("b2", "捕快");
+		BattleController bc = MeetMonster();
+		// the wild pet can't be commanded: a tap on it first picks nothing
+		Tap(Field(MonsterController.MonsterSide.Enemy));
+		Assert.Equal(BattleController.BattleSceneStat.BATTLE_READY, bc.battleState);
+
+		Tap(UI + "Anchor-Right/InstructionPanel/CatchPetButton");
+		// the caught pet is shown instead of the report, then the battle ends by itself
+		PetGetController got = null;
+		Until(() => (got = (PetGetController)Object.FindObjectOfType(typeof(PetGetController))) != null && got.NameLabel.text.Contains("山野狐"));
+		Assert.Equal(BattleCommand.Command.BATTLE_WIN, bc.battleResult);
+		Until(() => !BattleManager.IsBattlePlaying());
+	}
+
+	[Fact]
+	public void FleeEndsTheBattleWithoutReport()
+	{
+		EnterCity("b3", "逃者");
+		MeetMonster();
+		Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
+		Until(() => !BattleManager.IsBattlePlaying());
+		Assert.Null(Find("UILayer/GameReportPrefab(Clone)"));
+		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
+	}
+
+	[Fact]
+	public void AiChosenForThePetFightsTheRound()
+	{
+		EnterCity("b4", "谋士");
+		BattleController bc = MeetMonster();
+		MonsterController wild = bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0];
+		Tap(Field(MonsterController.MonsterSide.Player));
+		Tap(UI + "Anchor-Left_Center/AIToggle");
+		Assert.Equal("猛攻", Text(UI + "Anchor-Left_Center/AIPanel/AIButton(Clone)/Label"));
+		Tap(UI + "Anchor-Left_Center/AIPanel/AIButton(Clone)");
+		Assert.Null(Find(UI + "Anchor-Left_Center/AIPanel/AIButton(Clone)"));
+		int hp = wild.monsterData.hp;
+		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+		Until(() => wild.monsterData.hp < hp && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY);
+		Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
+		Until(() => !BattleManager.IsBattlePlaying());
 	}
 }
