@@ -46,16 +46,11 @@ namespace GameServer
 				List<object> rows;
 				if (_rows.TryGetValue(table, out rows)) return rows;
 				rows = new List<object>();
-				// a table's rows of a kind of its own (NpcMonster rows of the Npc table) ship in a file named after that kind
-				foreach (Type kind in table.Assembly.GetTypes())
+				string file = FileOf(table);
+				if (File.Exists(file))
 				{
-					if (kind != table && !table.IsAssignableFrom(kind)) continue;
-					string file = FileOf(kind);
-					if (File.Exists(file))
-					{
-						System.Collections.IList read = (System.Collections.IList)JsonSerializer.Deserialize(File.ReadAllText(file), typeof(List<>).MakeGenericType(kind), s_Json);
-						foreach (object row in read) rows.Add(row);
-					}
+					System.Collections.IList read = (System.Collections.IList)JsonSerializer.Deserialize(File.ReadAllText(file), typeof(List<>).MakeGenericType(table), s_Json);
+					foreach (object row in read) rows.Add(row);
 				}
 				_rows[table] = rows;
 				return rows;
@@ -93,15 +88,11 @@ namespace GameServer
 			foreach (KeyValuePair<string, Type> entry in _tables)
 			{
 				if (entry.Value == typeof(DataListVersion)) continue;
+				string file = FileOf(entry.Value);
 				string ver = "0";
-				List<byte> bytes = new List<byte>();
-				foreach (Type kind in entry.Value.Assembly.GetTypes())
+				if (File.Exists(file))
 				{
-					if (entry.Value.IsAssignableFrom(kind) && File.Exists(FileOf(kind))) bytes.AddRange(File.ReadAllBytes(FileOf(kind)));
-				}
-				if (bytes.Count > 0)
-				{
-					ver = Convert.ToHexString(SHA1.HashData(bytes.ToArray())).Substring(0, 12);
+					ver = Convert.ToHexString(SHA1.HashData(File.ReadAllBytes(file))).Substring(0, 12);
 				}
 				DataListVersion v = new DataListVersion();
 				v.id = ++id;
