@@ -13,11 +13,14 @@ public class Play : System.IDisposable
 	static string s_Level;
 	string _root;
 
-	/// <summary>The session ends as the game ends it: the role screen (a module the game keeps open by name across scenes)
-	/// closed, the world's view destroyed, then the game's exit (the link dropped); so the next start begins afresh.</summary>
+	/// <summary>The session ends as the game ends it: the modules the game keeps open by name across scenes (the role
+	/// screen, the main menu, ...) closed, the world's view destroyed, then the game's exit (the link dropped); so the next
+	/// start begins afresh.</summary>
 	public void Dispose()
 	{
-		ModuleManager.Instance.CloseModule(AppManager.CREATE_ROLE);
+		System.Collections.Generic.Dictionary<string, GameObject> modules = (System.Collections.Generic.Dictionary<string, GameObject>)typeof(ModuleManager)
+			.GetField("_moduleDic", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ModuleManager.Instance);
+		foreach (string name in new System.Collections.Generic.List<string>(modules.Keys)) ModuleManager.Instance.CloseModule(name);
 		if (WorldManager.Instance.GetWorldView() != null)
 		{
 			WorldManager.KeepSceneMode = false;
