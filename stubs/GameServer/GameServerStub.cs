@@ -137,6 +137,26 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>Sends notify now to the session of the role with that id; false when that role is not logged in.</summary>
+		public static bool PushTo(string playerId, object notify)
+		{
+			KeyValuePair<Stream, uint> link = default(KeyValuePair<Stream, uint>);
+			lock (s_Sessions)
+			{
+				foreach (KeyValuePair<Session, KeyValuePair<Stream, uint>> s in s_Sessions)
+				{
+					if (s.Key.player != null && s.Key.player.id == playerId) link = s.Value;
+				}
+			}
+			if (link.Key == null) return false;
+			lock (link.Key)
+			{
+				try { SendMessage(link.Key, link.Value, SERVICE_ID, notify); }
+				catch (IOException) { return false; }
+			}
+			return true;
+		}
+
 		/// <summary>The roles of the other sessions in from's scene.</summary>
 		public static List<PlayerState> PlayersInScene(Session from)
 		{
