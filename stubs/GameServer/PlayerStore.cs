@@ -56,6 +56,27 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>Every role that has a name (other players: friends, guilds, rankings, opponents).</summary>
+		public List<PlayerState> Roles()
+		{
+			lock (_byAccount)
+			{
+				return new List<PlayerState>(_byAccount.Values).FindAll(p => !string.IsNullOrEmpty(p.nickname));
+			}
+		}
+
+		/// <summary>The named role with that id, or null.</summary>
+		public PlayerState ById(string id)
+		{
+			return Roles().Find(p => p.id == id);
+		}
+
+		/// <summary>The role of that name, or null.</summary>
+		public PlayerState ByName(string nickname)
+		{
+			return Roles().Find(p => p.nickname == nickname);
+		}
+
 		/// <summary>Null when the name may be taken by player; else why not.</summary>
 		public string CheckName(string nickname, PlayerState player)
 		{
