@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -24,6 +25,10 @@ namespace Host
 			if (flags.Contains("--fresh") && Directory.Exists(root)) Directory.Delete(root, true);
 			Application.SetRootFolder(root);
 			Resources.SetRootFolder(Path.Combine(AppContext.BaseDirectory, "Resources"));
+			// the resources also stand where the game looks for its files by path (Application.dataPath/Resources)
+			string resources = Path.Combine(Application.dataPath, "Resources");
+			Directory.CreateDirectory(Application.dataPath);
+			if (!Directory.Exists(resources)) Directory.CreateSymbolicLink(resources, Path.Combine(AppContext.BaseDirectory, "Resources"));
 
 			if (!flags.Contains("--connect"))
 			{
@@ -37,7 +42,7 @@ namespace Host
 			Application.LoadLevel("OriginMain");
 			Load("OriginMain");
 			Frames(30);
-			Console.WriteLine("commands: look | click PATH | type PATH TEXT | frames N | quit");
+			Console.WriteLine("commands: look | click PATH | type PATH TEXT | drag PATH DX DY [FRAMES] | tap X Z | frames N | quit");
 			Console.Write("> ");
 			string line;
 			while ((line = Console.ReadLine()) != null)
@@ -62,6 +67,16 @@ namespace Host
 					case "type":
 						if (words.Length < 3) { Console.WriteLine("type PATH TEXT"); break; }
 						Type(words[1], words[2]);
+						break;
+					case "drag":
+						string[] d = line.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+						if (d.Length < 4) { Console.WriteLine("drag PATH DX DY [FRAMES]"); break; }
+						Drag(d[1], float.Parse(d[2], CultureInfo.InvariantCulture), float.Parse(d[3], CultureInfo.InvariantCulture), d.Length > 4 ? int.Parse(d[4]) : 30);
+						break;
+					case "tap":
+						string[] t = line.Trim().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+						if (t.Length < 3) { Console.WriteLine("tap X Z"); break; }
+						Tap(float.Parse(t[1], CultureInfo.InvariantCulture), float.Parse(t[2], CultureInfo.InvariantCulture));
 						break;
 					default:
 						Console.WriteLine("unknown command " + words[0]);
@@ -97,6 +112,33 @@ namespace Host
 			GameObject go = ScreenText.Find(path);
 			if (go == null) { Console.WriteLine("no active object " + path); return; }
 			UICamera.Click(go);
+			Frames(30);
+		}
+
+		/// <summary>Presses the pointer on the object, pushes it by (dx, dy) screen pixels and holds it there for the frames,
+		/// then lets go (the joystick: UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick).</summary>
+		static void Drag(string path, float dx, float dy, int frames)
+		{
+			GameObject go = ScreenText.Find(path);
+			if (go == null) { Console.WriteLine("no active object " + path); return; }
+			UICamera.Press(go, true);
+			UICamera.Drag(go, new Vector2(dx, dy));
+			Frames(frames);
+			UICamera.Press(go, false);
+			Frames(5);
+		}
+
+		/// <summary>A tap (mouse button down one frame, up the next) on the screen point where the world camera shows the
+		/// ground point (x, z).</summary>
+		static void Tap(float x, float z)
+		{
+			Camera cam = LayerManager.Instance.getWorldCamera();
+			Vector3 screen = cam != null ? cam.WorldToScreenPoint(new Vector3(x, 0f, z)) : Vector3.zero;
+			if (cam == null || screen.z <= 0f) { Console.WriteLine("the ground point is not in view"); return; }
+			Input.mousePosition = screen;
+			Input.SetMouseButton(0, true);
+			Frames(1);
+			Input.SetMouseButton(0, false);
 			Frames(30);
 		}
 

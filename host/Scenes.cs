@@ -13,7 +13,7 @@ namespace Host
 			if (level == "OriginMain") { BuildOriginMain(); return true; }
 			if (level == "GameScene") { BuildGameScene(); return true; }
 			int mapId;
-			if (int.TryParse(level, out mapId)) { Node(null, "SceneLayer"); return true; }
+			if (int.TryParse(level, out mapId)) { BuildMap(); return true; }
 			return false;
 		}
 
@@ -82,14 +82,28 @@ namespace Host
 			root.SetActive(true);
 		}
 
+		/// <summary>A map level: its SceneLayer with the ground the world's taps and walks are cast on (the Terrain layer; the
+		/// map's art is not here, so the ground is one flat plane at height 0).</summary>
+		static void BuildMap()
+		{
+			GameObject ground = Node(Node(null, "SceneLayer"), "Ground");
+			ground.layer = LayerMask.NameToLayer("Terrain");
+			BoxCollider box = ground.AddComponent<BoxCollider>();
+			box.center = new Vector3(0f, -0.5f, 0f);
+			box.size = new Vector3(2000f, 1f, 2000f);
+		}
+
 		/// <summary>The game scene: the layers and cameras LayerManager finds by name, kept across the map levels loaded
 		/// into it, and InitGameScene, which starts the login.</summary>
 		static void BuildGameScene()
 		{
-			foreach (string layer in new string[] { "WorldLayer", "StoryLayer", "BattleLayer", "CamPrivot" })
+			foreach (string layer in new string[] { "WorldLayer", "StoryLayer", "BattleLayer" })
 			{
 				Node(null, layer).AddComponent<DontDestroyObject>();
 			}
+			GameObject pivot = Node(null, "CamPrivot");
+			pivot.AddComponent<DontDestroyObject>();
+			CameraMove mover = pivot.AddComponent<CameraMove>();
 			GameObject ui = Node(null, "UILayer");
 			ui.AddComponent<UIRoot>();
 			ui.AddComponent<UIPanel>();
@@ -97,10 +111,10 @@ namespace Host
 			GameObject uiCamera = Node(ui, "UICamera");
 			uiCamera.AddComponent<Camera>();
 			uiCamera.AddComponent<UICamera>();
-			GameObject world = Node(null, "WorldCamera");
+			GameObject world = Node(pivot, "WorldCamera");
 			world.AddComponent<Camera>();
-			world.AddComponent<CameraController>();
-			world.AddComponent<DontDestroyObject>();
+			world.AddComponent<CameraController>().cameraMove = mover;
+			world.AddComponent<WeatherController>();
 			GameObject names = Node(null, "PlayerNameCamera");
 			names.AddComponent<Camera>();
 			names.AddComponent<DontDestroyObject>();

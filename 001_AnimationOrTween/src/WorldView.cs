@@ -360,6 +360,11 @@ public class WorldView
         }
         worldClickChecker.npcView = this._npcView;
         worldClickChecker.heroGO = this._heroPlayer;
+        GameObject joystick = UIManager.Instance.GetVirtualJoystick();
+        if (joystick != null)
+        {
+            joystick.GetComponent<WorldJoystick>().Init(worldClickChecker);
+        }
     }
 
     public void AddNewPlayer(SimpleXYPlayerDto dto)

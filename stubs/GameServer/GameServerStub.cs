@@ -137,6 +137,17 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>The role of that name on a connected session; null when none is on line.</summary>
+		public static PlayerState PlayerOnline(string nickname)
+		{
+			lock (s_Sessions)
+			{
+				foreach (Session s in s_Sessions.Keys)
+					if (s.player != null && s.player.nickname == nickname) return s.player;
+			}
+			return null;
+		}
+
 		/// <summary>The roles of the other sessions in from's scene.</summary>
 		public static List<PlayerState> PlayersInScene(Session from)
 		{

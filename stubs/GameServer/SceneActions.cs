@@ -16,7 +16,8 @@ namespace GameServer
 			_handlers["/scene/verifyWalk"] = VerifyWalk;
 		}
 
-		/// <summary>planWalk(x, z): where the hero heads; the others in the scene are told (PlanWalkPointNotify).</summary>
+		/// <summary>planWalk(x, z): where the hero heads, taken as its place (nothing walks here); the others in the scene are
+		/// told (PlanWalkPointNotify).</summary>
 		GeneralResponse PlanWalk(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -26,8 +27,8 @@ namespace GameServer
 			{
 				return Error("目标点不在场景内");
 			}
-			p.walkX = x;
-			p.walkY = z;
+			p.x = x;
+			p.y = z;
 			PlanWalkPointNotify notify = new PlanWalkPointNotify();
 			notify.playerId = new List<int> { p.uid };
 			notify.sceneId = p.sceneId;

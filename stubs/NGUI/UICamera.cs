@@ -1,5 +1,5 @@
 // Stand-in for NGUI's UICamera (the event source of the UI): there is no pointer here, so the start and the
-// tests raise a click through UICamera.Click(go). As NGUI does, the events are sent by name to the object
+// tests raise a click through UICamera.Click(go), and a drag through Press(go, true), Drag(go, delta)..., Press(go, false). As NGUI does, the events are sent by name to the object
 // (OnPress(true), OnSelect(bool), OnPress(false), OnClick()), which also reaches UIEventListener's delegates.
 // Inactive objects, objects whose collider is off and disabled buttons get nothing, like objects a ray can't hit.
 using UnityEngine;
@@ -53,6 +53,21 @@ public class UICamera : MonoBehaviour
 	static void Notify(GameObject go, string message, object arg)
 	{
 		if (CanReceive(go)) go.SendMessage(message, arg, SendMessageOptions.DontRequireReceiver);
+	}
+
+	// The pointer goes down on go (OnPress(true)) or up again (OnPress(false)), with no click.
+	public static void Press(GameObject go, bool pressed)
+	{
+		if (!CanReceive(go)) return;
+		currentTouch = pressed ? new MouseOrTouch() : null;
+		Notify(go, "OnPress", pressed);
+	}
+
+	// The pressed pointer moves by delta (screen pixels) over go: OnDrag(delta).
+	public static void Drag(GameObject go, Vector2 delta)
+	{
+		if (currentTouch == null) currentTouch = new MouseOrTouch();
+		Notify(go, "OnDrag", delta);
 	}
 
 	// A click on go: OnPress(true), go takes the focus, then OnPress(false) and OnClick().

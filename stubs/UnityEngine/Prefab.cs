@@ -60,6 +60,15 @@ namespace UnityEngine
 				Type t = a.GetType(name, false);
 				if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
 			}
+			// a component of an assembly not loaded yet (a plug-in nothing has touched so far)
+			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+				foreach (AssemblyName r in a.GetReferencedAssemblies())
+				{
+					Type t;
+					try { t = Assembly.Load(r).GetType(name, false); }
+					catch (System.IO.IOException) { continue; }
+					if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
+				}
 			return null;
 		}
 

@@ -12,6 +12,21 @@ public class WorldGroupTests : Play
 		return Find(path) != null;
 	}
 
+	static string Position()
+	{
+		return Text(MAIN + "TopRightAnchor/PositionLabel");
+	}
+
+	/// <summary>A tap (button down one frame, up the next) where the world camera shows the ground point (x, z).</summary>
+	static void Tap(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		FrameLoop.Tick(1f / 30f);
+	}
+
 	// W1: the main UI shows the role's numbers; the function menu's entries show as their unlocks decide
 	// (no guild: no guild entry), and the toggle folds the menu away and back.
 	[Fact]
@@ -53,5 +68,30 @@ public class WorldGroupTests : Play
 		Click(MENU + "ClosePanel/CloseButton");
 		Until(() => !Shown("UILayer/NewMainModulePrefab(Clone)"));
 		Assert.True(Shown(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+	}
+
+	// W3: with the joystick switched on, pushing it up walks the hero away from the camera and the position label
+	// follows; the walk is told to the server (planWalk) every three seconds. Switched off, a tap on the ground walks
+	// the hero there; while the joystick drives, a tap is not taken.
+	[Fact]
+	public void HeroWalksByJoystickAndByTap()
+	{
+		EnterCity("w3user", "行走丙");
+		Until(() => Position() == "x:32 y:18");
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Tap(40f, 20f);
+		for (int i = 0; i < 30; i++) FrameLoop.Tick(1f / 30f);
+		Assert.Equal("x:32 y:18", Position());
+		GameObject stick = Find("UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick");
+		UICamera.Press(stick, true);
+		UICamera.Drag(stick, new Vector2(0f, 50f));
+		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
+		UICamera.Press(stick, false);
+		Until(() => Position() != "x:32 y:18");
+		Assert.StartsWith("x:32 ", Position());
+
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Tap(40f, 20f);
+		Until(() => Position() == "x:41 y:21");
 	}
 }

@@ -32,7 +32,7 @@ public class WorldTests : System.IDisposable
 		{
 			Kept(layer);
 		}
-		Kept("CamPrivot").AddComponent<CameraMove>();
+		CameraMove mover = Kept("CamPrivot").AddComponent<CameraMove>();
 		GameObject ui = Kept("UILayer");
 		ui.AddComponent<UIRoot>();
 		ui.AddComponent<UIPanel>();
@@ -41,7 +41,7 @@ public class WorldTests : System.IDisposable
 		uiCamera.AddComponent<UICamera>();
 		GameObject world = Kept("WorldCamera");
 		world.AddComponent<Camera>();
-		world.AddComponent<CameraController>();
+		world.AddComponent<CameraController>().cameraMove = mover;
 		world.AddComponent<WeatherController>();
 		Kept("PlayerNameCamera").AddComponent<Camera>();
 		Frames(1);
