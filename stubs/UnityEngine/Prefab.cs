@@ -53,6 +53,8 @@ namespace UnityEngine
 			return go;
 		}
 
+		/// <summary>The component class of that name, in a loaded assembly or one that a loaded assembly references (a
+		/// plug-in that nothing has touched yet is not loaded).</summary>
 		static Type FindType(string name)
 		{
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
@@ -60,8 +62,8 @@ namespace UnityEngine
 				Type t = a.GetType(name, false);
 				if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
 			}
-			// a component of an assembly not loaded yet (a plug-in nothing has touched so far)
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+			{
 				foreach (AssemblyName r in a.GetReferencedAssemblies())
 				{
 					Type t;
@@ -69,6 +71,7 @@ namespace UnityEngine
 					catch (System.IO.IOException) { continue; }
 					if (t != null && typeof(Component).IsAssignableFrom(t)) return t;
 				}
+			}
 			return null;
 		}
 
