@@ -10,11 +10,24 @@ namespace Host
 		/// <summary>Builds the objects of the level of that name; false when the host knows no such level.</summary>
 		public static bool Build(string level)
 		{
+			Application.levelBuilder = BuildMapDuringLoad;
 			if (level == "OriginMain") { BuildOriginMain(); return true; }
 			if (level == "GameScene") { BuildGameScene(); return true; }
 			int mapId;
-			if (int.TryParse(level, out mapId)) { BuildMap(); return true; }
+			if (int.TryParse(level, out mapId)) { if (s_MapBuilt != level) BuildMap(); s_MapBuilt = null; return true; }
 			return false;
+		}
+
+		static string s_MapBuilt;
+
+		/// <summary>A map level's objects are there as soon as the game's load of it returns, as the map's loader expects
+		/// (it places the npcs on the ground right away).</summary>
+		static void BuildMapDuringLoad(string level)
+		{
+			int mapId;
+			if (!int.TryParse(level, out mapId)) return;
+			BuildMap();
+			s_MapBuilt = level;
 		}
 
 		static GameObject Node(GameObject parent, string name)

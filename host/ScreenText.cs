@@ -34,7 +34,8 @@ namespace Host
 			else if (label != null && !string.IsNullOrEmpty(label.text)) lines.Append("  label  " + path + ": " + label.text + "\n");
 			if (input == null && TakesClicks(go))
 				lines.Append("  button " + path + "\n");
-			foreach (Transform child in Children(t)) Walk(child, path + "/" + child.name, lines);
+			List<Transform> children = Children(t);
+			for (int i = 0; i < children.Count; i++) Walk(children[i], path + "/" + Segment(children, i), lines);
 		}
 
 		/// <summary>A button, or any object with a component that handles the click message (tabs, check boxes, ...).</summary>
@@ -42,8 +43,9 @@ namespace Host
 		{
 			if (go.GetComponent<UIButton>() != null || go.GetComponent<UIEventListener>() != null) return true;
 			foreach (Component c in go.GetComponents<Component>())
-				if (c != null && c.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
-					return true;
+				for (Type type = c == null ? null : c.GetType(); type != null; type = type.BaseType)
+					if (type.GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null) != null)
+						return true;
 			return false;
 		}
 
@@ -54,10 +56,47 @@ namespace Host
 			return list;
 		}
 
-		/// <summary>The active object at path ("Root/Child/..."), as Describe writes it.</summary>
+		/// <summary>A child's name in a path; "Name[2]" for the second of the siblings that share its name.</summary>
+		static string Segment(List<Transform> siblings, int index)
+		{
+			string name = siblings[index].name;
+			int same = 0, nth = 0;
+			for (int i = 0; i < siblings.Count; i++)
+			{
+				if (siblings[i].name != name) continue;
+				same++;
+				if (i <= index) nth = same;
+			}
+			return same > 1 ? name + "[" + nth + "]" : name;
+		}
+
+		/// <summary>The active object at path ("Root/Child/...", "Name[2]" for the second sibling of that name), as Describe
+		/// writes it.</summary>
 		public static GameObject Find(string path)
 		{
-			return GameObject.Find("/" + path.TrimStart('/'));
+			Transform at = null;
+			foreach (string part in path.Trim('/').Split('/'))
+			{
+				string name = part;
+				int nth = 1;
+				int open = part.LastIndexOf('[');
+				if (part.EndsWith("]") && open > 0 && int.TryParse(part.Substring(open + 1, part.Length - open - 2), out nth)) name = part.Substring(0, open);
+				else nth = 1;
+				List<Transform> candidates = new List<Transform>();
+				if (at == null)
+				{
+					foreach (Transform t in (Transform[])Object.FindObjectsOfType(typeof(Transform)))
+						if (t.parent == null && t.name == name) candidates.Add(t);
+				}
+				else
+				{
+					foreach (Transform t in Children(at))
+						if (t.name == name) candidates.Add(t);
+				}
+				if (candidates.Count < nth) return null;
+				at = candidates[nth - 1];
+			}
+			return at != null && at.gameObject.activeInHierarchy ? at.gameObject : null;
 		}
 	}
 }

@@ -14,6 +14,7 @@ namespace GameServer
 		{
 			_handlers["/scene/planWalk"] = PlanWalk;
 			_handlers["/scene/verifyWalk"] = VerifyWalk;
+			_handlers["/scene/talk"] = Talk;
 		}
 
 		/// <summary>planWalk(x, z): where the hero heads, taken as its place (nothing walks here); the others in the scene are
@@ -58,6 +59,22 @@ namespace GameServer
 			p.x = x;
 			p.y = z;
 			return new SuccessResponse();
+		}
+
+		/// <summary>talk(npcId): the role speaks to an npc of its scene; the answer lists the missions the npc offers and
+		/// the role's missions it takes in (none kept here yet).</summary>
+		GeneralResponse Talk(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			Npc npc = _tables.Row<Npc>(Convert.ToInt32(args[0]));
+			if (npc == null || npc.sceneId != p.sceneId)
+			{
+				return Error("这里没有这个人");
+			}
+			NpcTalkDto talk = new NpcTalkDto();
+			talk.acceptables = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			talk.acceptedmissions = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			return talk;
 		}
 
 		/// <summary>Whether (x, z) lies on the scene's ground (0..width, 0..height of its SceneMap row).</summary>

@@ -56,6 +56,9 @@ namespace UnityEngine
 	{
 		const int DefaultRaycastLayers = ~4;
 
+		/// <summary>Whether rays hit trigger colliders too (Unity's default: they do).</summary>
+		public static bool queriesHitTriggers = true;
+
 		public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask)
 		{
 			return Raycast(ray.origin, ray.direction, out hit, distance, layerMask);
@@ -69,7 +72,7 @@ namespace UnityEngine
 			foreach (Object o in Object.FindObjectsOfType(typeof(BoxCollider)))
 			{
 				BoxCollider c = (BoxCollider)o;
-				if (!c.enabled || c.isTrigger || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+				if (!c.enabled || (c.isTrigger && !queriesHitTriggers) || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
 				if (HitBox(origin, direction, c.bounds, out float d) && d <= distance && d < hit.distance)
 				{
 					hit.distance = d;

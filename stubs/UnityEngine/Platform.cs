@@ -33,10 +33,15 @@ namespace UnityEngine
 		}
 
 		public static string loadedLevelName { get; private set; } = "";
+		/// <summary>Set by the start: builds a level's objects as its scene file holds them, during the load (a level
+		/// whose objects it builds later, after the frame, it leaves alone).</summary>
+		public static Action<string> levelBuilder;
+
 		public static void LoadLevel(string name)
 		{
 			loadedLevelName = name;
 			FrameLoop.UnloadScene();
+			if (levelBuilder != null) levelBuilder(name);
 		}
 		public static AsyncOperation LoadLevelAsync(string name)
 		{

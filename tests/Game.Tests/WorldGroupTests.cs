@@ -94,4 +94,65 @@ public class WorldGroupTests : Play
 		Tap(40f, 20f);
 		Until(() => Position() == "x:41 y:21");
 	}
+
+	// W4, W5: a tap on the merchant walks the hero to him and opens his dialogue with his functions (from the Npc and
+	// NpcFunction rows); his "go to the bamboo forest" function transfers the role to the second map, and the gate there
+	// walks it back to the city.
+	[Fact]
+	public void NpcDialogueListsFunctionsAndTransfersToAnotherMap()
+	{
+		EnterCity("w4user", "对话丁");
+		Until(() => Position() == "x:32 y:18");
+		Tap(36f, 22f);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => Shown(DIALOGUE + "NameLabel"));
+		Assert.Equal("杂货商人", Text(DIALOGUE + "NameLabel"));
+		Transform cells = Find(DIALOGUE + "FunctionCellAnchor").transform;
+		Assert.Equal(2, cells.childCount);
+		Assert.Equal("前往青竹林", cells.GetChild(1).GetComponentInChildren<UILabel>().text);
+		Assert.False(Shown(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+
+		UICamera.Click(cells.GetChild(1).Find("Button").gameObject);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
+		Until(() => Position() == "x:8 y:8");
+
+		Tap(5f, 5f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
+	}
+
+	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
+	{
+		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
+		request.action = action;
+		request.xparams = new System.Collections.Generic.List<object>(args);
+		return request;
+	}
+}
+
+// The scene service's rules, straight against the server stand-in's handlers.
+public class SceneServiceTests
+{
+	// The scene service refuses to talk with an npc of another scene, and resets a reported stand point off the map.
+	[Fact]
+	public void SceneServiceRefusesNpcOfAnotherSceneAndResetsPointOffMap()
+	{
+		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData")), new GameServer.PlayerStore());
+		GameServer.Session session = new GameServer.Session();
+		session.player = new GameServer.PlayerState { id = "p1", uid = 1, nickname = "甲", sceneId = 1001, x = 32, y = 18 };
+		Assert.IsType<com.obrevel.xy.modules.scene.dto.NpcTalkDto>(actions.Handle(session, Request("/scene/talk", 17001)));
+		Assert.Equal("这里没有这个人", ((cn.gecko.broadcast.ErrorResponse)actions.Handle(session, Request("/scene/talk", 17007))).message);
+
+		actions.Handle(session, Request("/scene/verifyWalk", 90f, 18f, 1));
+		com.obrevel.xy.modules.scene.dto.PointResetNotify reset = Assert.IsType<com.obrevel.xy.modules.scene.dto.PointResetNotify>(Assert.Single(session.notifies));
+		Assert.Equal(32f, reset.x);
+		actions.Handle(session, Request("/scene/verifyWalk", 40f, 20f, 1));
+		Assert.Equal(40f, session.player.x);
+	}
+
+	static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
+	{
+		return WorldGroupTests.Request(action, args);
+	}
 }
