@@ -15,6 +15,7 @@ namespace GameServer
 			_handlers["/scene/planWalk"] = PlanWalk;
 			_handlers["/scene/verifyWalk"] = VerifyWalk;
 			_handlers["/scene/talk"] = Talk;
+			_handlers["/scene/areaMap"] = AreaMapOf;
 		}
 
 		/// <summary>planWalk(x, z): where the hero heads, taken as its place (nothing walks here); the others in the scene are
@@ -30,6 +31,7 @@ namespace GameServer
 			}
 			p.x = x;
 			p.y = z;
+			if (!p.exploredScenes.Contains(p.sceneId)) p.exploredScenes.Add(p.sceneId);
 			PlanWalkPointNotify notify = new PlanWalkPointNotify();
 			notify.playerId = new List<int> { p.uid };
 			notify.sceneId = p.sceneId;
@@ -75,6 +77,38 @@ namespace GameServer
 			talk.acceptables = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			talk.acceptedmissions = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			return talk;
+		}
+
+		/// <summary>areaMap(areaMapId): an area map with its scenes (0: the area of the role's scene); the role's scene and
+		/// the scenes it has stood in (explored) marked.</summary>
+		GeneralResponse AreaMapOf(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int areaMapId = Convert.ToInt32(args[0]);
+			if (areaMapId == 0)
+			{
+				SceneMap here = _tables.Row<SceneMap>(p.sceneId);
+				ProvinceMap province = here == null ? null : _tables.Row<ProvinceMap>(here.provinceMapId);
+				areaMapId = province == null ? 0 : province.areaMapId;
+			}
+			if (_tables.Row<AreaMap>(areaMapId) == null)
+			{
+				return Error("没有这个区域的地图");
+			}
+			AreaMapDto dto = new AreaMapDto();
+			dto.areaMapId = areaMapId;
+			dto.sceneId = p.sceneId;
+			dto.scenes = new List<AreaMapSceneDto>();
+			foreach (SceneMap map in _tables.Rows<SceneMap>())
+			{
+				ProvinceMap province = _tables.Row<ProvinceMap>(map.provinceMapId);
+				if (province == null || province.areaMapId != areaMapId) continue;
+				AreaMapSceneDto scene = new AreaMapSceneDto();
+				scene.sceneId = map.id;
+				scene.explored = map.id == p.sceneId || p.exploredScenes.Contains(map.id);
+				dto.scenes.Add(scene);
+			}
+			return dto;
 		}
 
 		/// <summary>Whether (x, z) lies on the scene's ground (0..width, 0..height of its SceneMap row).</summary>

@@ -129,12 +129,40 @@ public class WorldGroupTests : Play
 		request.xparams = new System.Collections.Generic.List<object>(args);
 		return request;
 	}
+
+	// W5: the scene name opens the map window on the area map, which shows the area's scenes from the server (areaMap);
+	// the world map tab shows the areas. A click on the scene the hero stands in is refused with a tip; a click on the
+	// other scene walks the hero there (through the city's gate) and closes the window.
+	[Fact]
+	public void MapWindowShowsAreaAndWalksToAnotherScene()
+	{
+		EnterCity("w5user", "地图戊");
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Click(MAIN + "TopRightAnchor/ScenesName");
+		const string WIN = "UILayer/MapAndScenesWin(Clone)/Win/";
+		const string AREA = WIN + "WorldMapPanel/MapView/MapGroupPrefab_17001(Clone)/";
+		Until(() => Shown(AREA + "Scene_1002"));
+		Assert.Equal("青竹林", Text(AREA + "Scene_1002/Label"));
+
+		Click(WIN + "Tabs/WorldMapTab");
+		Until(() => Shown(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001"));
+		Click(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001");
+		Until(() => Shown(AREA + "Scene_1001"));
+
+		Click(AREA + "Scene_1001");
+		Assert.True(Shown(AREA + "Scene_1001"));
+		Click(AREA + "Scene_1002");
+		Until(() => !Shown("UILayer/MapAndScenesWin(Clone)"));
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("地图戊").sceneId);
+	}
 }
 
 // The scene service's rules, straight against the server stand-in's handlers.
 public class SceneServiceTests
 {
-	// The scene service refuses to talk with an npc of another scene, and resets a reported stand point off the map.
+	// The scene service refuses to talk with an npc of another scene, resets a reported stand point off the map, and
+	// answers an area map with its scenes (the role's own explored) or refuses an unknown one.
 	[Fact]
 	public void SceneServiceRefusesNpcOfAnotherSceneAndResetsPointOffMap()
 	{
@@ -149,6 +177,13 @@ public class SceneServiceTests
 		Assert.Equal(32f, reset.x);
 		actions.Handle(session, Request("/scene/verifyWalk", 40f, 20f, 1));
 		Assert.Equal(40f, session.player.x);
+
+		com.obrevel.xy.modules.scene.dto.AreaMapDto area = Assert.IsType<com.obrevel.xy.modules.scene.dto.AreaMapDto>(actions.Handle(session, Request("/scene/areaMap", 0)));
+		Assert.Equal(17001, area.areaMapId);
+		Assert.Equal(2, area.scenes.Count);
+		Assert.True(area.scenes.Find(x => x.sceneId == 1001).explored);
+		Assert.False(area.scenes.Find(x => x.sceneId == 1002).explored);
+		Assert.IsType<cn.gecko.broadcast.ErrorResponse>(actions.Handle(session, Request("/scene/areaMap", 99)));
 	}
 
 	static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
