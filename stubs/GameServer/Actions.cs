@@ -154,6 +154,15 @@ namespace GameServer
 			}
 			if (p.sceneId != sceneId)
 			{
+				SceneMap from = _tables.Row<SceneMap>(p.sceneId);
+				if (from != null)
+				{
+					// the others in the scene left see the role go
+					LeaveSceneNotify leave = new LeaveSceneNotify();
+					leave.scene = new ShortSceneDto { id = from.id, name = from.name };
+					leave.player = new ShortXYPlayerDto { id = p.id, nickname = p.nickname, grade = p.grade, gender = p.gender };
+					GameServerStub.PushToScene(session, leave);
+				}
 				p.sceneId = sceneId;
 				p.x = map.x;
 				p.y = map.y;
@@ -163,6 +172,15 @@ namespace GameServer
 			dto.name = map.name;
 			dto.maxPlayerSize = map.maxPlayerSize;
 			dto.playerDtos = new List<SimpleXYPlayerDto> { SimpleDto(p) };
+			// the others standing in the scene, and they see the role come in
+			foreach (PlayerState other in GameServerStub.PlayersInScene(session))
+			{
+				dto.playerDtos.Add(SimpleDto(other));
+			}
+			EnterSceneNotify enter = new EnterSceneNotify();
+			enter.scene = new ShortSceneDto { id = map.id, name = map.name };
+			enter.player = SimpleDto(p);
+			GameServerStub.PushToScene(session, enter);
 			dto.personalNpcStates = new List<NpcStateDto>();
 			dto.commonNpcStates = new List<NpcStateDto>();
 			return dto;

@@ -42,6 +42,9 @@ namespace GameServer
 			return ((IPEndPoint)listener.LocalEndpoint).Port;
 		}
 
+		/// <summary>The port listened on; 0 while stopped.</summary>
+		public static int Port { get { TcpListener l = s_Listener; return l == null ? 0 : ((IPEndPoint)l.LocalEndpoint).Port; } }
+
 		/// <summary>Closes the listener and every connection; the player state is dropped.</summary>
 		public static void Stop()
 		{
@@ -120,6 +123,14 @@ namespace GameServer
 				if (!(e is IOException || e is ObjectDisposedException)) Log("connection " + clientId + ": " + e);
 			}
 			lock (s_Sessions) s_Sessions.Remove(session);
+			if (session.player != null && !string.IsNullOrEmpty(session.player.nickname))
+			{
+				// the others in the scene see the role go off line
+				com.obrevel.xy.modules.scene.dto.LeaveSceneNotify leave = new com.obrevel.xy.modules.scene.dto.LeaveSceneNotify();
+				leave.scene = new com.obrevel.xy.modules.scene.dto.ShortSceneDto { id = session.player.sceneId };
+				leave.player = new com.obrevel.xy.modules.player.dto.ShortXYPlayerDto { id = session.player.id, nickname = session.player.nickname };
+				PushToScene(session, leave);
+			}
 			lock (s_Clients) s_Clients.Remove(client);
 			client.Close();
 		}

@@ -49,7 +49,7 @@ namespace GameServer
 				if (!_byAccount.TryGetValue(account, out p))
 				{
 					p = new PlayerState { uid = ++_nextUid, account = account };
-					p.id = "p" + p.uid;
+					p.id = p.uid.ToString(); // numeric: the world notifies name players by number (PlanWalkPointNotify.playerId)
 					_byAccount[account] = p;
 				}
 				return p;

@@ -156,6 +156,67 @@ public class WorldGroupTests : Play
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
 		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("地图戊").sceneId);
 	}
+
+	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
+	// moves it; when it goes off line it leaves the world.
+	[Fact]
+	public void OtherPlayerEntersWalksAndLeaves()
+	{
+		EnterCity("w6user", "同城己");
+		using (OtherClient other = new OtherClient())
+		{
+			other.Send("/player/newLogin", "w6other", "127.0.0.1");
+			other.Send("/player/alter", "路人庚", 1, 1);
+			other.Send("/scene/transmit", 1001);
+			string id = null;
+			Until(() => (id = OtherPlayerId()) != null);
+			Until(() => Find("WorldLayer/" + id + "/PlayerHUD/Table/Mark_1/NpcNameLabel2") != null);
+			Assert.Equal("路人庚", Text("WorldLayer/" + id + "/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
+			other.Send("/scene/planWalk", 36f, 18f);
+			Until(() => Find("WorldLayer/" + id).transform.position.x > 33f);
+		}
+		Until(() => OtherPlayerId() == null);
+	}
+
+	static string OtherPlayerId()
+	{
+		foreach (Transform t in LayerManager.Instance.getWorldLayer().transform)
+			if (t.name.StartsWith("player_") && t.gameObject.activeInHierarchy) return t.name;
+		return null;
+	}
+
+	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
+	/// are left unread).</summary>
+	sealed class OtherClient : System.IDisposable
+	{
+		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
+		int _serial;
+
+		public void Send(string action, params object[] args)
+		{
+			cn.gecko.broadcast.GeneralRequest request = Request(action, args);
+			request.serial = ++_serial;
+			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			byte[] b = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(b, 0, b.Length);
+			byte[] bytes = packet.ToArray();
+			_client.GetStream().Write(bytes, 0, bytes.Length);
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
+	}
 }
 
 // The scene service's rules, straight against the server stand-in's handlers.
