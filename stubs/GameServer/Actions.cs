@@ -217,6 +217,7 @@ namespace GameServer
 			dto.wealth = Wealth(p, 0);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
+			dto.gameOnHookDto = new com.obrevel.xy.modules.gameonhook.dto.PlayerGameOnHookDto { id = p.id, lastAutoGameTimes = p.autoGameTimes };
 			dto.titleIds = TitleIds(p);
 			dto.dress = new PlayerDressDto();
 			dto.dress.dress = new List<DressDto>();

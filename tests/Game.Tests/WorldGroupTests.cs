@@ -217,6 +217,41 @@ public class WorldGroupTests : Play
 			_client.Close();
 		}
 	}
+
+	// W8: in the city, which has no field monsters, the auto hang-up button is refused with a tip; in the bamboo forest
+	// it starts (one use of the day counted by the server), walks the hero round the hang-up areas, and stops again.
+	[Fact]
+	public void AutoHangUpRefusedInCityRunsInTheField()
+	{
+		EnterCity("w8user", "挂机辛");
+		Until(() => Position() == "x:32 y:18");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Until(() => TipShown("该场景没有妖灵出没"));
+		Assert.False(PlayerModel.Instance.IsAutoHangUp());
+
+		WorldManager.Instance.Enter(1002);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Position() == "x:8 y:8");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Assert.True(PlayerModel.Instance.IsAutoHangUp());
+		Until(() => GameServer.GameServerStub.PlayerOnline("挂机辛").autoGameTimes == 1);
+		Assert.Equal("stopAutoHangUp", Find("UILayer/MainUI(Clone)/runButton").GetComponent<UISprite>().spriteName);
+		Until(() => Position() != "x:8 y:8");
+
+		Click("UILayer/MainUI(Clone)/runButton");
+		Assert.False(PlayerModel.Instance.IsAutoHangUp());
+		Until(() => !GameServer.GameServerStub.PlayerOnline("挂机辛").onHook);
+	}
+
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
+	}
 }
 
 // The scene service's rules, straight against the server stand-in's handlers.
