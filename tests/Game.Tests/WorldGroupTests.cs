@@ -33,6 +33,7 @@ public class WorldGroupTests : Play
 	public void MainUiShowsRoleAndFunctionMenu()
 	{
 		EnterCity("w1user", "主界面甲");
+		Until(() => !UIManager.UILOCK);
 		Assert.Equal("1", Text(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel"));
 		Assert.Equal("1000", Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel"));
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
@@ -53,6 +54,7 @@ public class WorldGroupTests : Play
 	public void MainMenuShellOpensOnAskedTabAndClosesBack()
 	{
 		EnterCity("w2user", "主菜单乙");
+		Until(() => !UIManager.UILOCK);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
 		Until(() => Shown(MENU + "TabBar(Clone)/1TabButton_Tab_Player_Info"));
 		Assert.Equal("Fun_Player", ProxyMainModule.CurrFunType);
@@ -77,6 +79,7 @@ public class WorldGroupTests : Play
 	public void HeroWalksByJoystickAndByTap()
 	{
 		EnterCity("w3user", "行走丙");
+		Until(() => !UIManager.UILOCK);
 		Until(() => Position() == "x:32 y:18");
 		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
 		Tap(40f, 20f);
@@ -102,6 +105,7 @@ public class WorldGroupTests : Play
 	public void NpcDialogueListsFunctionsAndTransfersToAnotherMap()
 	{
 		EnterCity("w4user", "对话丁");
+		Until(() => !UIManager.UILOCK);
 		Until(() => Position() == "x:32 y:18");
 		Tap(36f, 22f);
 		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
@@ -137,6 +141,7 @@ public class WorldGroupTests : Play
 	public void MapWindowShowsAreaAndWalksToAnotherScene()
 	{
 		EnterCity("w5user", "地图戊");
+		Until(() => !UIManager.UILOCK);
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
 		Click(MAIN + "TopRightAnchor/ScenesName");
 		const string WIN = "UILayer/MapAndScenesWin(Clone)/Win/";
@@ -163,6 +168,7 @@ public class WorldGroupTests : Play
 	public void OtherPlayerEntersWalksAndLeaves()
 	{
 		EnterCity("w6user", "同城己");
+		Until(() => !UIManager.UILOCK);
 		using (OtherClient other = new OtherClient())
 		{
 			other.Send("/player/newLogin", "w6other", "127.0.0.1");
@@ -224,6 +230,7 @@ public class WorldGroupTests : Play
 	public void AutoHangUpRefusedInCityRunsInTheField()
 	{
 		EnterCity("w8user", "挂机辛");
+		Until(() => !UIManager.UILOCK);
 		Until(() => Position() == "x:32 y:18");
 		Click("UILayer/MainUI(Clone)/runButton");
 		Until(() => TipShown("该场景没有妖灵出没"));
