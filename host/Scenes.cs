@@ -90,6 +90,7 @@ namespace Host
 			{
 				Node(null, layer).AddComponent<DontDestroyObject>();
 			}
+			GameObject.Find("/CamPrivot").AddComponent<CameraMove>();
 			GameObject ui = Node(null, "UILayer");
 			ui.AddComponent<UIRoot>();
 			ui.AddComponent<UIPanel>();

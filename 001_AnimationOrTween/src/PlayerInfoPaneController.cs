@@ -561,6 +561,11 @@ public class PlayerInfoPaneController : MonoBehaviour
 		}
 	}
 
+	private void OnOpenMissionButtonClicked()
+	{
+		ProxyMainModule.OpenAcceptedMission();
+	}
+
 	private void OpenSingleDailyView()
 	{
 		bool flag = FunctionPermissionConst.dailyVitality() | FunctionPermissionConst.dailySign() | FunctionPermissionConst.dailyInstance() | FunctionPermissionConst.dailyBoss();
