@@ -61,7 +61,8 @@ public class AppManager
 		EnterWorld(hero != null ? hero.sceneId : player.sceneId);
 	}
 
-	/// <summary>Puts the main UI on the UI layer (once), hands its anchors to UIManager, the player's plots to the stories, and enters the scene.</summary>
+	/// <summary>Puts the main UI on the UI layer (once), hands its anchors to UIManager, the player's plots to the stories,
+	/// asks for the player's missions, and enters the scene.</summary>
 	private static void EnterWorld(int sceneId)
 	{
 		if (GameObject.Find("MainUIObject") == null)
@@ -69,6 +70,7 @@ public class AppManager
 			NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(MAIN_UI) as GameObject);
 			UIManager.Instance.Setup();
 			SceneStoryManager.Instance.Setup(PlayerModel.Instance.GetPlayer().playerPlots);
+			MissionManager.Instance.SetUp();
 		}
 		NGUIFadeInOut.FadeIn(null, 1, 0);
 		WorldManager.Instance.Enter(sceneId);

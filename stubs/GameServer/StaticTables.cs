@@ -1,5 +1,6 @@
 // Stand-in for the game server's static data (not the real server): the tables the client fetches through
-// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields).
+// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields;
+// a row or a field of a subclass names it first, "$type": "NpcGeneral").
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +13,22 @@ namespace GameServer
 {
 	public class StaticTables
 	{
-		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true, AllowOutOfOrderMetadataProperties = true, TypeInfoResolver = new System.Text.Json.Serialization.Metadata.DefaultJsonTypeInfoResolver { Modifiers = { Subclasses } } };
+
+		/// <summary>A game class read from a table may stand as any of its subclasses, named by "$type".</summary>
+		static void Subclasses(System.Text.Json.Serialization.Metadata.JsonTypeInfo info)
+		{
+			Type type = info.Type;
+			if (info.Kind != System.Text.Json.Serialization.Metadata.JsonTypeInfoKind.Object || !type.IsClass || type.IsSealed || type.Namespace == null || !(type.Namespace.StartsWith("com.obrevel") || type.Namespace.StartsWith("cn.gecko"))) return;
+			System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions options = null;
+			foreach (Type sub in type.Assembly.GetTypes())
+			{
+				if (sub == type || !type.IsAssignableFrom(sub) || sub.IsAbstract || sub.GetConstructor(Type.EmptyTypes) == null) continue;
+				if (options == null) options = new System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions { TypeDiscriminatorPropertyName = "$type", IgnoreUnrecognizedTypeDiscriminators = true };
+				options.DerivedTypes.Add(new System.Text.Json.Serialization.Metadata.JsonDerivedType(sub, sub.Name));
+			}
+			info.PolymorphismOptions = options;
+		}
 
 		readonly string _dir;
 		// action -> table class, as the client's DataCacheMap pairs them

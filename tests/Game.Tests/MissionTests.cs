@@ -1,0 +1,89 @@
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.mission.dto;
+using com.obrevel.xy.services;
+using Xunit;
+
+// Group M: missions, as a new role meets them in the main city.
+public class MissionTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string PANEL = "UILayer/SingleDailyMissionPanel(Clone)/";
+	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/";
+
+	/// <summary>The NPC's unit in the world is reached by the hero: it opens its dialogue as on arrival.</summary>
+	static void TalkTo(int npcId)
+	{
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+		Until(() => Find(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)") != null);
+	}
+
+	/// <summary>Clicks the NPC's mission cell through its dialogue lines until the dialogue closes.</summary>
+	static void ClickMissionThrough()
+	{
+		while (Find(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)") != null)
+		{
+			Click(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)");
+			UnityEngine.FrameLoop.Tick(1f / 30f);
+		}
+	}
+
+	static PlayerMissionDto Mine(int missionId)
+	{
+		return MissionManager.Instance.GetMinssionModel().GetPlayerMissionDto(missionId);
+	}
+
+	[Fact]
+	public void MissionListShowsWhatTheRoleMayAcceptThenAcceptedOnes()
+	{
+		EnterCity("m1", "任务一");
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		Until(() => Find(PANEL + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask") != null);
+		Click(PANEL + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask");
+		string item = PANEL + "ContentPanel/PlayerAcceptAboutMissionInfo(Clone)/Table/AcceptAboutItem(Clone)/";
+		Until(() => Find(item + "MissionName") != null);
+		Assert.Contains("初入主城", Text(item + "MissionName"));
+		Assert.Contains("村长", Text(item + "NpcName"));
+		Click(PANEL + "CloseBtn");
+
+		MissionManager.Instance.AcceptMission(Mine(1801001));
+		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		string accepted = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/";
+		Until(() => Find(accepted + "MainLabel") != null);
+		Assert.Contains("初入主城", Text(accepted + "MainLabel"));
+		Assert.Equal("200", Find(accepted.TrimEnd('/')).GetComponent<PlayerAcceptedItem>().moneyLabel.text);
+	}
+
+	[Fact]
+	public void AcceptAtNpcTalkAndSubmitGivesTheReward()
+	{
+		EnterCity("m2", "任务二");
+		Until(() => Mine(1801001) != null);
+		TalkTo(1801);
+		Assert.Equal("初入主城", Text(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/NameLabel"));
+		ClickMissionThrough();
+		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+
+		TalkTo(1802);
+		Assert.Equal("(可提交)", Text(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/StateLabel"));
+		ClickMissionThrough();
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1200");
+		Assert.Equal(1200, PlayerModel.Instance.GetPlayer().wealth.silver);
+		Assert.Null(Mine(1801001));
+		// The next mission of the line is accepted at once.
+		Until(() => Mine(1801002) != null && Mine(1801002).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+	}
+
+	[Fact]
+	public void MissionNotAcceptedCannotBeSubmitted()
+	{
+		EnterCity("m3", "任务三");
+		Until(() => Mine(1801001) != null);
+		string refused = null;
+		ServiceRequestAction.requestServer(MissionService.submit(1801001), string.Empty, null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("任务未接受", refused);
+		ServiceRequestAction.requestServer(MissionService.accept(1801002), string.Empty, null, e => refused = e.message);
+		Until(() => refused == "前置任务未完成");
+	}
+}
