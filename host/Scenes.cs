@@ -101,6 +101,7 @@ namespace Host
 			GameObject world = Node(null, "WorldCamera");
 			world.AddComponent<Camera>();
 			world.AddComponent<CameraController>();
+			world.AddComponent<WeatherController>();
 			world.AddComponent<DontDestroyObject>();
 			GameObject names = Node(null, "PlayerNameCamera");
 			names.AddComponent<Camera>();
