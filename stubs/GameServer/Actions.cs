@@ -201,7 +201,8 @@ namespace GameServer
 			dto.titleIds = new List<int>();
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
-			dto.playerPlots = new List<int>();
+			dto.playerPlots = new List<int>(p.plots);
+			dto.plotId = p.plotDoing;
 			return dto;
 		}
 

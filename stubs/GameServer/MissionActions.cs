@@ -107,8 +107,12 @@ namespace GameServer
 		/// <summary>accept(missionId): the mission becomes the role's, in progress.</summary>
 		GeneralResponse MissionAccept(Session session, List<object> args)
 		{
-			PlayerState p = session.player;
-			Mission m = _tables.Row<Mission>(Convert.ToInt32(args[0]));
+			return AcceptMission(session.player, Convert.ToInt32(args[0]));
+		}
+
+		GeneralResponse AcceptMission(PlayerState p, int missionId)
+		{
+			Mission m = _tables.Row<Mission>(missionId);
 			if (m == null)
 			{
 				return Error("任务不存在");
@@ -126,8 +130,13 @@ namespace GameServer
 		/// (silver and exp to the role, told by the wealth and exp notifies).</summary>
 		GeneralResponse MissionSubmit(Session session, List<object> args)
 		{
+			return SubmitMission(session, Convert.ToInt32(args[0]));
+		}
+
+		GeneralResponse SubmitMission(Session session, int missionId)
+		{
 			PlayerState p = session.player;
-			Mission m = _tables.Row<Mission>(Convert.ToInt32(args[0]));
+			Mission m = _tables.Row<Mission>(missionId);
 			if (m == null)
 			{
 				return Error("任务不存在");

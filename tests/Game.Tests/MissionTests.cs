@@ -6,6 +6,13 @@ using Xunit;
 // Group M: missions, as a new role meets them in the main city.
 public class MissionTests : Play
 {
+	/// <summary>A new run of the game: its story player's timer, lost with the last test's world, is made again when the
+	/// role enters.</summary>
+	public static void FreshStories()
+	{
+		typeof(SceneStoryManager).GetField("_storyPlayer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(SceneStoryManager.Instance, null);
+	}
+
 	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
 	const string PANEL = "UILayer/SingleDailyMissionPanel(Clone)/";
 	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/";
@@ -15,6 +22,14 @@ public class MissionTests : Play
 	{
 		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
 		Until(() => Find(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)") != null);
+	}
+
+	/// <summary>The story a mission starts is watched to its tip window, which is closed.</summary>
+	static void SeeStory(string title)
+	{
+		Until(() => Find("UILayer/StoryTipWindow(Clone)/CloseBtn") != null && Text("UILayer/StoryTipWindow(Clone)/TitleLabel") == title);
+		Click("UILayer/StoryTipWindow(Clone)/CloseBtn");
+		Until(() => UIManager.Instance.UIMode != UIManager.UI_MODES.STORY);
 	}
 
 	/// <summary>Clicks the NPC's mission cell through its dialogue lines until the dialogue closes.</summary>
@@ -57,21 +72,24 @@ public class MissionTests : Play
 	[Fact]
 	public void AcceptAtNpcTalkAndSubmitGivesTheReward()
 	{
+		FreshStories();
 		EnterCity("m2", "任务二");
 		Until(() => Mine(1801001) != null);
 		TalkTo(1801);
 		Assert.Equal("初入主城", Text(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/NameLabel"));
 		ClickMissionThrough();
 		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		SeeStory("初入主城");
 
 		TalkTo(1802);
 		Assert.Equal("(可提交)", Text(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/StateLabel"));
 		ClickMissionThrough();
-		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1200");
-		Assert.Equal(1200, PlayerModel.Instance.GetPlayer().wealth.silver);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 1200);
 		Assert.Null(Mine(1801001));
 		// The next mission of the line is accepted at once.
 		Until(() => Mine(1801002) != null && Mine(1801002).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		SeeStory("药师的嘱托");
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1500");
 	}
 
 	[Fact]
@@ -85,5 +103,61 @@ public class MissionTests : Play
 		Assert.Equal("任务未接受", refused);
 		ServiceRequestAction.requestServer(MissionService.accept(1801002), string.Empty, null, e => refused = e.message);
 		Until(() => refused == "前置任务未完成");
+	}
+}
+
+// Group M: the stories a mission starts.
+public class PlotTests : Play
+{
+	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/";
+	const string TIP = "UILayer/StoryTipWindow(Clone)/";
+
+	static PlayerMissionDto Mine(int missionId)
+	{
+		return MissionManager.Instance.GetMinssionModel().GetPlayerMissionDto(missionId);
+	}
+
+	static void AcceptOrSubmitAt(int npcId)
+	{
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+		Until(() => Find(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)") != null);
+		while (Find(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)") != null)
+		{
+			Click(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/Sprite (missionCell)");
+			UnityEngine.FrameLoop.Tick(1f / 30f);
+		}
+	}
+
+	[Fact]
+	public void AcceptedMissionPlaysItsStoryAndAPlotEndSubmitsAndAcceptsTheNext()
+	{
+		MissionTests.FreshStories();
+		EnterCity("p1", "剧情一");
+		Until(() => Mine(1801001) != null);
+		AcceptOrSubmitAt(1801);
+		Until(() => Find("UILayer/MovieModeScreen(Clone)") != null && Find("UILayer/StoryBlackScreen(Clone)") != null);
+		Until(() => Find(TIP + "CloseBtn") != null);
+		Assert.Equal("初入主城", Text(TIP + "TitleLabel"));
+		Click(TIP + "CloseBtn");
+		Until(() => PlayerModel.Instance.GetPlayer().playerPlots.Contains(18011) && Find("UILayer/MovieModeScreen(Clone)") == null);
+
+		AcceptOrSubmitAt(1802);
+		// The next mission's story ends by submitting it and accepting the one after.
+		Until(() => Find(TIP + "CloseBtn") != null && Text(TIP + "TitleLabel") == "药师的嘱托");
+		Click(TIP + "CloseBtn");
+		Until(() => Mine(1801003) != null && Mine(1801003).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		Assert.Null(Mine(1801002));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 1500);
+	}
+
+	[Fact]
+	public void PlotEndIsRefusedBeforeThePlotIsSeen()
+	{
+		EnterCity("p2", "剧情二");
+		Until(() => Mine(1801001) != null);
+		string refused = null;
+		ServiceRequestAction.requestServer(PlotService.end(18012), string.Empty, null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("剧情未完成", refused);
 	}
 }
