@@ -50,6 +50,7 @@ public class MissionTests : Play
 	[Fact]
 	public void MissionListShowsWhatTheRoleMayAcceptThenAcceptedOnes()
 	{
+		FreshStories();
 		EnterCity("m1", "任务一");
 		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
 		Until(() => Find(PANEL + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask") != null);
@@ -62,6 +63,7 @@ public class MissionTests : Play
 
 		MissionManager.Instance.AcceptMission(Mine(1801001));
 		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		SeeStory("初入主城");
 		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
 		string accepted = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/";
 		Until(() => Find(accepted + "MainLabel") != null);
