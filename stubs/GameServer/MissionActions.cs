@@ -77,6 +77,11 @@ namespace GameServer
 					{
 						return "等级不足";
 					}
+					AcceptCondition_5 first = c as AcceptCondition_5;
+					if (first != null && !p.missionsDone.Contains(first.perMissionId))
+					{
+						return "前置任务未完成";
+					}
 				}
 			}
 			return null;
@@ -150,7 +155,20 @@ namespace GameServer
 				return Error("任务条件未达成");
 			}
 			p.missions.Remove(m.id);
+			List<Mission> before = new List<Mission>();
+			foreach (Mission other in _tables.Rows<Mission>())
+			{
+				if (!p.missions.ContainsKey(other.id) && MissionAcceptable(p, other) != null) before.Add(other);
+			}
 			p.missionsDone.Add(m.id);
+			// The missions this one opens are told as acceptable; the line's next one the client accepts itself.
+			foreach (Mission opened in before)
+			{
+				if (opened.id != m.nextMissionId && MissionAcceptable(p, opened) == null)
+				{
+					session.notifies.Add(MissionDto(opened, PlayerMissionDto.PlayerMissionStatus_Acceptable));
+				}
+			}
 
 			SubmitRewards rewards = new SubmitRewards();
 			rewards.rewardArray = m.submitRewards != null && m.submitRewards.rewardArray != null ? m.submitRewards.rewardArray : new List<ItemDto>();

@@ -163,3 +163,99 @@ public class PlotTests : Play
 		Assert.Equal("剧情未完成", refused);
 	}
 }
+
+// Group M: the quiz a mission asks for, taken at its NPC.
+public class QuestionTests : Play
+{
+	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/";
+	const string CELL = DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/";
+	const string QUIZ = "UILayer/QuestionPrefab(Clone)/";
+
+	static PlayerMissionDto Mine(int missionId)
+	{
+		return MissionManager.Instance.GetMinssionModel().GetPlayerMissionDto(missionId);
+	}
+
+	static void Talk(int npcId)
+	{
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+		Until(() => Find(CELL + "Sprite (missionCell)") != null);
+	}
+
+	/// <summary>The NPC's mission cell of that mission, or null.</summary>
+	static UnityEngine.GameObject Cell(string mission)
+	{
+		UnityEngine.GameObject anchor = Find(DIALOGUE + "MissionCellAnchor");
+		if (anchor == null) return null;
+		foreach (UnityEngine.Transform cell in anchor.transform)
+		{
+			if (cell.gameObject.activeInHierarchy && cell.Find("NameLabel").GetComponent<UILabel>().text == mission) return cell.Find("Sprite (missionCell)").gameObject;
+		}
+		return null;
+	}
+
+	/// <summary>Clicks the mission's cell, then the one cell left through its dialogue lines until the dialogue closes.</summary>
+	static void ClickThrough(string mission)
+	{
+		UICamera.Click(Cell(mission));
+		UnityEngine.FrameLoop.Tick(1f / 30f);
+		while (Find(CELL + "Sprite (missionCell)") != null)
+		{
+			Click(CELL + "Sprite (missionCell)");
+			UnityEngine.FrameLoop.Tick(1f / 30f);
+		}
+	}
+
+	static void SeeStory()
+	{
+		Until(() => Find("UILayer/StoryTipWindow(Clone)/CloseBtn") != null);
+		Click("UILayer/StoryTipWindow(Clone)/CloseBtn");
+		Until(() => UIManager.Instance.UIMode != UIManager.UI_MODES.STORY);
+	}
+
+	[Fact]
+	public void QuizMissionIsAnsweredAtItsNpcAndThenSubmitted()
+	{
+		MissionTests.FreshStories();
+		EnterCity("q1", "答题侠");
+		Until(() => Mine(1801001) != null);
+		Talk(1801);
+		ClickThrough("初入主城");
+		SeeStory();
+		Talk(1802);
+		ClickThrough("初入主城");
+		SeeStory();
+		// The first mission done, the quiz mission is offered at the same NPC.
+		Until(() => Mine(1801004) != null);
+		Talk(1802);
+		Until(() => Cell("药师考问") != null);
+		ClickThrough("药师考问");
+		Until(() => Mine(1801004).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+
+		Talk(1802);
+		UnityEngine.GameObject quiz = null;
+		foreach (UnityEngine.Transform cell in Find(DIALOGUE + "MissionCellAnchor").transform)
+		{
+			if (cell.Find("InfoLabel").GetComponent<UILabel>().text == "开始答题") quiz = cell.Find("Sprite (missionCell)").gameObject;
+		}
+		UICamera.Click(quiz);
+		Until(() => Find(QUIZ + "QuestionLabel") != null);
+		Assert.Equal("止血的草药是哪一种？", Text(QUIZ + "QuestionLabel"));
+		// A wrong answer counts nothing and the question stays; a right one moves on.
+		Click(QUIZ + "AnswerB");
+		Until(() => !(bool)typeof(QuestionController).GetField("_waiting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Find(QUIZ.TrimEnd('/')).GetComponent<QuestionController>()));
+		Assert.Equal("止血的草药是哪一种？", Text(QUIZ + "QuestionLabel"));
+		Assert.Equal("答对：0/2", Text(QUIZ + "ProgressLabel"));
+		Click(QUIZ + "AnswerA");
+		Until(() => Text(QUIZ + "QuestionLabel") == "主城的村长在城的哪一边？");
+		Assert.Equal("答对：1/2", Text(QUIZ + "ProgressLabel"));
+		Click(QUIZ + "AnswerB");
+		Until(() => Mine(1801004).status == PlayerMissionDto.PlayerMissionStatus_Submitable);
+
+		Talk(1802);
+		Until(() => Cell("药师考问") != null);
+		Assert.Equal("(可提交)", Cell("药师考问").transform.parent.Find("StateLabel").GetComponent<UILabel>().text);
+		ClickThrough("药师考问");
+		Until(() => Mine(1801004) == null);
+	}
+}
