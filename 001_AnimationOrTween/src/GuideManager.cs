@@ -204,10 +204,21 @@ public class GuideManager
         Toggle<GuideOpenChallenge>(show);
     }
 
-    // The scripts hold no guide for the triggers below (no guide class, no mission table), so
-    // they start nothing.
+    /// <summary>
+    /// A mission accepted: the pointer at its name on the tracker, where its path finding starts. A
+    /// mission submitted with no other one in hand: the pointer at the way to more missions.
+    /// </summary>
     public void ActiveGuide(int activeType, string missionId)
     {
+        if (activeType == ActiveType_AcceptMission)
+        {
+            Run<GuideMissionPathFinder>();
+        }
+        else if (activeType == ActiveType_SubmitMission
+            && MissionManager.Instance.GetMinssionModel().GetAcceptedmissions().Count == 0)
+        {
+            Run<GuideReadMoreMission>();
+        }
     }
 
     public void ActiveAcceptMissionGuide(string missionId)
@@ -215,8 +226,12 @@ public class GuideManager
         ActiveGuide(ActiveType_AcceptMission, missionId);
     }
 
+    /// <summary>
+    /// The player follows a mission by its tracker: the pointer that asked for it is done.
+    /// </summary>
     public void ActiveGuideFromMissionGuide(string missionId)
     {
+        Stop<GuideMissionPathFinder>();
     }
 
     public void ActiveGuideAutoHangUp()

@@ -94,6 +94,37 @@ public class MissionTests : Play
 		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1500");
 	}
 
+	/// <summary>What the guide pointer points at, or null.</summary>
+	static UnityEngine.GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as UnityEngine.GameObject;
+	}
+
+	[Fact]
+	public void GuidesPointAtTheTrackerOnAcceptAndAtMoreMissionsOnSubmit()
+	{
+		FreshStories();
+		EnterCity("g1", "指引侠");
+		Until(() => Mine(1801001) != null);
+		TalkTo(1801);
+		ClickMissionThrough();
+		SeeStory("初入主城");
+		Until(() => Pointed() == Find(MAIN + "MissionGuideAnchor"));
+
+		TalkTo(1802);
+		ClickMissionThrough();
+		// Nothing else in hand when it is submitted: more missions are pointed at, then the next one's tracker.
+		bool readMore = false;
+		Until(() =>
+		{
+			readMore |= Pointed() == Find(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+			return Mine(1801002) != null && Pointed() == Find(MAIN + "MissionGuideAnchor");
+		});
+		Assert.True(readMore);
+		SeeStory("药师的嘱托");
+	}
+
 	[Fact]
 	public void MissionNotAcceptedCannotBeSubmitted()
 	{
