@@ -60,6 +60,7 @@ public class MissionTests : Play
 		Assert.Contains("初入主城", Text(item + "MissionName"));
 		Assert.Contains("村长", Text(item + "NpcName"));
 		Click(PANEL + "CloseBtn");
+		Assert.False(Find(MAIN + "MissionGuideAnchor/MissionBtn").transform.Find("MissionCount").gameObject.activeSelf);
 
 		MissionManager.Instance.AcceptMission(Mine(1801001));
 		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
@@ -69,6 +70,8 @@ public class MissionTests : Play
 		Until(() => Find(accepted + "MainLabel") != null);
 		Assert.Contains("初入主城", Text(accepted + "MainLabel"));
 		Assert.Equal("200", Find(accepted.TrimEnd('/')).GetComponent<PlayerAcceptedItem>().moneyLabel.text);
+		Click(PANEL + "CloseBtn");
+		Assert.Equal("[f33244]1", Find(MAIN + "MissionGuideAnchor/MissionBtn").transform.Find("MissionCount/Count").GetComponent<UILabel>().text);
 	}
 
 	[Fact]
