@@ -71,6 +71,7 @@ public class AppManager
 			UIManager.Instance.Setup();
 			SceneStoryManager.Instance.Setup(PlayerModel.Instance.GetPlayer().playerPlots);
 			MissionManager.Instance.SetUp();
+			PacketModel.Instance.update();
 		}
 		NGUIFadeInOut.FadeIn(null, 1, 0);
 		WorldManager.Instance.Enter(sceneId);

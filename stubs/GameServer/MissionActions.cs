@@ -14,9 +14,6 @@ namespace GameServer
 	{
 		/// <summary>The TraceType row of what a submitted mission gives.</summary>
 		const int TRACE_MISSION_SUBMIT = 502;
-		/// <summary>GeneralItem ids that are not items: silver and exp.</summary>
-		const int ITEM_SILVER = 2;
-		const int ITEM_EXP = 4;
 
 		void RegisterMission()
 		{
