@@ -224,7 +224,8 @@ namespace GameServer
 			dto.configDto = ConfigDto(p);
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
-			dto.playerPlots = new List<int>();
+			dto.playerPlots = new List<int>(p.plots);
+			dto.plotId = p.plotDoing;
 			dto.lineupDto = p.LineupDto();
 			return dto;
 		}
