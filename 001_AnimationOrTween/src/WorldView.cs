@@ -109,6 +109,7 @@ public class WorldView
             // Login-only setup. It runs once per session, because FirstEnter is set to false at
             // the end of this method.
             ServiceRequestAction.requestServer(PlayerService.logon());
+            PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
 

@@ -1,0 +1,264 @@
+// Stand-in for the game server's handlers of PetService (not the real server): the role's cage and lineup, computed from
+// PlayerState.Pet and the Pet/PetGrade tables.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.pet.dto;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.dto;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The cage's size: what a new role has, and the most it can be expanded to.</summary>
+		const int CAGE_INIT_CAPABILITY = 8;
+		const int CAGE_MAX_CAPABILITY = 48;
+
+		void RegisterPet()
+		{
+			_handlers["/pet/enterCage"] = EnterCage;
+			_handlers["/pet/lineupUpdate"] = LineupUpdate;
+			_handlers["/pet/drop"] = DropPet;
+		}
+
+		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
+		/// in the lineup's first slot.</summary>
+		List<PetDto> Pets(Session session)
+		{
+			PlayerState p = session.player;
+			if (p.pets == null)
+			{
+				p.pets = new List<PetDto>();
+				p.petCapability = CAGE_INIT_CAPABILITY;
+				Hero hero = _tables.Row<Hero>(p.heroId);
+				if (hero != null && hero.petId != null && hero.petId.Count > 0)
+				{
+					PetDto first = NewPet(p, _tables.Row<Pet>(hero.petId[Math.Min(Math.Max(p.firstPetIndex, 0), hero.petId.Count - 1)]));
+					if (first != null)
+					{
+						p.pets.Add(first);
+						p.firstLineup[0] = first.id;
+						session.notifies.Add(Lineup(p));
+					}
+				}
+			}
+			return p.pets;
+		}
+
+		static PetDto FindPet(PlayerState p, string id)
+		{
+			if (p.pets == null || id == null) return null;
+			return p.pets.Find(d => d.id == id);
+		}
+
+		/// <summary>A new pet of the Pet row: grade and level of the row, its qualifications in the row's ranges, its
+		/// skill series at no points and its tricks.</summary>
+		PetDto NewPet(PlayerState p, Pet row)
+		{
+			if (row == null) return null;
+			PetDto dto = new PetDto();
+			dto.id = p.id + "-" + (++p.nextPetNo);
+			dto.petId = row.id;
+			dto.name = row.name;
+			dto.grade = Math.Max(row.grade, 1);
+			dto.level = row.level;
+			dto.moodId = row.moodId;
+			dto.degree = 1;
+			dto.variety = row.variety;
+			dto.raceId = row.raceId;
+			dto.nature = row.nature;
+			dto.type = row.type;
+			dto.aiId = row.gameAiId;
+			dto.cultivationId = row.variety == Pet.VarietyType_God ? 1 : 0;
+			dto.initPower = dto.power = Between(row.minPower, row.maxPower);
+			dto.initAgility = dto.agility = Between(row.minAgility, row.maxAgility);
+			dto.initIntelligence = dto.intelligence = Between(row.minIntelligence, row.maxIntelligence);
+			dto.initEndurance = dto.endurance = Between(row.minEndurance, row.maxEndurance);
+			dto.initSpirit = dto.spirit = Between(row.minSpirit, row.maxSpirit);
+			dto.petSkillDto = new PetSkillDto();
+			dto.petSkillDto.trickId = new List<int>(row.trickId ?? new List<int>());
+			dto.petSkillDto.skillSeriesDtos = new List<SkillSeriesDto>();
+			foreach (int series in row.skillSeriesId ?? new List<int>())
+			{
+				SkillSeriesDto s = new SkillSeriesDto();
+				s.skillSeriesId = series;
+				dto.petSkillDto.skillSeriesDtos.Add(s);
+			}
+			dto.equipmentDtos = new List<EquipmentDto>();
+			dto.parentPetId = new List<int>();
+			dto.skillPoint = SkillPoints(dto);
+			Properties(dto);
+			return dto;
+		}
+
+		int Between(int min, int max)
+		{
+			return max > min ? _random.Next(min, max + 1) : min;
+		}
+
+		/// <summary>The skill points a pet of its grade has in all (PetGrade.skillPoint of each grade up to its own, by the
+		/// pet's population); what is put into its skill series counts against them.</summary>
+		int SkillPoints(PetDto dto)
+		{
+			int population = Math.Max(PetRow(dto).population, 1);
+			int points = 0;
+			foreach (PetGrade g in _tables.Rows<PetGrade>())
+			{
+				if (g.id <= dto.grade && g.skillPoint != null && g.skillPoint.Count >= population) points += g.skillPoint[population - 1];
+			}
+			return points;
+		}
+
+		Pet PetRow(PetDto dto)
+		{
+			return _tables.Row<Pet>(dto.petId) ?? new Pet();
+		}
+
+		/// <summary>The pet's battle properties from its qualifications and grade: the base values the client grows by grade
+		/// (simpleBattlePropertiesDto) and the values at its grade (bpDto).</summary>
+		void Properties(PetDto dto)
+		{
+			SimpleBattlePropertiesDto s = new SimpleBattlePropertiesDto();
+			s.maxHp = dto.endurance * 5;
+			s.phyAttack = dto.power * 2;
+			s.magicAttack = dto.intelligence * 2;
+			s.phyDefense = dto.endurance;
+			s.magicDefense = dto.spirit;
+			s.treatment = dto.spirit;
+			s.actionSpeed = dto.agility;
+			dto.simpleBattlePropertiesDto = s;
+			double growth = Math.Pow(1.05, dto.grade - 1);
+			BattlePropertiesDto b = new BattlePropertiesDto();
+			b.hp = b.maxHp = (int)Math.Round(s.maxHp * growth);
+			b.mp = b.maxMp = (int)Math.Round(dto.spirit * 2 * growth);
+			b.phyAttack = (int)Math.Round(s.phyAttack * growth);
+			b.magicAttack = (int)Math.Round(s.magicAttack * growth);
+			b.phyDefense = (int)Math.Round(s.phyDefense * growth);
+			b.magicDefense = (int)Math.Round(s.magicDefense * growth);
+			b.treatment = (int)Math.Round(s.treatment * growth);
+			b.actionSpeed = (int)Math.Round(s.actionSpeed * growth);
+			dto.bpDto = b;
+		}
+
+		/// <summary>The lineup as the client holds it (first and bench, each pet at its slot); empty before the role has pets.</summary>
+		static LineupDto Lineup(PlayerState p)
+		{
+			LineupDto dto = new LineupDto();
+			dto.first = LineupPets(p, p.firstLineup);
+			dto.bench = LineupPets(p, p.benchLineup);
+			return dto;
+		}
+
+		static List<LineupPetDto> LineupPets(PlayerState p, string[] slots)
+		{
+			List<LineupPetDto> list = new List<LineupPetDto>();
+			for (int i = 0; i < slots.Length; i++)
+			{
+				PetDto pet = FindPet(p, slots[i]);
+				if (pet == null) continue;
+				LineupPetDto l = new LineupPetDto();
+				l.petDto = pet;
+				l.position = i;
+				l.aiId = pet.aiId;
+				list.Add(l);
+			}
+			return list;
+		}
+
+		/// <summary>enterCage(): the cage, with the follow pet.</summary>
+		GeneralResponse EnterCage(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (string.IsNullOrEmpty(p.nickname))
+			{
+				return Error("角色未创建");
+			}
+			PetCageDto dto = new PetCageDto();
+			dto.pets = new List<PetDto>(Pets(session));
+			dto.initCapability = CAGE_INIT_CAPABILITY;
+			dto.capability = p.petCapability;
+			dto.maxCapability = CAGE_MAX_CAPABILITY;
+			dto.followPetId = p.followPetId;
+			return dto;
+		}
+
+		/// <summary>lineupUpdate("f0:f1:f2,b0:b1:b2"): the pets (each the role's, once) at their slots; a pet of population n
+		/// fills n slots, at most three a side; one pet at least goes first. The lineup is pushed back as a notify.</summary>
+		GeneralResponse LineupUpdate(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			Pets(session);
+			string[] sides = (args.Count > 0 ? args[0] as string ?? string.Empty : string.Empty).Split(',');
+			if (sides.Length != 2)
+			{
+				return Error("阵容格式错误");
+			}
+			string[] first = sides[0].Split(':');
+			string[] bench = sides[1].Split(':');
+			if (first.Length != 3 || bench.Length != 3)
+			{
+				return Error("阵容格式错误");
+			}
+			HashSet<string> seen = new HashSet<string>();
+			foreach (string[] side in new[] { first, bench })
+			{
+				int volume = 0;
+				for (int i = 0; i < 3; i++)
+				{
+					if (side[i].Length == 0) { side[i] = null; continue; }
+					PetDto pet = FindPet(p, side[i]);
+					if (pet == null)
+					{
+						return Error("没有这只妖灵");
+					}
+					if (!seen.Add(pet.id))
+					{
+						return Error("同一只妖灵不能重复上阵");
+					}
+					volume += Math.Max(PetRow(pet).population, 1);
+				}
+				if (volume > 3)
+				{
+					return Error("阵容已满");
+				}
+			}
+			if (Array.TrueForAll(first, id => id == null))
+			{
+				return Error("至少要有一只妖灵出战");
+			}
+			p.firstLineup = first;
+			p.benchLineup = bench;
+			session.notifies.Add(Lineup(p));
+			return new SuccessResponse();
+		}
+
+		/// <summary>drop(playerPetId): releases a pet not in the lineup, without equipment, not the role's last.</summary>
+		GeneralResponse DropPet(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			List<PetDto> pets = Pets(session);
+			PetDto pet = FindPet(p, args.Count > 0 ? args[0] as string : null);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			if (Array.IndexOf(p.firstLineup, pet.id) >= 0 || Array.IndexOf(p.benchLineup, pet.id) >= 0)
+			{
+				return Error("已上阵的妖灵无法炼魂");
+			}
+			if (pet.equipmentDtos != null && pet.equipmentDtos.Count > 0)
+			{
+				return Error("妖灵身上有装备,无法炼魂");
+			}
+			if (pets.Count == 1)
+			{
+				return Error("您只有1个妖灵身,无法炼魂");
+			}
+			pets.Remove(pet);
+			if (p.followPetId == pet.id) p.followPetId = null;
+			return new SuccessResponse();
+		}
+	}
+}

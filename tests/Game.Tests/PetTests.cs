@@ -1,0 +1,93 @@
+using System.Linq;
+using com.obrevel.xy.modules.pet.dto;
+using UnityEngine;
+using Xunit;
+
+// The pet jobs, played from the main city as a new role that chose its first pet.
+public class PetTests : Play
+{
+	const string TABS = "Prefabs/Module/MainView/TabView/TabPetContent/";
+
+	/// <summary>A pet tab's content, put up as the main menu's tab controller puts it up (its prefab under the UI layer,
+	/// its view told its tab).</summary>
+	static GameObject OpenTab(string path, string tabType)
+	{
+		GameObject go = NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(TABS + path) as GameObject);
+		BaseTabContentView view = go.GetComponent<BaseTabContentView>() ?? go.AddComponent<BaseTabContentView>();
+		view.InitView(tabType);
+		FrameLoop.Tick(1f / 30f);
+		return go;
+	}
+
+	/// <summary>A tip showing the text on the UI layer.</summary>
+	static bool Tipped(string text)
+	{
+		return LayerManager.Instance.getUILayer().GetComponentsInChildren<UILabel>().Any(l => l.text == text);
+	}
+
+	static string Label(GameObject root, string path)
+	{
+		return root.transform.Find(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void CageShowsTheChosenPetInTheLineupAndRefusesToReleaseIt()
+	{
+		EnterCity("pet1", "养妖人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		Assert.Equal(101, pet.petId);
+		Assert.True(PlayerModel.Instance.isPetInBattleLineFirst(pet.id));
+
+		GameObject cage = OpenTab("PetCageNavigatorContentPane", UITabViewController.Tab_Pet_Cage);
+		Assert.Equal("容量:1/8", Label(cage, "CapacityLabel"));
+		PetTextureCell cell = cage.GetComponentsInChildren<PetTextureCell>().Single(c => c.gameObject.activeSelf);
+		Assert.Contains("赤焰狐", cell.petName.text);
+		Assert.Equal("StartingA", cell.battleLineSprite.spriteName);
+
+		UICamera.Click(cage.transform.Find("BtnPane/Table/SellButton").gameObject);
+		Assert.True(Tipped("已上阵的妖灵无法炼魂"));
+		Assert.False(cage.transform.Find("SellPane").gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void PropertyPaneShowsThePetsQualificationsAndProperties()
+	{
+		EnterCity("pet2", "御灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject pane = OpenTab("PetPropertyNavigatorContentPane", UITabViewController.Tab_Pet_Attribute);
+		Assert.Contains("赤焰狐", Label(pane, "PetNameLal"));
+		Assert.Equal("力量 " + pet.initPower, Label(pane, "BasePowerLal"));
+		Assert.Contains(PetPropertyUtils.maxHP(pet, PetPropertyUtils.basalProperty(pet.initEndurance, 1)).ToString(), Label(pane, "PetHpLal"));
+		Assert.Equal("0/100", Label(pane, "PetExpLal"));
+	}
+
+	[Fact]
+	public void LineupMovesThePetToAnotherSlotAndKeepsTheFirstTeamFilled()
+	{
+		EnterCity("pet3", "排阵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		string id = PetCageModel.Instance.CurrPet.id;
+
+		GameObject panel = OpenTab("PetLineUpInfo/PetLineUpInfoPanel", UITabViewController.Tab_Pet_Team);
+		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
+		PetLineupCell[] bench = panel.transform.Find("Bench").GetComponentsInChildren<PetLineupCell>();
+		Assert.Equal("赤焰狐", first[0].nameLabel.text);
+		Assert.Equal("1/3", Label(panel, "FirstPopulationLabel"));
+		Assert.Equal("0/3", Label(panel, "BenchPopulationLabel"));
+
+		// the only pet to the bench: the first team may not be left empty
+		UICamera.Click(first[0].gameObject);
+		UICamera.Click(bench[0].gameObject);
+		Assert.True(Tipped("首发不能是空"));
+
+		// the pet to the first team's last slot: the server keeps it there and tells the lineup back
+		UICamera.Click(first[0].gameObject);
+		UICamera.Click(first[2].gameObject);
+		Until(() => PlayerModel.Instance.getLineupDto().first.Count == 1 && PlayerModel.Instance.getLineupDto().first[0].position == 2);
+		Assert.Equal(id, PlayerModel.Instance.getLineupDto().first[0].petDto.id);
+		Assert.Equal("赤焰狐", first[2].nameLabel.text);
+	}
+}
