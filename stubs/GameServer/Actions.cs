@@ -131,6 +131,7 @@ namespace GameServer
 			}
 			p.gender = Convert.ToInt32(args[1]);
 			p.heroId = heroId;
+			p.firstPetIndex = Convert.ToInt32(args[3]);
 			p.type = (int)PlayerType.player_type_new;
 			p.sceneId = hero.sceneId;
 			p.x = hero.x;
@@ -196,6 +197,7 @@ namespace GameServer
 			dto.heroId = p.heroId;
 			dto.type = p.type;
 			dto.wealth = Wealth(p, 0);
+			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.titleIds = new List<int>();
