@@ -21,6 +21,7 @@ namespace GameServer
 			_handlers["/pet/enterCage"] = EnterCage;
 			_handlers["/pet/lineupUpdate"] = LineupUpdate;
 			_handlers["/pet/drop"] = DropPet;
+			_handlers["/pet/allocate"] = Allocate;
 		}
 
 		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
@@ -258,6 +259,55 @@ namespace GameServer
 			}
 			pets.Remove(pet);
 			if (p.followPetId == pet.id) p.followPetId = null;
+			return new SuccessResponse();
+		}
+	
+		/// <summary>allocate(playerPetId, "series:points,..."): each of the pet's skill series to the points given (one of its
+		/// SkillSeries thresholds, never fewer than it has), within the pet's skill points.</summary>
+		GeneralResponse Allocate(Session session, List<object> args)
+		{
+			PetDto pet = FindPet(session.player, args.Count > 0 ? args[0] as string : null);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			Dictionary<int, int> points = new Dictionary<int, int>();
+			foreach (string pair in (args.Count > 1 ? args[1] as string ?? string.Empty : string.Empty).Split(',', StringSplitOptions.RemoveEmptyEntries))
+			{
+				string[] kv = pair.Split(':');
+				int series, point;
+				if (kv.Length != 2 || !int.TryParse(kv[0], out series) || !int.TryParse(kv[1], out point))
+				{
+					return Error("技能加点格式错误");
+				}
+				points[series] = point;
+			}
+			int total = 0;
+			foreach (SkillSeriesDto s in pet.petSkillDto.skillSeriesDtos)
+			{
+				int point = points.ContainsKey(s.skillSeriesId) ? points[s.skillSeriesId] : s.skillPoint;
+				SkillSeries row = _tables.Row<SkillSeries>(s.skillSeriesId);
+				if (point < s.skillPoint || (point > 0 && (row == null || row.skillPoint == null || !row.skillPoint.Contains(point))))
+				{
+					return Error("技能加点错误");
+				}
+				total += point;
+			}
+			foreach (int series in points.Keys)
+			{
+				if (!pet.petSkillDto.skillSeriesDtos.Exists(s => s.skillSeriesId == series))
+				{
+					return Error("妖灵没有这个技能系");
+				}
+			}
+			if (total > pet.skillPoint)
+			{
+				return Error("您的剩余技能点不足");
+			}
+			foreach (SkillSeriesDto s in pet.petSkillDto.skillSeriesDtos)
+			{
+				if (points.ContainsKey(s.skillSeriesId)) s.skillPoint = points[s.skillSeriesId];
+			}
 			return new SuccessResponse();
 		}
 	}

@@ -90,4 +90,45 @@ public class PetTests : Play
 		Assert.Equal(id, PlayerModel.Instance.getLineupDto().first[0].petDto.id);
 		Assert.Equal("赤焰狐", first[2].nameLabel.text);
 	}
+
+	/// <summary>Answers the confirm window if one asks (the game asks outside the first scene).</summary>
+	static void Confirm()
+	{
+		GameObject ok = Find("UILayer/ConfirmWindow(Clone)/OkButton");
+		if (ok != null) UICamera.Click(ok);
+	}
+
+	[Fact]
+	public void SkillTabLearnsTheFirstSkillWithinThePetsSkillPoints()
+	{
+		EnterCity("pet4", "习技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject tab = OpenTab("PetSkillContent/PetSkillInfo", UITabViewController.Tab_Pet_Skill);
+		Assert.Equal("[4bff39]2", Label(tab, "RemainSkillPointLbl"));
+		Assert.Equal("[f8c460]火球[-]", Label(tab, "SkillName"));
+
+		UICamera.Click(tab.transform.Find("LearnBtn").gameObject);
+		Confirm();
+		Until(() => Label(tab, "RemainSkillPointLbl") == "[4bff39]1");
+		Assert.Equal(1, pet.petSkillDto.skillSeriesDtos[0].skillPoint);
+		Assert.True(tab.GetComponentsInChildren<SkillItemInfo>().Single(i => i.skill != null && i.skill.name == "火球").skillIsLearn);
+
+		// the next skill of the series needs two more points
+		UICamera.Click(tab.GetComponentsInChildren<SkillItemInfo>().Single(i => i.skill != null && i.skill.name == "烈焰冲击").gameObject);
+		UICamera.Click(tab.transform.Find("LearnBtn").gameObject);
+		Assert.True(Tipped("您的剩余技能点不足"));
+	}
+
+	[Fact]
+	public void TrickTabShowsThePetsTricks()
+	{
+		EnterCity("pet5", "观技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+
+		GameObject tab = OpenTab("PetTrickContent", UITabViewController.Tab_Pet_Trick);
+		Assert.Equal("[f8c460]狐火[-] Lv1", Label(tab, "TrickNameLbl"));
+		Assert.Equal("攻击时有几率追加火焰伤害", Label(tab, "TrickExplainLal"));
+	}
 }
