@@ -196,6 +196,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.type = p.type;
+			dto.guildName = string.Empty;
 			dto.wealth = Wealth(p, 0);
 			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();
