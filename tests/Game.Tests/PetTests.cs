@@ -4,19 +4,29 @@ using UnityEngine;
 using Xunit;
 
 // The pet jobs, played from the main city as a new role that chose its first pet.
-public class PetTests : Play
+public class PetTests : Play, System.IDisposable
 {
-	const string TABS = "Prefabs/Module/MainView/TabView/TabPetContent/";
-
-	/// <summary>A pet tab's content, put up as the main menu's tab controller puts it up (its prefab under the UI layer,
-	/// its view told its tab).</summary>
-	static GameObject OpenTab(string path, string tabType)
+	/// <summary>The main menu is closed as its close button closes it (it holds the one tab controller), then the session ends.</summary>
+	void System.IDisposable.Dispose()
 	{
-		GameObject go = NGUITools.AddChild(LayerManager.Instance.getUILayer(), ResourcePoolManager.Instance.SpawnUIPrefab(TABS + path) as GameObject);
-		BaseTabContentView view = go.GetComponent<BaseTabContentView>() ?? go.AddComponent<BaseTabContentView>();
-		view.InitView(tabType);
+		ProxyMainModule.Close();
 		FrameLoop.Tick(1f / 30f);
-		return go;
+		Dispose();
+	}
+
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+
+	/// <summary>The main UI's pet button, then the pet section's tab button (1..6: cage, properties, equipment, skills,
+	/// tricks, lineup): the tab's content as the main menu puts it up.</summary>
+	static GameObject OpenTab(string tabButton, string content)
+	{
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)") != null);
+		if (tabButton != "1TabButton_Tab_Pet_Cage") Click(MENU + "TabBar(Clone)/" + tabButton);
+		Until(() => Find(MENU + "ContentLocator/" + content + "(Clone)") != null);
+		FrameLoop.Tick(1f / 30f);
+		return Find(MENU + "ContentLocator/" + content + "(Clone)");
 	}
 
 	/// <summary>A tip showing the text on the UI layer.</summary>
@@ -39,7 +49,7 @@ public class PetTests : Play
 		Assert.Equal(101, pet.petId);
 		Assert.True(PlayerModel.Instance.isPetInBattleLineFirst(pet.id));
 
-		GameObject cage = OpenTab("PetCageNavigatorContentPane", UITabViewController.Tab_Pet_Cage);
+		GameObject cage = OpenTab("1TabButton_Tab_Pet_Cage", "PetCageNavigatorContentPane");
 		Assert.Equal("容量:1/8", Label(cage, "CapacityLabel"));
 		PetTextureCell cell = cage.GetComponentsInChildren<PetTextureCell>().Single(c => c.gameObject.activeSelf);
 		Assert.Contains("赤焰狐", cell.petName.text);
@@ -57,7 +67,7 @@ public class PetTests : Play
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
 		PetDto pet = PetCageModel.Instance.CurrPet;
 
-		GameObject pane = OpenTab("PetPropertyNavigatorContentPane", UITabViewController.Tab_Pet_Attribute);
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
 		Assert.Contains("赤焰狐", Label(pane, "PetNameLal"));
 		Assert.Equal("力量 " + pet.initPower, Label(pane, "BasePowerLal"));
 		Assert.Contains(PetPropertyUtils.maxHP(pet, PetPropertyUtils.basalProperty(pet.initEndurance, 1)).ToString(), Label(pane, "PetHpLal"));
@@ -71,7 +81,7 @@ public class PetTests : Play
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
 		string id = PetCageModel.Instance.CurrPet.id;
 
-		GameObject panel = OpenTab("PetLineUpInfo/PetLineUpInfoPanel", UITabViewController.Tab_Pet_Team);
+		GameObject panel = OpenTab("6TabButton_Tab_Pet_Team", "PetLineUpInfoPanel");
 		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
 		PetLineupCell[] bench = panel.transform.Find("Bench").GetComponentsInChildren<PetLineupCell>();
 		Assert.Equal("赤焰狐", first[0].nameLabel.text);
@@ -105,7 +115,7 @@ public class PetTests : Play
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
 		PetDto pet = PetCageModel.Instance.CurrPet;
 
-		GameObject tab = OpenTab("PetSkillContent/PetSkillInfo", UITabViewController.Tab_Pet_Skill);
+		GameObject tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
 		Assert.Equal("[4bff39]2", Label(tab, "RemainSkillPointLbl"));
 		Assert.Equal("[f8c460]火球[-]", Label(tab, "SkillName"));
 
@@ -127,7 +137,7 @@ public class PetTests : Play
 		EnterCity("pet5", "观技人");
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
 
-		GameObject tab = OpenTab("PetTrickContent", UITabViewController.Tab_Pet_Trick);
+		GameObject tab = OpenTab("5TabButton_Tab_Pet_Trick", "PetTrickContent");
 		Assert.Equal("[f8c460]狐火[-] Lv1", Label(tab, "TrickNameLbl"));
 		Assert.Equal("攻击时有几率追加火焰伤害", Label(tab, "TrickExplainLal"));
 	}
