@@ -141,4 +141,31 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("[f8c460]狐火[-] Lv1", Label(tab, "TrickNameLbl"));
 		Assert.Equal("攻击时有几率追加火焰伤害", Label(tab, "TrickExplainLal"));
 	}
+
+	[Fact]
+	public void DrawGivesTheFreePetShownOnThePetGetScreenThenAsksForGold()
+	{
+		EnterCity("pet6", "召灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
+		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
+		Until(() => Find(DRAW + "Lv1Btn/Count") != null && Text(DRAW + "Lv1Btn/Count").EndsWith("1"));
+		Assert.Equal("100", Text(DRAW + "Lv1Btn/Cost"));
+
+		Click(DRAW + "Lv1Btn");
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		PetDto drawn = PetCageModel.Instance.getPets().Single(d => !PlayerModel.Instance.isPetInBattleLine(d.id));
+		Assert.Contains(drawn.name, Text("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel"));
+		Assert.Equal(string.Empty, Text(DRAW + "Lv1Btn/Count"));
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
+
+		// no free draw left and no gold: refused before asking, with the offer to pay
+		Click(DRAW + "Lv1Btn");
+		Assert.Equal("您的元宝不足，是否充值", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		Click(DRAW + "CloseBtn");
+		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
+	}
 }
