@@ -94,6 +94,7 @@ public class Login : MonoBehaviour,IServiceProviderCallback{
 		ServerConfig.Setup ();
 		PayInfoModel.Instance.Setup ();
 		SocialFileModel.Setup ();
+		ActivityTipsModel.Instance.UpdateActivityTipsList ();
 
 
 	}

@@ -119,6 +119,8 @@ public class WorldView
 			PlayerModel.Instance.upDateActivity();
 			PlayerModel.Instance.upDateNewGuy();
 			PlayerModel.Instance.UpdateCornucopia(null);
+			ActiveManager.Instance.Destroy();
+			ActiveManager.Instance.Setup();
 			GuildBattleModel.Instance.SetUpGuildBattleInfo();
 
 			UIManager.Instance.ShowChatView();
