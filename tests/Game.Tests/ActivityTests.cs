@@ -7,32 +7,41 @@ public class ActivityTests : Play
 	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
 	const string TIPS = "UILayer/ActivityTipsPanel(Clone)/Tips/";
 
-	/// <summary>EnterCity, with the client's channel addresses (GameSetting.txt names port 8000) pointed at this test's
-	/// server, which serves the channel pages too; the tips list the login screen asked for is asked again there.</summary>
-	void EnterCityWithChannel(string account, string nickname)
+	/// <summary>True when one of the tips over the screen shows text.</summary>
+	static bool ShowsTip(string text)
 	{
-		StartClient();
-		string port = System.Text.RegularExpressions.Regex.Match(((TextAsset)Resources.Load("Setting/ServerList", typeof(TextAsset))).text, "\"port\": (\\d+)").Groups[1].Value;
-		foreach (System.Reflection.FieldInfo field in typeof(GameInfo).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+		foreach (Transform child in Find("UILayer").transform)
 		{
-			string url = field.GetValue(null) as string;
-			if (url != null && url.Contains("127.0.0.1:8000")) field.SetValue(null, url.Replace("127.0.0.1:8000", "127.0.0.1:" + port));
+			if (child.name == "TipLabelPrefab(Clone)" && child.GetComponent<UILabel>().text == text) return true;
 		}
-		ActivityTipsModel.Instance.UpdateActivityTipsList();
-		LogIn(account);
-		Assert.True(TryName(nickname));
-		PickPetAndEnter();
+		return false;
 	}
 
 	[Fact]
 	public void ActivityTipsListTheOperatorsTipsAndOpenOne()
 	{
-		EnterCityWithChannel("tips1", "云天行");
-		Click(MAIN + "TopRightAnchor/ActivityGroup/activityTipsBtn");
+		EnterCity("tips1", "云天行");
+		Click(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn");
 		Until(() => Find(TIPS + "Grid") != null && Find(TIPS + "Grid").transform.childCount == 2);
 		Click(TIPS + "Grid/ActivityTipsItem(Clone)");
 		Until(() => Find("UILayer/ActivityTipsPanelPrefab(Clone)/Panel/TitleLabel") != null);
 		Assert.Equal("登录有礼", Text("UILayer/ActivityTipsPanelPrefab(Clone)/Panel/TitleLabel"));
 		Assert.Equal("活动期间登录游戏即可在活动界面领取银两。", Text("UILayer/ActivityTipsPanelPrefab(Clone)/Panel/ContentLabel"));
+	}
+
+	[Fact]
+	public void DailyActivityShowsTodaysEventsAndBoxesAndGuidesToAnEvent()
+	{
+		EnterCity("active1", "云天行");
+		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
+		string active = "UILayer/SingleDailyMissionPanel(Clone)/Content/ActiveContainer(Clone)/";
+		Until(() => Find(active + "Scroll/Table/0000000002") != null);
+		Assert.Equal("0", Text(active + "Progress/Point"));
+		Assert.Equal("100", Text(active + "Progress/Segment4"));
+		Assert.Equal("[FFFFFF]0/5[-]", Text(active + "Scroll/Table/0000000001/Progress"));
+		Assert.Equal("+20", Text(active + "Scroll/Table/0000000001/Reward"));
+		Assert.Null(Find(active + "Scroll/Table/0000000003"));
+		Click(active + "Scroll/Table/0000000002");
+		Until(() => ShowsTip("在【镐京-沈问平】处进行问途可以获得迷宫卷轴"));
 	}
 }
