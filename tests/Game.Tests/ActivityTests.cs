@@ -20,6 +20,9 @@ public class ActivityTests : Play
 	[Fact]
 	public void ActivityTipsListTheOperatorsTipsAndOpenOne()
 	{
+		// As in a new run of the game, the tips button is still to be put up on the first entry (another test may have
+		// entered the world in this process).
+		typeof(ActivityTipsModel).GetField("isFistEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
 		EnterCity("tips1", "云天行");
 		Click(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn");
 		Until(() => Find(TIPS + "Grid") != null && Find(TIPS + "Grid").transform.childCount == 2);
