@@ -21,9 +21,15 @@ public class ActivityTests : Play
 	public void ActivityTipsListTheOperatorsTipsAndOpenOne()
 	{
 		// As in a new run of the game, the tips button is still to be put up on the first entry (another test may have
-		// entered the world in this process).
+		// entered the world in this process, and its main UI, going later, would take the new one's tips handler along).
 		typeof(ActivityTipsModel).GetField("isFistEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
-		EnterCity("tips1", "云天行");
+		StartClient();
+		if (Find("UILayer/MainUI(Clone)") != null) Object.DestroyImmediate(Find("UILayer/MainUI(Clone)"));
+		Until(() => ActivityTipsModel.Instance.GetActivityTipsList() != null);   // a player takes longer to log in than the tips to come
+		LogIn("tips1");
+		Assert.True(TryName("云天行"));
+		PickPetAndEnter();
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn") != null);
 		Click(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn");
 		Until(() => Find(TIPS + "Grid") != null && Find(TIPS + "Grid").transform.childCount == 2);
 		Click(TIPS + "Grid/ActivityTipsItem(Clone)");
@@ -46,5 +52,23 @@ public class ActivityTests : Play
 		Assert.Null(Find(active + "Scroll/Table/0000000003"));
 		Click(active + "Scroll/Table/0000000002");
 		Until(() => ShowsTip("在【镐京-沈问平】处进行问途可以获得迷宫卷轴"));
+	}
+
+	[Fact]
+	public void NewGuyBenefitGivesTodaysGoldOnce()
+	{
+		EnterCity("newguy1", "云天行");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);   // shown once the benefits came
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		string newGuy = "UILayer/NewGuyModulePrefab(Clone)/NewGuy/";
+		Until(() => Find(newGuy + "GoldBtn/CdLabel") != null);
+		Assert.Equal("剩余时间[6BFF5C]6天23小时[-]", Text(newGuy + "RemainTimeLabel"));
+		Assert.Equal("还可以领取[FFC731]3[-]次", Text(newGuy + "PointBtn/CdLabel"));
+		Assert.Equal("点击领取[FFC731]10[-]元宝", Text(newGuy + "GoldBtn/CdLabel"));
+		Click(newGuy + "GoldBtn");
+		Until(() => Text(newGuy + "GoldBtn/CdLabel") == "明天领取[FFC731]20[-]元宝");
+		Assert.False(Find(newGuy + "GoldBtn").GetComponent<BoxCollider>().enabled);
+		Click("UILayer/NewBiePanelPrefab(Clone)/Panel/CloseBtn");
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "10");
 	}
 }
