@@ -29,6 +29,10 @@ public class ActivityTests : Play
 		LogIn("tips1");
 		Assert.True(TryName("云天行"));
 		PickPetAndEnter();
+		// The world's first-entry call that puts the button up may come before the main UI has started to listen (the
+		// frame order decides); it is made again once the main UI listens, and does nothing if it already ran.
+		Until(() => ActivityTipsModel.Instance.OnUpdateActivityTipsItemCallBack != null);
+		ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn") != null);
 		Click(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn");
 		Until(() => Find(TIPS + "Grid") != null && Find(TIPS + "Grid").transform.childCount == 2);
@@ -70,5 +74,22 @@ public class ActivityTests : Play
 		Assert.False(Find(newGuy + "GoldBtn").GetComponent<BoxCollider>().enabled);
 		Click("UILayer/NewBiePanelPrefab(Clone)/Panel/CloseBtn");
 		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "10");
+	}
+
+	[Fact]
+	public void OperatingActivityRewardIsTakenOnce()
+	{
+		EnterCity("operate1", "云天行");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn");
+		string ex = "UILayer/OperationsPrefab(Clone)/Operations/Content/ActivityEx(Clone)/";
+		Until(() => Find(ex + "Btn/Label") != null);
+		Assert.Equal("银两 x 888\n", Text(ex + "ItemInfoLabel"));
+		Assert.Equal("领取奖励", Text(ex + "Btn/Label"));
+		Click(ex + "Btn");
+		Until(() => Text(ex + "Btn/Label") == "已经领取");
+		Assert.False(Find(ex + "Btn").GetComponent<BoxCollider>().enabled);
+		Click("UILayer/OperationsPrefab(Clone)/Operations/CloseBtn");
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1888");
 	}
 }
