@@ -92,4 +92,18 @@ public class ActivityTests : Play
 		Click("UILayer/OperationsPrefab(Clone)/Operations/CloseBtn");
 		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "1888");
 	}
+
+	[Fact]
+	public void JournalShowsTheOpenedEntryAndLocksTheRest()
+	{
+		EnterCity("journal1", "云天行");
+		Click(MAIN + "BottomLeftAnchor/JournalButton");
+		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
+		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
+		Assert.Equal("江湖初见", Text(journal + "List/Table/chapter_2301/Title"));
+		Assert.Equal("初入江湖", Text(journal + "List/Table/chapter_2301_0000000001/Title"));
+		Assert.Equal("你来到了主城，一段旅程由此开始。", Text(journal + "Content/Grid/0000000001/UILabel"));
+		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000001").GetComponent<BoxCollider>());
+		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+	}
 }
