@@ -40,7 +40,7 @@ namespace GameServer
 				body.rewards = new List<int>();
 				for (int i = 0; i < row.daysID.Count; i++)
 				{
-					if (row.days[i] <= body.activityDay + 1 && !body.finishs.Contains(row.daysID[i])) body.rewards.Add(row.daysID[i]);
+					if (row.days[i] <= body.activityDay && !body.finishs.Contains(row.daysID[i])) body.rewards.Add(row.daysID[i]);
 				}
 				dto.bodyDto.Add(body);
 			}
