@@ -49,11 +49,32 @@ namespace GameServer
 				if (!_byAccount.TryGetValue(account, out p))
 				{
 					p = new PlayerState { uid = ++_nextUid, account = account };
-					p.id = "p" + p.uid;
+					p.id = p.uid.ToString(); // numeric: the world notifies name players by number (PlanWalkPointNotify.playerId)
 					_byAccount[account] = p;
 				}
 				return p;
 			}
+		}
+
+		/// <summary>Every role that has a name (other players: friends, guilds, rankings, opponents).</summary>
+		public List<PlayerState> Roles()
+		{
+			lock (_byAccount)
+			{
+				return new List<PlayerState>(_byAccount.Values).FindAll(p => !string.IsNullOrEmpty(p.nickname));
+			}
+		}
+
+		/// <summary>The named role with that id, or null.</summary>
+		public PlayerState ById(string id)
+		{
+			return Roles().Find(p => p.id == id);
+		}
+
+		/// <summary>The role of that name, or null.</summary>
+		public PlayerState ByName(string nickname)
+		{
+			return Roles().Find(p => p.nickname == nickname);
 		}
 
 		/// <summary>Null when the name may be taken by player; else why not.</summary>

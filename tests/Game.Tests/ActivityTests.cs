@@ -47,7 +47,7 @@ public class ActivityTests : Play
 	{
 		EnterCity("active1", "云天行");
 		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
-		string active = "UILayer/SingleDailyMissionPanel(Clone)/Content/ActiveContainer(Clone)/";
+		string active = "UILayer/SingleDailyMissionPanel(Clone)/ContentPanel/ActiveContainer(Clone)/";
 		Until(() => Find(active + "Scroll/Table/0000000002") != null);
 		Assert.Equal("0", Text(active + "Progress/Point"));
 		Assert.Equal("100", Text(active + "Progress/Segment4"));
@@ -84,7 +84,7 @@ public class ActivityTests : Play
 		Click(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn");
 		string ex = "UILayer/OperationsPrefab(Clone)/Operations/Content/ActivityEx(Clone)/";
 		Until(() => Find(ex + "Btn/Label") != null);
-		Assert.Equal("银两 x 888\n", Text(ex + "ItemInfoLabel"));
+		Assert.Equal("银币 x 888\n", Text(ex + "ItemInfoLabel"));
 		Assert.Equal("领取奖励", Text(ex + "Btn/Label"));
 		Click(ex + "Btn");
 		Until(() => Text(ex + "Btn/Label") == "已经领取");
