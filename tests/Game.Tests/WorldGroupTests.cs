@@ -172,7 +172,7 @@ public class WorldGroupTests : Play
 		using (OtherClient other = new OtherClient())
 		{
 			other.Send("/player/newLogin", "w6other", "127.0.0.1");
-			other.Send("/player/alter", "路人庚", 1, 1);
+			other.Send("/player/alter", "路人庚", 1, 1, 0);
 			other.Send("/scene/transmit", 1001);
 			string id = null;
 			Until(() => (id = OtherPlayerId()) != null);
