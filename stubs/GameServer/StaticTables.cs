@@ -1,10 +1,12 @@
 // Stand-in for the game server's static data (not the real server): the tables the client fetches through
 // StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields).
+// A row of a subclass of the table's class names it first: { "$type": "Props", ... } in GeneralItem.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 
@@ -12,7 +14,21 @@ namespace GameServer
 {
 	public class StaticTables
 	{
-		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true, TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { Subclasses } } };
+
+		/// <summary>A game class with subclasses is read as the one its row's "$type" names (by simple name).</summary>
+		static void Subclasses(JsonTypeInfo info)
+		{
+			if (info.Kind != JsonTypeInfoKind.Object || info.Type.Assembly != typeof(DataList).Assembly) return;
+			JsonPolymorphismOptions options = null;
+			foreach (Type t in info.Type.Assembly.GetTypes())
+			{
+				if (t == info.Type || t.IsAbstract || t.IsGenericType || !info.Type.IsAssignableFrom(t)) continue;
+				options = options ?? new JsonPolymorphismOptions { IgnoreUnrecognizedTypeDiscriminators = true };
+				options.DerivedTypes.Add(new JsonDerivedType(t, t.Name));
+			}
+			info.PolymorphismOptions = options;
+		}
 
 		readonly string _dir;
 		// action -> table class, as the client's DataCacheMap pairs them

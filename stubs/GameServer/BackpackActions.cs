@@ -1,0 +1,143 @@
+// Stand-in for the game server's handlers of BackpackService (not the real server): the bag, using and selling its items.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using cn.gecko.player.data;
+using cn.gecko.player.msg;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.data.props;
+using com.obrevel.xy.modules.player.dto;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The ItemConfig row of the items a new role finds in its bag.</summary>
+		const int ITEMCONFIG_NEW_ROLE = 21001;
+		/// <summary>TraceType rows: why the bag or the wealth changed.</summary>
+		const int TRACE_NEW_ROLE_ITEMS = 2101;
+		const int TRACE_APPLY = 2102;
+		const int TRACE_SOLD = 2103;
+
+		void RegisterBackpack()
+		{
+			_handlers["/backpack/getBackpack"] = GetBackpack;
+			_handlers["/backpack/apply"] = ApplyItem;
+			_handlers["/backpack/sold"] = SoldItem;
+		}
+
+		/// <summary>getBackpack(): the role's stacks and capacity (a new role first gets its start items).</summary>
+		GeneralResponse GetBackpack(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (!p.bagStarted)
+			{
+				p.bagStarted = true;
+				ItemConfig start = _tables.Row<ItemConfig>(ITEMCONFIG_NEW_ROLE);
+				for (int i = 0; start != null && i < start.itemId.Count; i++)
+				{
+					p.BagAdd(_tables, start.itemId[i], start.itemCount[i], TRACE_NEW_ROLE_ITEMS);
+				}
+			}
+			BackpackDto dto = new BackpackDto();
+			dto.dtos = p.bag.ConvertAll(PlayerState.BagCopy);
+			dto.capability = p.bagCapability;
+			dto.maxCapability = p.bagMaxCapability;
+			return dto;
+		}
+
+		/// <summary>apply(itemIndex, count): uses count of the stack's prop, by its logic: a gift (ItemConfig) puts its
+		/// items in the bag (refused when they don't fit), a buff prop puts its buff on the role; the props are taken.</summary>
+		GeneralResponse ApplyItem(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int index = Convert.ToInt32(args[0]);
+			int count = Convert.ToInt32(args[1]);
+			PackItemDto stack = p.BagAt(index);
+			if (stack == null)
+			{
+				return Error("物品不存在");
+			}
+			Props props = _tables.Row<GeneralItem>(stack.itemId) as Props;
+			if (props == null || props.useScope != XYItem.UseScope_Backpack)
+			{
+				return Error("该物品不能使用");
+			}
+			if (count < 1 || stack.count < count)
+			{
+				return Error("物品数量不足");
+			}
+			if (count > 1 && !props.batchUseable)
+			{
+				return Error("该物品不能批量使用");
+			}
+			if (p.grade < props.levelLowerLimit)
+			{
+				return Error("等级不足，" + props.levelLowerLimit + "级才能使用");
+			}
+			List<PackItemDto> before = p.BagSnapshot();
+			PackItemNotify notify = p.BagTakeAt(index, count, TRACE_APPLY);
+			if (props.propsParam is PropsParam_18)
+			{
+				ItemConfig gift = _tables.Row<ItemConfig>(((PropsParam_18)props.propsParam).itemConfigId);
+				for (int i = 0; gift != null && i < gift.itemId.Count; i++)
+				{
+					if (p.BagAdd(_tables, gift.itemId[i], gift.itemCount[i] * count, TRACE_APPLY, notify) == null)
+					{
+						p.BagRestore(before);
+						return Error("背包已满，请先整理背包");
+					}
+				}
+			}
+			int buffId = 0;
+			int buffTime = 0;
+			if (props.propsParam is PropsParam_22)
+			{
+				buffId = ((PropsParam_22)props.propsParam).buffId;
+				buffTime = ((PropsParam_22)props.propsParam).buffTime;
+			}
+			if (props.propsParam is PropsParam_33)
+			{
+				buffId = ((PropsParam_33)props.propsParam).buffId;
+				buffTime = ((PropsParam_33)props.propsParam).buffTime;
+			}
+			if (buffId != 0)
+			{
+				PlayerBuffNotify buff = new PlayerBuffNotify();
+				buff.buffId = buffId;
+				buff.opType = PlayerBuffNotify.PlayerBuffOpType_AddOrUpdate;
+				buff.remainTime = (long)buffTime * count * 1000;
+				session.notifies.Add(buff);
+			}
+			session.notifies.Insert(0, notify);
+			return new SuccessResponse();
+		}
+
+		/// <summary>sold(itemIndex, amount): the stack's item sold back for its sale price (silver).</summary>
+		GeneralResponse SoldItem(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int index = Convert.ToInt32(args[0]);
+			int amount = Convert.ToInt32(args[1]);
+			PackItemDto stack = p.BagAt(index);
+			if (stack == null)
+			{
+				return Error("物品不存在");
+			}
+			RealItem item = _tables.Row<GeneralItem>(stack.itemId) as RealItem;
+			if (item == null || item.salePrice < 0)
+			{
+				return Error("该物品不能出售");
+			}
+			PackItemNotify notify = p.BagTakeAt(index, amount, TRACE_SOLD);
+			if (notify == null)
+			{
+				return Error("物品数量不足");
+			}
+			p.silver += item.salePrice * amount;
+			session.notifies.Add(notify);
+			session.notifies.Add(Wealth(p, TRACE_SOLD));
+			return new SuccessResponse();
+		}
+	}
+}
