@@ -202,6 +202,7 @@ namespace GameServer
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
 			dto.playerPlots = new List<int>();
+			dto.dress = p.DressDto();
 			return dto;
 		}
 
