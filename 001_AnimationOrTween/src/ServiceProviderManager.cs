@@ -1,12 +1,10 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Text;
 using MiniJSON;
 
 /// <summary>
-/// The channel SDK registry: the build's channel provider (a BaseIServiceProvider) is set up at
+/// The channel SDK registry: the build's channel provider (an IServiceProvider) is set up at
 /// start, and sign-in, accounts and payment go through it. A build without a channel provider has
 /// no channel sign-in and no payment: Charge then pays nothing. Also fetches the operation data
 /// of the channel server (activity labels, notices, pay configuration, version, social links,
@@ -14,9 +12,9 @@ using MiniJSON;
 /// </summary>
 public class ServiceProviderManager
 {
-	private static BaseIServiceProvider _sp = null;
+	private static IServiceProvider _sp = null;
 
-	public static void Setup(BaseIServiceProvider sp)
+	public static void Setup(IServiceProvider sp)
 	{
 		_sp = sp;
 	}
@@ -40,13 +38,13 @@ public class ServiceProviderManager
 		{
 			return;
 		}
-		if (itemID < 0)
+		if (itemID < 0 || !(_sp is BaseIServiceProvider))
 		{
 			_sp.Login();
 		}
 		else
 		{
-			_sp.Login_new(itemID);
+			((BaseIServiceProvider)_sp).Login_new(itemID);
 		}
 	}
 
@@ -172,84 +170,34 @@ public class ServiceProviderManager
 		}, null, null, false, SimpleWWW.ConnectionType.Short_Connect);
 	}
 
-	private static void RequestObject<T>(string url, Action<T> callBack) where T : class
-	{
-		RequestJson(url, json => callBack(FromJson(json, typeof(T)) as T));
-	}
-
-	/// <summary>Fills an object of the type from JSON by field name (lists and nested objects included).</summary>
-	private static object FromJson(object json, Type type)
-	{
-		if (json == null)
-		{
-			return null;
-		}
-		if (type == typeof(string))
-		{
-			return json.ToString();
-		}
-		if (type.IsPrimitive)
-		{
-			return Convert.ChangeType(json, type, System.Globalization.CultureInfo.InvariantCulture);
-		}
-		if (typeof(IList).IsAssignableFrom(type) && type.IsGenericType)
-		{
-			IList list = (IList)Activator.CreateInstance(type);
-			List<object> items = json as List<object>;
-			if (items != null)
-			{
-				foreach (object item in items)
-				{
-					list.Add(FromJson(item, type.GetGenericArguments()[0]));
-				}
-			}
-			return list;
-		}
-		Dictionary<string, object> dict = json as Dictionary<string, object>;
-		if (dict == null)
-		{
-			return null;
-		}
-		object result = Activator.CreateInstance(type);
-		foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			object value;
-			if (dict.TryGetValue(field.Name, out value) && value != null)
-			{
-				field.SetValue(result, FromJson(value, field.FieldType));
-			}
-		}
-		return result;
-	}
-
 	public static void RequestActivitylabels(Action<ActivityLogicTypeVOList> callBack)
 	{
-		RequestObject(ChannelUrl("activitylabels"), callBack);
+		RequestJson(ChannelUrl("activitylabels"), json => callBack(new JsonActivityLogicTypeVOListParser().DeserializeJson_ActivityLogicTypeVOList(json)));
 	}
 
 	public static void RequestNotices(Action<NoticeVOList> callBack)
 	{
-		RequestObject(ChannelUrl("notices"), callBack);
+		RequestJson(ChannelUrl("notices"), json => callBack(new JsonNoticeVOListParser().DeserializeJson_NoticeVOList(json)));
 	}
 
 	public static void RequestPayconfig(Action<PayInfoVO> callBack)
 	{
-		RequestObject(ChannelUrl("payconfig"), callBack);
+		RequestJson(ChannelUrl("payconfig"), json => callBack(new JsonPayInfoVOParser().DeserializeJson_PayInfoVO(json)));
 	}
 
 	public static void RequestClientversion(Action<VersionCheckData> callBack)
 	{
-		RequestObject(ChannelUrl("clientversion"), callBack);
+		RequestJson(ChannelUrl("clientversion"), json => callBack(new JsonVersionCheckDataParser().DeserializeJson_VersionCheckData(json)));
 	}
 
 	public static void RequestSocial(Action<SocialFileDto> callBack)
 	{
-		RequestObject(GameInfo.CHANNEL_social, callBack);
+		RequestJson(GameInfo.CHANNEL_social, json => callBack(new JsonSocialFileDtoParser().DeserializeJson_SocialFileDto(json)));
 	}
 
 	public static void RequestActivityTipsMessageList(Action<ActivityTipsMessageList> callBack)
 	{
-		RequestObject(ChannelUrl("activitytips"), callBack);
+		RequestJson(ChannelUrl("activitytips"), json => callBack(new JsonActivityTipsMessageListParser().DeserializeJson_ActivityTipsMessageList(json)));
 	}
 
 	public static void RequestAnnouncements(Action<AnnouncementData> callBack)
