@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// Group E through the game as the start joins it: the packet tab (items, tips, use), dress, intensify.
+public class PacketTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+	const string PACKET = MENU + "ContentLocator/PacketNavigatorContentPane(Clone)/";
+
+	/// <summary>The role the server stand-in keeps for the account (to set up a state the game takes long to reach).</summary>
+	static GameServer.PlayerState Server(string account)
+	{
+		object actions = typeof(GameServer.GameServerStub).GetField("s_Actions", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		object players = typeof(GameServer.Actions).GetField("_players", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(actions);
+		return ((GameServer.PlayerStore)players).Logon(account);
+	}
+
+	static string LastTip()
+	{
+		string text = null;
+		foreach (Transform t in Find("UILayer").transform)
+		{
+			if (t.name == "TipLabelPrefab(Clone)") text = t.GetComponent<UILabel>().text;
+		}
+		return text;
+	}
+
+	static void OpenPacket()
+	{
+		Until(() => PacketModel.Instance.getData() != null);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
+		Until(() => Find(PACKET + "CapabilityLabel") != null);
+	}
+
+	static void Use(int itemId)
+	{
+		Click(PACKET + "ItemPanel/Table/ItemCell_" + itemId);
+		Click(PACKET + "UseBtn");
+	}
+
+	// E1: the bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
+	// the bag, a buff prop is taken for its buff, a treasure map and a book are used up; a full bag refuses the gift first.
+	[Fact]
+	public void PacketShowsItemsTipsAndUsesThem()
+	{
+		EnterCity("bag1", "包裹一");
+		OpenPacket();
+		Assert.Equal("8/40", Text(PACKET + "CapabilityLabel"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21001");
+		Assert.Contains("未鉴定", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
+		Assert.Equal("装备", Text(PACKET + "UseBtn/Label"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21002");
+		Assert.Contains("[5FFFC5]攻击[-][5FFFC5] +10[-]", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21004");
+		Assert.Contains("标记着宝藏的地图", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21007");
+		Assert.Contains("无法出售", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
+		Assert.False(Find(PACKET + "SellBtn") != null);
+
+		Server("bag1").bagCapability = 8;
+		Click(PACKET + "UseBtn");
+		Until(() => LastTip() == "背包已满，请先整理背包");
+		Assert.Equal(2, Server("bag1").BagCount(21007));
+		Server("bag1").bagCapability = 40;
+		Use(21007);
+		Until(() => PacketModel.Instance.getPropNumByID(21003) == 1);
+		Assert.Equal(1, PacketModel.Instance.getPropNumByID(21007));
+		Assert.Equal(25, PacketModel.Instance.getPropNumByID(21008));
+		Assert.Equal("9/40", Text(PACKET + "CapabilityLabel"));
+
+		Use(21006);
+		Until(() => PacketModel.Instance.getPropNumByID(21006) == 1);
+		Assert.Equal("获得双倍经验状态", LastTip());
+		Use(21004);
+		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21004") == null);
+		Use(21005);
+		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
+		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
+	}
+}
