@@ -18,6 +18,18 @@ public class PacketTests : Play
 		return ((GameServer.PlayerStore)players).Logon(account);
 	}
 
+	static bool Listens(System.Type notify)
+	{
+		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		object manager = typeof(SocketManager).GetField("_instance", Any).GetValue(null);
+		object socket = typeof(SocketManager).GetField("m_Socket", Any).GetValue(manager);
+		foreach (object p in (System.Collections.IEnumerable)typeof(XSocket).GetField("_processors", Any).GetValue(socket))
+		{
+			if (p is BaseDtoExcuteListener && (System.Type)typeof(BaseDtoExcuteListener).GetField("_clsName", Any).GetValue(p) == notify) return true;
+		}
+		return false;
+	}
+
 	static string LastTip()
 	{
 		string text = null;
@@ -28,9 +40,23 @@ public class PacketTests : Play
 		return text;
 	}
 
+	/// <summary>Enters the city and waits for this role's bag. The bag model is a singleton that listens for the bag's
+	/// notifies from its first use on; in a game run it lives as long as the link, but here a run holds several
+	/// sessions, each with a new link: the model is put back on this one when an earlier session made it.</summary>
+	void EnterWithBag(string account, string nickname)
+	{
+		cn.gecko.player.msg.BackpackDto before = PacketModel.Instance.GetBackpackDto();
+		EnterCity(account, nickname);
+		if (!Listens(typeof(cn.gecko.player.msg.PackItemNotify)))
+		{
+			ListenerRegister.regDtoExcuter(typeof(cn.gecko.player.msg.PackItemNotify), PacketModel.Instance);
+			ListenerRegister.regDtoExcuter(typeof(cn.gecko.player.msg.BackpackCapabillityNotify), PacketModel.Instance);
+		}
+		Until(() => PacketModel.Instance.GetBackpackDto() != null && PacketModel.Instance.GetBackpackDto() != before);
+	}
+
 	static void OpenPacket()
 	{
-		Until(() => PacketModel.Instance.getData() != null);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
 		Until(() => Find(PACKET + "CapabilityLabel") != null);
 	}
@@ -46,7 +72,7 @@ public class PacketTests : Play
 	[Fact]
 	public void PacketShowsItemsTipsAndUsesThem()
 	{
-		EnterCity("bag1", "包裹一");
+		EnterWithBag("bag1", "包裹一");
 		OpenPacket();
 		Assert.Equal("8/40", Text(PACKET + "CapabilityLabel"));
 		Click(PACKET + "ItemPanel/Table/ItemCell_21001");
@@ -79,5 +105,8 @@ public class PacketTests : Play
 		Use(21005);
 		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
+
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
 	}
 }
