@@ -109,4 +109,25 @@ public class PacketTests : Play
 		Click(MENU + "ClosePanel/CloseButton");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
 	}
+
+	// GuidePacketFull: a bag within three slots of full puts the full-bag icon up; the icon opens the packet tab.
+	[Fact]
+	public void AlmostFullBagPutsUpItsIconWhichOpensThePacket()
+	{
+		StartClient();
+		Server("full1").bagCapability = 10;
+		cn.gecko.player.msg.BackpackDto before = PacketModel.Instance.GetBackpackDto();
+		LogIn("full1");
+		Assert.True(TryName("满包一"));
+		PickPetAndEnter();
+		Until(() => PacketModel.Instance.GetBackpackDto() != before && PacketModel.Instance.GetBackpackDto() != null);
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)") != null);
+
+		Click("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)");
+		Until(() => Find(PACKET + "CapabilityLabel") != null);
+		Assert.Equal("8/10", Text(PACKET + "CapabilityLabel"));
+		Assert.Null(Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)"));
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+	}
 }
