@@ -18,6 +18,13 @@ public class PacketTests : Play
 		return ((GameServer.PlayerStore)players).Logon(account);
 	}
 
+	/// <summary>A menu left open (by an earlier session of the run) is closed first, as a user closes it.</summary>
+	static void CloseMenu()
+	{
+		if (Find("UILayer/NewMainModulePrefab(Clone)") == null) return;
+		CloseMenu();
+	}
+
 	static bool Listens(System.Type notify)
 	{
 		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -57,6 +64,7 @@ public class PacketTests : Play
 
 	static void OpenPacket()
 	{
+		CloseMenu();
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
 		Until(() => Find(PACKET + "CapabilityLabel") != null);
 	}
@@ -106,8 +114,7 @@ public class PacketTests : Play
 		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
 
-		Click(MENU + "ClosePanel/CloseButton");
-		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		CloseMenu();
 	}
 
 	// GuidePacketFull: a bag within three slots of full puts the full-bag icon up; the icon opens the packet tab.
@@ -121,13 +128,13 @@ public class PacketTests : Play
 		Assert.True(TryName("满包一"));
 		PickPetAndEnter();
 		Until(() => PacketModel.Instance.GetBackpackDto() != before && PacketModel.Instance.GetBackpackDto() != null);
+		CloseMenu();
 		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)") != null);
 
 		Click("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)");
 		Until(() => Find(PACKET + "CapabilityLabel") != null);
 		Assert.Equal("8/10", Text(PACKET + "CapabilityLabel"));
 		Assert.Null(Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)"));
-		Click(MENU + "ClosePanel/CloseButton");
-		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		CloseMenu();
 	}
 }
