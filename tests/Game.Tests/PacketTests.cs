@@ -22,7 +22,8 @@ public class PacketTests : Play
 	static void CloseMenu()
 	{
 		if (Find("UILayer/NewMainModulePrefab(Clone)") == null) return;
-		CloseMenu();
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
 	}
 
 	static bool Listens(System.Type notify)
@@ -114,6 +115,39 @@ public class PacketTests : Play
 		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
 
+		CloseMenu();
+	}
+
+	// E2: intensify opens on rising star; the chooser lists the bag's equipment, the chosen one shows its star and
+	// cost; rising star takes the iron and silver and shows the new star; without the iron it is refused.
+	[Fact]
+	public void RisingStarTakesCostAndRaisesTheStar()
+	{
+		const string STAR = MENU + "ContentLocator/RisingStarContainer(Clone)/";
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/";
+		EnterWithBag("star1", "升星一");
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(STAR + "Right/ShengXingButton") != null);
+		Click(STAR + "Right/ShengXingButton");
+		Until(() => Find(CHOOSER + "TabContent/IntensifyContainer(Clone)/EquipmentPanel/Table/0000021001") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "TabContent/IntensifyContainer(Clone)/EquipmentPanel/Table/0000021001");
+		Click(CHOOSER + "TabContent/IntensifyContainer(Clone)/CommitButton");
+		Until(() => Find(CHOOSER) == null);
+		Assert.Equal("[549686]需要:[-]  [FFFFFF]5个精铁矿[-]", Text(STAR + "Right/RisingStarGroup/ItemLabel"));
+		Assert.Equal("[549686]当前星级[-] [00FF1E]+0[-]", Text(STAR + "Left/Grid/0000000001/Label"));
+
+		Click(STAR + "Right/ShengXingButton");
+		Until(() => Text(STAR + "Left/Grid/0000000001/Label") == "[549686]当前星级[-] [00FF1E]+1[-]");
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 15);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 900);
+		Assert.Equal("+1", Text(STAR + "Right/EquipmentItemPos/ItemCell_21001/StarBg/StarLabel"));
+
+		Server("star1").BagTake(21008, 15, 0);
+		Click(STAR + "Right/ShengXingButton");
+		Until(() => LastTip() == "精铁矿不足，无法升星");
+		Assert.Equal(1, ((com.obrevel.xy.modules.player.dto.EquipmentDto)Server("star1").bag.Find(s => s.itemId == 21001).extra).equipmentExtraDto.starId);
 		CloseMenu();
 	}
 
