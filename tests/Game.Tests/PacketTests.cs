@@ -151,6 +151,21 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
+	[Fact]
+	public void DressFromTheBagIsWorn()
+	{
+		EnterWithBag("dress1", "换装一");
+		OpenPacket();
+		Use(21009);
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		Assert.Equal("恭喜你，换上了新时装[00C6FF]青衫", LastTip());
+		Assert.Equal(21009, PlayerModel.Instance.GetPlayer().dress.dress[0].dressPropId);
+		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21009));
+		Assert.Equal(1, Server("dress1").dresses.Count);
+		Assert.Equal(0, Server("dress1").BagCount(21009));
+	}
+
 	// GuidePacketFull: a bag within three slots of full puts the full-bag icon up; the icon opens the packet tab.
 	[Fact]
 	public void AlmostFullBagPutsUpItsIconWhichOpensThePacket()
