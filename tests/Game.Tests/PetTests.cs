@@ -1,0 +1,171 @@
+using System.Linq;
+using com.obrevel.xy.modules.pet.dto;
+using UnityEngine;
+using Xunit;
+
+// The pet jobs, played from the main city as a new role that chose its first pet.
+public class PetTests : Play, System.IDisposable
+{
+	/// <summary>The main menu is closed as its close button closes it (it holds the one tab controller), then the session ends.</summary>
+	void System.IDisposable.Dispose()
+	{
+		ProxyMainModule.Close();
+		FrameLoop.Tick(1f / 30f);
+		Dispose();
+	}
+
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+
+	/// <summary>The main UI's pet button, then the pet section's tab button (1..6: cage, properties, equipment, skills,
+	/// tricks, lineup): the tab's content as the main menu puts it up.</summary>
+	static GameObject OpenTab(string tabButton, string content)
+	{
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)") != null);
+		if (tabButton != "1TabButton_Tab_Pet_Cage") Click(MENU + "TabBar(Clone)/" + tabButton);
+		Until(() => Find(MENU + "ContentLocator/" + content + "(Clone)") != null);
+		FrameLoop.Tick(1f / 30f);
+		return Find(MENU + "ContentLocator/" + content + "(Clone)");
+	}
+
+	/// <summary>A tip showing the text on the UI layer.</summary>
+	static bool Tipped(string text)
+	{
+		return LayerManager.Instance.getUILayer().GetComponentsInChildren<UILabel>().Any(l => l.text == text);
+	}
+
+	static string Label(GameObject root, string path)
+	{
+		return root.transform.Find(path).GetComponent<UILabel>().text;
+	}
+
+	[Fact]
+	public void CageShowsTheChosenPetInTheLineupAndRefusesToReleaseIt()
+	{
+		EnterCity("pet1", "养妖人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		Assert.Equal(101, pet.petId);
+		Assert.True(PlayerModel.Instance.isPetInBattleLineFirst(pet.id));
+
+		GameObject cage = OpenTab("1TabButton_Tab_Pet_Cage", "PetCageNavigatorContentPane");
+		Assert.Equal("容量:1/8", Label(cage, "CapacityLabel"));
+		PetTextureCell cell = cage.GetComponentsInChildren<PetTextureCell>().Single(c => c.gameObject.activeSelf);
+		Assert.Contains("赤焰狐", cell.petName.text);
+		Assert.Equal("StartingA", cell.battleLineSprite.spriteName);
+
+		UICamera.Click(cage.transform.Find("BtnPane/Table/SellButton").gameObject);
+		Assert.True(Tipped("已上阵的妖灵无法炼魂"));
+		Assert.False(cage.transform.Find("SellPane").gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void PropertyPaneShowsThePetsQualificationsAndProperties()
+	{
+		EnterCity("pet2", "御灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		Assert.Contains("赤焰狐", Label(pane, "PetNameLal"));
+		Assert.Equal("力量 " + pet.initPower, Label(pane, "BasePowerLal"));
+		Assert.Contains(PetPropertyUtils.maxHP(pet, PetPropertyUtils.basalProperty(pet.initEndurance, 1)).ToString(), Label(pane, "PetHpLal"));
+		Assert.Equal("0/100", Label(pane, "PetExpLal"));
+	}
+
+	[Fact]
+	public void LineupMovesThePetToAnotherSlotAndKeepsTheFirstTeamFilled()
+	{
+		EnterCity("pet3", "排阵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		string id = PetCageModel.Instance.CurrPet.id;
+
+		GameObject panel = OpenTab("6TabButton_Tab_Pet_Team", "PetLineUpInfoPanel");
+		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
+		PetLineupCell[] bench = panel.transform.Find("Bench").GetComponentsInChildren<PetLineupCell>();
+		Assert.Equal("赤焰狐", first[0].nameLabel.text);
+		Assert.Equal("1/3", Label(panel, "FirstPopulationLabel"));
+		Assert.Equal("0/3", Label(panel, "BenchPopulationLabel"));
+
+		// the only pet to the bench: the first team may not be left empty
+		UICamera.Click(first[0].gameObject);
+		UICamera.Click(bench[0].gameObject);
+		Assert.True(Tipped("首发不能是空"));
+
+		// the pet to the first team's last slot: the server keeps it there and tells the lineup back
+		UICamera.Click(first[0].gameObject);
+		UICamera.Click(first[2].gameObject);
+		Until(() => PlayerModel.Instance.getLineupDto().first.Count == 1 && PlayerModel.Instance.getLineupDto().first[0].position == 2);
+		Assert.Equal(id, PlayerModel.Instance.getLineupDto().first[0].petDto.id);
+		Assert.Equal("赤焰狐", first[2].nameLabel.text);
+	}
+
+	/// <summary>Answers the confirm window if one asks (the game asks outside the first scene).</summary>
+	static void Confirm()
+	{
+		GameObject ok = Find("UILayer/ConfirmWindow(Clone)/OkButton");
+		if (ok != null) UICamera.Click(ok);
+	}
+
+	[Fact]
+	public void SkillTabLearnsTheFirstSkillWithinThePetsSkillPoints()
+	{
+		EnterCity("pet4", "习技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
+		Assert.Equal("[4bff39]2", Label(tab, "RemainSkillPointLbl"));
+		Assert.Equal("[f8c460]火球[-]", Label(tab, "SkillName"));
+
+		UICamera.Click(tab.transform.Find("LearnBtn").gameObject);
+		Confirm();
+		Until(() => Label(tab, "RemainSkillPointLbl") == "[4bff39]1");
+		Assert.Equal(1, pet.petSkillDto.skillSeriesDtos[0].skillPoint);
+		Assert.True(tab.GetComponentsInChildren<SkillItemInfo>().Single(i => i.skill != null && i.skill.name == "火球").skillIsLearn);
+
+		// the next skill of the series needs two more points
+		UICamera.Click(tab.GetComponentsInChildren<SkillItemInfo>().Single(i => i.skill != null && i.skill.name == "烈焰冲击").gameObject);
+		UICamera.Click(tab.transform.Find("LearnBtn").gameObject);
+		Assert.True(Tipped("您的剩余技能点不足"));
+	}
+
+	[Fact]
+	public void TrickTabShowsThePetsTricks()
+	{
+		EnterCity("pet5", "观技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+
+		GameObject tab = OpenTab("5TabButton_Tab_Pet_Trick", "PetTrickContent");
+		Assert.Equal("[f8c460]狐火[-] Lv1", Label(tab, "TrickNameLbl"));
+		Assert.Equal("攻击时有几率追加火焰伤害", Label(tab, "TrickExplainLal"));
+	}
+
+	[Fact]
+	public void DrawGivesTheFreePetShownOnThePetGetScreenThenAsksForGold()
+	{
+		EnterCity("pet6", "召灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
+		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
+		Until(() => Find(DRAW + "Lv1Btn/Count") != null && Text(DRAW + "Lv1Btn/Count").EndsWith("1"));
+		Assert.Equal("100", Text(DRAW + "Lv1Btn/Cost"));
+
+		Click(DRAW + "Lv1Btn");
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		PetDto drawn = PetCageModel.Instance.getPets().Single(d => !PlayerModel.Instance.isPetInBattleLine(d.id));
+		Assert.Contains(drawn.name, Text("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel"));
+		Assert.Equal(string.Empty, Text(DRAW + "Lv1Btn/Count"));
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
+
+		// no free draw left and no gold: refused before asking, with the offer to pay
+		Click(DRAW + "Lv1Btn");
+		Assert.Equal("您的元宝不足，是否充值", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		Click(DRAW + "CloseBtn");
+		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
+	}
+}
