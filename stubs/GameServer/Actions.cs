@@ -229,6 +229,7 @@ namespace GameServer
 			dto.playerPlots = new List<int>(p.plots);
 			dto.plotId = p.plotDoing;
 			dto.lineupDto = p.LineupDto();
+			dto.dress = p.DressDto();
 			return dto;
 		}
 
