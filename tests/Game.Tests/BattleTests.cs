@@ -266,8 +266,8 @@ public class BattlePlayTests : Play
 		Assert.Null(Find(UI + "Anchor-Left_Center/AIPanel/AIButton(Clone)"));
 		int hp = wild.monsterData.hp;
 		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
-		Until(() => wild.monsterData.hp < hp && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY);
-		Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
+		Until(() => wild.monsterData.hp < hp && (bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null));
+		if (Find("UILayer/GameReportPrefab(Clone)") == null) Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
 }
