@@ -88,10 +88,11 @@ public class Play : System.IDisposable
 		UICamera.Click(Find(path));
 	}
 
+	/// <summary>Focuses the input, deletes what it holds and types text, as the host's type does.</summary>
 	protected static void Type(string path, string text)
 	{
 		UICamera.Click(Find(path));
-		Input.inputString = text;
+		Input.inputString = new string('\b', Find(path).GetComponent<UIInput>().text.Length) + text;
 		FrameLoop.Tick(1f / 30f);
 	}
 
@@ -136,5 +137,47 @@ public class Play : System.IDisposable
 		LogIn(account);
 		Assert.True(TryName(nickname));
 		PickPetAndEnter();
+	}
+
+	/// <summary>A second game connection to the server stand-in (another player), sending requests in the client's
+	/// framing (its answers are left unread).</summary>
+	protected sealed class OtherClient : System.IDisposable
+	{
+		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
+		int _serial;
+
+		public void Send(string action, params object[] args)
+		{
+			cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
+			request.action = action;
+			request.xparams = new System.Collections.Generic.List<object>(args);
+			request.serial = ++_serial;
+			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			byte[] b = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(b, 0, b.Length);
+			byte[] bytes = packet.ToArray();
+			_client.GetStream().Write(bytes, 0, bytes.Length);
+		}
+
+		/// <summary>Logs the account in and makes its role (the first hero, its first pet).</summary>
+		public void MakeRole(string account, string nickname)
+		{
+			Send("/player/newLogin", account, "127.0.0.1");
+			Send("/player/alter", nickname, 1, 1, 0);
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
 	}
 }

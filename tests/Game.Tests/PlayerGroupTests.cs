@@ -71,4 +71,39 @@ public class PlayerGroupTests : Play
 		ClickAndWait(MENU + "ContentLocator/SystemSetOtherContentPanePrefab(Clone)/PlayerSwitch");
 		Assert.Equal(shown, SystemSetting.ShowPlayer);
 	}
+
+	// U1: the player tab shows the role; renaming takes a free name for the rename card's price in gold; a name too short
+	// is refused by the window, a name another role holds by the server.
+	[Fact]
+	public void PlayerTabShowsRoleAndRenameTakesAFreeName()
+	{
+		EnterCity("u1name", "旧名字");
+		Gm("#add_gold 300");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 300);
+		Click(TEST + "CloseBtn");
+		ClickAndWait(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		const string INFO = MENU + "ContentLocator/PlayerInfoContentPane(Clone)/";
+		Assert.Equal("旧名字", Text(INFO + "Namelbl"));
+		Assert.Equal("1", Text(INFO + "Lvlbl"));
+
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("u1other", "占名者");
+		}
+		ClickAndWait(INFO + "ChangeNameBtn");
+		const string RENAME = "UILayer/PlayerChangeName(Clone)/";
+		Type(RENAME + "NameInput", "甲");
+		Click(RENAME + "SureBtn");
+		Assert.Equal("只能是4-8个字符", Text(RENAME + "ErrorLabel"));
+		Type(RENAME + "NameInput", "占名者");
+		Click(RENAME + "SureBtn");
+		Until(() => TipShown("角色名已被使用"));
+		Until(() => Find("UILayer/PlayerChangeName(Clone)") == null);
+
+		ClickAndWait(INFO + "ChangeNameBtn");
+		Type(RENAME + "NameInput", "新名字");
+		Click(RENAME + "SureBtn");
+		Until(() => Text(INFO + "Namelbl") == "新名字");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 200);
+	}
 }

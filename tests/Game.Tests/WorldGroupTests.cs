@@ -191,39 +191,6 @@ public class WorldGroupTests : Play
 		return null;
 	}
 
-	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
-	/// are left unread).</summary>
-	sealed class OtherClient : System.IDisposable
-	{
-		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
-		int _serial;
-
-		public void Send(string action, params object[] args)
-		{
-			cn.gecko.broadcast.GeneralRequest request = Request(action, args);
-			request.serial = ++_serial;
-			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
-			ProtoByteArray body = new ProtoByteArray();
-			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
-			body.WriteUnsignedInt(0);
-			body.WriteBytes(data, 0, data.Length);
-			byte[] b = body.ToArray();
-			ProtoByteArray packet = new ProtoByteArray();
-			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
-			packet.WriteUnsignedInt(0);
-			packet.WriteUnsignedInt(0);
-			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
-			packet.WriteBytes(b, 0, b.Length);
-			byte[] bytes = packet.ToArray();
-			_client.GetStream().Write(bytes, 0, bytes.Length);
-		}
-
-		public void Dispose()
-		{
-			_client.Close();
-		}
-	}
-
 	// W8: in the city, which has no field monsters, the auto hang-up button is refused with a tip; in the bamboo forest
 	// it starts (one use of the day counted by the server), walks the hero round the hang-up areas, and stops again.
 	[Fact]
