@@ -152,6 +152,7 @@ namespace GameServer
 				return Error("任务条件未达成");
 			}
 			p.missions.Remove(m.id);
+			p.missionCounts.Remove(m.id);
 			List<Mission> before = new List<Mission>();
 			foreach (Mission other in _tables.Rows<Mission>())
 			{
@@ -202,6 +203,32 @@ namespace GameServer
 				if (talk == null || talk.npcId != m.submitNpcId) return false;
 			}
 			return true;
+		}
+
+		/// <summary>A PvE battle won against an NPC monster counts for the role's missions in progress whose target it is;
+		/// a mission whose count is reached may be submitted, told by its notify.</summary>
+		void MissionMonsterBeaten(Session session, int npcMonsterId)
+		{
+			PlayerState p = session.player;
+			foreach (int id in new List<int>(p.missions.Keys))
+			{
+				Mission m = _tables.Row<Mission>(id);
+				if (p.missions[id] != PlayerMissionDto.PlayerMissionStatus_Progress || m == null || m.submitConditions == null || m.submitConditions.submitConditionArray == null) continue;
+				foreach (SubmitCondition c in m.submitConditions.submitConditionArray)
+				{
+					SubmitCondition_1 fight = c as SubmitCondition_1;
+					MissionTarget target = fight == null ? null : _tables.Row<MissionTarget>(fight.missionTargetId);
+					if (target == null || target.npcMonsterId != npcMonsterId) continue;
+					int count;
+					p.missionCounts.TryGetValue(id, out count);
+					p.missionCounts[id] = ++count;
+					if (count >= fight.missionTargetCount)
+					{
+						p.missions[id] = PlayerMissionDto.PlayerMissionStatus_Submitable;
+						session.notifies.Add(MissionDto(m, PlayerMissionDto.PlayerMissionStatus_Submitable));
+					}
+				}
+			}
 		}
 
 		/// <summary>drop(missionId): an accepted mission other than the main line is given up.</summary>

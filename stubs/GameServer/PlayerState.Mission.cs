@@ -7,6 +7,8 @@ namespace GameServer
 	{
 		/// <summary>Accepted missions: id -> status (1 in progress, 2 may be submitted).</summary>
 		public readonly Dictionary<int, int> missions = new Dictionary<int, int>();
+		/// <summary>Accepted missions that count targets beaten: id -> how many so far.</summary>
+		public readonly Dictionary<int, int> missionCounts = new Dictionary<int, int>();
 		/// <summary>Missions submitted (once-only missions are not offered again).</summary>
 		public readonly HashSet<int> missionsDone = new HashSet<int>();
 	}

@@ -124,6 +124,7 @@ namespace GameServer
 				mine.items.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
 				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
 				session.notifies.Add(Wealth(p, TRACE_BATTLE));
+				MissionMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 			}
 			p.battle = null;
 			GameReport report = new GameReport();

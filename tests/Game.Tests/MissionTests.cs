@@ -187,6 +187,52 @@ public class PlotTests : Play
 	}
 
 	[Fact]
+	public void FightMissionIsReadyOnceItsMonsterIsBeaten()
+	{
+		MissionTests.FreshStories();
+		EnterCity("p3", "剧情三");
+		Until(() => Mine(1801001) != null);
+		AcceptOrSubmitAt(1801);
+		Until(() => Find(TIP + "CloseBtn") != null);
+		Click(TIP + "CloseBtn");
+		Until(() => UIManager.Instance.UIMode != UIManager.UI_MODES.STORY);
+		AcceptOrSubmitAt(1802);
+		Until(() => Find(TIP + "CloseBtn") != null && Text(TIP + "TitleLabel") == "药师的嘱托");
+		Click(TIP + "CloseBtn");
+		Until(() => Mine(1801003) != null && UIManager.Instance.UIMode != UIManager.UI_MODES.STORY);
+
+		// The field monster the mission targets, met and beaten as the battle layer runs it.
+		// After a story the world's triggers come back with its camera trigger (CameraController), which this map lacks.
+		NpcView.EnableTrigger = true;
+		MonsterUnit monster = (MonsterUnit)WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(19001);
+		monster.UpdateNpc(monster.GetNpc());
+		monster.Trigger();
+		const string UI = "UILayer/BattleSceneUIPrefab(Clone)/";
+		Until(() => BattleManager.Instance.GetBattleController() != null && Find(UI + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5) || Find("UILayer/GameReportPrefab(Clone)") != null);
+			if (Find("UILayer/GameReportPrefab(Clone)") != null) break;
+			Click("BattleLayer/BattleScene/BattleController/" + bc.GetMonsters(MonsterController.MonsterSide.Player, true)[0].name);
+			for (int i = 0; i < 5; i++) UnityEngine.FrameLoop.Tick(1f / 30f);
+			Click(UI + "Anchor-Left_Center/SkillPanel/Skill1");
+			for (int i = 0; i < 5; i++) UnityEngine.FrameLoop.Tick(1f / 30f);
+			Click("BattleLayer/BattleScene/BattleController/" + bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0].name);
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+		}
+		Until(() => Mine(1801003).status == PlayerMissionDto.PlayerMissionStatus_Submitable);
+		Until(() => !BattleManager.IsBattlePlaying());
+		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		AcceptOrSubmitAt(1802);
+		Until(() => Mine(1801003) == null && PlayerModel.Instance.GetPlayer().wealth.silver == silver + 500);
+		// The NPC has another mission (the quiz) to offer: its dialogue comes back with it, and is closed.
+		Until(() => Find(DIALOGUE + "CloseBtn") != null);
+		Click(DIALOGUE + "CloseBtn");
+	}
+
+	[Fact]
 	public void PlotEndIsRefusedBeforeThePlotIsSeen()
 	{
 		EnterCity("p2", "剧情二");
