@@ -227,9 +227,8 @@ public class PlotTests : Play
 		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
 		AcceptOrSubmitAt(1802);
 		Until(() => Mine(1801003) == null && PlayerModel.Instance.GetPlayer().wealth.silver == silver + 500);
-		// The NPC has another mission (the quiz) to offer: its dialogue comes back with it, and is closed.
-		Until(() => Find(DIALOGUE + "CloseBtn") != null);
-		Click(DIALOGUE + "CloseBtn");
+		// The NPC has another mission (the quiz) to offer: its dialogue waits for it, and is closed.
+		NPCDialogue.CloseDialogue();
 	}
 
 	[Fact]
