@@ -1,0 +1,266 @@
+// Stand-in for the game server's handlers of TowerService (not the real server): the tower's attempts, runs, mop-up
+// (one floor every StaticConfig 1378 seconds, as the client counts it), its rewards and the ranking.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using cn.gecko.commons.data;
+using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.scene.data;
+using com.obrevel.xy.modules.tower.data;
+using com.obrevel.xy.modules.tower.dto;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The StaticConfig row of the seconds a mop-up floor takes.</summary>
+		const int CONFIG_TOWER_FLOOR_SECONDS = 1378;
+		/// <summary>The TraceType row of the tower's rewards and gold.</summary>
+		const int TRACE_TOWER = 2401;
+		/// <summary>Rows the ranking shows.</summary>
+		const int TOWER_RANKS = 20;
+
+		/// <summary>Roles that reached a floor, for the ranking.</summary>
+		readonly List<PlayerState> _towerClimbers = new List<PlayerState>();
+
+		void RegisterTower()
+		{
+			_handlers["/tower/info"] = TowerInfo;
+			_handlers["/tower/enter"] = TowerEnter;
+			_handlers["/tower/topRankList"] = TowerRanks;
+			_handlers["/tower/autoGame"] = TowerAuto;
+			_handlers["/tower/stopAuto"] = TowerStop;
+			_handlers["/tower/goldExec"] = TowerGoldExec;
+			_handlers["/tower/showAutoGameReport"] = TowerReport;
+		}
+
+		int Config(int id, int defaultValue)
+		{
+			StaticConfig c = _tables.Row<StaticConfig>(id);
+			int value;
+			return c != null && int.TryParse(c.value, out value) ? value : defaultValue;
+		}
+
+		/// <summary>info(): the role's tower, with the mop-up brought up to now.</summary>
+		GeneralResponse TowerInfo(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			TowerProgress(session);
+			TowerDto dto = new TowerDto();
+			dto.remainCount = p.towerRemain;
+			dto.boughtChallengeTime = p.towerBought;
+			dto.historyTop = new List<int>(p.towerTop);
+			dto.difficultyType = p.towerDifficulty;
+			dto.towerId = p.towerId;
+			dto.towerState = p.towerState;
+			if (p.towerState == TowerDto.TowerState_AUTOGAME)
+			{
+				int floor = Config(CONFIG_TOWER_FLOOR_SECONDS, 60);
+				dto.autoGameRemainms = floor - (int)(DateTime.UtcNow - p.towerAutoStart).TotalSeconds % floor;
+			}
+			return dto;
+		}
+
+		/// <summary>enter(difficultyType, towerId): starts a run on an offered floor (1, or 5k+1 up to the best), using an attempt.</summary>
+		GeneralResponse TowerEnter(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int difficulty = Convert.ToInt32(args[0]);
+			int towerId = Convert.ToInt32(args[1]);
+			if (difficulty != Tower.DifficultyType_Easy && difficulty != Tower.DifficultyType_Hard)
+			{
+				return Error("没有这个难度");
+			}
+			if (p.towerState == TowerDto.TowerState_AUTOGAME)
+			{
+				return Error("正在扫荡");
+			}
+			if (p.towerRemain <= 0)
+			{
+				return Error("今日挑战次数已用完");
+			}
+			if (_tables.Row<Tower>(towerId) == null || (towerId - 1) % 5 != 0 || (towerId > 1 && towerId > p.towerTop[difficulty - 1]))
+			{
+				return Error("不能从这一层开始");
+			}
+			p.towerDifficulty = difficulty;
+			p.towerId = towerId;
+			p.towerRemain--;
+			TowerNotify notify = new TowerNotify();
+			notify.remainCount = p.towerRemain;
+			session.notifies.Add(notify);
+			return TowerInfo(session, args);
+		}
+
+		/// <summary>topRankList(): the roles with the highest easy floors.</summary>
+		GeneralResponse TowerRanks(Session session, List<object> args)
+		{
+			List<PlayerState> climbers;
+			lock (_towerClimbers) climbers = new List<PlayerState>(_towerClimbers);
+			climbers.Sort((a, b) => b.towerTop[0] != a.towerTop[0] ? b.towerTop[0].CompareTo(a.towerTop[0]) : b.grade.CompareTo(a.grade));
+			TowerRankListDto dto = new TowerRankListDto();
+			dto.ranks = new List<TowerRankDto>();
+			for (int i = 0; i < climbers.Count && i < TOWER_RANKS; i++)
+			{
+				TowerRankDto rank = new TowerRankDto();
+				rank.rank = i + 1;
+				rank.top = climbers[i].towerTop[0];
+				rank.playerDto = new ShortXYPlayerDto();
+				rank.playerDto.id = climbers[i].id;
+				rank.playerDto.nickname = climbers[i].nickname;
+				rank.playerDto.grade = climbers[i].grade;
+				rank.playerDto.gender = climbers[i].gender;
+				dto.ranks.Add(rank);
+			}
+			return dto;
+		}
+
+		/// <summary>autoGame(goldDraw, catchPet): mops up from the run's floor to the best floor of its difficulty.</summary>
+		GeneralResponse TowerAuto(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.towerId == 0)
+			{
+				return Error("请先进入延维塔");
+			}
+			if (p.towerState != TowerDto.TowerState_NONE)
+			{
+				return Error("正在扫荡");
+			}
+			if (p.towerTop[p.towerDifficulty - 1] < p.towerId)
+			{
+				return Error("只能扫荡已通过的层");
+			}
+			p.towerState = TowerDto.TowerState_AUTOGAME;
+			p.towerAutoStart = DateTime.UtcNow;
+			p.towerAutoFrom = p.towerId;
+			p.towerAutoTo = p.towerTop[p.towerDifficulty - 1];
+			return new SuccessResponse();
+		}
+
+		/// <summary>stopAuto(): ends the mop-up where it is; answers what it won.</summary>
+		GeneralResponse TowerStop(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.towerState == TowerDto.TowerState_NONE)
+			{
+				return Error("没有在扫荡");
+			}
+			TowerProgress(session);
+			p.towerState = TowerDto.TowerState_NONE;
+			return TowerTakeReport(p);
+		}
+
+		/// <summary>goldExec(): finishes the rest of the mop-up at once, a gold a floor.</summary>
+		GeneralResponse TowerGoldExec(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			TowerProgress(session);
+			if (p.towerState != TowerDto.TowerState_AUTOGAME)
+			{
+				return Error("没有在扫荡");
+			}
+			int cost = p.towerAutoTo - p.towerId + 1;
+			if (p.gold < cost)
+			{
+				return Error("元宝不足");
+			}
+			p.gold -= cost;
+			session.notifies.Add(Wealth(p, TRACE_TOWER));
+			p.towerAutoStart = DateTime.UtcNow.AddSeconds(-Config(CONFIG_TOWER_FLOOR_SECONDS, 60) * (p.towerAutoTo - p.towerAutoFrom + 1));
+			TowerProgress(session);
+			return new SuccessResponse();
+		}
+
+		/// <summary>showAutoGameReport(): what the mop-up won and has not shown; a finished mop-up ends with it.</summary>
+		GeneralResponse TowerReport(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			TowerProgress(session);
+			if (p.towerState == TowerDto.TowerState_STOP)
+			{
+				p.towerState = TowerDto.TowerState_NONE;
+			}
+			return TowerTakeReport(p);
+		}
+
+		TowerAutoGameDto TowerTakeReport(PlayerState p)
+		{
+			TowerAutoGameDto dto = new TowerAutoGameDto();
+			dto.towerId = p.towerId;
+			dto.rewardItems = p.towerReport;
+			dto.rewardPets = new List<int>();
+			p.towerReport = new List<ItemDto>();
+			return dto;
+		}
+
+		/// <summary>Brings the mop-up up to now: each floor done gives its monsters' drops and moves the run on (a notify
+		/// each); when the last is done the mop-up stops and says so.</summary>
+		void TowerProgress(Session session)
+		{
+			PlayerState p = session.player;
+			if (p.towerState != TowerDto.TowerState_AUTOGAME) return;
+			int done = (int)((DateTime.UtcNow - p.towerAutoStart).TotalSeconds / Config(CONFIG_TOWER_FLOOR_SECONDS, 60));
+			int before = p.copper;
+			while (p.towerId < p.towerAutoFrom + done && p.towerId <= p.towerAutoTo)
+			{
+				TowerFloorPassed(p, _tables.Row<Tower>(p.towerId));
+				p.towerId++;
+				TowerLevelUpdateNotify level = new TowerLevelUpdateNotify();
+				level.newLevel = p.towerId;
+				session.notifies.Add(level);
+			}
+			if (p.copper != before) session.notifies.Add(Wealth(p, TRACE_TOWER));
+			if (p.towerId > p.towerAutoTo)
+			{
+				p.towerState = TowerDto.TowerState_STOP;
+				TowerAutoGameStopNotify stop = new TowerAutoGameStopNotify();
+				stop.currLevel = p.towerId;
+				session.notifies.Add(stop);
+			}
+		}
+
+		/// <summary>A floor passed: the drops of the monsters of its NPC (by difficulty) go to the role; the best floor rises.</summary>
+		void TowerFloorPassed(PlayerState p, Tower tower)
+		{
+			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
+			if (npc != null)
+			{
+				foreach (Monster monster in _tables.Rows<Monster>())
+				{
+					if (monster.tollgateId != npc.tollgateId) continue;
+					FallItem fall = _tables.Row<FallItem>(monster.fallItemId);
+					for (int i = 0; fall != null && i < fall.itemId.Count; i++)
+					{
+						TowerGive(p, fall.itemId[i], fall.itemCount[i]);
+					}
+				}
+			}
+			if (p.towerId > p.towerTop[p.towerDifficulty - 1])
+			{
+				p.towerTop[p.towerDifficulty - 1] = p.towerId;
+				lock (_towerClimbers) if (!_towerClimbers.Contains(p)) _towerClimbers.Add(p);
+			}
+		}
+
+		/// <summary>Gives an item (2 copper, 4 the role's exp, 5 pets' exp, as the mop-up view reads them) and adds it to the report.</summary>
+		void TowerGive(PlayerState p, int itemId, int count)
+		{
+			if (itemId == 2) p.copper += count;
+			else if (itemId == 4) p.exp += count;
+			foreach (ItemDto item in p.towerReport)
+			{
+				if (item.itemId == itemId)
+				{
+					item.itemCount += count;
+					return;
+				}
+			}
+			ItemDto dto = new ItemDto();
+			dto.itemId = itemId;
+			dto.itemCount = count;
+			p.towerReport.Add(dto);
+		}
+	}
+}
