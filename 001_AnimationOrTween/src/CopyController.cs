@@ -440,6 +440,11 @@ public class CopyController : MonoBehaviour {
         CopyModel.Instance.MyCopyDto = playerCopyDto;
         CopyModel.Instance.MyChoseCopyType = challengeType;
         
+        // The run's overlay (remaining monsters, leave button) counts the copy's monsters once its scene is in.
+        CopyLeaveEvent copyRight = NGUITools.AddChild(UIManager.Instance.GetMainUIObj(), ResourcePoolManager.Instance.SpawnUIPrefab(copyRightStr) as GameObject).GetComponent<CopyLeaveEvent>();
+        WorldManager.SceneChangedDelegate counted = null;
+        counted = delegate(com.obrevel.xy.modules.scene.dto.SceneDto dto) { WorldManager.Instance.OnSceneChanged -= counted; copyRight.SetPetCount(dto); };
+        WorldManager.Instance.OnSceneChanged += counted;
         WorldManager.Instance.EnterWithSceneDto(sceneDto);
     }
 

@@ -178,6 +178,7 @@ public class CopyLeaveEvent : MonoBehaviour
         //离开副本状态置为false
         DailyCopyUIInfoModel.Instance.UpdateCopyContentWhenCopyIsPass(CopyModel.Instance.MyCopyDto.copyId, false);
         WorldManager.Instance.EnterWithSceneDto(dto);
+        Destroy(gameObject);
     }
 
     //停止自动挂机

@@ -111,6 +111,7 @@ public class WorldView
             ServiceRequestAction.requestServer(PlayerService.logon());
 
             TowerModel.Instance.SetTowerService(true);
+            BaseUIInfoManager.Instance.SetUIInfo();
 
 			ProxyOperatingActivitiesModule.SignInShowing = !AppManager.NewPlayerMode;
 			ProxyOperatingActivitiesModule.OpenNotice();

@@ -28,4 +28,28 @@ public class CopyTowerBossTests : Play
 		Until(() => Find("UILayer/TowerRankingListView(Clone)/NoRankLbl") != null && Text("UILayer/TowerRankingListView(Clone)/NoRankLbl") != "");
 		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
 	}
+
+	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
+	const string OVERLAY = "UILayer/MainUI(Clone)/MainUIObject/TopRightCopy(Clone)/";
+
+	[Fact]
+	public void CopyIsEnteredWithItsMonstersAndLeftForLater()
+	{
+		EnterCity("copy1", "洞中客");
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
+		Assert.Equal("3/3", Text(COPY + "RemainSumLbl"));
+		Click(COPY + "ChallengeBtn");
+		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
+		Assert.Equal("青丘洞", Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName"));
+		Assert.Equal("剩余怪物:2", Text(OVERLAY + "Remainder/RemainPetCountLbl"));
+		Click(OVERLAY + "LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/CancelButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城");
+		Assert.Null(Find(OVERLAY + "LeaveBtn"));
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
+		Assert.Equal("2/3", Text(COPY + "RemainSumLbl"));
+	}
 }
