@@ -1,5 +1,6 @@
 // Stand-in for the game server's static data (not the real server): the tables the client fetches through
-// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields).
+// StaticDataService, read from JSON files named after the table's class (Hero.json: an array of rows, the class's fields;
+// an object of a subclass, a row or a field, names its class in "$type", e.g. {"$type": "Props", ...} in GeneralItem.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -12,7 +13,7 @@ namespace GameServer
 {
 	public class StaticTables
 	{
-		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true, Converters = { new SubclassConverter() } };
 
 		readonly string _dir;
 		// action -> table class, as the client's DataCacheMap pairs them
@@ -107,6 +108,54 @@ namespace GameServer
 				list.items.Add(v);
 			}
 			return list;
+		}
+	}
+
+	/// <summary>Reads an object of a game class as the class its "$type" names (a subclass of the field's or row's class),
+	/// filling the fields by name.</summary>
+	class SubclassConverter : System.Text.Json.Serialization.JsonConverterFactory
+	{
+		public override bool CanConvert(Type type)
+		{
+			return type.IsClass && type.Assembly == typeof(DataCacheMap).Assembly;
+		}
+
+		public override System.Text.Json.Serialization.JsonConverter CreateConverter(Type type, JsonSerializerOptions options)
+		{
+			return (System.Text.Json.Serialization.JsonConverter)Activator.CreateInstance(typeof(Converter<>).MakeGenericType(type));
+		}
+
+		class Converter<T> : System.Text.Json.Serialization.JsonConverter<T>
+		{
+			public override T Read(ref Utf8JsonReader reader, Type type, JsonSerializerOptions options)
+			{
+				JsonElement e = JsonElement.ParseValue(ref reader);
+				JsonElement name;
+				Type t = e.TryGetProperty("$type", out name) ? Subclass(type, name.GetString()) : type;
+				object o = Activator.CreateInstance(t);
+				foreach (JsonProperty p in e.EnumerateObject())
+				{
+					if (p.Name == "$type") continue;
+					System.Reflection.FieldInfo f = t.GetField(p.Name);
+					if (f == null) throw new JsonException(t.Name + " has no field " + p.Name);
+					f.SetValue(o, p.Value.Deserialize(f.FieldType, options));
+				}
+				return (T)o;
+			}
+
+			public override void Write(Utf8JsonWriter writer, T value, JsonSerializerOptions options)
+			{
+				throw new NotSupportedException();
+			}
+
+			static Type Subclass(Type type, string name)
+			{
+				foreach (Type t in type.Assembly.GetTypes())
+				{
+					if (t.Name == name && type.IsAssignableFrom(t)) return t;
+				}
+				throw new JsonException(type.Name + ": no subclass " + name);
+			}
 		}
 	}
 }
