@@ -50,13 +50,8 @@ namespace GameServer
 				string file = FileOf(table);
 				if (File.Exists(file))
 				{
-					// a row of a subclass (NpcMonster in Npc.json) names its class in "$class"
-					foreach (JsonElement row in JsonSerializer.Deserialize<List<JsonElement>>(File.ReadAllText(file), s_Json))
-					{
-						JsonElement cls;
-						Type type = row.TryGetProperty("$class", out cls) ? table.Assembly.GetType(table.Namespace + "." + cls.GetString()) : table;
-						rows.Add(row.Deserialize(type, s_Json));
-					}
+					System.Collections.IList read = (System.Collections.IList)JsonSerializer.Deserialize(File.ReadAllText(file), typeof(List<>).MakeGenericType(table), s_Json);
+					foreach (object row in read) rows.Add(row);
 				}
 				_rows[table] = rows;
 				return rows;
