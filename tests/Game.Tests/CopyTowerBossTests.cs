@@ -6,10 +6,12 @@ public class CopyTowerBossTests : Play
 	const string ENTRY = "UILayer/TowerEntryView(Clone)/";
 	const string CHALLENGE = "UILayer/TowerChallengeView(Clone)/";
 
-	/// <summary>The tower as the cave's tower button opens it.</summary>
+	/// <summary>The tower as the cave's tower button opens it (function menu, cave).</summary>
 	static void OpenTower()
 	{
-		TowerModel.Instance.OnClickTowerBtn();
+		Click("UILayer/MainUI(Clone)/MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button") != null);
+		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button");
 		Until(() => Find(ENTRY + "RemainCountLbl") != null && Text(ENTRY + "RemainCountLbl") != "");
 	}
 
