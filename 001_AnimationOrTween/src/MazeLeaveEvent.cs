@@ -202,6 +202,7 @@ public class MazeLeaveEvent : MonoBehaviour
         isClick = false;
         SceneDto dto = e as SceneDto;
         WorldManager.Instance.EnterWithSceneDto(dto);
+        NGUITools.Destroy(gameObject);
     }
     /// <summary>
     /// 离开迷宫返回城镇失败

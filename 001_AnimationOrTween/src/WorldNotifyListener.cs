@@ -170,6 +170,16 @@ public class WorldNotifyListener : IDtoListenerExcute
                 return;
             }
             WorldManager.Instance.EnterWithSceneDto(sceneDto);
+            // A maze layer shows the maze bar (time left, delay, next layer, leave) over the main UI, one for all its layers.
+            if (sceneDto is MazeSceneDto)
+            {
+                MazeLeaveEvent bar = UIManager.Instance.GetMainUIObj().GetComponentInChildren<MazeLeaveEvent>();
+                if (bar == null)
+                {
+                    bar = NGUITools.AddChild(UIManager.Instance.GetMainUIObj(), ResourcePoolManager.Instance.SpawnUIPrefab("Prefabs/Module/PlayerCopyPrefab/TopRightMaze") as GameObject).GetComponent<MazeLeaveEvent>();
+                }
+                bar.SetData(sceneDto);
+            }
 
         }
         else if (dto is MazeSceneDto)

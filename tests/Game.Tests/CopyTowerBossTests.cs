@@ -54,4 +54,33 @@ public class CopyTowerBossTests : Play
 		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
 		Assert.Equal("2/3", Text(COPY + "RemainSumLbl"));
 	}
+
+	const string MAZE = "UILayer/MainUI(Clone)/MainUIObject/TopRightMaze(Clone)/";
+
+	/// <summary>The hero arrived at a maze portal it was sent to (the unit's trigger on arrival).</summary>
+	static void ReachMazePortal(int npcId)
+	{
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) != null);
+		(WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+	}
+
+	[Fact]
+	public void MazeIsEnteredGoesDownALayerRefusesADelayWithoutGoldAndIsLeft()
+	{
+		EnterCity("maze1", "迷宫客");
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		Assert.Equal("幻影迷宫", Text(MAZE + "SceneNameLbl"));
+		Until(() => Text(MAZE + "RemainTimeLbl").StartsWith("00:29:"));
+		ReachMazePortal(24052);
+		Until(() => Find(MAZE + "Btns/NextBtn") == null);
+		Click(MAZE + "Btns/DelayedBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
+		Click(MAZE + "Btns/LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+	}
 }
