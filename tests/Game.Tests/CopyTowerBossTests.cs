@@ -1,8 +1,17 @@
 using Xunit;
 
 // Group C through the game: the tower (entry view, a run, its ranking), the boss activity's check on entering the city.
-public class CopyTowerBossTests : Play
+public class CopyTowerBossTests : Play, System.IDisposable
 {
+	/// <summary>The main menu the tower was opened from (hidden under the tower's views) closes with the session.</summary>
+	void System.IDisposable.Dispose()
+	{
+		ProxyTowerModule.CloseRankingView();
+		ProxyTowerModule.CloseChallengeViewName();
+		ProxyMainModule.Close();
+		Dispose();
+	}
+
 	const string ENTRY = "UILayer/TowerEntryView(Clone)/";
 	const string CHALLENGE = "UILayer/TowerChallengeView(Clone)/";
 
