@@ -7,6 +7,7 @@ using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.model;
+using com.obrevel.xy.modules.tower.dto;
 
 namespace GameServer
 {
@@ -124,6 +125,8 @@ namespace GameServer
 				mine.items.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
 				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
 				session.notifies.Add(Wealth(p, TRACE_BATTLE));
+				if (battle.video is TowerPveGameVideo) TowerBattleWon(session);
+				else CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 			}
 			p.battle = null;
 			GameReport report = new GameReport();

@@ -6,6 +6,7 @@ using cn.gecko.broadcast;
 using cn.gecko.commons.data;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.tower.data;
 using com.obrevel.xy.modules.tower.dto;
@@ -28,6 +29,7 @@ namespace GameServer
 		{
 			_handlers["/tower/info"] = TowerInfo;
 			_handlers["/tower/enter"] = TowerEnter;
+			_handlers["/tower/manual"] = TowerManual;
 			_handlers["/tower/topRankList"] = TowerRanks;
 			_handlers["/tower/autoGame"] = TowerAuto;
 			_handlers["/tower/stopAuto"] = TowerStop;
@@ -91,6 +93,48 @@ namespace GameServer
 			notify.remainCount = p.towerRemain;
 			session.notifies.Add(notify);
 			return TowerInfo(session, args);
+		}
+
+		/// <summary>manual(): the fight against the run's floor monster (by difficulty), answered with its video.</summary>
+		GeneralResponse TowerManual(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.towerId == 0)
+			{
+				return Error("请先进入延维塔");
+			}
+			if (p.towerState == TowerDto.TowerState_AUTOGAME)
+			{
+				return Error("正在扫荡");
+			}
+			if (p.battle != null && !p.battle.over)
+			{
+				return Error("正在战斗中");
+			}
+			Tower tower = _tables.Row<Tower>(p.towerId);
+			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
+			Tollgate tollgate = npc != null ? _tables.Row<Tollgate>(npc.tollgateId) : null;
+			List<SoldierDto> monsters = npc != null ? StandInBattle.Monsters(_tables, npc.tollgateId) : new List<SoldierDto>();
+			if (tollgate == null || monsters.Count == 0 || !tower.open)
+			{
+				return Error("此层暂未开放");
+			}
+			TowerPveGameVideo video = new TowerPveGameVideo();
+			video.npcMonsterId = npc.id;
+			video.gameMapId = tollgate.gameMapId;
+			p.battle = new StandInBattle(_tables, video,
+				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
+				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
+			p.battle.tollgate = tollgate;
+			return video;
+		}
+
+		/// <summary>A tower fight won (the PvE report calls it): the floor is passed, the run goes on to the next.</summary>
+		void TowerBattleWon(Session session)
+		{
+			PlayerState p = session.player;
+			TowerFloorPassed(p, _tables.Row<Tower>(p.towerId), new List<ItemDto>());
+			p.towerId++;
 		}
 
 		/// <summary>topRankList(): the roles with the highest easy floors.</summary>
@@ -205,7 +249,7 @@ namespace GameServer
 			int before = p.copper;
 			while (p.towerId < p.towerAutoFrom + done && p.towerId <= p.towerAutoTo)
 			{
-				TowerFloorPassed(p, _tables.Row<Tower>(p.towerId));
+				TowerFloorPassed(p, _tables.Row<Tower>(p.towerId), p.towerReport);
 				p.towerId++;
 				TowerLevelUpdateNotify level = new TowerLevelUpdateNotify();
 				level.newLevel = p.towerId;
@@ -221,8 +265,9 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>A floor passed: the drops of the monsters of its NPC (by difficulty) go to the role; the best floor rises.</summary>
-		void TowerFloorPassed(PlayerState p, Tower tower)
+		/// <summary>A floor passed: the drops of the monsters of its NPC (by difficulty) go to the role and to the report;
+		/// the best floor rises.</summary>
+		void TowerFloorPassed(PlayerState p, Tower tower, List<ItemDto> report)
 		{
 			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
 			if (npc != null)
@@ -233,7 +278,7 @@ namespace GameServer
 					FallItem fall = _tables.Row<FallItem>(monster.fallItemId);
 					for (int i = 0; fall != null && i < fall.itemId.Count; i++)
 					{
-						TowerGive(p, fall.itemId[i], fall.itemCount[i]);
+						TowerGive(p, report, fall.itemId[i], fall.itemCount[i]);
 					}
 				}
 			}
@@ -245,11 +290,11 @@ namespace GameServer
 		}
 
 		/// <summary>Gives an item (2 copper, 4 the role's exp, 5 pets' exp, as the mop-up view reads them) and adds it to the report.</summary>
-		void TowerGive(PlayerState p, int itemId, int count)
+		static void TowerGive(PlayerState p, List<ItemDto> report, int itemId, int count)
 		{
 			if (itemId == 2) p.copper += count;
 			else if (itemId == 4) p.exp += count;
-			foreach (ItemDto item in p.towerReport)
+			foreach (ItemDto item in report)
 			{
 				if (item.itemId == itemId)
 				{
@@ -260,7 +305,7 @@ namespace GameServer
 			ItemDto dto = new ItemDto();
 			dto.itemId = itemId;
 			dto.itemCount = count;
-			p.towerReport.Add(dto);
+			report.Add(dto);
 		}
 	}
 }

@@ -40,8 +40,92 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
 	}
 
+	[Fact]
+	public void TowerFloorWonRaisesTheBestAndItsMopUpEndsInTheFinishView()
+	{
+		EnterCity("tower2", "登塔者");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Click(CHALLENGE + "ChoseAgainBtn");
+		Until(() => Find(ENTRY + "HistoryTopLbl") != null && Text(ENTRY + "HistoryTopLbl") == "1");
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "AutomaticBtn") != null);
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
+		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
+		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+		Click(CHALLENGE + "ChallengeBtn");
+		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(3.5));
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
+		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
+		Assert.StartsWith("人物经验:[2aff00] + 10", Text("UILayer/TowerMopUpFinishView(Clone)/RewardLbl"));
+	}
+
 	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
 	const string OVERLAY = "UILayer/MainUI(Clone)/MainUIObject/TopRightCopy(Clone)/";
+
+	const string BATTLE = "UILayer/BattleSceneUIPrefab(Clone)/";
+
+	static void Tap(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) UnityEngine.FrameLoop.Tick(1f / 30f);
+	}
+
+	static string Field(MonsterController.MonsterSide side)
+	{
+		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
+	}
+
+	/// <summary>The battle that has come up fought with the first skill until its report; then back to the world.</summary>
+	static void FightToTheReport()
+	{
+		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			Tap(Field(MonsterController.MonsterSide.Player));
+			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
+			Tap(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+		}
+		Until(() => !BattleManager.IsBattlePlaying());
+	}
+
+	/// <summary>The hero arrived at a monster of the scene it was sent to (the unit's trigger on arrival); its battle is fought out.</summary>
+	static void FightMonster(int npcId)
+	{
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) != null);
+		((MonsterUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(npcId)).DoTrigger();
+		FightToTheReport();
+	}
+
+	[Fact]
+	public void CopyIsPassedWhenItsMonstersAreBeaten()
+	{
+		EnterCity("copy2", "破洞客");
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "ChallengeBtn") != null && Text(COPY + "RemainSumLbl") != "");
+		Click(COPY + "ChallengeBtn");
+		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
+		int copper = PlayerModel.Instance.GetPlayer().wealth.copper;
+		FightMonster(24011);
+		Assert.False(CopyModel.Instance.isCopyPassed);
+		FightMonster(24012);
+		Until(() => CopyModel.Instance.isCopyPassed);
+		Until(() => Text(OVERLAY + "Remainder/RemainPetCountLbl") == "[f8c460]已通关[-]");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.copper == copper + 200);
+	}
 
 	[Fact]
 	public void CopyIsEnteredWithItsMonstersAndLeftForLater()
