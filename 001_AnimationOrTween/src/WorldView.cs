@@ -109,6 +109,7 @@ public class WorldView
             // Login-only setup. It runs once per session, because FirstEnter is set to false at
             // the end of this method.
             ServiceRequestAction.requestServer(PlayerService.logon());
+            PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
             BaseUIInfoManager.Instance.SetUIInfo();
@@ -120,6 +121,8 @@ public class WorldView
 			PlayerModel.Instance.upDateActivity();
 			PlayerModel.Instance.upDateNewGuy();
 			PlayerModel.Instance.UpdateCornucopia(null);
+			ActiveManager.Instance.Destroy();
+			ActiveManager.Instance.Setup();
 			GuildBattleModel.Instance.SetUpGuildBattleInfo();
 
 			UIManager.Instance.ShowChatView();
@@ -361,6 +364,11 @@ public class WorldView
         }
         worldClickChecker.npcView = this._npcView;
         worldClickChecker.heroGO = this._heroPlayer;
+        GameObject joystick = UIManager.Instance.GetVirtualJoystick();
+        if (joystick != null)
+        {
+            joystick.GetComponent<WorldJoystick>().Init(worldClickChecker);
+        }
     }
 
     public void AddNewPlayer(SimpleXYPlayerDto dto)

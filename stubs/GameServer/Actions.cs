@@ -131,6 +131,7 @@ namespace GameServer
 			}
 			p.gender = Convert.ToInt32(args[1]);
 			p.heroId = heroId;
+			p.firstPetIndex = Convert.ToInt32(args[3]);
 			p.type = (int)PlayerType.player_type_new;
 			p.sceneId = hero.sceneId;
 			p.x = hero.x;
@@ -154,6 +155,15 @@ namespace GameServer
 			}
 			if (p.sceneId != sceneId)
 			{
+				SceneMap from = _tables.Row<SceneMap>(p.sceneId);
+				if (from != null)
+				{
+					// the others in the scene left see the role go
+					LeaveSceneNotify leave = new LeaveSceneNotify();
+					leave.scene = new ShortSceneDto { id = from.id, name = from.name };
+					leave.player = new ShortXYPlayerDto { id = p.id, nickname = p.nickname, grade = p.grade, gender = p.gender };
+					GameServerStub.PushToScene(session, leave);
+				}
 				p.sceneId = sceneId;
 				p.x = map.x;
 				p.y = map.y;
@@ -163,6 +173,15 @@ namespace GameServer
 			dto.name = map.name;
 			dto.maxPlayerSize = map.maxPlayerSize;
 			dto.playerDtos = new List<SimpleXYPlayerDto> { SimpleDto(p) };
+			// the others standing in the scene, and they see the role come in
+			foreach (PlayerState other in GameServerStub.PlayersInScene(session))
+			{
+				dto.playerDtos.Add(SimpleDto(other));
+			}
+			EnterSceneNotify enter = new EnterSceneNotify();
+			enter.scene = new ShortSceneDto { id = map.id, name = map.name };
+			enter.player = SimpleDto(p);
+			GameServerStub.PushToScene(session, enter);
 			dto.personalNpcStates = new List<NpcStateDto>();
 			dto.commonNpcStates = new List<NpcStateDto>();
 			return dto;
@@ -197,15 +216,18 @@ namespace GameServer
 			dto.type = p.type;
 			dto.guildName = string.Empty;
 			dto.wealth = Wealth(p, 0);
+			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
+			dto.gameOnHookDto = new com.obrevel.xy.modules.gameonhook.dto.PlayerGameOnHookDto { id = p.id, lastAutoGameTimes = p.autoGameTimes };
 			dto.titleIds = TitleIds(p);
 			dto.dress = new PlayerDressDto();
 			dto.dress.dress = new List<DressDto>();
 			dto.configDto = ConfigDto(p);
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
-			dto.playerPlots = new List<int>();
+			dto.playerPlots = new List<int>(p.plots);
+			dto.plotId = p.plotDoing;
 			dto.lineupDto = p.LineupDto();
 			return dto;
 		}

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.copy.data;
+using CopyRow = com.obrevel.xy.modules.copy.data.Copy;
 using com.obrevel.xy.modules.copy.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
@@ -102,11 +103,11 @@ namespace GameServer
 				{
 					return Error(copy.minGrade + "级才能进入");
 				}
-				if (type == Copy.CopyDifficultyType_Hard && (!p.copyPassedBase.Contains(copy.id) || p.grade < copy.minHardGrade))
+				if (type == CopyRow.CopyDifficultyType_Hard && (!p.copyPassedBase.Contains(copy.id) || p.grade < copy.minHardGrade))
 				{
 					return Error("困难副本尚未开启");
 				}
-				if (type != Copy.CopyDifficultyType_Easy && type != Copy.CopyDifficultyType_Hard)
+				if (type != CopyRow.CopyDifficultyType_Easy && type != CopyRow.CopyDifficultyType_Hard)
 				{
 					return Error("没有这个难度");
 				}
@@ -118,7 +119,7 @@ namespace GameServer
 				p.copyBeaten.Clear();
 				p.copyPassed = false;
 			}
-			List<int> scenes = type == Copy.CopyDifficultyType_Hard ? copy.hard : copy.easy;
+			List<int> scenes = type == CopyRow.CopyDifficultyType_Hard ? copy.hard : copy.easy;
 			p.copyId = copy.id;
 			p.copyType = type;
 			p.copyKeepId = 0;
@@ -205,16 +206,16 @@ namespace GameServer
 			Copy copy = _tables.Row<Copy>(p.copyId);
 			if (copy == null || p.copyPassed) return;
 			p.copyBeaten.Add(npcId);
-			List<int> needed = p.copyType == Copy.CopyDifficultyType_Hard ? copy.hardPassPets : copy.passPets;
+			List<int> needed = p.copyType == CopyRow.CopyDifficultyType_Hard ? copy.hardPassPets : copy.passPets;
 			foreach (int id in needed)
 			{
 				if (!p.copyBeaten.Contains(id)) return;
 			}
 			p.copyPassed = true;
-			if (p.copyType == Copy.CopyDifficultyType_Easy) p.copyPassedBase.Add(copy.id);
+			if (p.copyType == CopyRow.CopyDifficultyType_Easy) p.copyPassedBase.Add(copy.id);
 			CopyPassNotify notify = new CopyPassNotify();
 			notify.items = new List<ItemDto>();
-			FallGroup group = _tables.Row<FallGroup>(p.copyType == Copy.CopyDifficultyType_Hard ? copy.hardFallGroupId : copy.easyFallGroupId);
+			FallGroup group = _tables.Row<FallGroup>(p.copyType == CopyRow.CopyDifficultyType_Hard ? copy.hardFallGroupId : copy.easyFallGroupId);
 			foreach (int fallId in group != null ? group.fallItemId : new List<int>())
 			{
 				FallItem fall = _tables.Row<FallItem>(fallId);

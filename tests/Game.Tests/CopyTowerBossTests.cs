@@ -18,6 +18,9 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	/// <summary>The tower as the cave's tower button opens it (function menu, cave).</summary>
 	static void OpenTower()
 	{
+		// the main UI's infos are asked one after another on entering (the tower's among them): they are let finish first
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
 		Click("UILayer/MainUI(Clone)/MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button") != null);
 		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button");

@@ -12,12 +12,28 @@ public class WorldGroupTests : Play
 		return Find(path) != null;
 	}
 
+	static string Position()
+	{
+		return Text(MAIN + "TopRightAnchor/PositionLabel");
+	}
+
+	/// <summary>A tap (button down one frame, up the next) where the world camera shows the ground point (x, z).</summary>
+	static void Tap(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		FrameLoop.Tick(1f / 30f);
+	}
+
 	// W1: the main UI shows the role's numbers; the function menu's entries show as their unlocks decide
 	// (no guild: no guild entry), and the toggle folds the menu away and back.
 	[Fact]
 	public void MainUiShowsRoleAndFunctionMenu()
 	{
 		EnterCity("w1user", "主界面甲");
+		Until(() => !UIManager.UILOCK);
 		Assert.Equal("1", Text(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel"));
 		Assert.Equal("1000", Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel"));
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
@@ -38,6 +54,7 @@ public class WorldGroupTests : Play
 	public void MainMenuShellOpensOnAskedTabAndClosesBack()
 	{
 		EnterCity("w2user", "主菜单乙");
+		Until(() => !UIManager.UILOCK);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
 		Until(() => Shown(MENU + "TabBar(Clone)/1TabButton_Tab_Player_Info"));
 		Assert.Equal("Fun_Player", ProxyMainModule.CurrFunType);
@@ -53,5 +70,227 @@ public class WorldGroupTests : Play
 		Click(MENU + "ClosePanel/CloseButton");
 		Until(() => !Shown("UILayer/NewMainModulePrefab(Clone)"));
 		Assert.True(Shown(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+	}
+
+	// W3: with the joystick switched on, pushing it up walks the hero away from the camera and the position label
+	// follows; the walk is told to the server (planWalk) every three seconds. Switched off, a tap on the ground walks
+	// the hero there; while the joystick drives, a tap is not taken.
+	[Fact]
+	public void HeroWalksByJoystickAndByTap()
+	{
+		EnterCity("w3user", "行走丙");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Position() == "x:32 y:18");
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Tap(40f, 20f);
+		for (int i = 0; i < 30; i++) FrameLoop.Tick(1f / 30f);
+		Assert.Equal("x:32 y:18", Position());
+		GameObject stick = Find("UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick");
+		UICamera.Press(stick, true);
+		UICamera.Drag(stick, new Vector2(0f, 50f));
+		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
+		UICamera.Press(stick, false);
+		Until(() => Position() != "x:32 y:18");
+		Assert.StartsWith("x:32 ", Position());
+
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Tap(40f, 20f);
+		Until(() => Position() == "x:41 y:21");
+	}
+
+	// W4, W5: a tap on the merchant walks the hero to him and opens his dialogue with his functions (from the Npc and
+	// NpcFunction rows); his "go to the bamboo forest" function transfers the role to the second map, and the gate there
+	// walks it back to the city.
+	[Fact]
+	public void NpcDialogueListsFunctionsAndTransfersToAnotherMap()
+	{
+		EnterCity("w4user", "对话丁");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Position() == "x:32 y:18");
+		Tap(36f, 22f);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => Shown(DIALOGUE + "NameLabel"));
+		Assert.Equal("杂货商人", Text(DIALOGUE + "NameLabel"));
+		Transform cells = Find(DIALOGUE + "FunctionCellAnchor").transform;
+		Assert.Equal(2, cells.childCount);
+		Assert.Equal("前往青竹林", cells.GetChild(1).GetComponentInChildren<UILabel>().text);
+		Assert.False(Shown(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+
+		UICamera.Click(cells.GetChild(1).Find("Button").gameObject);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
+		Until(() => Position() == "x:8 y:8");
+
+		Tap(5f, 5f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
+	}
+
+	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
+	{
+		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
+		request.action = action;
+		request.xparams = new System.Collections.Generic.List<object>(args);
+		return request;
+	}
+
+	// W5: the scene name opens the map window on the area map, which shows the area's scenes from the server (areaMap);
+	// the world map tab shows the areas. A click on the scene the hero stands in is refused with a tip; a click on the
+	// other scene walks the hero there (through the city's gate) and closes the window.
+	[Fact]
+	public void MapWindowShowsAreaAndWalksToAnotherScene()
+	{
+		EnterCity("w5user", "地图戊");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Click(MAIN + "TopRightAnchor/ScenesName");
+		const string WIN = "UILayer/MapAndScenesWin(Clone)/Win/";
+		const string AREA = WIN + "WorldMapPanel/MapView/MapGroupPrefab_17001(Clone)/";
+		Until(() => Shown(AREA + "Scene_1002"));
+		Assert.Equal("青竹林", Text(AREA + "Scene_1002/Label"));
+
+		Click(WIN + "Tabs/WorldMapTab");
+		Until(() => Shown(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001"));
+		Click(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001");
+		Until(() => Shown(AREA + "Scene_1001"));
+
+		Click(AREA + "Scene_1001");
+		Assert.True(Shown(AREA + "Scene_1001"));
+		Click(AREA + "Scene_1002");
+		Until(() => !Shown("UILayer/MapAndScenesWin(Clone)"));
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("地图戊").sceneId);
+	}
+
+	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
+	// moves it; when it goes off line it leaves the world.
+	[Fact]
+	public void OtherPlayerEntersWalksAndLeaves()
+	{
+		EnterCity("w6user", "同城己");
+		Until(() => !UIManager.UILOCK);
+		using (OtherClient other = new OtherClient())
+		{
+			other.Send("/player/newLogin", "w6other", "127.0.0.1");
+			other.Send("/player/alter", "路人庚", 1, 1, 0);
+			other.Send("/scene/transmit", 1001);
+			string id = null;
+			Until(() => (id = OtherPlayerId()) != null);
+			Until(() => Find("WorldLayer/" + id + "/PlayerHUD/Table/Mark_1/NpcNameLabel2") != null);
+			Assert.Equal("路人庚", Text("WorldLayer/" + id + "/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
+			other.Send("/scene/planWalk", 36f, 18f);
+			Until(() => Find("WorldLayer/" + id).transform.position.x > 33f);
+		}
+		Until(() => OtherPlayerId() == null);
+	}
+
+	static string OtherPlayerId()
+	{
+		foreach (Transform t in LayerManager.Instance.getWorldLayer().transform)
+			if (t.name.StartsWith("player_") && t.gameObject.activeInHierarchy) return t.name;
+		return null;
+	}
+
+	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
+	/// are left unread).</summary>
+	sealed class OtherClient : System.IDisposable
+	{
+		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
+		int _serial;
+
+		public void Send(string action, params object[] args)
+		{
+			cn.gecko.broadcast.GeneralRequest request = Request(action, args);
+			request.serial = ++_serial;
+			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			byte[] b = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(b, 0, b.Length);
+			byte[] bytes = packet.ToArray();
+			_client.GetStream().Write(bytes, 0, bytes.Length);
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
+	}
+
+	// W8: in the city, which has no field monsters, the auto hang-up button is refused with a tip; in the bamboo forest
+	// it starts (one use of the day counted by the server), walks the hero round the hang-up areas, and stops again.
+	[Fact]
+	public void AutoHangUpRefusedInCityRunsInTheField()
+	{
+		EnterCity("w8user", "挂机辛");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Position() == "x:32 y:18");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Until(() => TipShown("该场景没有妖灵出没"));
+		Assert.False(PlayerModel.Instance.IsAutoHangUp());
+
+		WorldManager.Instance.Enter(1002);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Position() == "x:8 y:8");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Assert.True(PlayerModel.Instance.IsAutoHangUp());
+		Until(() => GameServer.GameServerStub.PlayerOnline("挂机辛").autoGameTimes == 1);
+		Assert.Equal("stopAutoHangUp", Find("UILayer/MainUI(Clone)/runButton").GetComponent<UISprite>().spriteName);
+		Until(() => Position() != "x:8 y:8");
+
+		Click("UILayer/MainUI(Clone)/runButton");
+		Assert.False(PlayerModel.Instance.IsAutoHangUp());
+		Until(() => !GameServer.GameServerStub.PlayerOnline("挂机辛").onHook);
+	}
+
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
+	}
+}
+
+// The scene service's rules, straight against the server stand-in's handlers.
+public class SceneServiceTests
+{
+	// The scene service refuses to talk with an npc of another scene, resets a reported stand point off the map, and
+	// answers an area map with its scenes (the role's own explored) or refuses an unknown one.
+	[Fact]
+	public void SceneServiceRefusesNpcOfAnotherSceneAndResetsPointOffMap()
+	{
+		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData")), new GameServer.PlayerStore());
+		GameServer.Session session = new GameServer.Session();
+		session.player = new GameServer.PlayerState { id = "p1", uid = 1, nickname = "甲", sceneId = 1001, x = 32, y = 18 };
+		Assert.IsType<com.obrevel.xy.modules.scene.dto.NpcTalkDto>(actions.Handle(session, Request("/scene/talk", 17001)));
+		Assert.Equal("这里没有这个人", ((cn.gecko.broadcast.ErrorResponse)actions.Handle(session, Request("/scene/talk", 17007))).message);
+
+		actions.Handle(session, Request("/scene/verifyWalk", 90f, 18f, 1));
+		com.obrevel.xy.modules.scene.dto.PointResetNotify reset = Assert.IsType<com.obrevel.xy.modules.scene.dto.PointResetNotify>(Assert.Single(session.notifies));
+		Assert.Equal(32f, reset.x);
+		actions.Handle(session, Request("/scene/verifyWalk", 40f, 20f, 1));
+		Assert.Equal(40f, session.player.x);
+
+		com.obrevel.xy.modules.scene.dto.AreaMapDto area = Assert.IsType<com.obrevel.xy.modules.scene.dto.AreaMapDto>(actions.Handle(session, Request("/scene/areaMap", 0)));
+		Assert.Equal(17001, area.areaMapId);
+		Assert.Equal(2, area.scenes.Count);
+		Assert.True(area.scenes.Find(x => x.sceneId == 1001).explored);
+		Assert.False(area.scenes.Find(x => x.sceneId == 1002).explored);
+		Assert.IsType<cn.gecko.broadcast.ErrorResponse>(actions.Handle(session, Request("/scene/areaMap", 99)));
+	}
+
+	static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
+	{
+		return WorldGroupTests.Request(action, args);
 	}
 }
