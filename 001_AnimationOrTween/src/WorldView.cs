@@ -112,6 +112,7 @@ public class WorldView
             PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
+            BaseUIInfoManager.Instance.SetUIInfo();
 
 			ProxyOperatingActivitiesModule.SignInShowing = !AppManager.NewPlayerMode;
 			ProxyOperatingActivitiesModule.OpenNotice();
