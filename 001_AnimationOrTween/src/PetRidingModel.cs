@@ -173,6 +173,9 @@ public class PetRidingModel {
 	
 	// 游戏一开始加载时所有玩家是否骑乘状态
 	public void InitAllPetRideWhenGameStart (SimpleXYPlayerDto _dto, PlayerView player) {
+		if (_dto.id == PlayerModel.Instance.GetPlayerId()) {
+			InitPetRidingModel (_dto.mountDto.riddenPetIds, _dto.mountDto.ridingPetId);
+		}
 		// The local player gets the buff text; for another player the follow pet is removed while
 		// they ride.
 		if (_dto.mountDto.ridingPetId != 0) {

@@ -40,6 +40,7 @@ namespace GameServer
 					if (first != null)
 					{
 						p.pets.Add(first);
+						Own(session, first);
 						p.firstLineup[0] = first.id;
 						session.notifies.Add(Lineup(p));
 					}

@@ -90,6 +90,7 @@ namespace GameServer
 				PetDto pet = NewPet(p, _tables.Row<Pet>(platform.petIds[_random.Next(platform.petIds.Count)]));
 				if (pet == null) continue;
 				pets.Add(pet);
+				Own(session, pet);
 				add.pets.Add(pet);
 				PetItem item = new PetItem();
 				item.petId = pet.petId;

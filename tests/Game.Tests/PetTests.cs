@@ -29,6 +29,25 @@ public class PetTests : Play, System.IDisposable
 		return Find(MENU + "ContentLocator/" + content + "(Clone)");
 	}
 
+	/// <summary>An active object by its path under the game's own UI layer (a test run before may leave another root of
+	/// that name).</summary>
+	new static GameObject Find(string path)
+	{
+		if (!path.StartsWith("UILayer/")) return Play.Find(path);
+		Transform t = LayerManager.Instance.getUILayer().transform.Find(path.Substring("UILayer/".Length));
+		return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+	}
+
+	new static void Click(string path)
+	{
+		UICamera.Click(Find(path));
+	}
+
+	new static string Text(string path)
+	{
+		return Find(path).GetComponent<UILabel>().text;
+	}
+
 	/// <summary>A tip showing the text on the UI layer.</summary>
 	static bool Tipped(string text)
 	{
@@ -167,5 +186,33 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
 		Click(DRAW + "CloseBtn");
 		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
+	}
+
+	[Fact]
+	public void MountTabRidesTheOwnedPetAndLeavesTheOthersShut()
+	{
+		EnterCity("pet7", "骑灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		const string PANE = "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)";
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount") != null);
+		// the kinds the role owns came with its first pet (the handbook's notify)
+		Until(() => IllustrationManager.Instance.GetIllustrationModel().hasPet(101));
+		Click(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount");
+		Transform pane = null;
+		Until(() => (pane = LayerManager.Instance.getUILayer().transform.Find(PANE)) != null && pane.Find("Page/Grid/1").gameObject.activeSelf);
+		// the first mount (the cheapest of the lowest level) is the role's starter kind
+		FrameLoop.Tick(1f / 30f);
+		UICamera.Click(pane.Find("Page/Grid/1").gameObject);
+		Until(() => Label(pane.gameObject, "CurPetInfo/NameLabel") == "赤焰狐");
+		Assert.Equal("购买", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
+		// a kind not owned can't be chosen
+		Assert.False(pane.Find("Page/Grid/2").GetComponent<BoxCollider>().enabled);
+
+		UICamera.Click(pane.Find("CurPetInfo/RidingBtn").gameObject);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => PetRidingModel.Instance.CurRidingPetID == 101);
+		Assert.Equal("下坐骑", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
+		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
 	}
 }
