@@ -221,7 +221,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
-			dto.mountDto = new PlayerMountDto();
+			dto.mountDto = Mount(p);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.dress = new PlayerDressDto();
