@@ -131,7 +131,7 @@ namespace GameServer
 			}
 			p.gender = Convert.ToInt32(args[1]);
 			p.heroId = heroId;
-			p.firstPetIndex = Convert.ToInt32(args[3]);
+			p.firstPetIndex = args.Count > 3 ? Convert.ToInt32(args[3]) : 0;
 			p.type = (int)PlayerType.player_type_new;
 			p.sceneId = hero.sceneId;
 			p.x = hero.x;
