@@ -161,7 +161,7 @@ public class PacketTests : Play
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
 		Assert.Equal("恭喜你，换上了新时装[00C6FF]青衫", LastTip());
 		Assert.Equal(21009, PlayerModel.Instance.GetPlayer().dress.dress[0].dressPropId);
-		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21009));
+		Until(() => PacketModel.Instance.getPropNumByID(21009) == 0);
 		Assert.Equal(1, Server("dress1").dresses.Count);
 		Assert.Equal(0, Server("dress1").BagCount(21009));
 	}
