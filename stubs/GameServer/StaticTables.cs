@@ -12,7 +12,20 @@ namespace GameServer
 {
 	public class StaticTables
 	{
-		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true };
+		static readonly JsonSerializerOptions s_Json = new JsonSerializerOptions { IncludeFields = true, ReadCommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true,
+			TypeInfoResolver = new System.Text.Json.Serialization.Metadata.DefaultJsonTypeInfoResolver { Modifiers = { Subclasses } } };
+
+		/// <summary>A row of a table whose class has subclasses (GeneralItem: Props, ...) names its own class in "$type".</summary>
+		static void Subclasses(System.Text.Json.Serialization.Metadata.JsonTypeInfo info)
+		{
+			if (info.Kind != System.Text.Json.Serialization.Metadata.JsonTypeInfoKind.Object || info.Type.IsSealed || info.Type.Namespace == null || info.Type.Namespace.StartsWith("System")) return;
+			System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions options = new System.Text.Json.Serialization.Metadata.JsonPolymorphismOptions { IgnoreUnrecognizedTypeDiscriminators = true };
+			foreach (Type t in info.Type.Assembly.GetTypes())
+			{
+				if (t.IsSubclassOf(info.Type) && !t.IsAbstract) options.DerivedTypes.Add(new System.Text.Json.Serialization.Metadata.JsonDerivedType(t, t.Name));
+			}
+			if (options.DerivedTypes.Count > 0) info.PolymorphismOptions = options;
+		}
 
 		readonly string _dir;
 		// action -> table class, as the client's DataCacheMap pairs them

@@ -1,0 +1,22 @@
+// Stand-in for the game server's player records (not the real server): what the shop, mall and random shop jobs read.
+using System.Collections.Generic;
+using cn.gecko.player.msg;
+
+namespace GameServer
+{
+	public partial class PlayerState
+	{
+		/// <summary>The bag: one slot a stack, by slot index.</summary>
+		public readonly List<PackItemDto> bag = new List<PackItemDto>();
+		public int bagCapability = 25;
+		/// <summary>Random shop id -> its current slots (ShopItem row id and purchases left) and when it refreshes by itself.</summary>
+		public readonly Dictionary<int, RandomShopState> randomShops = new Dictionary<int, RandomShopState>();
+	}
+
+	public class RandomShopState
+	{
+		public readonly List<int> shopItemIds = new List<int>();
+		public readonly List<int> remainBuyTimes = new List<int>();
+		public System.DateTime refreshAt;
+	}
+}
