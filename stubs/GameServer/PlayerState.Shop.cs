@@ -11,6 +11,10 @@ namespace GameServer
 		public int bagCapability = 25;
 		/// <summary>Random shop id -> its current slots (ShopItem row id and purchases left) and when it refreshes by itself.</summary>
 		public readonly Dictionary<int, RandomShopState> randomShops = new Dictionary<int, RandomShopState>();
+		/// <summary>Mall row id -> how many the role bought.</summary>
+		public readonly Dictionary<int, int> mallBought = new Dictionary<int, int>();
+		/// <summary>The role's VIP level (a Vip row id).</summary>
+		public int vipId;
 	}
 
 	public class RandomShopState

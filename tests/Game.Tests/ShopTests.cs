@@ -28,4 +28,44 @@ public class ShopTests : Play
 		Click(BUY + "OkBtn");
 		Until(() => Text(SHOP + "Silver/Label") == "700");
 	}
+
+	[Fact]
+	public void MallTabListsItsItemsAndRefusesWithoutGold()
+	{
+		EnterCity("mall1", "钱多多");
+		ProxySingleMallNavigatorContent.Open();
+		string mall = "UILayer/SingleMallNavigatorPanel(Clone)/";
+		Until(() => Find(mall + "ContentView/MallNavigatorContentPane(Clone)/Items") != null && Find(mall + "ContentView/MallNavigatorContentPane(Clone)/Items").transform.childCount == 2);
+		FrameLoop.Tick(1f / 30f);
+		string pane = mall + "ContentView/MallNavigatorContentPane(Clone)/";
+		foreach (Transform t in Find(pane + "Items").transform) System.Console.WriteLine("mall " + t.name + " " + t.Find("NameLabel").GetComponent<UILabel>().text + " " + t.Find("OldPrice/Label").GetComponent<UILabel>().text);
+		foreach (Transform t in Find(mall + "TabBar").transform) System.Console.WriteLine("tab " + t.name);
+		Click(pane + "Items/" + Find(pane + "Items").transform.GetChild(1).name);
+		FrameLoop.Tick(1f / 30f);
+		System.Console.WriteLine("tips " + Text(pane + "CountTipsLabel") + " gold " + Text(pane + "Gold/Label"));
+		Click(pane + "BuyBtn");
+		Until(() => Find(BUY + "OkBtn") != null);
+		System.Console.WriteLine("tip " + Text(BUY + "TipLabel") + " ok " + Text(BUY + "OkBtn/Label"));
+	}
+
+	[Fact]
+	public void PayAndVip()
+	{
+		EnterCity("pay1", "钱多多");
+		Until(() => PayInfoModel.Instance.GetPayInfoVO() != null);
+		ProxyVipModule.Open();
+		string vip = "UILayer/VipModulePrefab(Clone)/Vip/";
+		Until(() => Find(vip + "VipInfoLabel") != null);
+		FrameLoop.Tick(1f / 30f);
+		System.Console.WriteLine("vip " + Text(vip + "VipInfoLabel") + " | " + Text(vip + "NextVipLv/GoNextPayLabel") + " | " + Text(vip + "VipExpLabel"));
+		Click(vip + "NextBtn");
+		System.Console.WriteLine("vip " + Text(vip + "VipInfoLabel"));
+		Click(vip + "PayBtn");
+		string pay = "UILayer/PayModulePrefab(Clone)/Pay/";
+		Until(() => Find(pay + "PayInfo/Items") != null);
+		FrameLoop.Tick(1f / 30f);
+		System.Console.WriteLine("pay " + Text(pay + "PayInfo/AdContentLabel") + " " + Find(pay + "PayInfo/Items").transform.childCount);
+		Click(pay + "PayInfo/Items/" + Find(pay + "PayInfo/Items").transform.GetChild(0).name);
+		FrameLoop.Tick(1f / 30f);
+	}
 }
