@@ -90,13 +90,14 @@ public class PlayerUIBuffControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Goods id 1 drives the point buff. These handlers act only when pointBuff exists, which
-    /// ShowPlayerPointBuff creates.
+    /// Goods id 1 drives the point buff: its arrival puts the point buff up (ShowPlayerPointBuff),
+    /// its removal stops it.
     /// </summary>
     void OnAddGoods(int id)
     {
         if (id == 1)
         {
+            ShowPlayerPointBuff();
             StartFlashPlayerPointBuff();
         }
     }

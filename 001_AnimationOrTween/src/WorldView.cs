@@ -125,6 +125,7 @@ public class WorldView
 
 			GuideAssistantManager.Instance.Setup();
 
+			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
 			BossModel.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();

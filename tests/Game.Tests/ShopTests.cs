@@ -68,4 +68,18 @@ public class ShopTests : Play
 		Click(pay + "PayInfo/Items/" + Find(pay + "PayInfo/Items").transform.GetChild(0).name);
 		FrameLoop.Tick(1f / 30f);
 	}
+
+	[Fact]
+	public void OnlineGiftGivesStaminaUntilItExpires()
+	{
+		EnterCity("goods1", "钱多多");
+		string buff = "UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/BuffPane/Table/PointBuffItem(Clone)";
+		Until(() => Find(buff) != null);
+		FrameLoop.Tick(1f / 30f);
+		System.Console.WriteLine("buff " + Text(buff + "/Label"));
+		Click(buff);
+		string pane = "UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/PlayerInfoPane/";
+		Until(() => Text(pane + "PointLabel") == "50/100");
+		Until(() => Text(buff + "/Label") == "");
+	}
 }
