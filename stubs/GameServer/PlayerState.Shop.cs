@@ -6,9 +6,8 @@ namespace GameServer
 {
 	public partial class PlayerState
 	{
-		/// <summary>The bag: one slot a stack, by slot index.</summary>
-		public readonly List<PackItemDto> bag = new List<PackItemDto>();
-		public int bagCapability = 25;
+		/// <summary>What the shops put in the bag, one slot a stack, until the bag's own record (BackpackService) holds it.</summary>
+		public readonly List<PackItemDto> shopStacks = new List<PackItemDto>();
 		/// <summary>Random shop id -> its current slots (ShopItem row id and purchases left) and when it refreshes by itself.</summary>
 		public readonly Dictionary<int, RandomShopState> randomShops = new Dictionary<int, RandomShopState>();
 		/// <summary>Mall row id -> how many the role bought.</summary>

@@ -13,6 +13,7 @@ namespace GameServer
 	public partial class Actions
 	{
 		const int TRACE_SHOP_BUY = 2201;
+		const int SHOP_BAG_SLOTS = 40;
 		const int TRACE_MALL_PURCHASE = 2204;
 
 		void RegisterShop()
@@ -132,11 +133,11 @@ namespace GameServer
 			}
 			int overlay = Math.Max(1, item.maxOverlay);
 			int room = 0;
-			foreach (PackItemDto slot in p.bag)
+			foreach (PackItemDto slot in p.shopStacks)
 			{
 				if (slot.itemId == itemId) room += overlay - slot.count;
 			}
-			room += (p.bagCapability - p.bag.Count) * overlay;
+			room += (SHOP_BAG_SLOTS - p.shopStacks.Count) * overlay;
 			if (room < count)
 			{
 				return "背包已满，请清理或者扩充背包";
@@ -145,7 +146,7 @@ namespace GameServer
 			notify.updateItems = new List<PackItemDto>();
 			notify.deleteItems = new List<int>();
 			notify.traceTypeId = traceTypeId;
-			foreach (PackItemDto slot in p.bag)
+			foreach (PackItemDto slot in p.shopStacks)
 			{
 				if (count == 0) break;
 				if (slot.itemId != itemId || slot.count >= overlay) continue;
@@ -156,14 +157,14 @@ namespace GameServer
 			}
 			for (int index = 0; count > 0; index++)
 			{
-				if (p.bag.Exists(s => s.index == index)) continue;
+				if (p.shopStacks.Exists(s => s.index == index)) continue;
 				PackItemDto slot = new PackItemDto();
 				slot.index = index;
 				slot.itemId = itemId;
 				slot.bindType = item.bindType;
 				slot.count = Math.Min(count, overlay);
 				count -= slot.count;
-				p.bag.Add(slot);
+				p.shopStacks.Add(slot);
 				notify.updateItems.Add(Slot(slot));
 			}
 			session.notifies.Add(notify);
