@@ -70,7 +70,7 @@ public class ShopTests : Play
 	}
 
 	// S1: the random shop, the store's second tab, shows the slots the server drew with a refresh countdown; buying
-	// takes the slot's silver; the paid refresh is refused without gold (the recharge question shows).
+	// takes the slot's silver (the wealth notify updates the shop and the main UI); the paid refresh is refused without gold (the recharge question shows).
 	[Fact]
 	public void RandomShopSellsItsDrawnSlotsAndRefreshNeedsGold()
 	{
@@ -92,6 +92,7 @@ public class ShopTests : Play
 		Until(() => Find(BUY + "OkBtn") != null);
 		Click(BUY + "OkBtn");
 		Until(() => Text(SHOP + "Silver/Label") == (1000 - price).ToString());
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == (1000 - price).ToString());
 
 		Click(SHOP + "RandomShop/RefreshBtn");
 		Until(() => Find("UILayer/ConfirmWindow(Clone)") != null);
