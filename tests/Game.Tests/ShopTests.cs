@@ -32,7 +32,7 @@ public class ShopTests : Play
 
 	static void OpenShop()
 	{
-		ProxyShopModule.Open(22001, -10);
+		ProxyShopModule.Open(17001, -10);
 		Until(() => Find(SHOP + "Items") != null && Find(SHOP + "Items").transform.childCount == 3);
 		FrameLoop.Tick(1f / 30f);
 	}
