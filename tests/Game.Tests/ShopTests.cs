@@ -38,8 +38,8 @@ public class ShopTests : Play
 	}
 
 	// S1: the general store lists its rows with their silver prices; three of the first cost 300 silver, shown in the
-	// shop and on the main UI (the wealth notify); the one dearer than the purse is refused in the buy dialog.
-	[Fact(Skip = "the buy dialog reads the bag, which the client loads once the bag is served")]
+	// shop and on the main UI (the wealth notify), and go to the bag; the one dearer than the purse is refused in the buy dialog.
+	[Fact]
 	public void ShopSellsForSilverAndRefusesWhenShort()
 	{
 		EnterCity("shop1", "沈掌柜");
@@ -59,6 +59,9 @@ public class ShopTests : Play
 		Until(() => Text(SHOP + "Silver/Label") == "700");
 		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == "700");
 		Assert.True(TipShown("成功购买物品"));
+		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("沈掌柜");
+		Assert.Equal(700, role.silver);
+		Assert.Equal(3, role.shopStacks.Find(s => s.itemId == 22001).count);
 
 		ClickChild(SHOP + "Items", 2);
 		Click(SHOP + "BuyBtn");
@@ -104,7 +107,7 @@ public class ShopTests : Play
 	// S2: the main UI's mall button opens the mall panel on its first tab with the server's rows (the VIP mall tab
 	// stays hidden below VIP 1); a row shows its limit; buying without gold turns the dialog into a recharge that
 	// opens the pay screen.
-	[Fact(Skip = "the buy dialog reads the bag, which the client loads once the bag is served")]
+	[Fact]
 	public void MallListsItsTabsAndSendsToPayWithoutGold()
 	{
 		EnterCity("mall1", "钱多多");
@@ -144,12 +147,12 @@ public class ShopTests : Play
 	public void ExpiredGiftIsRefusedAndRemoved()
 	{
 		System.TimeSpan lifetime = GameServer.Actions.GoodsLifetime;
-		GameServer.Actions.GoodsLifetime = System.TimeSpan.FromMilliseconds(300);
+		GameServer.Actions.GoodsLifetime = System.TimeSpan.FromSeconds(1);
 		try
 		{
 			EnterCity("goods2", "钱少少");
 			Until(() => PlayerGoodsModel.Instance.GetPlayerGoodsDto(1) != null);
-			System.Threading.Thread.Sleep(400);
+			System.Threading.Thread.Sleep(1200);
 			Click(MAIN + "TopLeftAnchor/BuffPane/Table/PointBuffItem(Clone)");
 			Until(() => PlayerGoodsModel.Instance.GetPlayerGoodsDto(1) == null);
 			Until(() => TipShown("已过期，无法领取"));
