@@ -30,9 +30,26 @@ public class ShopTests : Play
 		FrameLoop.Tick(1f / 30f);
 	}
 
+	/// <summary>A tap where the world camera shows the ground point (x, z), as on the city's ground.</summary>
+	static void Tap(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>Taps the city's merchant and picks his shop function (the dialogue's first function cell).</summary>
 	static void OpenShop()
 	{
-		ProxyShopModule.Open(17001, -10);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => !UIManager.UILOCK);
+		Tap(36f, 22f);
+		Until(() => Find(DIALOGUE + "FunctionCellAnchor") != null && Find(DIALOGUE + "FunctionCellAnchor").transform.childCount > 0);
+		Transform cell = Find(DIALOGUE + "FunctionCellAnchor").transform.GetChild(0);
+		Assert.Equal("杂货铺", cell.GetComponentInChildren<UILabel>().text);
+		UICamera.Click(cell.Find("Button").gameObject);
 		Until(() => Find(SHOP + "Items") != null && Find(SHOP + "Items").transform.childCount == 3);
 		FrameLoop.Tick(1f / 30f);
 	}
