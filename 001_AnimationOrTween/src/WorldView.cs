@@ -109,6 +109,7 @@ public class WorldView
             // Login-only setup. It runs once per session, because FirstEnter is set to false at
             // the end of this method.
             ServiceRequestAction.requestServer(PlayerService.logon());
+            PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
 
@@ -119,6 +120,8 @@ public class WorldView
 			PlayerModel.Instance.upDateActivity();
 			PlayerModel.Instance.upDateNewGuy();
 			PlayerModel.Instance.UpdateCornucopia(null);
+			ActiveManager.Instance.Destroy();
+			ActiveManager.Instance.Setup();
 			GuildBattleModel.Instance.SetUpGuildBattleInfo();
 
 			UIManager.Instance.ShowChatView();

@@ -131,6 +131,7 @@ namespace GameServer
 			}
 			p.gender = Convert.ToInt32(args[1]);
 			p.heroId = heroId;
+			p.firstPetIndex = Convert.ToInt32(args[3]);
 			p.type = (int)PlayerType.player_type_new;
 			p.sceneId = hero.sceneId;
 			p.x = hero.x;
@@ -215,6 +216,7 @@ namespace GameServer
 			dto.type = p.type;
 			dto.guildName = string.Empty;
 			dto.wealth = Wealth(p, 0);
+			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.gameOnHookDto = new com.obrevel.xy.modules.gameonhook.dto.PlayerGameOnHookDto { id = p.id, lastAutoGameTimes = p.autoGameTimes };
@@ -224,7 +226,8 @@ namespace GameServer
 			dto.configDto = ConfigDto(p);
 			dto.equipmentDtos = new List<EquipmentDto>();
 			dto.buffs = new List<PlayerBuffNotify>();
-			dto.playerPlots = new List<int>();
+			dto.playerPlots = new List<int>(p.plots);
+			dto.plotId = p.plotDoing;
 			dto.lineupDto = p.LineupDto();
 			return dto;
 		}

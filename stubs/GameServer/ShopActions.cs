@@ -71,7 +71,7 @@ namespace GameServer
 			{
 				return Error("元宝不足，无法购买物品");
 			}
-			string full = GiveItem(session, row.itemId, amount, TRACE_MALL_PURCHASE);
+			string full = PutInBag(session, row.itemId, amount, TRACE_MALL_PURCHASE);
 			if (full != null)
 			{
 				return Error(full);
@@ -111,7 +111,7 @@ namespace GameServer
 			{
 				return Error("铜贝不足，无法购买物品");
 			}
-			string full = GiveItem(session, row.itemId, amount, traceTypeId);
+			string full = PutInBag(session, row.itemId, amount, traceTypeId);
 			if (full != null)
 			{
 				return Error(full);
@@ -123,7 +123,7 @@ namespace GameServer
 
 		/// <summary>Puts count of the item into the role's bag (existing stacks first, then free slots) and tells the client;
 		/// null when done, else why not (the bag is left as it was).</summary>
-		string GiveItem(Session session, int itemId, int count, int traceTypeId)
+		string PutInBag(Session session, int itemId, int count, int traceTypeId)
 		{
 			PlayerState p = session.player;
 			RealItem item = _tables.Row<GeneralItem>(itemId) as RealItem;
