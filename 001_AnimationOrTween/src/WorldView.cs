@@ -130,6 +130,7 @@ public class WorldView
 
 			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
+			PacketModel.Instance.update();
 			BossModel.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 
