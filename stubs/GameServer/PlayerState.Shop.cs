@@ -1,13 +1,10 @@
 // Stand-in for the game server's player records (not the real server): what the shop, mall and random shop jobs read.
 using System.Collections.Generic;
-using cn.gecko.player.msg;
 
 namespace GameServer
 {
 	public partial class PlayerState
 	{
-		/// <summary>What the shops put in the bag, one slot a stack, until the bag's own record (BackpackService) holds it.</summary>
-		public readonly List<PackItemDto> shopStacks = new List<PackItemDto>();
 		/// <summary>Random shop id -> its current slots (ShopItem row id and purchases left) and when it refreshes by itself.</summary>
 		public readonly Dictionary<int, RandomShopState> randomShops = new Dictionary<int, RandomShopState>();
 		/// <summary>Mall row id -> how many the role bought.</summary>

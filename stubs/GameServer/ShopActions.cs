@@ -13,7 +13,6 @@ namespace GameServer
 	public partial class Actions
 	{
 		const int TRACE_SHOP_BUY = 2201;
-		const int SHOP_BAG_SLOTS = 40;
 		const int TRACE_MALL_PURCHASE = 2204;
 
 		void RegisterShop()
@@ -71,11 +70,12 @@ namespace GameServer
 			{
 				return Error("元宝不足，无法购买物品");
 			}
-			string full = PutInBag(session, row.itemId, amount, TRACE_MALL_PURCHASE);
-			if (full != null)
+			PackItemNotify got = p.BagAdd(_tables, row.itemId, amount, TRACE_MALL_PURCHASE);
+			if (got == null)
 			{
-				return Error(full);
+				return Error("背包已满，请清理或者扩充背包");
 			}
+			session.notifies.Add(got);
 			p.gold -= (int)cost;
 			p.mallBought[row.id] = bought + amount;
 			session.notifies.Add(Wealth(p, TRACE_MALL_PURCHASE));
@@ -111,74 +111,15 @@ namespace GameServer
 			{
 				return Error("铜贝不足，无法购买物品");
 			}
-			string full = PutInBag(session, row.itemId, amount, traceTypeId);
-			if (full != null)
+			PackItemNotify got = p.BagAdd(_tables, row.itemId, amount, traceTypeId);
+			if (got == null)
 			{
-				return Error(full);
+				return Error("背包已满，请清理或者扩充背包");
 			}
+			session.notifies.Add(got);
 			p.silver -= (int)cost;
 			session.notifies.Add(Wealth(p, traceTypeId));
 			return null;
-		}
-
-		/// <summary>Puts count of the item into the role's bag (existing stacks first, then free slots) and tells the client;
-		/// null when done, else why not (the bag is left as it was).</summary>
-		string PutInBag(Session session, int itemId, int count, int traceTypeId)
-		{
-			PlayerState p = session.player;
-			RealItem item = _tables.Row<GeneralItem>(itemId) as RealItem;
-			if (item == null)
-			{
-				return "没有这个物品";
-			}
-			int overlay = Math.Max(1, item.maxOverlay);
-			int room = 0;
-			foreach (PackItemDto slot in p.shopStacks)
-			{
-				if (slot.itemId == itemId) room += overlay - slot.count;
-			}
-			room += (SHOP_BAG_SLOTS - p.shopStacks.Count) * overlay;
-			if (room < count)
-			{
-				return "背包已满，请清理或者扩充背包";
-			}
-			PackItemNotify notify = new PackItemNotify();
-			notify.updateItems = new List<PackItemDto>();
-			notify.deleteItems = new List<int>();
-			notify.traceTypeId = traceTypeId;
-			foreach (PackItemDto slot in p.shopStacks)
-			{
-				if (count == 0) break;
-				if (slot.itemId != itemId || slot.count >= overlay) continue;
-				int add = Math.Min(count, overlay - slot.count);
-				slot.count += add;
-				count -= add;
-				notify.updateItems.Add(Slot(slot));
-			}
-			for (int index = 0; count > 0; index++)
-			{
-				if (p.shopStacks.Exists(s => s.index == index)) continue;
-				PackItemDto slot = new PackItemDto();
-				slot.index = index;
-				slot.itemId = itemId;
-				slot.bindType = item.bindType;
-				slot.count = Math.Min(count, overlay);
-				count -= slot.count;
-				p.shopStacks.Add(slot);
-				notify.updateItems.Add(Slot(slot));
-			}
-			session.notifies.Add(notify);
-			return null;
-		}
-
-		static PackItemDto Slot(PackItemDto slot)
-		{
-			PackItemDto dto = new PackItemDto();
-			dto.index = slot.index;
-			dto.itemId = slot.itemId;
-			dto.count = slot.count;
-			dto.bindType = slot.bindType;
-			return dto;
 		}
 	}
 }

@@ -78,7 +78,7 @@ public class ShopTests : Play
 		Assert.True(TipShown("成功购买物品"));
 		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("沈掌柜");
 		Assert.Equal(700, role.silver);
-		Assert.Equal(3, role.shopStacks.Find(s => s.itemId == 22001).count);
+		Assert.Equal(3, role.BagCount(22001));
 
 		ClickChild(SHOP + "Items", 2);
 		Click(SHOP + "BuyBtn");
