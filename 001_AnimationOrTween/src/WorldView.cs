@@ -129,6 +129,7 @@ public class WorldView
 
 			GuideAssistantManager.Instance.Setup();
 
+			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
 			PacketModel.Instance.update();
 			BossModel.Instance.Setup();
