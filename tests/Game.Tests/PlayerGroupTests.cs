@@ -106,4 +106,61 @@ public class PlayerGroupTests : Play
 		Until(() => Text(INFO + "Namelbl") == "新名字");
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 200);
 	}
+
+	// U2: the talent tab is not in the player section below the grade its talents ask for; reaching it puts up the talent
+	// guide icon, which opens the menu on the talent tab.
+	[Fact]
+	public void TalentTabOpensFromItsGuideOnceTheGradeIsReached()
+	{
+		EnterCity("u2talent", "修炼者");
+		ClickAndWait(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Assert.Null(Find(MENU + "TabBar(Clone)/2TabButton_Tab_Player_Talent"));
+		Assert.Null(Find(MENU + "TabBar(Clone)/1TabButton_Tab_Player_Talent"));
+		ClickAndWait(MENU + "ClosePanel/CloseButton");
+
+		Gm("#add_player_exp 3000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 5);
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuideTalent(Clone)") != null);
+		Click(TEST + "CloseBtn");
+		ClickAndWait("UILayer/MainUI(Clone)/GuideUIAnchor/GuideTalent(Clone)");
+		Until(() => Find(MENU + "ContentLocator/TalentContainer(Clone)/TalentItem/Label") != null);
+		Assert.Equal("Tab_Player_Talent", ProxyMainModule.CurrTabType);
+	}
+
+	// U4: the 镖头's gift-code function opens the code window; a known code puts its gift in the bag, once a role; an
+	// unknown code is refused.
+	[Fact]
+	public void GiftCodeFromTheNpcGivesItsGiftOnce()
+	{
+		EnterCity("u4code", "兑换者");
+		Until(() => !UIManager.UILOCK && PacketModel.Instance.GetBackpackDto() != null);
+		int had = PacketModel.Instance.getPropNumByID(21007);
+		const string WIN = "UILayer/AuthcodeWin(Clone)/";
+		foreach (string code in new string[] { "XINSHOU2026", "XINSHOU2026", "NOSUCHCODE" })
+		{
+			(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(17003) as TriggerNpcUnit).DoTrigger();
+			Until(() => Find("UILayer/NpcDialogue(Clone)/Dialogue/FunctionCellAnchor") != null && Find(WIN) == null);
+			GameObject cell = null;
+			Until(() => (cell = FunctionCell("激活码")) != null);
+			UICamera.Click(cell);
+			Until(() => Find(WIN + "CodeInput") != null);
+			Type(WIN + "CodeInput", code);
+			Click(WIN + "GainBtn");
+			Until(() => Find("UILayer/AuthcodeWin(Clone)") == null);
+			if (code == "XINSHOU2026") Until(() => TipShown("领取礼品成功") || TipShown("已领取过该礼包"));
+		}
+		Until(() => TipShown("激活码无效"));
+		Until(() => PacketModel.Instance.getPropNumByID(21007) == had + 1);
+		Assert.True(TipShown("已领取过该礼包"));
+	}
+
+	/// <summary>The dialogue's function cell whose label reads text.</summary>
+	static GameObject FunctionCell(string text)
+	{
+		foreach (UILabel label in Find("UILayer/NpcDialogue(Clone)/Dialogue/FunctionCellAnchor").GetComponentsInChildren<UILabel>())
+		{
+			if (label.text.Contains(text)) return label.transform.parent.gameObject;
+		}
+		return null;
+	}
 }
