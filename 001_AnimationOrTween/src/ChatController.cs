@@ -40,6 +40,18 @@ public class ChatController
         }
     }
 
+    /// <summary>
+    /// Makes the chat listen from the start (ListenerRegister calls it with the talk listeners), so
+    /// talk that comes before the panel first opens is kept for it.
+    /// </summary>
+    public static void Setup()
+    {
+        if (_instance == null)
+        {
+            _instance = new ChatController();
+        }
+    }
+
     public OnMessageReceive onPlayerMessageReceive;
     public OnMessageReceive onSystemMessageReceive;
     public UIChatLabel.OnPlayerNameClicked onPlayerNameReceive;

@@ -95,6 +95,7 @@ public class ListenerRegister
 
         //通知 ：（ChannelTalkNotify）
         addListener(new ChannelTalkNotifyListener());
+        ChatController.Setup();
         //通知 ：（ChannelShowPetNotify）
         addListener(new ChannelShowPetNotifyListener());
         //通知 ：（ChannelShowPropNotify）

@@ -11,6 +11,16 @@ public class UIChannelStatusSwitch : UIStatusSwitch
 
     void Awake()
     {
+        AddChannels();
+    }
+
+    // The panel may set the channel before this button's Awake has run.
+    private void AddChannels()
+    {
+        if (StatusList.Count > 0)
+        {
+            return;
+        }
         AddStatus((int)LiuLanSetting.CHAT_PROTO_TYPE.CHANNEL_WORLD);
         AddStatus((int)LiuLanSetting.CHAT_PROTO_TYPE.CHANNEL_GUILD);
         AddStatus((int)LiuLanSetting.CHAT_PROTO_TYPE.CHANNEL_PRIVATE);
@@ -18,6 +28,7 @@ public class UIChannelStatusSwitch : UIStatusSwitch
 
     public void SetToSpecifiedChannel(int channel_)
     {
+        AddChannels();
         int index = StatusList.IndexOf(channel_);
         if (index < 0)
         {

@@ -22,6 +22,16 @@ namespace GameServer
 		void RegisterPlayer()
 		{
 			_handlers["/player/modify"] = Rename;
+			_handlers["/player/convertPlayerId"] = ConvertPlayerId;
+		}
+
+		/// <summary>convertPlayerId(nickname): the id of the role of that name; an empty id when nobody holds it.</summary>
+		GeneralResponse ConvertPlayerId(Session session, List<object> args)
+		{
+			PlayerState other = _players.ByName(args.Count > 0 ? args[0] as string : null);
+			PlayerIdDto dto = new PlayerIdDto();
+			dto.id = other != null ? other.id : string.Empty;
+			return dto;
 		}
 
 		/// <summary>modify(nickname): takes a free name for the rename card's price in gold; refused when the name is

@@ -1,0 +1,125 @@
+// Stand-in for the game server's handlers of ChatService (not the real server): a line said on the world channel
+// reaches every logged-in role, a private line its listener and the sayer; shown pets go out as the show notify.
+using System;
+using System.Collections.Generic;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.player.dto;
+
+namespace GameServer
+{
+	public partial class Actions
+	{
+		/// <summary>The grade from which a role may speak on the world channel (the chat panel says the same).</summary>
+		const int WORLD_CHAT_GRADE = 8;
+
+		void RegisterChat()
+		{
+			_handlers["/chat/talk"] = Talk;
+			_handlers["/chat/channelShow"] = ChannelShow;
+		}
+
+		/// <summary>talk(channelType, toId, message): refused when the line is empty, the world channel below its grade,
+		/// the guild channel without a guild, or the private listener is unknown or not logged in.</summary>
+		GeneralResponse Talk(Session session, List<object> args)
+		{
+			string message = args.Count > 2 ? args[2] as string : null;
+			if (string.IsNullOrEmpty(message) || message.Trim().Length == 0)
+			{
+				return Error("消息不能为空");
+			}
+			ChannelTalk talk;
+			string refused = Say(session, Convert.ToInt32(args[0]), args[1] as string, message, out talk);
+			if (refused != null)
+			{
+				return Error(refused);
+			}
+			Deliver(session, talk, talk);
+			return new SuccessResponse();
+		}
+
+		/// <summary>channelShow(channelType, showType, showId, toId): shows one of the role's pets (by its id); props and
+		/// equipment are refused while the bag holds none.</summary>
+		GeneralResponse ChannelShow(Session session, List<object> args)
+		{
+			int showType = Convert.ToInt32(args[1]);
+			string showId = args[2] as string;
+			if (showType != ChannelShowPet.ChannelShowType_Pet)
+			{
+				return Error("背包里没有这件物品");
+			}
+			PlayerState p = session.player;
+			int index = -1;
+			List<int> pets = p.lineupPetIds;
+			for (int i = 0; i < pets.Count; i++)
+			{
+				if (showId == p.id + "-" + i) index = i;
+			}
+			if (index < 0)
+			{
+				return Error("没有这只宠物");
+			}
+			ChannelTalk talk;
+			string refused = Say(session, Convert.ToInt32(args[0]), args[3] as string, string.Empty, out talk);
+			if (refused != null)
+			{
+				return Error(refused);
+			}
+			ChannelShowPet show = new ChannelShowPet();
+			show.playerPetId = showId;
+			show.ct = talk;
+			show.petId = pets[index];
+			show.petGrade = 1;
+			Deliver(session, talk, show);
+			return new SuccessResponse();
+		}
+
+		/// <summary>The talk of the session's role on that channel (toId: the private listener); null, or why not.</summary>
+		string Say(Session session, int channelType, string toId, string message, out ChannelTalk talk)
+		{
+			PlayerState p = session.player;
+			talk = new ChannelTalk();
+			talk.sayerId = p.id;
+			talk.sayerName = p.nickname;
+			talk.message = message;
+			talk.channelType = channelType;
+			switch (channelType)
+			{
+				case ChannelTalk.ChannelType_WorldChannel:
+					return p.grade < WORLD_CHAT_GRADE ? WORLD_CHAT_GRADE + "级才能发言" : null;
+				case ChannelTalk.ChannelType_PrivalChannel:
+					PlayerState listener = string.IsNullOrEmpty(toId) ? null : _players.ById(toId);
+					if (listener == null)
+					{
+						return "玩家不存在";
+					}
+					if (listener == p)
+					{
+						return "不能对自己说话";
+					}
+					talk.listenerId = listener.id;
+					talk.listenerName = listener.nickname;
+					return null;
+				case ChannelTalk.ChannelType_GuildChannel:
+					return "加入帮会才能发言";
+				default:
+					return "不能在这个频道发言";
+			}
+		}
+
+		/// <summary>Pushes the notify to the talk's listeners: the sayer (after the answer), and the private listener or
+		/// every other logged-in role.</summary>
+		void Deliver(Session session, ChannelTalk talk, object notify)
+		{
+			session.notifies.Add(notify);
+			if (talk.channelType == ChannelTalk.ChannelType_PrivalChannel)
+			{
+				GameServerStub.PushTo(talk.listenerId, notify);
+				return;
+			}
+			foreach (PlayerState other in _players.Roles())
+			{
+				if (other != session.player) GameServerStub.PushTo(other.id, notify);
+			}
+		}
+	}
+}

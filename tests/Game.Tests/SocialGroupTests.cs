@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
+using cn.gecko.broadcast;
+using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.services;
+using UnityEngine;
+using Xunit;
+using ProtobufUtilsNet = com.obrevel.xy.proto.ProtobufUtilsNet;
+
+// Group F through the game as the start joins it: chat, mail, friends. Another player is a role that the test logs in
+// over its own socket to the same server, speaking the protocol as a plain client.
+public class SocialGroupTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/";
+	const string CHAT = "UILayer/ChatPanelPrefab(Clone)/";
+	const string TEST = "UILayer/TestModulePrefab(Clone)/";
+
+	/// <summary>Another player: a role logged in on its own connection to the server the client uses.</summary>
+	sealed class OtherRole : IDisposable
+	{
+		readonly TcpClient _client;
+		readonly NetworkStream _stream;
+		int _serial;
+		public string id;
+		public readonly List<object> notifies = new List<object>();
+
+		public OtherRole(string account, string nickname)
+		{
+			ServerInfo server = ServerManager.Instance.GetServerInfo();
+			_client = new TcpClient(server.host, server.port);
+			_stream = _client.GetStream();
+			ProtoByteArray join = new ProtoByteArray();
+			join.WriteUnsignedInt(1);
+			join.WriteUTF("other role");
+			Send(HaConnector.JOIN, join);
+			Read();
+			Send(HaConnector.QUERY_SERVICES, new ProtoByteArray());
+			Read();
+			id = ((XYPlayerDto)Call("/player/newLogin", account, "127.0.0.1")).id;
+			Assert.IsType<SuccessResponse>(Call("/player/alter", nickname, 1, 1, 0));
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
+
+		/// <summary>Sends the request and reads until its answer; the notifies read meanwhile are kept.</summary>
+		public GeneralResponse Call(string action, params object[] args)
+		{
+			GeneralRequest request = new GeneralRequest();
+			request.action = action;
+			request.xparams = new List<object>(args);
+			request.serial = ++_serial;
+			byte[] data = ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF("xy");
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			Send(HaConnector.MESSAGE, body);
+			while (true)
+			{
+				object message = Message(Read());
+				GeneralResponse reply = message as GeneralResponse;
+				if (reply != null && reply.serial == request.serial) return reply;
+				notifies.Add(message);
+			}
+		}
+
+		/// <summary>Reads what the server pushed until one of type T that matches came (at most ten seconds).</summary>
+		public T Pushed<T>(Predicate<T> match) where T : class
+		{
+			DateTime end = DateTime.UtcNow.AddSeconds(10);
+			while (DateTime.UtcNow < end)
+			{
+				T found = (T)notifies.Find(n => n is T && match((T)n));
+				if (found != null) return found;
+				if (_stream.DataAvailable) notifies.Add(Message(Read()));
+				else System.Threading.Thread.Sleep(10);
+			}
+			return null;
+		}
+
+		static object Message(ProtoByteArray body)
+		{
+			body.ReadUTF();
+			body.ReadUnsignedInt();
+			byte[] payload = new byte[body.BytesAvailable];
+			body.ReadBytes(payload, 0, payload.Length);
+			return ProtobufUtilsNet.parseTypedMessageFrom(payload);
+		}
+
+		void Send(int type, ProtoByteArray body)
+		{
+			byte[] data = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + data.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)type, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(data, 0, data.Length);
+			byte[] bytes = packet.ToArray();
+			_stream.Write(bytes, 0, bytes.Length);
+		}
+
+		ProtoByteArray Read()
+		{
+			byte[] head = new byte[HaConnector.HEADER_SIZE];
+			Fill(head);
+			byte[] body = new byte[new ProtoByteArray(head).ReadUnsignedInt() - HaConnector.HEADER_SIZE];
+			Fill(body);
+			return new ProtoByteArray(body);
+		}
+
+		void Fill(byte[] buffer)
+		{
+			for (int read = 0, n; read < buffer.Length; read += n)
+			{
+				n = _stream.Read(buffer, read, buffer.Length - read);
+				if (n <= 0) throw new System.IO.IOException("the server closed the link");
+			}
+		}
+	}
+
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
+	}
+
+	/// <summary>Whether a label under path shows text.</summary>
+	static bool Shows(string path, string text)
+	{
+		GameObject root = Find(path);
+		if (root == null) return false;
+		foreach (UILabel label in root.GetComponentsInChildren<UILabel>())
+		{
+			if (label.text == text) return true;
+		}
+		return false;
+	}
+
+	/// <summary>Clicks, then runs the frames a user waits before the next click (the screen's Start runs).</summary>
+	static void ClickAndWait(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>Sends a GM command from the test window of the main UI.</summary>
+	static void Gm(string command)
+	{
+		if (Find(TEST + "Command") == null) ClickAndWait(MAIN + "MainUIObject/TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Type(TEST + "Command", command);
+		Click(TEST + "SubmitBtn");
+	}
+
+	// F3: the chat opens from the main UI; a line said before it opened shows; an empty line is refused, a typed one
+	// reaches the other player and shows in the panel.
+	[Fact]
+	public void ChatSendsALineAndShowsAnotherPlayersLine()
+	{
+		EnterCity("f3chat", "聊天员");
+		Gm("#add_player_exp 20000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade >= 8);
+		ClickAndWait(TEST + "CloseBtn");
+		using (OtherRole other = new OtherRole("f3other", "路人甲"))
+		{
+			other.Call("/gm/execute", "#add_player_exp 20000");
+			Assert.IsType<SuccessResponse>(other.Call("/chat/talk", 1, "", "早上好"));
+			Until(() => ChatController.Instance.model.PlayerChats.Count == 1);
+
+			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
+			Assert.True(Shows(CHAT + "PlayerChat/Table", "早上好"));
+			ClickAndWait(CHAT + "SendBtn");
+			Assert.True(TipShown("消息不能为空"));
+
+			Type(CHAT + "Input", "大家好");
+			ClickAndWait(CHAT + "SendBtn");
+			Until(() => Shows(CHAT + "PlayerChat/Table", "大家好"));
+			Assert.Equal(string.Empty, Find(CHAT + "Input").GetComponent<UIInput>().text);
+			Dictionary<string, object> said = (Dictionary<string, object>)MiniJSON.Json.Deserialize(other.Pushed<ChannelTalk>(t => t.sayerName == "聊天员").message);
+			Assert.Equal("大家好", ((Dictionary<string, object>)((List<object>)said["content"])[0])["content"]);
+		}
+	}
+}
