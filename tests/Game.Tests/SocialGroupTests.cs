@@ -15,6 +15,9 @@ public class SocialGroupTests : Play
 	const string MAIN = "UILayer/MainUI(Clone)/";
 	const string CHAT = "UILayer/ChatPanelPrefab(Clone)/";
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+	const string SYSTEM_MAIL = MENU + "ContentLocator/MailSystemContentPanePrefab(Clone)/";
+	const string MAIL = MENU + "ContentLocator/MailContentPanePrefab(Clone)/";
 
 	/// <summary>Another player: a role logged in on its own connection to the server the client uses.</summary>
 	sealed class OtherRole : IDisposable
@@ -187,6 +190,50 @@ public class SocialGroupTests : Play
 			Assert.Equal(string.Empty, Find(CHAT + "Input").GetComponent<UIInput>().text);
 			Dictionary<string, object> said = (Dictionary<string, object>)MiniJSON.Json.Deserialize(other.Pushed<ChannelTalk>(t => t.sayerName == "聊天员").message);
 			Assert.Equal("大家好", ((Dictionary<string, object>)((List<object>)said["content"])[0])["content"]);
+		}
+	}
+
+	/// <summary>Opens the main menu's social tab from the main UI, then its sub-tab.</summary>
+	static void OpenSocial(string subTab)
+	{
+		ClickAndWait(MAIN + "MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		ClickAndWait(MENU + "TabBarGroup/TabBar/Social(Clone)");
+		ClickAndWait(MENU + "TabBar(Clone)/" + subTab);
+	}
+
+	// F2: the system mail's silver is taken (the mail can't be deleted before), then the mail is deleted.
+	[Fact]
+	public void SystemMailAttachmentIsTakenThenTheMailDeleted()
+	{
+		EnterCity("f2sys", "收信员");
+		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		OpenSocial("3TabButton_Tab_Mail_System");
+		Until(() => Find(SYSTEM_MAIL + "List/Grid/MailItemPrefab(Clone)") != null);
+		Assert.Equal("500", Text(SYSTEM_MAIL + "Wealth/1/Label"));
+		ClickAndWait(SYSTEM_MAIL + "DelBtn");
+		Assert.True(TipShown("请先领取附件"));
+
+		ClickAndWait(SYSTEM_MAIL + "ReceiveBtn");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 500);
+		Assert.Null(Find(SYSTEM_MAIL + "ReceiveBtn"));
+		ClickAndWait(SYSTEM_MAIL + "DelBtn");
+		Until(() => Find(SYSTEM_MAIL + "List/Grid/MailItemPrefab(Clone)") == null);
+	}
+
+	// F2: another player's mail arrives (a tip tells of it), shows in the letters tab and is read there.
+	[Fact]
+	public void AnotherPlayersMailIsListedAndRead()
+	{
+		EnterCity("f2mail", "读信员");
+		using (OtherRole other = new OtherRole("f2other", "寄信人"))
+		{
+			Assert.IsType<ErrorResponse>(other.Call("/mail/send", "没有这个人", "问候", "你好"));
+			Assert.IsType<SuccessResponse>(other.Call("/mail/send", "读信员", "问候", "明天见"));
+			Until(() => TipShown("您有新邮件"));
+			OpenSocial("2TabButton_Tab_Mail_All");
+			Until(() => Find(MAIL + "List/Grid/MailItemPrefab(Clone)") != null);
+			Assert.StartsWith("明天见", Text(MAIL + "MailLabel"));
+			Assert.Contains("寄信人", Text(MAIL + "List/Grid/MailItemPrefab(Clone)/NameLabel"));
 		}
 	}
 }
