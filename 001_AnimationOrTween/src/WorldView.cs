@@ -126,6 +126,7 @@ public class WorldView
 			GuideAssistantManager.Instance.Setup();
 
 			PlayerGoodsModel.Instance.GetList();
+			FriendModel.Instance.SetUp();
 			BossModel.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using cn.gecko.broadcast;
+using com.obrevel.xy.modules;
+using com.obrevel.xy.modules.friend.dto;
+using com.obrevel.xy.modules.mail.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
 using UnityEngine;
@@ -10,7 +13,7 @@ using ProtobufUtilsNet = com.obrevel.xy.proto.ProtobufUtilsNet;
 
 // Group F through the game as the start joins it: chat, mail, friends. Another player is a role that the test logs in
 // over its own socket to the same server, speaking the protocol as a plain client.
-public class SocialGroupTests : Play
+public class SocialGroupTests : Play, IDisposable
 {
 	const string MAIN = "UILayer/MainUI(Clone)/";
 	const string CHAT = "UILayer/ChatPanelPrefab(Clone)/";
@@ -18,6 +21,10 @@ public class SocialGroupTests : Play
 	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
 	const string SYSTEM_MAIL = MENU + "ContentLocator/MailSystemContentPanePrefab(Clone)/";
 	const string MAIL = MENU + "ContentLocator/MailContentPanePrefab(Clone)/";
+	const string SEARCH = MENU + "ContentLocator/FriendSearchContentPanePrefab(Clone)/";
+	const string FRIENDS = MENU + "ContentLocator/FriendContentPanePrefab(Clone)/";
+	const string INFO = "UILayer/FriendInfoWinPrefab(Clone)/";
+	const string PRESENT = "UILayer/PresentModulePrefab(Clone)/";
 
 	/// <summary>Another player: a role logged in on its own connection to the server the client uses.</summary>
 	sealed class OtherRole : IDisposable
@@ -124,6 +131,14 @@ public class SocialGroupTests : Play
 				if (n <= 0) throw new System.IO.IOException("the server closed the link");
 			}
 		}
+	}
+
+	/// <summary>The main menu is closed as the user closes it (its tab content lets go of the models), then the session
+	/// ends.</summary>
+	void IDisposable.Dispose()
+	{
+		if (Find(MENU + "ClosePanel/CloseButton") != null) ClickAndWait(MENU + "ClosePanel/CloseButton");
+		Dispose();
 	}
 
 	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
@@ -234,6 +249,83 @@ public class SocialGroupTests : Play
 			Until(() => Find(MAIL + "List/Grid/MailItemPrefab(Clone)") != null);
 			Assert.StartsWith("明天见", Text(MAIL + "MailLabel"));
 			Assert.Contains("寄信人", Text(MAIL + "List/Grid/MailItemPrefab(Clone)/NameLabel"));
+		}
+	}
+
+	/// <summary>The other role's invite mail (from fromName), by its mail box.</summary>
+	static MailDto InviteMail(OtherRole other, string fromName)
+	{
+		foreach (object item in ((DataList)other.Call("/mail/mine")).items)
+		{
+			MailDto mail = (MailDto)item;
+			if (mail.type == MailDto.MailType_Invite && mail.fromName == fromName) return mail;
+		}
+		return null;
+	}
+
+	// F1: a player found by name in the search tab is invited (oneself refused); once the other agrees, the friend shows
+	// in the friends tab.
+	[Fact]
+	public void PlayerFoundByNameIsInvitedAndBecomesAFriend()
+	{
+		EnterCity("f1find", "交友员");
+		using (OtherRole other = new OtherRole("f1other", "好友甲"))
+		{
+			OpenSocial("4TabButton_Tab_Mail_Search");
+			Until(() => Shows(SEARCH + "List/Table", "好友甲"));
+			Type(SEARCH + "NameInput", "交友员");
+			ClickAndWait(SEARCH + "InviteBtn");
+			Until(() => TipShown("不能添加自己为好友"));
+			Find(SEARCH + "NameInput").GetComponent<UIInput>().text = string.Empty;
+			Type(SEARCH + "NameInput", "好友甲");
+			ClickAndWait(SEARCH + "InviteBtn");
+			Until(() => TipShown("成功邀请玩家:好友甲"));
+
+			MailDto invite = InviteMail(other, "交友员");
+			Assert.IsType<FriendRelationDto>(other.Call("/friend/agree", invite.id));
+			Until(() => TipShown("您有新邮件"));
+			ClickAndWait(MENU + "TabBar(Clone)/1TabButton_Tab_Mail_Friend");
+			Until(() => Shows(FRIENDS + "List/Table", "好友甲"));
+		}
+	}
+
+	// F1: an invite mail is agreed in the letters tab; the friend's window gives flowers (refused without the prop or
+	// the gold, then bought with gold), and removes the friend, who is told.
+	[Fact]
+	public void FriendGetsFlowersAndIsRemoved()
+	{
+		EnterCity("f1gift", "送花员");
+		Gm("#add_gold 10");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 10);
+		ClickAndWait(TEST + "CloseBtn");
+		using (OtherRole other = new OtherRole("f1friend", "好友乙"))
+		{
+			Assert.IsType<SuccessResponse>(other.Call("/friend/inviteByNickname", "送花员"));
+			OpenSocial("2TabButton_Tab_Mail_All");
+			Until(() => Find(MAIL + "ReplyBtn") != null && Text(MAIL + "ReplyBtn/Label") == "同意");
+			ClickAndWait(MAIL + "ReplyBtn");
+			Until(() => TipShown("同意玩家好友乙的好友邀请"));
+			ClickAndWait(MENU + "TabBar(Clone)/1TabButton_Tab_Mail_Friend");
+			Until(() => Find(FRIENDS + "List/Table/FriendCellPrefab(Clone)") != null);
+
+			ClickAndWait(FRIENDS + "List/Table/FriendCellPrefab(Clone)");
+			Assert.StartsWith("好友乙", Text(INFO + "NameLabel"));
+			ClickAndWait(INFO + "PresentBtn");
+			ClickAndWait(PRESENT + "DonateBtn");
+			Until(() => TipShown("鲜花不足"));
+			ClickAndWait(PRESENT + "Cash");
+			for (int i = 0; i < 5; i++) ClickAndWait(PRESENT + "AddBtn");
+			ClickAndWait(PRESENT + "DonateBtn");
+			Until(() => TipShown("元宝不足"));
+			ClickAndWait(PRESENT + "SubBtn");
+			ClickAndWait(PRESENT + "DonateBtn");
+			Until(() => TipShown("成功赠送5朵鲜花"));
+			Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 0);
+			Assert.Equal(5, other.Pushed<CharmUpdateNotify>(n => true).charm);
+
+			ClickAndWait(INFO + "RemoveBtn");
+			Until(() => Find(FRIENDS + "List/Table/FriendCellPrefab(Clone)") == null);
+			Assert.Equal(PlayerModel.Instance.GetPlayerId(), other.Pushed<FriendRemoveNotify>(n => true).friendId);
 		}
 	}
 }
