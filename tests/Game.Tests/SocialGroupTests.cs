@@ -235,7 +235,8 @@ public class SocialGroupTests : Play, IDisposable
 		Until(() => Find(SYSTEM_MAIL + "List/Grid/MailItemPrefab(Clone)") == null);
 	}
 
-	// F2: another player's mail arrives (a tip tells of it), shows in the letters tab and is read there.
+	// F2 and the new-mail guide: another player's mail arrives (a tip and the guide's icon tell of it); the icon opens
+	// the letters tab, where the mail shows and is read.
 	[Fact]
 	public void AnotherPlayersMailIsListedAndRead()
 	{
@@ -244,9 +245,10 @@ public class SocialGroupTests : Play, IDisposable
 		{
 			Assert.IsType<ErrorResponse>(other.Call("/mail/send", "没有这个人", "问候", "你好"));
 			Assert.IsType<SuccessResponse>(other.Call("/mail/send", "读信员", "问候", "明天见"));
-			Until(() => TipShown("您有新邮件"));
-			OpenSocial("2TabButton_Tab_Mail_All");
+			Until(() => TipShown("您有新邮件") && Find(MAIN + "GuideUIAnchor/GuideNewMailButton(Clone)") != null);
+			ClickAndWait(MAIN + "GuideUIAnchor/GuideNewMailButton(Clone)");
 			Until(() => Find(MAIL + "List/Grid/MailItemPrefab(Clone)") != null);
+			Assert.Null(Find(MAIN + "GuideUIAnchor/GuideNewMailButton(Clone)"));
 			Assert.StartsWith("明天见", Text(MAIL + "MailLabel"));
 			Assert.Contains("寄信人", Text(MAIL + "List/Grid/MailItemPrefab(Clone)/NameLabel"));
 		}
