@@ -106,6 +106,15 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>Says the content on the system channel to every logged-in role.</summary>
+		void SystemChannel(string content)
+		{
+			ChannelTalk talk = new ChannelTalk();
+			talk.message = content;
+			talk.channelType = ChannelTalk.ChannelType_SystemChannel;
+			foreach (PlayerState role in _players.Roles()) GameServerStub.PushTo(role.id, talk);
+		}
+
 		/// <summary>Pushes the notify to the talk's listeners: the sayer (after the answer), and the private listener or
 		/// every other logged-in role.</summary>
 		void Deliver(Session session, ChannelTalk talk, object notify)

@@ -14,11 +14,16 @@ namespace GameServer
 		}
 
 		/// <summary>execute(command): "#add_gold count", "#add_silver count", "#add_copper count", "#add_point count",
-		/// "#add_player_exp exp"; refused when unknown or its number is not one.</summary>
+		/// "#add_player_exp exp", "#system_channel content"; refused when unknown or its number is not one.</summary>
 		GeneralResponse Gm(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
 			string[] words = (args.Count > 0 ? args[0] as string ?? string.Empty : string.Empty).Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (words.Length >= 2 && words[0] == "#system_channel")
+			{
+				SystemChannel(string.Join(" ", words, 1, words.Length - 1));
+				return new SuccessResponse();
+			}
 			int count;
 			if (words.Length != 2 || !int.TryParse(words[1], out count))
 			{

@@ -175,11 +175,12 @@ public class SocialGroupTests : Play, IDisposable
 	static void Gm(string command)
 	{
 		if (Find(TEST + "Command") == null) ClickAndWait(MAIN + "MainUIObject/TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Find(TEST + "Command").GetComponent<UIInput>().text = string.Empty;
 		Type(TEST + "Command", command);
 		Click(TEST + "SubmitBtn");
 	}
 
-	// F3: the chat opens from the main UI; a line said before it opened shows; an empty line is refused, a typed one
+	// F3: the chat opens from the main UI; a player's line and a system line said before it opened show; an empty line is refused, a typed one
 	// reaches the other player and shows in the panel.
 	[Fact]
 	public void ChatSendsALineAndShowsAnotherPlayersLine()
@@ -187,15 +188,20 @@ public class SocialGroupTests : Play, IDisposable
 		EnterCity("f3chat", "聊天员");
 		Gm("#add_player_exp 20000");
 		Until(() => PlayerModel.Instance.GetPlayer().grade >= 8);
+		int systemLines = ChatController.Instance.SystemMesssages;
+		Gm("#system_channel 今晚八点维护");
+		Until(() => ChatController.Instance.SystemMesssages == systemLines + 1);
 		ClickAndWait(TEST + "CloseBtn");
 		using (OtherRole other = new OtherRole("f3other", "路人甲"))
 		{
 			other.Call("/gm/execute", "#add_player_exp 20000");
+			int playerLines = ChatController.Instance.PlayerMessages;
 			Assert.IsType<SuccessResponse>(other.Call("/chat/talk", 1, "", "早上好"));
-			Until(() => ChatController.Instance.model.PlayerChats.Count == 1);
+			Until(() => ChatController.Instance.PlayerMessages == playerLines + 1);
 
 			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
 			Assert.True(Shows(CHAT + "PlayerChat/Table", "早上好"));
+			Assert.True(Shows(CHAT + "SystemChat/Table", "今晚八点维护"));
 			ClickAndWait(CHAT + "SendBtn");
 			Assert.True(TipShown("消息不能为空"));
 
@@ -205,6 +211,37 @@ public class SocialGroupTests : Play, IDisposable
 			Assert.Equal(string.Empty, Find(CHAT + "Input").GetComponent<UIInput>().text);
 			Dictionary<string, object> said = (Dictionary<string, object>)MiniJSON.Json.Deserialize(other.Pushed<ChannelTalk>(t => t.sayerName == "聊天员").message);
 			Assert.Equal("大家好", ((Dictionary<string, object>)((List<object>)said["content"])[0])["content"]);
+		}
+	}
+
+	// F3 rules: the world channel is refused below grade 8; a private line goes by name, refused for a name nobody holds,
+	// and reaches only its listener.
+	[Fact]
+	public void WorldChatNeedsTheGradeAndPrivateLinesGoByName()
+	{
+		EnterCity("f3rule", "新来的");
+		using (OtherRole other = new OtherRole("f3friend", "路人乙"))
+		{
+			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
+			Type(CHAT + "Input", "有人吗");
+			ClickAndWait(CHAT + "SendBtn");
+			Assert.True(TipShown("8级才能发言"));
+
+			ClickAndWait(CHAT + "SendChannel");
+			ClickAndWait(CHAT + "SendChannel");
+			Assert.Equal("私", Text(CHAT + "SendChannel/Label"));
+			Type(CHAT + "PrivateName", "无名氏");
+			ClickAndWait(CHAT + "SendBtn");
+			Until(() => TipShown("玩家不存在"));
+
+			Find(CHAT + "PrivateName").GetComponent<UIInput>().text = string.Empty;
+			Type(CHAT + "PrivateName", "路人乙");
+			Type(CHAT + "Input", "在吗");
+			ClickAndWait(CHAT + "SendBtn");
+			ChannelTalk heard = other.Pushed<ChannelTalk>(t => t.sayerName == "新来的");
+			Assert.Equal(ChannelTalk.ChannelType_PrivalChannel, heard.channelType);
+			Assert.Equal("路人乙", heard.listenerName);
+			Until(() => Shows(CHAT + "PlayerChat/Table", "在吗"));
 		}
 	}
 
