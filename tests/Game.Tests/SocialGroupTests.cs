@@ -78,18 +78,12 @@ public class SocialGroupTests : Play, IDisposable
 			}
 		}
 
-		/// <summary>Reads what the server pushed until one of type T that matches came (at most ten seconds).</summary>
+		/// <summary>The first notify of type T that matches among those the server has pushed so far, or null (the
+		/// caller runs the game's frames meanwhile, e.g. in Until).</summary>
 		public T Pushed<T>(Predicate<T> match) where T : class
 		{
-			DateTime end = DateTime.UtcNow.AddSeconds(10);
-			while (DateTime.UtcNow < end)
-			{
-				T found = (T)notifies.Find(n => n is T && match((T)n));
-				if (found != null) return found;
-				if (_stream.DataAvailable) notifies.Add(Message(Read()));
-				else System.Threading.Thread.Sleep(10);
-			}
-			return null;
+			while (_stream.DataAvailable) notifies.Add(Message(Read()));
+			return (T)notifies.Find(n => n is T && match((T)n));
 		}
 
 		static object Message(ProtoByteArray body)
@@ -201,6 +195,8 @@ public class SocialGroupTests : Play, IDisposable
 
 			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
 			Assert.True(Shows(CHAT + "PlayerChat/Table", "早上好"));
+			// The panel opens on the channel it was left on (in this process, maybe another test's).
+			for (int i = 0; i < 3 && Text(CHAT + "SendChannel/Label") != "世"; i++) ClickAndWait(CHAT + "SendChannel");
 			Assert.True(Shows(CHAT + "SystemChat/Table", "今晚八点维护"));
 			ClickAndWait(CHAT + "SendBtn");
 			Assert.True(TipShown("消息不能为空"));
@@ -209,6 +205,7 @@ public class SocialGroupTests : Play, IDisposable
 			ClickAndWait(CHAT + "SendBtn");
 			Until(() => Shows(CHAT + "PlayerChat/Table", "大家好"));
 			Assert.Equal(string.Empty, Find(CHAT + "Input").GetComponent<UIInput>().text);
+			Until(() => other.Pushed<ChannelTalk>(t => t.sayerName == "聊天员") != null);
 			Dictionary<string, object> said = (Dictionary<string, object>)MiniJSON.Json.Deserialize(other.Pushed<ChannelTalk>(t => t.sayerName == "聊天员").message);
 			Assert.Equal("大家好", ((Dictionary<string, object>)((List<object>)said["content"])[0])["content"]);
 		}
@@ -238,6 +235,7 @@ public class SocialGroupTests : Play, IDisposable
 			Type(CHAT + "PrivateName", "路人乙");
 			Type(CHAT + "Input", "在吗");
 			ClickAndWait(CHAT + "SendBtn");
+			Until(() => other.Pushed<ChannelTalk>(t => t.sayerName == "新来的") != null);
 			ChannelTalk heard = other.Pushed<ChannelTalk>(t => t.sayerName == "新来的");
 			Assert.Equal(ChannelTalk.ChannelType_PrivalChannel, heard.channelType);
 			Assert.Equal("路人乙", heard.listenerName);
@@ -360,11 +358,11 @@ public class SocialGroupTests : Play, IDisposable
 			ClickAndWait(PRESENT + "DonateBtn");
 			Until(() => TipShown("成功赠送5朵鲜花"));
 			Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 0);
-			Assert.Equal(5, other.Pushed<CharmUpdateNotify>(n => true).charm);
+			Until(() => other.Pushed<CharmUpdateNotify>(n => n.charm == 5) != null);
 
 			ClickAndWait(INFO + "RemoveBtn");
 			Until(() => Find(FRIENDS + "List/Table/FriendCellPrefab(Clone)") == null);
-			Assert.Equal(PlayerModel.Instance.GetPlayerId(), other.Pushed<FriendRemoveNotify>(n => true).friendId);
+			Until(() => other.Pushed<FriendRemoveNotify>(n => n.friendId == PlayerModel.Instance.GetPlayerId()) != null);
 		}
 	}
 }
