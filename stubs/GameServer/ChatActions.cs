@@ -14,13 +14,13 @@ namespace GameServer
 
 		void RegisterChat()
 		{
-			_handlers["/chat/talk"] = Talk;
-			_handlers["/chat/channelShow"] = ChannelShow;
+			_handlers["/chat/talk"] = ChatTalk;
+			_handlers["/chat/channelShow"] = ChatChannelShow;
 		}
 
 		/// <summary>talk(channelType, toId, message): refused when the line is empty, the world channel below its grade,
 		/// the guild channel without a guild, or the private listener is unknown or not logged in.</summary>
-		GeneralResponse Talk(Session session, List<object> args)
+		GeneralResponse ChatTalk(Session session, List<object> args)
 		{
 			string message = args.Count > 2 ? args[2] as string : null;
 			if (string.IsNullOrEmpty(message) || message.Trim().Length == 0)
@@ -28,18 +28,18 @@ namespace GameServer
 				return Error("消息不能为空");
 			}
 			ChannelTalk talk;
-			string refused = Say(session, Convert.ToInt32(args[0]), args[1] as string, message, out talk);
+			string refused = ChatSay(session, Convert.ToInt32(args[0]), args[1] as string, message, out talk);
 			if (refused != null)
 			{
 				return Error(refused);
 			}
-			Deliver(session, talk, talk);
+			ChatDeliver(session, talk, talk);
 			return new SuccessResponse();
 		}
 
 		/// <summary>channelShow(channelType, showType, showId, toId): shows one of the role's pets (by its id); props and
 		/// equipment are refused while the bag holds none.</summary>
-		GeneralResponse ChannelShow(Session session, List<object> args)
+		GeneralResponse ChatChannelShow(Session session, List<object> args)
 		{
 			int showType = Convert.ToInt32(args[1]);
 			string showId = args[2] as string;
@@ -59,7 +59,7 @@ namespace GameServer
 				return Error("没有这只宠物");
 			}
 			ChannelTalk talk;
-			string refused = Say(session, Convert.ToInt32(args[0]), args[3] as string, string.Empty, out talk);
+			string refused = ChatSay(session, Convert.ToInt32(args[0]), args[3] as string, string.Empty, out talk);
 			if (refused != null)
 			{
 				return Error(refused);
@@ -69,12 +69,12 @@ namespace GameServer
 			show.ct = talk;
 			show.petId = pets[index];
 			show.petGrade = 1;
-			Deliver(session, talk, show);
+			ChatDeliver(session, talk, show);
 			return new SuccessResponse();
 		}
 
 		/// <summary>The talk of the session's role on that channel (toId: the private listener); null, or why not.</summary>
-		string Say(Session session, int channelType, string toId, string message, out ChannelTalk talk)
+		string ChatSay(Session session, int channelType, string toId, string message, out ChannelTalk talk)
 		{
 			PlayerState p = session.player;
 			talk = new ChannelTalk();
@@ -107,7 +107,7 @@ namespace GameServer
 		}
 
 		/// <summary>Says the content on the system channel to every logged-in role.</summary>
-		void SystemChannel(string content)
+		void ChatSystemChannel(string content)
 		{
 			ChannelTalk talk = new ChannelTalk();
 			talk.message = content;
@@ -117,7 +117,7 @@ namespace GameServer
 
 		/// <summary>Pushes the notify to the talk's listeners: the sayer (after the answer), and the private listener or
 		/// every other logged-in role.</summary>
-		void Deliver(Session session, ChannelTalk talk, object notify)
+		void ChatDeliver(Session session, ChannelTalk talk, object notify)
 		{
 			session.notifies.Add(notify);
 			if (talk.channelType == ChannelTalk.ChannelType_PrivalChannel)

@@ -21,7 +21,7 @@ namespace GameServer
 			string[] words = (args.Count > 0 ? args[0] as string ?? string.Empty : string.Empty).Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length >= 2 && words[0] == "#system_channel")
 			{
-				SystemChannel(string.Join(" ", words, 1, words.Length - 1));
+				ChatSystemChannel(string.Join(" ", words, 1, words.Length - 1));
 				return new SuccessResponse();
 			}
 			int count;
