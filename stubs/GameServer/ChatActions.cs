@@ -1,8 +1,10 @@
 // Stand-in for the game server's handlers of ChatService (not the real server): a line said on the world channel
-// reaches every logged-in role, a private line its listener and the sayer; shown pets go out as the show notify.
+// reaches every logged-in role, a private line its listener and the sayer; a shown prop, equipment or pet goes out as its show notify.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using cn.gecko.player.msg;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 
 namespace GameServer
@@ -37,39 +39,51 @@ namespace GameServer
 			return new SuccessResponse();
 		}
 
-		/// <summary>channelShow(channelType, showType, showId, toId): shows one of the role's pets (by its id); props and
-		/// equipment are refused while the bag holds none.</summary>
+		/// <summary>channelShow(channelType, showType, showId, toId): shows one of the role's props (by its item id),
+		/// equipment (by its unique id) or pets (by its id); refused when the role holds none such.</summary>
 		GeneralResponse ChatChannelShow(Session session, List<object> args)
 		{
+			PlayerState p = session.player;
 			int showType = Convert.ToInt32(args[1]);
 			string showId = args[2] as string;
-			if (showType != ChannelShowPet.ChannelShowType_Pet)
+			object shown;
+			ChannelTalk talk = null;
+			int propId;
+			PackItemDto equipment;
+			PetDto pet;
+			if (showType == ChannelShowPet.ChannelShowType_Props && int.TryParse(showId, out propId) && p.BagCount(propId) > 0)
 			{
-				return Error("背包里没有这件物品");
+				ChannelShowProp show = new ChannelShowProp();
+				show.propId = propId;
+				shown = show;
 			}
-			PlayerState p = session.player;
-			int index = -1;
-			List<int> pets = p.lineupPetIds;
-			for (int i = 0; i < pets.Count; i++)
+			else if (showType == ChannelShowPet.ChannelShowType_Equipment && (equipment = p.BagFindUnique(showId)) != null && equipment.extra is EquipmentDto)
 			{
-				if (showId == p.id + "-" + i) index = i;
+				ChannelShowEquipment show = new ChannelShowEquipment();
+				show.equipmentDto = (EquipmentDto)equipment.extra;
+				shown = show;
 			}
-			if (index < 0)
+			else if (showType == ChannelShowPet.ChannelShowType_Pet && (pet = FindPet(p, showId)) != null)
 			{
-				return Error("没有这只宠物");
+				ChannelShowPet show = new ChannelShowPet();
+				show.playerPetId = showId;
+				show.petId = pet.petId;
+				show.petGrade = pet.grade;
+				shown = show;
 			}
-			ChannelTalk talk;
+			else
+			{
+				return Error(showType == ChannelShowPet.ChannelShowType_Pet ? "没有这只宠物" : "背包里没有这件物品");
+			}
 			string refused = ChatSay(session, Convert.ToInt32(args[0]), args[3] as string, string.Empty, out talk);
 			if (refused != null)
 			{
 				return Error(refused);
 			}
-			ChannelShowPet show = new ChannelShowPet();
-			show.playerPetId = showId;
-			show.ct = talk;
-			show.petId = pets[index];
-			show.petGrade = 1;
-			ChatDeliver(session, talk, show);
+			if (shown is ChannelShowProp) ((ChannelShowProp)shown).ct = talk;
+			if (shown is ChannelShowEquipment) ((ChannelShowEquipment)shown).channelTalk = talk;
+			if (shown is ChannelShowPet) ((ChannelShowPet)shown).ct = talk;
+			ChatDeliver(session, talk, shown);
 			return new SuccessResponse();
 		}
 

@@ -217,14 +217,23 @@ namespace GameServer
 			dto.shortLineupDto = new ShortLineupDto();
 			dto.shortLineupDto.first = new List<ShortLineupPetDto>();
 			dto.shortLineupDto.bench = new List<ShortLineupPetDto>();
-			for (int i = 0; i < friend.lineupPetIds.Count; i++)
-			{
-				ShortLineupPetDto pet = new ShortLineupPetDto();
-				pet.petId = friend.lineupPetIds[i];
-				pet.position = i + 1;
-				dto.shortLineupDto.first.Add(pet);
-			}
+			ShortLineup(friend, friend.firstLineup, dto.shortLineupDto.first);
+			ShortLineup(friend, friend.benchLineup, dto.shortLineupDto.bench);
 			return dto;
+		}
+
+		/// <summary>The pets of the lineup's slots, each at its place.</summary>
+		static void ShortLineup(PlayerState p, string[] slots, List<ShortLineupPetDto> into)
+		{
+			for (int i = 0; i < slots.Length; i++)
+			{
+				PetDto pet = FindPet(p, slots[i]);
+				if (pet == null) continue;
+				ShortLineupPetDto dto = new ShortLineupPetDto();
+				dto.petId = pet.petId;
+				dto.position = i + 1;
+				into.Add(dto);
+			}
 		}
 
 		static ShortXYPlayerDto ShortDto(PlayerState p)

@@ -243,6 +243,33 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
+	// F3: a pet of the role's picked in the chat's pet selector is shown on the world channel, to the others too; a pet
+	// the role doesn't have is refused.
+	[Fact]
+	public void ChatShowsAPetOfTheRole()
+	{
+		EnterCity("f3pet", "晒宠员");
+		Gm("#add_player_exp 20000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade >= 8);
+		ClickAndWait(TEST + "CloseBtn");
+		using (OtherRole other = new OtherRole("f3watch", "看客"))
+		{
+			other.Call("/gm/execute", "#add_player_exp 20000");
+			Assert.IsType<ErrorResponse>(other.Call("/chat/channelShow", 1, 2, "no-such-pet", ""));
+
+			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
+			for (int i = 0; i < 3 && Text(CHAT + "SendChannel/Label") != "世"; i++) ClickAndWait(CHAT + "SendChannel");
+			ClickAndWait(CHAT + "PetBtn");
+			PetTextureCell cell = System.Array.Find(Find(CHAT + "SelectorPanel").GetComponentsInChildren<PetTextureCell>(), c => c.gameObject.activeSelf);
+			UICamera.Click(cell.gameObject);
+			Until(() => other.Pushed<ChannelShowPet>(n => n.ct.sayerName == "晒宠员") != null);
+			ChannelShowPet shown = other.Pushed<ChannelShowPet>(n => n.ct.sayerName == "晒宠员");
+			Assert.Equal(PetCageModel.Instance.getPets()[0].petId, shown.petId);
+			Until(() => Shows(CHAT + "PlayerChat/Table", "[" + PetCageModel.Instance.getPets()[0].name + " "));
+			Assert.Null(Find(CHAT + "SelectorPanel/ChatPetSelector(Clone)"));
+		}
+	}
+
 	/// <summary>Opens the main menu's social tab from the main UI, then its sub-tab.</summary>
 	static void OpenSocial(string subTab)
 	{
