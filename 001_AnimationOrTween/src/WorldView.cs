@@ -112,6 +112,7 @@ public class WorldView
             PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
+            BaseUIInfoManager.Instance.SetUIInfo();
 
 			ProxyOperatingActivitiesModule.SignInShowing = !AppManager.NewPlayerMode;
 			ProxyOperatingActivitiesModule.OpenNotice();
@@ -128,6 +129,7 @@ public class WorldView
 
 			GuideAssistantManager.Instance.Setup();
 
+			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
 			FriendModel.Instance.SetUp();
 			PacketModel.Instance.update();

@@ -1,0 +1,182 @@
+using Xunit;
+
+// Group C through the game: the tower (entry view, a run, its ranking), the boss activity's check on entering the city.
+public class CopyTowerBossTests : Play, System.IDisposable
+{
+	/// <summary>The main menu the tower was opened from (hidden under the tower's views) closes with the session.</summary>
+	void System.IDisposable.Dispose()
+	{
+		ProxyTowerModule.CloseRankingView();
+		ProxyTowerModule.CloseChallengeViewName();
+		ProxyMainModule.Close();
+		Dispose();
+	}
+
+	const string ENTRY = "UILayer/TowerEntryView(Clone)/";
+	const string CHALLENGE = "UILayer/TowerChallengeView(Clone)/";
+
+	/// <summary>The tower as the cave's tower button opens it (function menu, cave).</summary>
+	static void OpenTower()
+	{
+		// the main UI's infos are asked one after another on entering (the tower's among them): they are let finish first
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Click("UILayer/MainUI(Clone)/MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button") != null);
+		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button");
+		Until(() => Find(ENTRY + "RemainCountLbl") != null && Text(ENTRY + "RemainCountLbl") != "");
+	}
+
+	[Fact]
+	public void TowerEntryStartsARunOnTheFirstFloorAndShowsTheRanking()
+	{
+		EnterCity("tower1", "塔上客");
+		OpenTower();
+		Assert.Equal("3", Text(ENTRY + "RemainCountLbl"));
+		Assert.Equal("没有记录", Text(ENTRY + "HistoryTopLbl"));
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "LeftTowerCountLbl") != null);
+		Assert.Equal("第1层", Text(CHALLENGE + "RightTowerCountLbl"));
+		Assert.Null(Find(CHALLENGE + "AutomaticBtn"));
+		Click(CHALLENGE + "RankBtn");
+		Until(() => Find("UILayer/TowerRankingListView(Clone)/NoRankLbl") != null && Text("UILayer/TowerRankingListView(Clone)/NoRankLbl") != "");
+		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
+	}
+
+	[Fact]
+	public void TowerFloorWonRaisesTheBestAndItsMopUpEndsInTheFinishView()
+	{
+		EnterCity("tower2", "登塔者");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Click(CHALLENGE + "ChoseAgainBtn");
+		Until(() => Find(ENTRY + "HistoryTopLbl") != null && Text(ENTRY + "HistoryTopLbl") == "1");
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "AutomaticBtn") != null);
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
+		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
+		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+		Click(CHALLENGE + "ChallengeBtn");
+		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(3.5));
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
+		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
+		Assert.StartsWith("人物经验:[2aff00] + 10", Text("UILayer/TowerMopUpFinishView(Clone)/RewardLbl"));
+	}
+
+	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
+	const string OVERLAY = "UILayer/MainUI(Clone)/MainUIObject/TopRightCopy(Clone)/";
+
+	const string BATTLE = "UILayer/BattleSceneUIPrefab(Clone)/";
+
+	static void Tap(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) UnityEngine.FrameLoop.Tick(1f / 30f);
+	}
+
+	static string Field(MonsterController.MonsterSide side)
+	{
+		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
+	}
+
+	/// <summary>The battle that has come up fought with the first skill until its report; then back to the world.</summary>
+	static void FightToTheReport()
+	{
+		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			Tap(Field(MonsterController.MonsterSide.Player));
+			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
+			Tap(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+		}
+		Until(() => !BattleManager.IsBattlePlaying());
+	}
+
+	/// <summary>The hero arrived at a monster of the scene it was sent to (the unit's trigger on arrival); its battle is fought out.</summary>
+	static void FightMonster(int npcId)
+	{
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) != null);
+		((MonsterUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(npcId)).DoTrigger();
+		FightToTheReport();
+	}
+
+	[Fact]
+	public void CopyIsPassedWhenItsMonstersAreBeaten()
+	{
+		EnterCity("copy2", "破洞客");
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "ChallengeBtn") != null && Text(COPY + "RemainSumLbl") != "");
+		Click(COPY + "ChallengeBtn");
+		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
+		int copper = PlayerModel.Instance.GetPlayer().wealth.copper;
+		FightMonster(24011);
+		Assert.False(CopyModel.Instance.isCopyPassed);
+		FightMonster(24012);
+		Until(() => CopyModel.Instance.isCopyPassed);
+		Until(() => Text(OVERLAY + "Remainder/RemainPetCountLbl") == "[f8c460]已通关[-]");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.copper == copper + 200);
+	}
+
+	[Fact]
+	public void CopyIsEnteredWithItsMonstersAndLeftForLater()
+	{
+		EnterCity("copy1", "洞中客");
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
+		Assert.Equal("3/3", Text(COPY + "RemainSumLbl"));
+		Click(COPY + "ChallengeBtn");
+		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
+		Assert.Equal("青丘洞", Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName"));
+		Assert.Equal("剩余怪物:2", Text(OVERLAY + "Remainder/RemainPetCountLbl"));
+		Click(OVERLAY + "LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/CancelButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城");
+		Assert.Null(Find(OVERLAY + "LeaveBtn"));
+		ProxyCopyModule.Open(2401);
+		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
+		Assert.Equal("2/3", Text(COPY + "RemainSumLbl"));
+	}
+
+	const string MAZE = "UILayer/MainUI(Clone)/MainUIObject/TopRightMaze(Clone)/";
+
+	/// <summary>The hero arrived at a maze portal it was sent to (the unit's trigger on arrival).</summary>
+	static void ReachMazePortal(int npcId)
+	{
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) != null);
+		(WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+	}
+
+	[Fact]
+	public void MazeIsEnteredGoesDownALayerRefusesADelayWithoutGoldAndIsLeft()
+	{
+		EnterCity("maze1", "迷宫客");
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		Assert.Equal("幻影迷宫", Text(MAZE + "SceneNameLbl"));
+		Until(() => Text(MAZE + "RemainTimeLbl").StartsWith("00:29:"));
+		ReachMazePortal(24052);
+		Until(() => Find(MAZE + "Btns/NextBtn") == null);
+		Click(MAZE + "Btns/DelayedBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
+		Click(MAZE + "Btns/LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+	}
+}
