@@ -131,6 +131,7 @@ public class WorldView
 
 			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
+			FriendModel.Instance.SetUp();
 			PacketModel.Instance.update();
 			BossModel.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();
