@@ -10,6 +10,10 @@ public class GuildGroupTests : Play
 	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
 	const string CREATE = "UILayer/GuildCreateModulePrefab(Clone)/";
 	const string RANK = "UILayer/GuildRankModulePrefab(Clone)/";
+	const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+	const string TABS = MENU + "TabBar(Clone)/";
+	const string PANE = MENU + "ContentLocator/";
+	const string CONFIRM = "UILayer/ConfirmWindow(Clone)/";
 
 	static void Gm(string command)
 	{
@@ -123,5 +127,203 @@ public class GuildGroupTests : Play
 		Until(() => cell.Find("ApplyBtn/Label").GetComponent<UILabel>().text == "已申请");
 		Assert.True(TipShown("您成功申请加入逍遥阁"));
 		Assert.False(cell.Find("ApplyBtn").GetComponent<BoxCollider>().enabled);
+	}
+
+	/// <summary>Opens the guild section of the main menu from the main UI's function menu (folded and unfolded, so that it
+	/// shows the guild entry of a role that has just got a guild).</summary>
+	static void OpenGuild()
+	{
+		Click(MAIN + "BottomLeftAnchor/MainBtn/Button");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/Button");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/7/6_Guild");
+		Until(() => Find(PANE + "GuildInfoPanel(Clone)/NameLabel") != null);
+		Frames(5);
+	}
+
+	static void Tab(string tab)
+	{
+		Click(TABS + tab);
+		Frames(5);
+	}
+
+	/// <summary>The n-th child of a list's grid (from 0), once it shows.</summary>
+	static Transform Cell(string grid, int n)
+	{
+		Until(() => Find(grid) != null && Find(grid).transform.childCount > n && Find(grid).transform.GetChild(n).gameObject.activeSelf);
+		return Find(grid).transform.GetChild(n);
+	}
+
+	static string CellText(Transform cell, string path)
+	{
+		return cell.Find(path).GetComponent<UILabel>().text;
+	}
+
+	// G2 info: the tab shows the guild the server keeps; the leader's new notice is kept and shown; an upgrade the guild's
+	// assets can't pay is refused; the leader alone dismisses the guild, which leaves the role without one.
+	[Fact]
+	public void InfoTabEditsNoticeRefusesUpgradeAndDismisses()
+	{
+		CreateGuild("g2info", "帮主丙", "天下会");
+		OpenGuild();
+		Assert.Equal("天下会", Text(PANE + "GuildInfoPanel(Clone)/NameLabel"));
+		Assert.Equal("帮主丙", Text(PANE + "GuildInfoPanel(Clone)/BossLabel"));
+		Assert.Contains("1 / 20", Text(PANE + "GuildInfoPanel(Clone)/NumLabel"));
+
+		Click(PANE + "GuildInfoPanel(Clone)/UpdateNoticeBtn");
+		Frames(3);
+		Enter(PANE + "GuildInfoPanel(Clone)/ModifyNoticePanel/NoticeInput", "同心协力");
+		Click(PANE + "GuildInfoPanel(Clone)/ModifyNoticePanel/OkBtn");
+		Until(() => Text(PANE + "GuildInfoPanel(Clone)/NoticeLabel") == "同心协力");
+
+		Click(PANE + "GuildInfoPanel(Clone)/UpGradeBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Click(CONFIRM + "OkButton");
+		Until(() => TipShown("帮会资金不足"));
+		Until(() => Find(CONFIRM + "OkButton") == null);
+		Assert.Contains("[FFFFFF]1[-]", Text(PANE + "GuildInfoPanel(Clone)/LvLabel"));
+
+		Assert.Equal("解散帮会", Text(PANE + "GuildInfoPanel(Clone)/LeaveBtn/Label"));
+		Click(PANE + "GuildInfoPanel(Clone)/LeaveBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Click(CONFIRM + "OkButton");
+		Until(() => !PlayerModel.Instance.hasGuild());
+		Assert.True(TipShown("您解散帮会"));
+		Assert.Null(GameServer.GameServerStub.PlayerOnline("帮主丙").guildId);
+	}
+
+	// G2 approval and members: another role applies, the leader hears it and lets it in from the approval tab; the members
+	// tab lists it; the leader's position panel refuses an empty choice and raises it to elder; when it leaves the list
+	// loses it.
+	[Fact]
+	public void ApprovalLetsApplicantInAndMembersTabAppointsIt()
+	{
+		CreateGuild("g2lead", "帮主戊", "同心会");
+		using (RawClient other = new RawClient())
+		{
+			other.Send("/player/newLogin", "g2member", "127.0.0.1");
+			other.Send("/player/alter", "帮众己", 1, 1, 0);
+			other.Send("/guild/applyJoin", PlayerModel.Instance.getGuildId());
+			Until(() => TipShown("有新的入帮申请"));
+			OpenGuild();
+
+			Tab("3TabButton_Tab_Guild_Approval");
+			Transform apply = Cell(PANE + "GuildApprovalPanel(Clone)/Grid", 0);
+			Assert.Equal("帮众己", CellText(apply, "NameLabel"));
+			UICamera.Click(apply.Find("AgreeBtn").gameObject);
+			Until(() => GameServer.GameServerStub.PlayerOnline("帮众己").guildId == PlayerModel.Instance.getGuildId());
+
+			Tab("2TabButton_Tab_Guild_Member");
+			Transform member = Cell(PANE + "GuildMemberPanel(Clone)/Grid", 1);
+			Assert.Contains("帮众己", CellText(member, "NameBtn/Label"));
+			Assert.Contains("帮众", CellText(member, "PositionLabel"));
+			UICamera.Click(member.Find("OptBtn").gameObject);
+			Transform options = member.Find("GuildOptPanel/Grid");
+			Until(() => options.childCount == 6);
+			Frames(2);
+			UICamera.Click(member.Find("GuildOptPanel/OkBtn").gameObject);
+			Assert.True(TipShown("请选择功能"));
+			Assert.StartsWith("提升为长老 (0/2)", options.GetChild(1).GetComponent<GuildOptCell>().optlbl.text);
+			UICamera.Click(options.GetChild(1).gameObject);
+			UICamera.Click(member.Find("GuildOptPanel/OkBtn").gameObject);
+			Until(() => CellText(Cell(PANE + "GuildMemberPanel(Clone)/Grid", 1), "PositionLabel").Contains("长老"));
+
+			other.Send("/guild/leave");
+			Until(() => !Find(PANE + "GuildMemberPanel(Clone)/Grid").transform.GetChild(1).gameObject.activeSelf);
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮众己") == null);
+	}
+
+	// G2 diplomacy: another guild asks for an alliance; the leader sees the ask, approves it and the ally shows; dismissing
+	// the alliance takes it off both guilds.
+	[Fact]
+	public void DiplomacyApprovesAndDismissesAnAlliance()
+	{
+		CreateGuild("g2ally", "盟主庚", "天下会");
+		using (RawClient other = new RawClient())
+		{
+			other.Send("/player/newLogin", "g2other", "127.0.0.1");
+			other.Send("/player/alter", "盟主辛", 1, 1, 0);
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "结义堂");
+			Until(() => GameServer.GameServerStub.PlayerOnline("盟主辛") != null && GameServer.GameServerStub.PlayerOnline("盟主辛").guildId != null);
+			other.Send("/guild/ally", PlayerModel.Instance.getGuildId());
+			OpenGuild();
+
+			Tab("5TabButton_Tab_Guild_Diplomacy");
+			const string DIPLOMACY = PANE + "GuildDiplomacyPanel(Clone)/";
+			Until(() => Find(DIPLOMACY + "ApprovalAlliancesBtn/TipsGroup/CountLabel") != null && Text(DIPLOMACY + "ApprovalAlliancesBtn/TipsGroup/CountLabel") == "1");
+			Click(DIPLOMACY + "ApprovalAlliancesBtn");
+			Transform ask = Cell(DIPLOMACY + "ApprovalAlliancesPanel/ScrollView/Grid", 0);
+			Assert.Contains("结义堂", CellText(ask, "NameLabel"));
+			UICamera.Click(ask.Find("AgreeBtn").gameObject);
+			Transform ally = Cell(DIPLOMACY + "AllyGroup", 0);
+			Assert.Contains("结义堂", CellText(ally, "NameLabel"));
+			Assert.True(TipShown("和结义堂结盟成功"));
+
+			UICamera.Click(ally.Find("DismissBtn").gameObject);
+			Until(() => Find(CONFIRM + "OkButton") != null);
+			Click(CONFIRM + "OkButton");
+			Until(() => !ally.gameObject.activeSelf);
+			Assert.True(TipShown("解除成功"));
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("盟主辛") == null);
+	}
+
+	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
+	[Fact]
+	public void QQTabListsTheChannelsGroups()
+	{
+		EnterCity("g2qq", "群友壬");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Until(() => Find(MENU + "TabBarGroup/TabBar/Social(Clone)") != null);
+		Frames(5);
+		Click(MENU + "TabBarGroup/TabBar/Social(Clone)");
+		Until(() => Find(MENU + "TabBar(Clone)") != null && FindTab("Tab_Guild_QQ") != null);
+		UICamera.Click(FindTab("Tab_Guild_QQ"));
+		Transform group = Cell(PANE + "GuildQQContentPanePrefab(Clone)/Grid", 0);
+		Assert.Equal("本地玩家群", CellText(group, "NameLabel"));
+		Assert.Equal("100001", CellText(group, "NumberLabel"));
+	}
+
+	static GameObject FindTab(string tab)
+	{
+		foreach (Transform t in Find(MENU + "TabBar(Clone)").transform)
+			if (t.name.EndsWith("TabButton_" + tab)) return t.gameObject;
+		return null;
+	}
+
+	/// <summary>Another role's game connection to the server stand-in, sending requests in the client's framing (its answers
+	/// are left unread).</summary>
+	sealed class RawClient : System.IDisposable
+	{
+		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
+		int _serial;
+
+		public void Send(string action, params object[] args)
+		{
+			cn.gecko.broadcast.GeneralRequest request = WorldGroupTests.Request(action, args);
+			request.serial = ++_serial;
+			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			byte[] b = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(b, 0, b.Length);
+			byte[] bytes = packet.ToArray();
+			_client.GetStream().Write(bytes, 0, bytes.Length);
+			System.Threading.Thread.Sleep(50);
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
 	}
 }
