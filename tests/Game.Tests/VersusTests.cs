@@ -100,6 +100,100 @@ public class VersusTests : Play
 		}
 	}
 
+	const string TEST = "UILayer/TestModulePrefab(Clone)/";
+
+	/// <summary>Sends a GM command from the test window (opened from the main UI) and closes it.</summary>
+	static void Gm(string command)
+	{
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
+		Tap(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find(TEST + "Command") != null);
+		Find(TEST + "Command").GetComponent<UIInput>().text = string.Empty;
+		Type(TEST + "Command", command);
+		Tap(TEST + "SubmitBtn");
+		Tap(TEST + "CloseBtn");
+		Until(() => Find(TEST + "Command") == null);
+	}
+
+	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+	const string ESCORT = "UILayer/EscortInfoPanel(Clone)/";
+
+	/// <summary>A tap (button down one frame, up the next) where the world camera shows the ground point (x, z).</summary>
+	static void TapGround(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>The open NPC dialogue's function button of that name, once it shows.</summary>
+	static string Function(string name)
+	{
+		string found = null;
+		Until(() =>
+		{
+			GameObject anchor = Find(DIALOGUE + "FunctionCellAnchor");
+			if (anchor == null) return false;
+			foreach (Transform cell in anchor.transform)
+				if (cell.gameObject.activeInHierarchy && cell.GetComponentInChildren<UILabel>().text == name) found = DIALOGUE + "FunctionCellAnchor/" + cell.name + "/Button";
+			return found != null;
+		});
+		return found;
+	}
+
+	/// <summary>The escort head's escort function, from a tap on him.</summary>
+	static void OpenEscort()
+	{
+		TapGround(40f, 18f);
+		Tap(Function("押镖"));
+		Until(() => Find(ESCORT + "LabelPanel/GoodLabel") != null && Text(ESCORT + "LabelPanel/GoodLabel") != "");
+	}
+
+	static bool Escorting()
+	{
+		return PlayerModel.Instance.GetPlayer().buffs.Exists(b => b.buffId == 1001);
+	}
+
+	// V3: the escort head's escort function opens the cargo panel (the first cargo, its rewards after the role's grade);
+	// a refresh for gold gives the next cargo or a better chance of it; setting off without the stamina is refused; with it the role carries the escort buff and is walked to the escort's
+	// end NPC, whose hand-in function ends the run with its silver.
+	[Fact]
+	public void EscortSetsOffAndIsHandedInForItsReward()
+	{
+		EnterCity("v3user", "问途丙");
+		Until(() => !UIManager.UILOCK);
+		Gm("#add_gold 10");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 10);
+		OpenEscort();
+		Assert.Equal("110", Text(ESCORT + "LabelPanel/MoneyLabel"));
+		Tap(ESCORT + "BtnPanel/BeginBtn");
+		Until(() => TipShown("体力不足"));
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("问途丙");
+		Assert.Equal(0, me.escortUsed);
+
+		// a refresh for gold: the next cargo, or a better chance of it
+		Tap(ESCORT + "BtnPanel/GoldCheckbox");
+		Tap(ESCORT + "BtnPanel/RefreshBtn");
+		Until(() => me.gold == 0 && (Text(ESCORT + "LabelPanel/GoodLabel") == "木材" || Text(ESCORT + "LabelPanel/ProbabilityLabel").Contains("+")));
+		Assert.True(me.escortToolId == 2 || me.escortFailAddRate == 10);
+		string reward = Text(ESCORT + "LabelPanel/MoneyLabel");
+		Tap(ESCORT + "CloseBtn");
+
+		Gm("#add_point 20");
+		Until(() => me.point == 20);
+		OpenEscort();
+		Tap(ESCORT + "BtnPanel/BeginBtn");
+		Until(() => Escorting() && Find(ESCORT + "LabelPanel") == null);
+		Assert.Equal(10, me.point);
+		Assert.Equal(1, me.escortUsed);
+		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		Tap(Function("交镖"));
+		Until(() => !Escorting() && PlayerModel.Instance.GetPlayer().wealth.silver == silver + int.Parse(reward));
+		Assert.False(me.escortUntil > System.DateTime.Now);
+	}
+
 	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
 	/// are left unread).</summary>
 	sealed class OtherClient : System.IDisposable
