@@ -1,5 +1,5 @@
 // Stand-in for the game server's handlers of PvpService (not the real server): the next round of a battle between two
-// roles (an arena challenge), played by StandInBattle from the role's commands and pushed as a notify, as the PvP
+// roles (an arena challenge, a cross-server match), played by StandInBattle from the role's commands and pushed as a notify, as the PvP
 // client waits for it; the round that ends it carries both roles' report.
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -38,6 +38,7 @@ namespace GameServer
 		GameReport PvpReport(PlayerState p, StandInBattle battle)
 		{
 			int rank = battle.video is ChallengeGameVideo ? ChallengeOver(p, battle) : 0;
+			if (battle.video is com.obrevel.xy.modules.cross.dto.CrossPvpGameVideo) CrossOver(p, battle);
 			GameReport report = new GameReport();
 			report.reports = new List<PlayerGameReport>();
 			foreach (ContingentDto side in new[] { battle.a, battle.b })

@@ -100,6 +100,85 @@ public class VersusTests : Play
 		}
 	}
 
+	const string CROSS = "UILayer/InterServicePvPPrefab(Clone)/CrossPvpPanel/";
+
+	/// <summary>Plays the battle on screen, the first skill on the first enemy each round, until the PvP report shows.</summary>
+	static void FightToReport()
+	{
+		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		while (Find("UILayer/PvPGameReportPrefab(Clone)") == null)
+		{
+			Tap(Field(MonsterController.MonsterSide.Player));
+			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
+			Tap(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/PvPGameReportPrefab(Clone)") != null);
+		}
+	}
+
+	// V2: the cave's cross-server entry opens the lobby with the role's score; signing up queues the role (the lobby
+	// can't be closed while it waits) and signing up again leaves the queue; with another role waiting, a sign-up
+	// matches the two: the ready screen shows both, counts down and the battle is fought to its report and score,
+	// which the ranking shows.
+	[Fact]
+	public void CrossServerQueueMatchesTwoRolesAndScoresTheFight()
+	{
+		StartClient();
+		using (OtherClient other = new OtherClient())
+		{
+			other.Send("/player/newLogin", "v2other", "127.0.0.1");
+			other.Send("/player/alter", "跨服丁", 1, 1, 0);
+			Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁") != null);
+			LogIn("v2user");
+			Assert.True(TryName("跨服戊"));
+			PickPetAndEnter();
+			OpenCross();
+			Assert.Equal("0", Text(CROSS + "ScoreLabel"));
+			Assert.Equal("一阶云梯", Text(CROSS + "StairLabel"));
+			GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("跨服戊");
+
+			Tap(CROSS + "SignupBtn");
+			Until(() => me.crossQueued && Text(CROSS + "TimeLabel").StartsWith("匹配中"));
+			Tap(CROSS + "CloseBtn");
+			Until(() => TipShown("需要取消匹配才能关闭界面"));
+			Tap(CROSS + "SignupBtn");
+			Until(() => !me.crossQueued && Text(CROSS + "TimeLabel") == "");
+
+			other.Send("/cross/signup");
+			Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁").crossQueued);
+			Tap(CROSS + "SignupBtn");
+			Until(() => Find("UILayer/CrossGameReadyPrefab(Clone)/Enemy/NameLabel") != null);
+			Assert.Equal("跨服丁", Text("UILayer/CrossGameReadyPrefab(Clone)/Enemy/NameLabel"));
+			Assert.Equal("跨服戊", Text("UILayer/CrossGameReadyPrefab(Clone)/Self/NameLabel"));
+			FightToReport();
+			Assert.Equal(1, me.crossJoinCount);
+			Assert.Equal(me.crossScore > 0, Find("UILayer/PvPGameReportPrefab(Clone)/Self/ResultSprite").GetComponent<UISprite>().spriteName == "win");
+			Tap("UILayer/PvPGameReportPrefab(Clone)/CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+
+			// the ranking lists the role that fought with its score
+			OpenCross();
+			Tap(CROSS + "RankingBtn");
+			Until(() => Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup") != null
+				&& Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup").transform.GetChild(0).gameObject.activeSelf);
+			CrossPvPRinkingCell first = Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup").transform.GetChild(0).GetComponent<CrossPvPRinkingCell>();
+			Assert.Contains("跨服戊", first.nameLbl.text);
+			Assert.Contains(me.crossScore.ToString(), first.scoreLbl.text);
+		}
+	}
+
+	static void OpenCross()
+	{
+		Until(() => !UIManager.UILOCK && Find(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu") != null);
+		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button") != null);
+		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button");
+		Until(() => Find(CROSS + "ScoreLabel") != null);
+	}
+
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
 
 	/// <summary>Sends a GM command from the test window (opened from the main UI) and closes it.</summary>
