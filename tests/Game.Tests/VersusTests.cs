@@ -1,0 +1,310 @@
+using UnityEngine;
+using Xunit;
+
+// Group V through the game as the start joins it: the arena against another role the server stand-in holds.
+public class VersusTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string ARENA = "UILayer/ChallengePrefab(Clone)/ChallengeContentPane/";
+	const string BATTLE = "UILayer/BattleSceneUIPrefab(Clone)/";
+
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
+	}
+
+	/// <summary>A tap, and the frames until the next one (as the host's click runs them).</summary>
+	static void Tap(string path)
+	{
+		Click(path);
+		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>The arena from the main UI's cave button and the cave's arena entry.</summary>
+	static void OpenArena()
+	{
+		Until(() => !UIManager.UILOCK);
+		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button") != null);
+		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button");
+		Until(() => Find(ARENA + "CountLabel") != null && Text(ARENA + "CountLabel").Contains("/"));
+	}
+
+	/// <summary>The arena cell showing that name.</summary>
+	static string Cell(string nickname)
+	{
+		for (int i = 1; i <= 5; i++)
+			if (Text(ARENA + "EnemyGroup/ChallengeCell_" + i + "/NameLabel") == nickname) return ARENA + "EnemyGroup/ChallengeCell_" + i;
+		return null;
+	}
+
+	static string Field(MonsterController.MonsterSide side)
+	{
+		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
+	}
+
+	// V1: the arena lists the other role above the new one; a challenge of it is fought round by round to the PvP
+	// report (one's own cell is refused); the server counts the challenge, keeps the record and gives the winner the better rank.
+	[Fact]
+	public void ArenaChallengeIsFoughtToTheReport()
+	{
+		StartClient();
+		using (OtherClient other = new OtherClient())
+		{
+			other.Send("/player/newLogin", "v1other", "127.0.0.1");
+			other.Send("/player/alter", "擂主甲", 1, 1, 0);
+			Until(() => GameServer.GameServerStub.PlayerOnline("擂主甲") != null);
+			LogIn("v1user");
+			Assert.True(TryName("挑战乙"));
+			PickPetAndEnter();
+			OpenArena();
+			GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("挑战乙");
+			GameServer.PlayerState them = GameServer.GameServerStub.PlayerOnline("擂主甲");
+			Assert.True(them.challengeRank < me.challengeRank);
+			Assert.Contains("5/5", Text(ARENA + "CountLabel"));
+			string cell = Cell("擂主甲");
+			Assert.NotNull(cell);
+			// one's own cell is refused
+			Tap(Cell("挑战乙"));
+			Until(() => TipShown("不可以挑战自己"));
+			Assert.Equal(0, me.challengeUsed);
+
+			Tap(cell);
+			Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+				&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+			Assert.Equal(1, me.challengeUsed);
+			BattleController bc = BattleManager.Instance.GetBattleController();
+			while (Find("UILayer/PvPGameReportPrefab(Clone)") == null)
+			{
+				Tap(Field(MonsterController.MonsterSide.Player));
+				Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
+				Tap(Field(MonsterController.MonsterSide.Enemy));
+				Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/PvPGameReportPrefab(Clone)") != null);
+			}
+			Assert.Equal("擂主甲", Text("UILayer/PvPGameReportPrefab(Clone)/Enemy/NameLabel"));
+			Assert.Single(me.challengeRecords);
+			Assert.Single(them.challengeRecords);
+			bool won = me.challengeRecords[0].result == com.obrevel.xy.modules.challenge.dto.ChallengeRecordDto.ChallengeResult_Win;
+			Assert.Equal(won ? "win" : "final", Find("UILayer/PvPGameReportPrefab(Clone)/Self/ResultSprite").GetComponent<UISprite>().spriteName);
+			Assert.Equal(won, me.challengeRank < them.challengeRank);
+			Tap("UILayer/PvPGameReportPrefab(Clone)/CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+		}
+	}
+
+	const string CROSS = "UILayer/InterServicePvPPrefab(Clone)/CrossPvpPanel/";
+
+	/// <summary>Plays the battle on screen, the first skill on the first enemy each round, until the PvP report shows.</summary>
+	static void FightToReport()
+	{
+		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		BattleController bc = BattleManager.Instance.GetBattleController();
+		while (Find("UILayer/PvPGameReportPrefab(Clone)") == null)
+		{
+			Tap(Field(MonsterController.MonsterSide.Player));
+			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
+			Tap(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/PvPGameReportPrefab(Clone)") != null);
+		}
+	}
+
+	// V2: the cave's cross-server entry opens the lobby with the role's score; signing up queues the role (the lobby
+	// can't be closed while it waits) and signing up again leaves the queue; with another role waiting, a sign-up
+	// matches the two: the ready screen shows both, counts down and the battle is fought to its report and score,
+	// which the ranking shows.
+	[Fact]
+	public void CrossServerQueueMatchesTwoRolesAndScoresTheFight()
+	{
+		StartClient();
+		using (OtherClient other = new OtherClient())
+		{
+			other.Send("/player/newLogin", "v2other", "127.0.0.1");
+			other.Send("/player/alter", "跨服丁", 1, 1, 0);
+			Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁") != null);
+			LogIn("v2user");
+			Assert.True(TryName("跨服戊"));
+			PickPetAndEnter();
+			OpenCross();
+			Assert.Equal("0", Text(CROSS + "ScoreLabel"));
+			Assert.Equal("一阶云梯", Text(CROSS + "StairLabel"));
+			GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("跨服戊");
+
+			Tap(CROSS + "SignupBtn");
+			Until(() => me.crossQueued && Text(CROSS + "TimeLabel").StartsWith("匹配中"));
+			Tap(CROSS + "CloseBtn");
+			Until(() => TipShown("需要取消匹配才能关闭界面"));
+			Tap(CROSS + "SignupBtn");
+			Until(() => !me.crossQueued && Text(CROSS + "TimeLabel") == "");
+
+			other.Send("/cross/signup");
+			Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁").crossQueued);
+			Tap(CROSS + "SignupBtn");
+			Until(() => Find("UILayer/CrossGameReadyPrefab(Clone)/Enemy/NameLabel") != null);
+			Assert.Equal("跨服丁", Text("UILayer/CrossGameReadyPrefab(Clone)/Enemy/NameLabel"));
+			Assert.Equal("跨服戊", Text("UILayer/CrossGameReadyPrefab(Clone)/Self/NameLabel"));
+			FightToReport();
+			Assert.Equal(1, me.crossJoinCount);
+			Assert.Equal(me.crossScore > 0, Find("UILayer/PvPGameReportPrefab(Clone)/Self/ResultSprite").GetComponent<UISprite>().spriteName == "win");
+			Tap("UILayer/PvPGameReportPrefab(Clone)/CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+
+			// the ranking lists the role that fought with its score
+			OpenCross();
+			Tap(CROSS + "RankingBtn");
+			Until(() => Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup") != null
+				&& Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup").transform.GetChild(0).gameObject.activeSelf);
+			CrossPvPRinkingCell first = Find("UILayer/InterServicePvPPrefab(Clone)/RankingPanel/RankingGroup").transform.GetChild(0).GetComponent<CrossPvPRinkingCell>();
+			Assert.Contains("跨服戊", first.nameLbl.text);
+			Assert.Contains(me.crossScore.ToString(), first.scoreLbl.text);
+		}
+	}
+
+	static void OpenCross()
+	{
+		Until(() => !UIManager.UILOCK && Find(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu") != null);
+		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button") != null);
+		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button");
+		Until(() => Find(CROSS + "ScoreLabel") != null);
+	}
+
+	const string TEST = "UILayer/TestModulePrefab(Clone)/";
+
+	/// <summary>Sends a GM command from the test window (opened from the main UI) and closes it.</summary>
+	static void Gm(string command)
+	{
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
+		Tap(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find(TEST + "Command") != null);
+		Find(TEST + "Command").GetComponent<UIInput>().text = string.Empty;
+		Type(TEST + "Command", command);
+		Tap(TEST + "SubmitBtn");
+		Tap(TEST + "CloseBtn");
+		Until(() => Find(TEST + "Command") == null);
+	}
+
+	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+	const string ESCORT = "UILayer/EscortInfoPanel(Clone)/";
+
+	/// <summary>A tap (button down one frame, up the next) where the world camera shows the ground point (x, z).</summary>
+	static void TapGround(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>The open NPC dialogue's function button of that name, once it shows.</summary>
+	static string Function(string name)
+	{
+		string found = null;
+		Until(() =>
+		{
+			GameObject anchor = Find(DIALOGUE + "FunctionCellAnchor");
+			if (anchor == null) return false;
+			foreach (Transform cell in anchor.transform)
+				if (cell.gameObject.activeInHierarchy && cell.GetComponentInChildren<UILabel>().text == name) found = DIALOGUE + "FunctionCellAnchor/" + cell.name + "/Button";
+			return found != null;
+		});
+		return found;
+	}
+
+	/// <summary>The escort head's escort function, from a tap on him.</summary>
+	static void OpenEscort()
+	{
+		TapGround(40f, 18f);
+		Tap(Function("押镖"));
+		Until(() => Find(ESCORT + "LabelPanel/GoodLabel") != null && Text(ESCORT + "LabelPanel/GoodLabel") != "");
+	}
+
+	static bool Escorting()
+	{
+		return PlayerModel.Instance.GetPlayer().buffs.Exists(b => b.buffId == 1001);
+	}
+
+	// V3: the escort head's escort function opens the cargo panel (the first cargo, its rewards after the role's grade);
+	// a refresh for gold gives the next cargo or a better chance of it; setting off without the stamina is refused; with it the role carries the escort buff and is walked to the escort's
+	// end NPC, whose hand-in function ends the run with its silver.
+	[Fact]
+	public void EscortSetsOffAndIsHandedInForItsReward()
+	{
+		EnterCity("v3user", "问途丙");
+		Until(() => !UIManager.UILOCK);
+		Gm("#add_gold 10");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 10);
+		OpenEscort();
+		Assert.Equal("110", Text(ESCORT + "LabelPanel/MoneyLabel"));
+		Tap(ESCORT + "BtnPanel/BeginBtn");
+		Until(() => TipShown("体力不足"));
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("问途丙");
+		Assert.Equal(0, me.escortUsed);
+
+		// a refresh for gold: the next cargo, or a better chance of it
+		Tap(ESCORT + "BtnPanel/GoldCheckbox");
+		Tap(ESCORT + "BtnPanel/RefreshBtn");
+		Until(() => me.gold == 0 && (Text(ESCORT + "LabelPanel/GoodLabel") == "木材" || Text(ESCORT + "LabelPanel/ProbabilityLabel").Contains("+")));
+		Assert.True(me.escortToolId == 2 || me.escortFailAddRate == 10);
+		string reward = Text(ESCORT + "LabelPanel/MoneyLabel");
+		Tap(ESCORT + "CloseBtn");
+
+		Gm("#add_point 20");
+		Until(() => me.point == 20);
+		OpenEscort();
+		Tap(ESCORT + "BtnPanel/BeginBtn");
+		Until(() => Escorting() && Find(ESCORT + "LabelPanel") == null);
+		Assert.Equal(10, me.point);
+		Assert.Equal(1, me.escortUsed);
+		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		Tap(Function("交镖"));
+		Until(() => !Escorting() && PlayerModel.Instance.GetPlayer().wealth.silver == silver + int.Parse(reward));
+		Assert.False(me.escortUntil > System.DateTime.Now);
+	}
+
+	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
+	/// are left unread).</summary>
+	sealed class OtherClient : System.IDisposable
+	{
+		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
+		int _serial;
+
+		public void Send(string action, params object[] args)
+		{
+			cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
+			request.action = action;
+			request.xparams = new System.Collections.Generic.List<object>(args);
+			request.serial = ++_serial;
+			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
+			ProtoByteArray body = new ProtoByteArray();
+			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
+			body.WriteUnsignedInt(0);
+			body.WriteBytes(data, 0, data.Length);
+			byte[] b = body.ToArray();
+			ProtoByteArray packet = new ProtoByteArray();
+			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
+			packet.WriteUnsignedInt(0);
+			packet.WriteUnsignedInt(0);
+			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
+			packet.WriteBytes(b, 0, b.Length);
+			byte[] bytes = packet.ToArray();
+			_client.GetStream().Write(bytes, 0, bytes.Length);
+		}
+
+		public void Dispose()
+		{
+			_client.Close();
+		}
+	}
+}
