@@ -133,8 +133,9 @@ public class PlayerGroupTests : Play
 	public void GiftCodeFromTheNpcGivesItsGiftOnce()
 	{
 		EnterCity("u4code", "兑换者");
-		Until(() => !UIManager.UILOCK && PacketModel.Instance.GetBackpackDto() != null);
-		int had = PacketModel.Instance.getPropNumByID(21007);
+		Until(() => !UIManager.UILOCK);
+		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("兑换者");
+		int had = role.BagCount(21007);
 		const string WIN = "UILayer/AuthcodeWin(Clone)/";
 		foreach (string code in new string[] { "XINSHOU2026", "XINSHOU2026", "NOSUCHCODE" })
 		{
@@ -150,7 +151,7 @@ public class PlayerGroupTests : Play
 			if (code == "XINSHOU2026") Until(() => TipShown("领取礼品成功") || TipShown("已领取过该礼包"));
 		}
 		Until(() => TipShown("激活码无效"));
-		Until(() => PacketModel.Instance.getPropNumByID(21007) == had + 1);
+		Assert.Equal(had + 1, role.BagCount(21007));
 		Assert.True(TipShown("已领取过该礼包"));
 	}
 
