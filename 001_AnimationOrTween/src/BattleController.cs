@@ -364,6 +364,14 @@ public class BattleController : MonoBehaviour
         _networkHandler.RequestBattleStart();
     }
 
+    /// <summary>The switch button: the lineup window, to swap front pets with the bench before the round.</summary>
+    public void OnChangePetButtonClick()
+    {
+        if (_networkHandler == null || isInBattle || battleState == BattleSceneStat.BATTLE_OVER)
+            return;
+        ProxyBattleChangeModule.Open();
+    }
+
     public void OnEscapeButtonClick()
     {
         if (_networkHandler == null || isInBattle || battleState == BattleSceneStat.BATTLE_OVER)

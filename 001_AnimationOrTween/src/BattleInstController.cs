@@ -115,6 +115,10 @@ public class BattleInstController
                 return;
             }
             GameVideoAction action = actions[_actionIndex++];
+            if (action is GameVideoLineupAction)
+            {
+                action = FieldCheck(action as GameVideoLineupAction);
+            }
             if (action is GameVideoTipsAction)
             {
                 _tips = (action as GameVideoTipsAction).tips;
@@ -129,6 +133,36 @@ public class BattleInstController
             if (_currentPlayer != null)
                 return;
         }
+    }
+
+    /// <summary>
+    /// A side's new places within the battle: its first row comes onto the field (from the bench)
+    /// and the rest of it leaves; the other side's field stays as it is.
+    /// </summary>
+    private CheckBattleMonsterAction FieldCheck(GameVideoLineupAction lineup)
+    {
+        List<string> sideIds = new List<string>();
+        CheckBattleMonsterAction check = new CheckBattleMonsterAction();
+        check.battleIds = new List<string>();
+        foreach (ShortSoldierDto s in lineup.shortContingent.first.soldiers)
+        {
+            check.battleIds.Add(s.id);
+            sideIds.Add(s.id);
+        }
+        foreach (ShortRoundSoldierDto bench in lineup.shortContingent.benchs)
+        {
+            foreach (ShortSoldierDto s in bench.soldiers)
+                sideIds.Add(s.id);
+        }
+        foreach (MonsterController.MonsterSide side in new[] { MonsterController.MonsterSide.Player, MonsterController.MonsterSide.Enemy })
+        {
+            foreach (MonsterController mc in _battleController.GetMonsters(side, true))
+            {
+                if (!sideIds.Contains(mc.GetSoldierID()))
+                    check.battleIds.Add(mc.GetSoldierID());
+            }
+        }
+        return check;
     }
 
     private static BaseBattleInstPlayer CreatePlayer(GameVideoAction action)

@@ -89,6 +89,19 @@ public class MonsterController : MonoBehaviour
         {
             targetLine = gameObject.GetComponentInChildren<BattleDrawLine>();
         }
+        if (targetLine == null)
+        {
+            // The line to the pet's target, with the arrow's head and tail the line looks up.
+            GameObject line = new GameObject("TargetLine");
+            line.transform.parent = transform;
+            foreach (string part in new[] { "Arrow", "Tail" })
+            {
+                GameObject piece = new GameObject(part);
+                piece.transform.parent = line.transform;
+                piece.AddComponent<BattleArrow>();
+            }
+            targetLine = line.AddComponent<BattleDrawLine>();
+        }
         // A bench pet waits hidden until it is switched in.
         ShowObject(!bench);
     }

@@ -228,7 +228,6 @@ namespace GameServer
 			dto.buffs = new List<PlayerBuffNotify>();
 			dto.playerPlots = new List<int>(p.plots);
 			dto.plotId = p.plotDoing;
-			dto.lineupDto = p.LineupDto();
 			dto.dress = p.DressDto();
 			return dto;
 		}

@@ -1,9 +1,10 @@
 // Stand-in for the game server's CommandService handlers (not the real server): the commands of the role's pets for
-// the next round of its battle (skill and target, AI), a catch and a flee, checked against the battle and its tollgate.
+// the next round of its battle (skill and target, AI, switching pets), a catch and a flee, checked against the battle and its tollgate.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.game.dto;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 
 namespace GameServer
@@ -14,6 +15,7 @@ namespace GameServer
 		{
 			_handlers["/command/skillTarget"] = CommandSkillTarget;
 			_handlers["/command/ai"] = CommandAi;
+			_handlers["/command/replacePet"] = CommandReplacePet;
 			_handlers["/command/catchPet"] = CommandCatchPet;
 			_handlers["/command/flee"] = CommandFlee;
 		}
@@ -76,9 +78,53 @@ namespace GameServer
 			return new SuccessResponse();
 		}
 
+		/// <summary>replacePet(gameId, round, "f0:f1:f2,b0:b1:b2"): the role's pets of the battle in new places, each once, at
+		/// most three in population a side, one living pet at least in the first row; the next round starts by showing them.</summary>
+		GeneralResponse CommandReplacePet(Session session, List<object> args)
+		{
+			string refused;
+			StandInBattle battle = CommandBattle(session.player, args, out refused);
+			if (battle == null)
+			{
+				return Error(refused);
+			}
+			string[] sides = (args[2] as string ?? string.Empty).Split(',');
+			if (sides.Length != 2)
+			{
+				return Error("阵容格式错误");
+			}
+			List<SoldierDto> all = battle.All(battle.a);
+			List<SoldierDto>[] rows = { new List<SoldierDto>(), new List<SoldierDto>() };
+			for (int i = 0; i < 2; i++)
+			{
+				int volume = 0;
+				foreach (string id in sides[i].Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					SoldierDto s = all.Find(x => x.id == id);
+					if (s == null || rows[0].Contains(s) || rows[1].Contains(s))
+					{
+						return Error("没有这只妖灵");
+					}
+					rows[i].Add(s);
+					com.obrevel.xy.modules.pet.data.Pet pet = _tables.Row<com.obrevel.xy.modules.pet.data.Pet>(s.petId);
+					volume += Math.Max(pet != null ? pet.population : 1, 1);
+				}
+				if (volume > 3)
+				{
+					return Error("阵容已满");
+				}
+			}
+			if (!rows[0].Exists(s => !s.dead))
+			{
+				return Error("首发妖灵不能全部死亡");
+			}
+			battle.Replace(rows[0], rows[1]);
+			return new SuccessResponse();
+		}
+
 		/// <summary>catchPet(gameId, round, soldierId): a wild monster of a catchable tollgate; the chance is the monster's
-		/// catch rate plus half the hp share it has lost. Caught: the pet is the role's and the battle ends; missed: the
-		/// monsters take their turn.</summary>
+		/// catch rate plus half the hp share it has lost; the cage must have room. Caught: a new pet of its kind joins the
+		/// cage (PetAddNotify) and the battle ends; missed: the monsters take their turn.</summary>
 		GeneralResponse CommandCatchPet(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -97,11 +143,23 @@ namespace GameServer
 			{
 				return Error("这里的妖灵无法捕捉");
 			}
+			List<PetDto> pets = Pets(session);
+			if (pets.Count >= p.petCapability)
+			{
+				return Error("妖笼空间不足");
+			}
 			Monster monster = _tables.Row<Monster>(target.monsterId);
 			int chance = (monster != null ? monster.catchRate : 0) + 50 * (target.maxHp - target.hp) / Math.Max(1, target.maxHp);
 			if (_random.Next(100) < chance)
 			{
-				p.caughtPetIds.Add(target.petId);
+				PetDto pet = NewPet(p, _tables.Row<com.obrevel.xy.modules.pet.data.Pet>(target.petId));
+				pets.Add(pet);
+				Own(session, pet);
+				PetAddNotify add = new PetAddNotify();
+				add.pets = new List<PetDto> { pet };
+				add.lineupPets = new List<SimpleLineupPetDto>();
+				add.traceTypeId = TRACE_BATTLE;
+				session.notifies.Add(add);
 				battle.Stop(p.id);
 				p.battle = null;
 				GameServerStub.Log("battle " + battle.id + " caught pet " + target.petId);

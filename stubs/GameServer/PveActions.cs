@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.game.dto;
+using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.model;
@@ -17,6 +19,8 @@ namespace GameServer
 		const int TRACE_BATTLE = 19001;
 		/// <summary>Report item ids the client reads: player exp, silver, pet exp.</summary>
 		const int ITEM_EXP = 4, ITEM_SILVER = 2, ITEM_PET_EXP = 5;
+		/// <summary>StaticConfig rows: the bench's share of pet exp; the grades a pet may stand above its role.</summary>
+		const int CONFIG_BENCH_PET_EXP = 1047, CONFIG_PET_OVER_PLAYER_GRADE = 1246;
 
 		void RegisterPveService()
 		{
@@ -47,8 +51,9 @@ namespace GameServer
 			PveGameVideo video = new PveGameVideo();
 			video.npcMonsterId = npc.id;
 			video.gameMapId = tollgate.gameMapId;
+			Pets(session);
 			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
+				StandInBattle.Side(p),
 				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
 			p.battle.tollgate = tollgate;
 			GameServerStub.Log("battle " + p.battle.id + " " + p.id + " vs npc " + npc.id);
@@ -99,7 +104,7 @@ namespace GameServer
 			return round;
 		}
 
-		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and pets) and silver after the monsters' grades.</summary>
+		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and lineup pets) and silver after the monsters' grades.</summary>
 		GameReport Report(Session session, StandInBattle battle)
 		{
 			PlayerState p = session.player;
@@ -119,12 +124,15 @@ namespace GameServer
 					exp += 20 + s.grade * 10;
 					silver += 10 + s.grade * 5;
 				}
-				p.exp += exp;
+				int grade = p.grade;
+				GainExp(session, exp, TRACE_BATTLE);
+				mine.playerUpgrade = p.grade > grade;
 				p.silver += silver;
 				mine.items.Add(new ItemDto { itemId = ITEM_EXP, itemCount = exp });
 				mine.items.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
 				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
 				session.notifies.Add(Wealth(p, TRACE_BATTLE));
+				PetsGainExp(session, exp, mine.playerPetIds);
 				if (battle.video is TowerPveGameVideo) TowerBattleWon(session);
 				else
 				{
@@ -137,6 +145,52 @@ namespace GameServer
 			report.reports = new List<PlayerGameReport> { mine };
 			GameServerStub.Log("battle " + battle.id + " over, winner " + battle.winId);
 			return report;
+		}
+
+		/// <summary>Pet exp of a win: the full exp to each pet of the first row, the bench's share of it (StaticConfig 1047, in
+		/// ten-thousandths, as the report shows it) to the bench. Pets that grade up are named in upgraded.</summary>
+		void PetsGainExp(Session session, int exp, List<string> upgraded)
+		{
+			PlayerState p = session.player;
+			foreach (string id in p.firstLineup) PetGainExp(session, FindPet(p, id), exp, upgraded);
+			int benchExp = exp * Config(CONFIG_BENCH_PET_EXP, 0) / 10000;
+			foreach (string id in p.benchLineup) PetGainExp(session, FindPet(p, id), benchExp, upgraded);
+		}
+
+		/// <summary>Adds exp to a pet, raising its grade while it has the PetGrade row's need (by its population) and stays
+		/// within the grades above the role's that a pet may have (StaticConfig 1246); a grade-up is told (PetUpgradeNotify).</summary>
+		void PetGainExp(Session session, PetDto pet, int exp, List<string> upgraded)
+		{
+			if (pet == null || exp <= 0) return;
+			int population = Math.Max(PetRow(pet).population, 1);
+			int oldGrade = pet.grade;
+			pet.exp += exp;
+			PetGrade row;
+			while ((row = _tables.Row<PetGrade>(pet.grade)) != null && _tables.Row<PetGrade>(pet.grade + 1) != null
+				&& pet.grade < session.player.grade + Config(CONFIG_PET_OVER_PLAYER_GRADE, 5)
+				&& row.needExp != null && row.needExp.Count >= population && pet.exp >= row.needExp[population - 1])
+			{
+				pet.exp -= row.needExp[population - 1];
+				pet.grade++;
+			}
+			if (pet.grade == oldGrade) return;
+			pet.skillPoint = SkillPoints(pet);
+			Properties(pet);
+			upgraded.Add(pet.id);
+			PetUpgradeNotify notify = new PetUpgradeNotify();
+			notify.oldGrade = oldGrade;
+			notify.playerPet = new SimplePetDto();
+			notify.playerPet.id = pet.id;
+			notify.playerPet.grade = pet.grade;
+			notify.playerPet.exp = pet.exp;
+			notify.playerPet.power = pet.power;
+			notify.playerPet.agility = pet.agility;
+			notify.playerPet.intelligence = pet.intelligence;
+			notify.playerPet.endurance = pet.endurance;
+			notify.playerPet.spirit = pet.spirit;
+			notify.playerPet.bpDto = pet.bpDto;
+			notify.playerPet.cultivationId = pet.cultivationId;
+			session.notifies.Add(notify);
 		}
 	}
 }

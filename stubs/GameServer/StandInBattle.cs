@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.game.dto;
 using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 
 namespace GameServer
@@ -28,6 +29,8 @@ namespace GameServer
 		public com.obrevel.xy.modules.scene.data.Tollgate tollgate;
 		/// <summary>Soldier id -> the AI (GameAi row) it fights by when it has no command: its strongest skill on the weakest enemy.</summary>
 		public readonly Dictionary<string, int> ai = new Dictionary<string, int>();
+		/// <summary>True when side A's lineup changed since the last round: the next round starts by showing it.</summary>
+		bool _lineupChanged;
 		/// <summary>Soldier id -> (skill id, target soldier id) given for the next round.</summary>
 		readonly Dictionary<string, KeyValuePair<int, string>> _commands = new Dictionary<string, KeyValuePair<int, string>>();
 		readonly StaticTables _tables;
@@ -49,8 +52,8 @@ namespace GameServer
 			video.proccess.gameVideoRounds = new List<GameVideoRound>();
 		}
 
-		/// <summary>A side of one player or monster group: its front row of soldiers, no bench.</summary>
-		public static ContingentDto Side(string playerId, string nickname, int grade, List<SoldierDto> soldiers)
+		/// <summary>A side of one player or monster group: its front row of soldiers and its bench (none when empty).</summary>
+		public static ContingentDto Side(string playerId, string nickname, int grade, List<SoldierDto> soldiers, List<SoldierDto> bench = null)
 		{
 			ContingentDto c = new ContingentDto();
 			c.playerId = playerId;
@@ -59,21 +62,48 @@ namespace GameServer
 			c.first = new RoundSoldierDto();
 			c.first.soldiers = soldiers;
 			c.benchs = new List<RoundSoldierDto>();
+			if (bench != null && bench.Count > 0) c.benchs.Add(new RoundSoldierDto { soldiers = bench });
 			return c;
 		}
 
-		/// <summary>The role's lineup as soldiers: its lineup pets, or the first pet of its hero while it has none.</summary>
-		public static List<SoldierDto> Lineup(StaticTables tables, PlayerState p)
+		/// <summary>The role's side: the pets of its lineup (first row and bench, PlayerState.Pet), each as its soldier.</summary>
+		public static ContingentDto Side(PlayerState p)
 		{
-			List<int> petIds = new List<int>(p.lineupPetIds);
-			Hero hero = tables.Row<Hero>(p.heroId);
-			if (petIds.Count == 0 && hero != null && hero.petId != null && hero.petId.Count > 0) petIds.Add(hero.petId[0]);
+			return Side(p.id, p.nickname, p.grade, Lineup(p, p.firstLineup), Lineup(p, p.benchLineup));
+		}
+
+		static List<SoldierDto> Lineup(PlayerState p, string[] slots)
+		{
 			List<SoldierDto> soldiers = new List<SoldierDto>();
-			for (int i = 0; i < petIds.Count; i++)
+			foreach (string petId in slots)
 			{
-				soldiers.Add(Soldier(tables, p.id + "-" + i, petIds[i], p.grade, 0));
+				PetDto pet = p.pets != null && petId != null ? p.pets.Find(d => d.id == petId) : null;
+				if (pet != null) soldiers.Add(Soldier(pet));
 			}
 			return soldiers;
+		}
+
+		/// <summary>A pet of the role as a soldier: its own id, grade, properties at its grade, skill series, tricks and AI.</summary>
+		public static SoldierDto Soldier(PetDto pet)
+		{
+			SoldierDto s = new SoldierDto();
+			s.id = pet.id;
+			s.petId = pet.petId;
+			s.name = pet.name;
+			s.grade = pet.grade;
+			s.hp = s.maxHp = pet.bpDto.maxHp;
+			s.mp = s.maxMp = pet.bpDto.maxMp;
+			s.phyAttack = pet.bpDto.phyAttack;
+			s.magicAttack = pet.bpDto.magicAttack;
+			s.phyDefense = pet.bpDto.phyDefense;
+			s.magicDefense = pet.bpDto.magicDefense;
+			s.actionSpeed = pet.bpDto.actionSpeed;
+			s.skillSeriesIds = pet.petSkillDto.skillSeriesDtos.ConvertAll(x => x.skillSeriesId);
+			s.trickIds = new List<int>(pet.petSkillDto.trickId ?? new List<int>());
+			s.gameAiId = pet.aiId;
+			s.cultivationId = pet.cultivationId;
+			s.buffStates = new List<com.obrevel.xy.modules.buff.dto.RoundBuffState>();
+			return s;
 		}
 
 		/// <summary>The monsters of a tollgate (Monster rows naming it), front seat first, as soldiers.</summary>
@@ -91,7 +121,7 @@ namespace GameServer
 			return soldiers;
 		}
 
-		/// <summary>A soldier of a pet row at a grade: its properties grow from the pet's base values (at least 10 each) with the grade.</summary>
+		/// <summary>A monster's soldier of a pet row at a grade: its properties grow from the pet's base values (at least 10 each) with the grade.</summary>
 		public static SoldierDto Soldier(StaticTables tables, string id, int petId, int grade, int monsterId)
 		{
 			Pet pet = tables.Row<Pet>(petId) ?? new Pet();
@@ -168,12 +198,50 @@ namespace GameServer
 			return Living(side).TrueForAll(s => _commands.ContainsKey(s.id));
 		}
 
+		/// <summary>Side A's pets in new places (the same pets, first row and bench): none of those sent out may be commanded.</summary>
+		public void Replace(List<SoldierDto> first, List<SoldierDto> bench)
+		{
+			a.first.soldiers = first;
+			a.benchs = new List<RoundSoldierDto>();
+			if (bench.Count > 0) a.benchs.Add(new RoundSoldierDto { soldiers = bench });
+			_commands.Clear();
+			_lineupChanged = true;
+		}
+
+		/// <summary>All of a side's soldiers, first row then bench.</summary>
+		public List<SoldierDto> All(ContingentDto side)
+		{
+			List<SoldierDto> all = new List<SoldierDto>(side.first.soldiers);
+			foreach (RoundSoldierDto bench in side.benchs) all.AddRange(bench.soldiers);
+			return all;
+		}
+
+		/// <summary>The lineup action that shows side A's new places: its first row and bench by soldier id.</summary>
+		GameVideoLineupAction LineupAction()
+		{
+			GameVideoLineupAction action = new GameVideoLineupAction();
+			action.shortContingent = new ShortContingentDto();
+			action.shortContingent.playerId = a.playerId;
+			action.shortContingent.first = Short(a.first.soldiers);
+			action.shortContingent.benchs = a.benchs.ConvertAll(r => Short(r.soldiers));
+			return action;
+		}
+
+		static ShortRoundSoldierDto Short(List<SoldierDto> soldiers)
+		{
+			ShortRoundSoldierDto r = new ShortRoundSoldierDto();
+			r.soldiers = soldiers.ConvertAll(s => new ShortSoldierDto { id = s.id });
+			return r;
+		}
+
 		/// <summary>Plays the next round: side A's soldiers that do nothing this round (a catch, a failed flee) are named in idle.</summary>
 		public GameVideoRound NextRound(ICollection<string> idle = null)
 		{
 			GameVideoRound r = new GameVideoRound();
 			r.count = ++round;
 			r.actions = new List<GameVideoAction>();
+			if (_lineupChanged) r.actions.Add(LineupAction());
+			_lineupChanged = false;
 			List<SoldierDto> order = new List<SoldierDto>(Living(a));
 			order.AddRange(Living(b));
 			// fastest first; side A first among equals (a stable sort keeps the listed order)

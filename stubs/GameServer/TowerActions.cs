@@ -122,8 +122,9 @@ namespace GameServer
 			TowerPveGameVideo video = new TowerPveGameVideo();
 			video.npcMonsterId = npc.id;
 			video.gameMapId = tollgate.gameMapId;
+			Pets(session);
 			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
+				StandInBattle.Side(p),
 				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
 			p.battle.tollgate = tollgate;
 			return video;

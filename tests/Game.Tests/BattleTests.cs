@@ -207,6 +207,13 @@ public class BattlePlayTests : Play
 		BattleController bc = MeetMonster();
 		MonsterController wild = bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0];
 		Assert.Equal("山野狐", wild.monsterData.name);
+		// the role's own lineup pet fights, as its soldier
+		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("战天");
+		com.obrevel.xy.modules.pet.dto.PetDto pet = role.pets.Find(d => d.id == role.firstLineup[0]);
+		MonsterController mine = bc.GetMonsters(MonsterController.MonsterSide.Player, true)[0];
+		Assert.Equal(pet.id, mine.GetSoldierID());
+		Assert.Equal(pet.bpDto.maxHp, mine.monsterData.maxHp);
+		Assert.NotNull(PlayerModel.Instance.GetLineupPetDto(pet.id));
 		int silver = Silver();
 		while (Find("UILayer/GameReportPrefab(Clone)") == null)
 		{
@@ -221,6 +228,8 @@ public class BattlePlayTests : Play
 		Assert.True(wild.IsDead());
 		Until(() => Silver() > silver);
 		Assert.Equal("+" + (Silver() - silver), Text("UILayer/GameReportPrefab(Clone)/WinView/SilverLabel"));
+		// the win's pet exp went to the lineup pet: grade 1 needs 100, the fox gives 30
+		Assert.Equal(30, pet.exp);
 		Until(() => !BattleManager.IsBattlePlaying());
 		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
 	}
@@ -239,6 +248,9 @@ public class BattlePlayTests : Play
 		PetGetController got = null;
 		Until(() => (got = (PetGetController)Object.FindObjectOfType(typeof(PetGetController))) != null && got.NameLabel.text.Contains("山野狐"));
 		Assert.Equal(BattleCommand.Command.BATTLE_WIN, bc.battleResult);
+		// the caught pet joined the cage beside the starter
+		Until(() => PetCageModel.Instance.GetPetCount(19001) == 1);
+		Assert.Equal(2, GameServer.GameServerStub.PlayerOnline("捕快").pets.Count);
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
 
@@ -269,5 +281,36 @@ public class BattlePlayTests : Play
 		Until(() => wild.monsterData.hp < hp && (bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null));
 		if (Find("UILayer/GameReportPrefab(Clone)") == null) Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
 		Until(() => !BattleManager.IsBattlePlaying());
+	}
+	[Fact]
+	public void SwitchBringsTheBenchPetOntoTheField()
+	{
+		EnterCity("b5", "换将");
+		// a drawn pet, put on the bench through the lineup the pet tab sends
+		cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.PetDrawService.call(1));
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2 && PlayerModel.Instance.getLineupDto().first.Count == 1);
+		string starter = PlayerModel.Instance.getLineupDto().first[0].petDto.id;
+		com.obrevel.xy.modules.pet.dto.PetDto drawn = PetCageModel.Instance.getPets().Find(d => d.id != starter);
+		string drawnId = drawn.id;
+		cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.PetService.lineupUpdate(starter + "::," + drawnId + "::"));
+		Until(() => PlayerModel.Instance.getLineupDto().bench.Count == 1);
+
+		BattleController bc = MeetMonster();
+		Assert.True(bc.GetMonsterFromSoldierID(drawnId).isBench);
+		Tap(UI + "Anchor-Right/InstructionPanel/ChangePetButton");
+		const string CHANGE = "UILayer/BattleChangePrefab(Clone)/";
+		Until(() => Find(CHANGE + "Bench") != null);
+		PetLineupCell[] first = Find(CHANGE + "First").GetComponentsInChildren<PetLineupCell>();
+		PetLineupCell[] bench = Find(CHANGE + "Bench").GetComponentsInChildren<PetLineupCell>();
+		Assert.Equal(drawn.name, bench[0].nameLabel.text);
+		UICamera.Click(bench[0].gameObject);
+		UICamera.Click(first[0].gameObject);
+		Assert.Equal(drawn.name, first[0].nameLabel.text);
+		Tap(CHANGE + "ChangeSiteButton");
+		Until(() => Find(CHANGE + "Bench") == null && bc.battleState == BattleController.BattleSceneStat.ON_PET_SWITCH);
+
+		// the round starts with the switch: the drawn pet comes out, the starter goes to the bench
+		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+		Until(() => !bc.GetMonsterFromSoldierID(drawnId).isBench && bc.GetMonsterFromSoldierID(starter).isBench);
 	}
 }
