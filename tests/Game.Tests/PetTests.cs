@@ -54,6 +54,15 @@ public class PetTests : Play, System.IDisposable
 		return LayerManager.Instance.getUILayer().GetComponentsInChildren<UILabel>().Any(l => l.text == text);
 	}
 
+	/// <summary>Waits for the infos the main UI asks one after another on entering the city (the pet draw's free draws among
+	/// them: a draw screen opened before its answer loses its own answer to the chain's).</summary>
+	static void EnteringInfosAsked()
+	{
+		System.Reflection.FieldInfo index = typeof(BaseUIInfoManager).GetField("listIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		System.Reflection.FieldInfo list = typeof(BaseUIInfoManager).GetField("_baseUIInfoList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		Until(() => (int)index.GetValue(BaseUIInfoManager.Instance) == ((System.Collections.IList)list.GetValue(BaseUIInfoManager.Instance)).Count - 1);
+	}
+
 	static string Label(GameObject root, string path)
 	{
 		return root.transform.Find(path).GetComponent<UILabel>().text;
@@ -120,6 +129,42 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("赤焰狐", first[2].nameLabel.text);
 	}
 
+	/// <summary>A GM command through the developer test window.</summary>
+	static void Gm(string command)
+	{
+		const string TEST = "UILayer/TestModulePrefab(Clone)/";
+		if (Find(TEST + "Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Type(TEST + "Command", command);
+		Click(TEST + "SubmitBtn");
+	}
+
+	[Fact]
+	public void LineupPutsASecondPetInAnEmptySlotThroughThePetChooser()
+	{
+		EnterCity("pet8", "添阵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		PetDto second = PetCageModel.Instance.getPets().Single(d => d.petId == 102);
+
+		GameObject panel = OpenTab("6TabButton_Tab_Pet_Team", "PetLineUpInfoPanel");
+		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
+		UICamera.Click(first[1].gameObject);
+		// the chooser lists the pets not in the lineup: the new one only
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/";
+		Until(() => Find(CHOSE + "Panel/UIGrid") != null);
+		Assert.Equal("1/1", Text(CHOSE + "PageLabel"));
+		Assert.Null(Find(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_101"));
+		Click(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+
+		Until(() => PlayerModel.Instance.getLineupDto().first.Count == 2);
+		Assert.Equal(second.id, PlayerModel.Instance.getLineupDto().first.Single(l => l.position == 1).petDto.id);
+		Assert.Equal("碧水灵", first[1].nameLabel.text);
+		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+	}
+
 	/// <summary>Answers the confirm window if one asks (the game asks outside the first scene).</summary>
 	static void Confirm()
 	{
@@ -166,6 +211,7 @@ public class PetTests : Play, System.IDisposable
 	{
 		EnterCity("pet6", "召灵人");
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		EnteringInfosAsked();
 		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
 		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
 		Until(() => Find(DRAW + "Lv1Btn/Count") != null && Text(DRAW + "Lv1Btn/Count").EndsWith("1"));
@@ -207,7 +253,7 @@ public class PetTests : Play, System.IDisposable
 		Until(() => Label(pane.gameObject, "CurPetInfo/NameLabel") == "赤焰狐");
 		Assert.Equal("购买", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
 		// a kind not owned can't be chosen
-		Assert.False(pane.Find("Page/Grid/2").GetComponent<BoxCollider>().enabled);
+		Until(() => !pane.Find("Page/Grid/2").GetComponent<BoxCollider>().enabled);
 
 		UICamera.Click(pane.Find("CurPetInfo/RidingBtn").gameObject);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
