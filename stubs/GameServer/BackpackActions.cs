@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using cn.gecko.commons.data;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
 using com.obrevel.xy.modules.player.data;
@@ -18,12 +19,22 @@ namespace GameServer
 		const int TRACE_NEW_ROLE_ITEMS = 2101;
 		const int TRACE_APPLY = 2102;
 		const int TRACE_SOLD = 2103;
+		const int TRACE_EXPAND = 2106;
+		/// <summary>StaticConfig rows of the bag's expansion: first capacity, most capacity, the rise of a slot's gold
+		/// (of 10000 a slot) and a slot's base gold, the one-click price.</summary>
+		const int CONFIG_BACKPACK_INIT = 1000;
+		const int CONFIG_BACKPACK_MAX = 1001;
+		const int CONFIG_BACKPACK_RATE = 1086;
+		const int CONFIG_BACKPACK_FLAT = 1087;
+		const int CONFIG_AUTO_MAX_BACKPACK = 1317;
 
 		void RegisterBackpack()
 		{
 			_handlers["/backpack/getBackpack"] = GetBackpack;
 			_handlers["/backpack/apply"] = ApplyItem;
 			_handlers["/backpack/sold"] = SoldItem;
+			_handlers["/backpack/expandCapability"] = ExpandCapability;
+			_handlers["/backpack/autoMaxBackpack"] = AutoMaxBackpack;
 		}
 
 		/// <summary>getBackpack(): the role's stacks and capacity (a new role first gets its start items).</summary>
@@ -137,6 +148,78 @@ namespace GameServer
 			p.silver += item.salePrice * amount;
 			session.notifies.Add(notify);
 			session.notifies.Add(Wealth(p, TRACE_SOLD));
+			return new SuccessResponse();
+		}
+
+		float BagConfig(int id)
+		{
+			StaticConfig row = _tables.Row<StaticConfig>(id);
+			float value;
+			return row != null && float.TryParse(row.value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0f;
+		}
+
+		/// <summary>The gold of count more slots from capability on: each slot the rise of its place past the first
+		/// capacity, plus the base, rounded up (as the client's dialog shows it).</summary>
+		int ExpandGold(int capability, int count)
+		{
+			int gold = 0;
+			for (int k = 0; k < count; k++)
+			{
+				gold += (int)Math.Ceiling((capability + k - BagConfig(CONFIG_BACKPACK_INIT)) * BagConfig(CONFIG_BACKPACK_RATE) / 10000 + BagConfig(CONFIG_BACKPACK_FLAT));
+			}
+			return gold;
+		}
+
+		/// <summary>The new capacity goes to the client (BackpackCapabillityNotify) with the gold left.</summary>
+		void CapabilityChanged(Session session, PlayerState p, int old)
+		{
+			BackpackCapabillityNotify notify = new BackpackCapabillityNotify();
+			notify.oldCapability = old;
+			notify.newCapability = p.bagCapability;
+			session.notifies.Add(notify);
+			session.notifies.Add(Wealth(p, TRACE_EXPAND));
+		}
+
+		/// <summary>expandCapability(size): size more slots for their gold; refused past the most or without the gold.</summary>
+		GeneralResponse ExpandCapability(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int size = Convert.ToInt32(args[0]);
+			if (size < 1 || p.bagCapability + size > p.bagMaxCapability)
+			{
+				return Error("背包容量已经是最大");
+			}
+			int gold = ExpandGold(p.bagCapability, size);
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			int old = p.bagCapability;
+			p.gold -= gold;
+			p.bagCapability += size;
+			CapabilityChanged(session, p, old);
+			return new SuccessResponse();
+		}
+
+		/// <summary>autoMaxBackpack(): the bag at its most for the one-click price, less the gold its earlier
+		/// expansions cost (given back when that is more).</summary>
+		GeneralResponse AutoMaxBackpack(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.bagCapability >= p.bagMaxCapability)
+			{
+				return Error("背包容量已经是最大");
+			}
+			int init = (int)BagConfig(CONFIG_BACKPACK_INIT);
+			int pay = (int)BagConfig(CONFIG_AUTO_MAX_BACKPACK) - ExpandGold(init, p.bagCapability - init);
+			if (p.gold < pay)
+			{
+				return Error("元宝不足");
+			}
+			int old = p.bagCapability;
+			p.gold -= pay;
+			p.bagCapability = p.bagMaxCapability;
+			CapabilityChanged(session, p, old);
 			return new SuccessResponse();
 		}
 	}

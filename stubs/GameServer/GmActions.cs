@@ -14,12 +14,23 @@ namespace GameServer
 		}
 
 		/// <summary>execute(command): "#add_gold count", "#add_silver count", "#add_copper count", "#add_point count",
-		/// "#add_player_exp exp"; refused when unknown or its number is not one.</summary>
+		/// "#add_player_exp exp", "#add_item id count" (refused when the item doesn't fit); refused when unknown or its number is not one.</summary>
 		GeneralResponse Gm(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
 			string[] words = (args.Count > 0 ? args[0] as string ?? string.Empty : string.Empty).Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			int count;
+			int itemId;
+			if (words.Length == 3 && words[0] == "#add_item" && int.TryParse(words[1], out itemId) && int.TryParse(words[2], out count))
+			{
+				cn.gecko.player.msg.PackItemNotify added = p.BagAdd(_tables, itemId, count, TRACE_GM);
+				if (added == null)
+				{
+					return Error("物品不存在或背包已满");
+				}
+				session.notifies.Add(added);
+				return new SuccessResponse();
+			}
 			if (words.Length != 2 || !int.TryParse(words[1], out count))
 			{
 				return Error("GM命令格式错误");

@@ -63,6 +63,16 @@ public class PacketTests : Play
 		Until(() => PacketModel.Instance.GetBackpackDto() != null && PacketModel.Instance.GetBackpackDto() != before);
 	}
 
+	/// <summary>A GM command sent from the developer test window, as a tester types it (the window stays open).</summary>
+	static void Gm(string command)
+	{
+		CloseMenu();
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find("UILayer/TestModulePrefab(Clone)") != null);
+		Type("UILayer/TestModulePrefab(Clone)/Command", command);
+		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
+	}
+
 	static void OpenPacket()
 	{
 		CloseMenu();
@@ -166,6 +176,41 @@ public class PacketTests : Play
 		Assert.Equal(0, Server("dress1").BagCount(21009));
 	}
 
+	// E4: the dress worn shows on the player tab; its tip offers to take it off: with the bag full that is refused, with
+	// room the dress goes back in the bag and its slot shows empty.
+	[Fact]
+	public void DressWornIsTakenOffFromThePlayerTab()
+	{
+		const string INFO = MENU + "ContentLocator/PlayerInfoContentPane(Clone)/";
+		const string EXPLAIN = "UILayer/EuipmentExplainPanel(Clone)/";
+		EnterWithBag("dress2", "换装二");
+		OpenPacket();
+		Use(21009);
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Until(() => Find(INFO + "ClothBtn/ItemCell_0") != null);
+		Assert.False(Find(INFO + "ClothBtn/Bg") != null);
+
+		Server("dress2").bagCapability = Server("dress2").bag.Count;
+		Click(INFO + "ClothBtn");
+		Until(() => Find(EXPLAIN + "TakeOffBtn") != null);
+		Assert.Equal("脱掉", Text(EXPLAIN + "TakeOffBtn/Label"));
+		Click(EXPLAIN + "TakeOffBtn");
+		Until(() => LastTip() == "背包已满，请先整理背包");
+		Assert.Single(Server("dress2").dresses);
+
+		Server("dress2").bagCapability = 40;
+		Click(INFO + "ClothBtn");
+		Until(() => Find(EXPLAIN + "TakeOffBtn") != null);
+		Click(EXPLAIN + "TakeOffBtn");
+		Until(() => Find(INFO + "ClothBtn/ItemCell_0") == null);
+		Assert.NotNull(Find(INFO + "ClothBtn/Bg"));
+		Assert.Empty(PlayerModel.Instance.GetPlayer().dress.dress);
+		Assert.Empty(Server("dress2").dresses);
+		Until(() => PacketModel.Instance.getPropNumByID(21009) == 1);
+		CloseMenu();
+	}
+
 	// GuidePacketFull: a bag within three slots of full puts the full-bag icon up; the icon opens the packet tab.
 	[Fact]
 	public void AlmostFullBagPutsUpItsIconWhichOpensThePacket()
@@ -184,6 +229,68 @@ public class PacketTests : Play
 		Until(() => Find(PACKET + "CapabilityLabel") != null);
 		Assert.Equal("8/10", Text(PACKET + "CapabilityLabel"));
 		Assert.Null(Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)"));
+		CloseMenu();
+	}
+
+	// E1: part of a stack sold for its sale price; several of a batch-usable prop used at once; the bag expanded for
+	// gold, slot by slot and at one click (less what was paid before); one click without the gold offers to pay instead.
+	[Fact]
+	public void StackSoldInPartUsedInBatchAndBagExpanded()
+	{
+		const string DIALOG = "UILayer/BuyAndSellPrefab(Clone)/BuyAndSell/";
+		const string EXPAND = "UILayer/ExpandCapabilityPrefab(Clone)/ExpandCapability/";
+		EnterWithBag("sell1", "出售一");
+		Gm("#add_item 21010 4");
+		Until(() => PacketModel.Instance.getPropNumByID(21010) == 4);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		long silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		Click(PACKET + "ItemPanel/Table/ItemCell_21008");
+		Click(PACKET + "SellBtn");
+		Until(() => Find(DIALOG + "OkBtn") != null);
+		Assert.Equal("20", Text(DIALOG + "CountInput/Label"));
+		Type(DIALOG + "CountInput", "5");
+		Click(DIALOG + "OkBtn");
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 15);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 50);
+
+		Use(21010);
+		Until(() => Find(DIALOG + "OkBtn") != null);
+		Assert.Equal("当前可批量使用数量 (1 ~ 4)", Text(DIALOG + "TipLabel"));
+		Type(DIALOG + "CountInput", "3");
+		Click(DIALOG + "OkBtn");
+		Until(() => PacketModel.Instance.getPropNumByID(21010) == 1);
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 21);
+
+		Gm("#add_gold 100");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 100);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "OkBtn") != null);
+		Type(EXPAND + "CountInput", "2");
+		FrameLoop.Tick(1f / 30f);
+		Assert.Equal("11", Text(EXPAND + "Cost/Label"));
+		Click(EXPAND + "OkBtn");
+		Until(() => Text(PACKET + "CapabilityLabel").EndsWith("/42"));
+		Assert.Equal(89, Server("sell1").gold);
+
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "MaxExpandBtn") != null);
+		Assert.Equal("一键扩充：直接消耗2000元宝扩充到120格，并返还之前扩充消耗的11元宝", Text(EXPAND + "MaxExpandBtn/TipsLabel"));
+		Click(EXPAND + "MaxExpandBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/CancelButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(42, Server("sell1").bagCapability);
+		Gm("#add_gold 4911");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 5000);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "MaxExpandBtn") != null);
+		Click(EXPAND + "MaxExpandBtn");
+		Until(() => Text(PACKET + "CapabilityLabel").EndsWith("/120"));
+		Assert.Equal(5000 - 1989, Server("sell1").gold);
 		CloseMenu();
 	}
 }
