@@ -17,6 +17,7 @@ namespace GameServer
 		void RegisterPetEquipment()
 		{
 			_handlers["/petEquipment/star"] = StarEquipment;
+			_handlers["/petEquipment/decompose"] = DecomposeEquipment;
 		}
 
 		/// <summary>The EquipmentDto of the bag's equipment with this uniqueId, or null.</summary>
@@ -81,6 +82,44 @@ namespace GameServer
 			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
 			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
 			return equipment;
+		}
+
+		/// <summary>decompose(playerEquipmentIds): the bag's equipment so named (comma separated) are broken up into their
+		/// FallItem rows' items (each by its rate of 10000); refused, nothing taken, when one is not in the bag, has no
+		/// fall row, or what it gives does not fit.</summary>
+		GeneralResponse DecomposeEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			string[] ids = (args[0] as string ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			if (ids.Length == 0)
+			{
+				return Error("请放入要分解的装备");
+			}
+			List<PackItemDto> before = p.BagSnapshot();
+			PackItemNotify notify = null;
+			foreach (string id in ids)
+			{
+				PackItemDto stack = p.BagFindUnique(id);
+				Equipment row = stack != null ? _tables.Row<GeneralItem>(stack.itemId) as Equipment : null;
+				FallItem fall = row != null ? _tables.Row<FallItem>(row.fallItemId) : null;
+				if (fall == null)
+				{
+					p.BagRestore(before);
+					return Error(row == null ? "装备不存在" : "此装备不可分解!");
+				}
+				notify = p.BagTakeAt(stack.index, 1, TRACE_INTENSIFY, notify);
+				for (int i = 0; i < fall.itemId.Count; i++)
+				{
+					if (_random.Next(10000) >= fall.itemRate[i]) continue;
+					if (p.BagAdd(_tables, fall.itemId[i], fall.itemCount[i], TRACE_INTENSIFY, notify) == null)
+					{
+						p.BagRestore(before);
+						return Error("背包已满，请先整理背包");
+					}
+				}
+			}
+			session.notifies.Add(notify);
+			return new SuccessResponse();
 		}
 	}
 }

@@ -161,6 +161,42 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E2: decompose, reached from the intensify menu once an equipment is chosen: the bag's equipment is listed, one put
+	// in a slot is broken up into its fall items; one with no fall items is refused at the slot.
+	[Fact]
+	public void DecomposeBreaksEquipmentIntoItsFallItems()
+	{
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
+		const string DECOMPOSE = MENU + "ContentLocator/DecomposeContainer(Clone)/";
+		EnterWithBag("decompose1", "分解一");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton") != null);
+		Click(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton");
+		Until(() => Find(CHOOSER + "EquipmentPanel/Table/0000021001") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "EquipmentPanel/Table/0000021001");
+		Click(CHOOSER + "CommitButton");
+		Until(() => Find(CHOOSER) == null);
+		Click(MENU + "TabBar(Clone)/6TabButton_Fun_Intensify_Pet_Fenjie");
+		Until(() => Find(DECOMPOSE + "Left/Grid/0000000002") != null);
+
+		Click(DECOMPOSE + "Left/Grid/0000000002");
+		Click(DECOMPOSE + "Right/Slots/Slot1");
+		Assert.Equal("此装备不可分解!", LastTip());
+		Click(DECOMPOSE + "Left/Grid/0000000002");
+		Click(DECOMPOSE + "Left/Grid/0000000001");
+		Click(DECOMPOSE + "Right/Slots/Slot1");
+		Click(DECOMPOSE + "Right/DecomposeButton");
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 23);
+		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21001));
+		Assert.Equal(1, Server("decompose1").BagCount(21011));
+		Assert.Equal(0, Server("decompose1").BagCount(21001));
+		CloseMenu();
+	}
+
 	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
 	[Fact]
 	public void DressFromTheBagIsWorn()
