@@ -18,6 +18,7 @@ namespace GameServer
 		{
 			_handlers["/petEquipment/star"] = StarEquipment;
 			_handlers["/petEquipment/decompose"] = DecomposeEquipment;
+			_handlers["/petEquipment/identify"] = IdentifyEquipment;
 		}
 
 		/// <summary>The EquipmentDto of the bag's equipment with this uniqueId, or null.</summary>
@@ -120,6 +121,59 @@ namespace GameServer
 			}
 			session.notifies.Add(notify);
 			return new SuccessResponse();
+		}
+
+		/// <summary>identify(playerEquipmentId, cash): by the EquipmentQuality row of the equipment's quality its props (or,
+		/// with cash, their gold price) and its silver are taken, and one more extra property is found: an XYProperty the
+		/// equipment has not yet, its effect up to the equipment's first main effect. Refused when the quality can't be
+		/// identified, when all its extraCount are found, or without the cost. Answers the equipment.</summary>
+		GeneralResponse IdentifyEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			string uniqueId = args[0] as string;
+			bool cash = Convert.ToBoolean(args[1]);
+			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			Equipment row = equipment != null ? _tables.Row<GeneralItem>(equipment.equipmentId) as Equipment : null;
+			if (row == null)
+			{
+				return Error("装备不存在");
+			}
+			EquipmentQuality quality = _tables.Row<EquipmentQuality>(row.quality);
+			if (quality == null || quality.propsId == 0)
+			{
+				return Error("此装备无法鉴定");
+			}
+			List<ExtraPropertyDto> found = equipment.equipmentExtraDto.extraPropertyList;
+			List<XYProperty> left = _tables.Rows<XYProperty>().FindAll(x => !found.Exists(f => f.id == x.id));
+			if (found.Count >= row.extraCount || left.Count == 0)
+			{
+				return Error("该装备已全部鉴定");
+			}
+			RealItem props = _tables.Row<GeneralItem>(quality.propsId) as RealItem;
+			int gold = cash && props != null ? props.buyPrice * quality.propsAmount : 0;
+			if (!cash && p.BagCount(quality.propsId) < quality.propsAmount)
+			{
+				return Error("缺少" + (props != null ? props.name : "材料") + (quality.propsAmount - p.BagCount(quality.propsId)) + "个,无法鉴定");
+			}
+			if (p.silver < quality.silver)
+			{
+				return Error("银币不足");
+			}
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			PackItemNotify notify = cash ? null : p.BagTake(quality.propsId, quality.propsAmount, TRACE_INTENSIFY);
+			p.silver -= quality.silver;
+			p.gold -= gold;
+			ExtraPropertyDto extra = new ExtraPropertyDto();
+			extra.id = left[_random.Next(left.Count)].id;
+			int most = row.mainPropertyEffect != null && row.mainPropertyEffect.Count > 0 ? row.mainPropertyEffect[0] : 1;
+			extra.effect = 1 + _random.Next(Math.Max(1, most));
+			found.Add(extra);
+			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
+			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
+			return equipment;
 		}
 	}
 }

@@ -166,21 +166,12 @@ public class PacketTests : Play
 	[Fact]
 	public void DecomposeBreaksEquipmentIntoItsFallItems()
 	{
-		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
 		const string DECOMPOSE = MENU + "ContentLocator/DecomposeContainer(Clone)/";
 		EnterWithBag("decompose1", "分解一");
 		Gm("#add_item 21011 1");
 		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
 		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
-		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
-		Until(() => Find(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton") != null);
-		Click(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton");
-		Until(() => Find(CHOOSER + "EquipmentPanel/Table/0000021001") != null);
-		FrameLoop.Tick(1f / 30f);
-		Click(CHOOSER + "EquipmentPanel/Table/0000021001");
-		Click(CHOOSER + "CommitButton");
-		Until(() => Find(CHOOSER) == null);
-		Click(MENU + "TabBar(Clone)/6TabButton_Fun_Intensify_Pet_Fenjie");
+		ChooseEquipmentThenTab("6TabButton_Fun_Intensify_Pet_Fenjie");
 		Until(() => Find(DECOMPOSE + "Left/Grid/0000000002") != null);
 
 		Click(DECOMPOSE + "Left/Grid/0000000002");
@@ -195,6 +186,48 @@ public class PacketTests : Play
 		Assert.Equal(1, Server("decompose1").BagCount(21011));
 		Assert.Equal(0, Server("decompose1").BagCount(21001));
 		CloseMenu();
+	}
+
+	// E2: determine, reached from the intensify menu once an equipment is chosen: its extra properties not yet found show
+	// as such with the cost; identifying takes the iron and silver and shows the property found; without the iron it is refused.
+	[Fact]
+	public void DetermineFindsAnExtraPropertyForItsCost()
+	{
+		const string DETERMINE = MENU + "ContentLocator/DetermineContainer(Clone)/";
+		EnterWithBag("determine1", "鉴定一");
+		ChooseEquipmentThenTab("1TabButton_Fun_Intensify_Pet_Jianding");
+		Until(() => Find(DETERMINE + "Left/Grid/0000000002/Label") != null);
+		Assert.Equal("[7E7E7E]未鉴定[-]", Text(DETERMINE + "Left/Grid/0000000001/Label"));
+		Assert.Equal("[549686]需要精铁矿:[-] 2个", Text(DETERMINE + "Right/ItemLabel"));
+
+		Click(DETERMINE + "Right/JianDingButton");
+		Until(() => Text(DETERMINE + "Left/Grid/0000000001/Label") != "[7E7E7E]未鉴定[-]");
+		Assert.StartsWith("[2AFF00]", Text(DETERMINE + "Left/Grid/0000000001/Label"));
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 18);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == Server("determine1").silver);
+		Assert.Single(((com.obrevel.xy.modules.player.dto.EquipmentDto)Server("determine1").bag.Find(s => s.itemId == 21001).extra).equipmentExtraDto.extraPropertyList);
+
+		Server("determine1").BagTake(21008, 17, 0);
+		Click(DETERMINE + "Right/JianDingButton");
+		Until(() => LastTip() == "缺少精铁矿1个,无法鉴定");
+		Assert.Equal("[7E7E7E]未鉴定[-]", Text(DETERMINE + "Left/Grid/0000000002/Label"));
+		CloseMenu();
+	}
+
+	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
+	static void ChooseEquipmentThenTab(string tab)
+	{
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton") != null);
+		Click(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton");
+		Until(() => Find(CHOOSER + "EquipmentPanel/Table/0000021001") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "EquipmentPanel/Table/0000021001");
+		Click(CHOOSER + "CommitButton");
+		Until(() => Find(CHOOSER) == null);
+		Click(MENU + "TabBar(Clone)/" + tab);
 	}
 
 	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
