@@ -14,7 +14,7 @@ namespace GameServer
 		}
 
 		/// <summary>execute(command): "#add_gold count", "#add_silver count", "#add_copper count", "#add_point count",
-		/// "#add_player_exp exp", "#system_channel content", "#add_pet id count"; refused when unknown or its number is not one.</summary>
+		/// "#add_player_exp exp", "#system_channel content", "#add_pet id count", "#add_item id count" (refused when the item doesn't fit); refused when unknown or its number is not one.</summary>
 		GeneralResponse Gm(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -28,6 +28,17 @@ namespace GameServer
 			if (words.Length == 3 && words[0] == "#add_pet")
 			{
 				return GmAddPet(session, words);
+			}
+			int itemId;
+			if (words.Length == 3 && words[0] == "#add_item" && int.TryParse(words[1], out itemId) && int.TryParse(words[2], out count))
+			{
+				cn.gecko.player.msg.PackItemNotify added = p.BagAdd(_tables, itemId, count, TRACE_GM);
+				if (added == null)
+				{
+					return Error("物品不存在或背包已满");
+				}
+				session.notifies.Add(added);
+				return new SuccessResponse();
 			}
 			if (words.Length != 2 || !int.TryParse(words[1], out count))
 			{

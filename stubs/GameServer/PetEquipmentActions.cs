@@ -17,6 +17,8 @@ namespace GameServer
 		void RegisterPetEquipment()
 		{
 			_handlers["/petEquipment/star"] = StarEquipment;
+			_handlers["/petEquipment/decompose"] = DecomposeEquipment;
+			_handlers["/petEquipment/identify"] = IdentifyEquipment;
 		}
 
 		/// <summary>The EquipmentDto of the bag's equipment with this uniqueId, or null.</summary>
@@ -78,6 +80,97 @@ namespace GameServer
 			{
 				equipment.equipmentExtraDto.holeCount += to.plusHoleCount;
 			}
+			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
+			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
+			return equipment;
+		}
+
+		/// <summary>decompose(playerEquipmentIds): the bag's equipment so named (comma separated) are broken up into their
+		/// FallItem rows' items (each by its rate of 10000); refused, nothing taken, when one is not in the bag, has no
+		/// fall row, or what it gives does not fit.</summary>
+		GeneralResponse DecomposeEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			string[] ids = (args[0] as string ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+			if (ids.Length == 0)
+			{
+				return Error("请放入要分解的装备");
+			}
+			List<PackItemDto> before = p.BagSnapshot();
+			PackItemNotify notify = null;
+			foreach (string id in ids)
+			{
+				PackItemDto stack = p.BagFindUnique(id);
+				Equipment row = stack != null ? _tables.Row<GeneralItem>(stack.itemId) as Equipment : null;
+				FallItem fall = row != null ? _tables.Row<FallItem>(row.fallItemId) : null;
+				if (fall == null)
+				{
+					p.BagRestore(before);
+					return Error(row == null ? "装备不存在" : "此装备不可分解!");
+				}
+				notify = p.BagTakeAt(stack.index, 1, TRACE_INTENSIFY, notify);
+				for (int i = 0; i < fall.itemId.Count; i++)
+				{
+					if (_random.Next(10000) >= fall.itemRate[i]) continue;
+					if (p.BagAdd(_tables, fall.itemId[i], fall.itemCount[i], TRACE_INTENSIFY, notify) == null)
+					{
+						p.BagRestore(before);
+						return Error("背包已满，请先整理背包");
+					}
+				}
+			}
+			session.notifies.Add(notify);
+			return new SuccessResponse();
+		}
+
+		/// <summary>identify(playerEquipmentId, cash): by the EquipmentQuality row of the equipment's quality its props (or,
+		/// with cash, their gold price) and its silver are taken, and one more extra property is found: an XYProperty the
+		/// equipment has not yet, its effect up to the equipment's first main effect. Refused when the quality can't be
+		/// identified, when all its extraCount are found, or without the cost. Answers the equipment.</summary>
+		GeneralResponse IdentifyEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			string uniqueId = args[0] as string;
+			bool cash = Convert.ToBoolean(args[1]);
+			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			Equipment row = equipment != null ? _tables.Row<GeneralItem>(equipment.equipmentId) as Equipment : null;
+			if (row == null)
+			{
+				return Error("装备不存在");
+			}
+			EquipmentQuality quality = _tables.Row<EquipmentQuality>(row.quality);
+			if (quality == null || quality.propsId == 0)
+			{
+				return Error("此装备无法鉴定");
+			}
+			List<ExtraPropertyDto> found = equipment.equipmentExtraDto.extraPropertyList;
+			List<XYProperty> left = _tables.Rows<XYProperty>().FindAll(x => !found.Exists(f => f.id == x.id));
+			if (found.Count >= row.extraCount || left.Count == 0)
+			{
+				return Error("该装备已全部鉴定");
+			}
+			RealItem props = _tables.Row<GeneralItem>(quality.propsId) as RealItem;
+			int gold = cash && props != null ? props.buyPrice * quality.propsAmount : 0;
+			if (!cash && p.BagCount(quality.propsId) < quality.propsAmount)
+			{
+				return Error("缺少" + (props != null ? props.name : "材料") + (quality.propsAmount - p.BagCount(quality.propsId)) + "个,无法鉴定");
+			}
+			if (p.silver < quality.silver)
+			{
+				return Error("银币不足");
+			}
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			PackItemNotify notify = cash ? null : p.BagTake(quality.propsId, quality.propsAmount, TRACE_INTENSIFY);
+			p.silver -= quality.silver;
+			p.gold -= gold;
+			ExtraPropertyDto extra = new ExtraPropertyDto();
+			extra.id = left[_random.Next(left.Count)].id;
+			int most = row.mainPropertyEffect != null && row.mainPropertyEffect.Count > 0 ? row.mainPropertyEffect[0] : 1;
+			extra.effect = 1 + _random.Next(Math.Max(1, most));
+			found.Add(extra);
 			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
 			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
 			return equipment;

@@ -63,6 +63,16 @@ public class PacketTests : Play
 		Until(() => PacketModel.Instance.GetBackpackDto() != null && PacketModel.Instance.GetBackpackDto() != before);
 	}
 
+	/// <summary>A GM command sent from the developer test window, as a tester types it (the window stays open).</summary>
+	static void Gm(string command)
+	{
+		CloseMenu();
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find("UILayer/TestModulePrefab(Clone)") != null);
+		Type("UILayer/TestModulePrefab(Clone)/Command", command);
+		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
+	}
+
 	static void OpenPacket()
 	{
 		CloseMenu();
@@ -151,6 +161,75 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E2: decompose, reached from the intensify menu once an equipment is chosen: the bag's equipment is listed, one put
+	// in a slot is broken up into its fall items; one with no fall items is refused at the slot.
+	[Fact]
+	public void DecomposeBreaksEquipmentIntoItsFallItems()
+	{
+		const string DECOMPOSE = MENU + "ContentLocator/DecomposeContainer(Clone)/";
+		EnterWithBag("decompose1", "分解一");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		ChooseEquipmentThenTab("6TabButton_Fun_Intensify_Pet_Fenjie");
+		Until(() => Find(DECOMPOSE + "Left/Grid/0000000002") != null);
+
+		Click(DECOMPOSE + "Left/Grid/0000000002");
+		Click(DECOMPOSE + "Right/Slots/Slot1");
+		Assert.Equal("此装备不可分解!", LastTip());
+		Click(DECOMPOSE + "Left/Grid/0000000002");
+		Click(DECOMPOSE + "Left/Grid/0000000001");
+		Click(DECOMPOSE + "Right/Slots/Slot1");
+		Click(DECOMPOSE + "Right/DecomposeButton");
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 23);
+		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21001));
+		Assert.Equal(1, Server("decompose1").BagCount(21011));
+		Assert.Equal(0, Server("decompose1").BagCount(21001));
+		CloseMenu();
+	}
+
+	// E2: determine, reached from the intensify menu once an equipment is chosen: its extra properties not yet found show
+	// as such with the cost; identifying takes the iron and silver and shows the property found; without the iron it is refused.
+	[Fact]
+	public void DetermineFindsAnExtraPropertyForItsCost()
+	{
+		const string DETERMINE = MENU + "ContentLocator/DetermineContainer(Clone)/";
+		EnterWithBag("determine1", "鉴定一");
+		ChooseEquipmentThenTab("1TabButton_Fun_Intensify_Pet_Jianding");
+		Until(() => Find(DETERMINE + "Left/Grid/0000000002/Label") != null);
+		Assert.Equal("[7E7E7E]未鉴定[-]", Text(DETERMINE + "Left/Grid/0000000001/Label"));
+		Assert.Equal("[549686]需要精铁矿:[-] 2个", Text(DETERMINE + "Right/ItemLabel"));
+
+		Click(DETERMINE + "Right/JianDingButton");
+		Until(() => Text(DETERMINE + "Left/Grid/0000000001/Label") != "[7E7E7E]未鉴定[-]");
+		Assert.StartsWith("[2AFF00]", Text(DETERMINE + "Left/Grid/0000000001/Label"));
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 18);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == Server("determine1").silver);
+		Assert.Single(((com.obrevel.xy.modules.player.dto.EquipmentDto)Server("determine1").bag.Find(s => s.itemId == 21001).extra).equipmentExtraDto.extraPropertyList);
+
+		Server("determine1").BagTake(21008, 17, 0);
+		Click(DETERMINE + "Right/JianDingButton");
+		Until(() => LastTip() == "缺少精铁矿1个,无法鉴定");
+		Assert.Equal("[7E7E7E]未鉴定[-]", Text(DETERMINE + "Left/Grid/0000000002/Label"));
+		CloseMenu();
+	}
+
+	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
+	static void ChooseEquipmentThenTab(string tab)
+	{
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton") != null);
+		Click(MENU + "ContentLocator/RisingStarContainer(Clone)/Right/ShengXingButton");
+		Until(() => Find(CHOOSER + "EquipmentPanel/Table/0000021001") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "EquipmentPanel/Table/0000021001");
+		Click(CHOOSER + "CommitButton");
+		Until(() => Find(CHOOSER) == null);
+		Click(MENU + "TabBar(Clone)/" + tab);
+	}
+
 	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
 	[Fact]
 	public void DressFromTheBagIsWorn()
@@ -164,6 +243,41 @@ public class PacketTests : Play
 		Until(() => PacketModel.Instance.getPropNumByID(21009) == 0);
 		Assert.Equal(1, Server("dress1").dresses.Count);
 		Assert.Equal(0, Server("dress1").BagCount(21009));
+	}
+
+	// E4: the dress worn shows on the player tab; its tip offers to take it off: with the bag full that is refused, with
+	// room the dress goes back in the bag and its slot shows empty.
+	[Fact]
+	public void DressWornIsTakenOffFromThePlayerTab()
+	{
+		const string INFO = MENU + "ContentLocator/PlayerInfoContentPane(Clone)/";
+		const string EXPLAIN = "UILayer/EuipmentExplainPanel(Clone)/";
+		EnterWithBag("dress2", "换装二");
+		OpenPacket();
+		Use(21009);
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Until(() => Find(INFO + "ClothBtn/ItemCell_0") != null);
+		Assert.False(Find(INFO + "ClothBtn/Bg") != null);
+
+		Server("dress2").bagCapability = Server("dress2").bag.Count;
+		Click(INFO + "ClothBtn");
+		Until(() => Find(EXPLAIN + "TakeOffBtn") != null);
+		Assert.Equal("脱掉", Text(EXPLAIN + "TakeOffBtn/Label"));
+		Click(EXPLAIN + "TakeOffBtn");
+		Until(() => LastTip() == "背包已满，请先整理背包");
+		Assert.Single(Server("dress2").dresses);
+
+		Server("dress2").bagCapability = 40;
+		Click(INFO + "ClothBtn");
+		Until(() => Find(EXPLAIN + "TakeOffBtn") != null);
+		Click(EXPLAIN + "TakeOffBtn");
+		Until(() => Find(INFO + "ClothBtn/ItemCell_0") == null);
+		Assert.NotNull(Find(INFO + "ClothBtn/Bg"));
+		Assert.Empty(PlayerModel.Instance.GetPlayer().dress.dress);
+		Assert.Empty(Server("dress2").dresses);
+		Until(() => PacketModel.Instance.getPropNumByID(21009) == 1);
+		CloseMenu();
 	}
 
 	// GuidePacketFull: a bag within three slots of full puts the full-bag icon up; the icon opens the packet tab.
@@ -184,6 +298,68 @@ public class PacketTests : Play
 		Until(() => Find(PACKET + "CapabilityLabel") != null);
 		Assert.Equal("8/10", Text(PACKET + "CapabilityLabel"));
 		Assert.Null(Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuidePacketFullButton(Clone)"));
+		CloseMenu();
+	}
+
+	// E1: part of a stack sold for its sale price; several of a batch-usable prop used at once; the bag expanded for
+	// gold, slot by slot and at one click (less what was paid before); one click without the gold offers to pay instead.
+	[Fact]
+	public void StackSoldInPartUsedInBatchAndBagExpanded()
+	{
+		const string DIALOG = "UILayer/BuyAndSellPrefab(Clone)/BuyAndSell/";
+		const string EXPAND = "UILayer/ExpandCapabilityPrefab(Clone)/ExpandCapability/";
+		EnterWithBag("sell1", "出售一");
+		Gm("#add_item 21010 4");
+		Until(() => PacketModel.Instance.getPropNumByID(21010) == 4);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		long silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		Click(PACKET + "ItemPanel/Table/ItemCell_21008");
+		Click(PACKET + "SellBtn");
+		Until(() => Find(DIALOG + "OkBtn") != null);
+		Assert.Equal("20", Text(DIALOG + "CountInput/Label"));
+		Type(DIALOG + "CountInput", "5");
+		Click(DIALOG + "OkBtn");
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 15);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 50);
+
+		Use(21010);
+		Until(() => Find(DIALOG + "OkBtn") != null);
+		Assert.Equal("当前可批量使用数量 (1 ~ 4)", Text(DIALOG + "TipLabel"));
+		Type(DIALOG + "CountInput", "3");
+		Click(DIALOG + "OkBtn");
+		Until(() => PacketModel.Instance.getPropNumByID(21010) == 1);
+		Until(() => PacketModel.Instance.getPropNumByID(21008) == 21);
+
+		Gm("#add_gold 100");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 100);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "OkBtn") != null);
+		Type(EXPAND + "CountInput", "2");
+		FrameLoop.Tick(1f / 30f);
+		Assert.Equal("11", Text(EXPAND + "Cost/Label"));
+		Click(EXPAND + "OkBtn");
+		Until(() => Text(PACKET + "CapabilityLabel").EndsWith("/42"));
+		Assert.Equal(89, Server("sell1").gold);
+
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "MaxExpandBtn") != null);
+		Assert.Equal("一键扩充：直接消耗2000元宝扩充到120格，并返还之前扩充消耗的11元宝", Text(EXPAND + "MaxExpandBtn/TipsLabel"));
+		Click(EXPAND + "MaxExpandBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/CancelButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(42, Server("sell1").bagCapability);
+		Gm("#add_gold 4911");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 5000);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenPacket();
+		Click(PACKET + "AddBtn");
+		Until(() => Find(EXPAND + "MaxExpandBtn") != null);
+		Click(EXPAND + "MaxExpandBtn");
+		Until(() => Text(PACKET + "CapabilityLabel").EndsWith("/120"));
+		Assert.Equal(5000 - 1989, Server("sell1").gold);
 		CloseMenu();
 	}
 }
