@@ -56,14 +56,12 @@ public class ActiveEventUIInfoModel : BaseUIInfo
 			return;	
 		}
 			
-		// Stored in fields because the response handlers read them later, and only one request's
-		// settings are kept at a time.
-		_needToServiceNext = needToServiceNext;		
-		_callBackGetDataFinish = callbackGetData;
+		// Stored in fields because the response handlers read them later; each request puts back its
+		// own settings when its answer comes, so that two requests in flight keep theirs.
 		ServiceRequestAction.requestServer (
 			ActiveService.info (), "gettingActiveInfo",
-			OnActiveInfoSuccessed,
-			OnActiveInfoFail);
+			e => { _needToServiceNext = needToServiceNext; _callBackGetDataFinish = callbackGetData; OnActiveInfoSuccessed (e); },
+			e => { _needToServiceNext = needToServiceNext; OnActiveInfoFail (e); });
 	}
 
 	private void OnActiveInfoSuccessed (cn.gecko.broadcast.GeneralResponse e)

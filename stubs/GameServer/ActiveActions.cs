@@ -59,10 +59,18 @@ namespace GameServer
 			{
 				return Error("活跃度不足");
 			}
+			com.obrevel.xy.modules.player.data.ItemConfig config = _tables.Row<com.obrevel.xy.modules.player.data.ItemConfig>(row.itemConfigId);
+			GeneralResponse full = config == null ? null : GiveItems(session, config.itemId, config.itemCount, TRACE_ACTIVITY_REWARD);
+			if (full != null)
+			{
+				return full;
+			}
 			p.activeProcessesTaken.Add(row.id);
-			GiveItems(session, row.itemConfigId);
 			return new SuccessResponse();
 		}
+
+		/// <summary>The ActiveEvent logic of a battle won against a monster of the field (ActiveController's guide case 7).</summary>
+		const int ACTIVE_MONSTER_BATTLE = 7;
 
 		/// <summary>Counts one doing of the active events of logicId; a finished event adds its points (pushed as ActiveEventNotify).</summary>
 		void ActiveDone(Session session, int logicId)
@@ -87,15 +95,40 @@ namespace GameServer
 		/// <summary>The TraceType row (StaticData/TraceType.json) of wealth given as an activity's reward.</summary>
 		const int TRACE_ACTIVITY_REWARD = 2301;
 
-		/// <summary>Gives the items of an ItemConfig row. The wealth items (XYVirtualItem ids: gold, silver, point, copper)
-		/// change the role's wealth, told by the wealth notify; other items are counted in the role's rewards.</summary>
-		void GiveItems(Session session, int itemConfigId)
+		/// <summary>Gives the items: the wealth items (XYVirtualItem ids: gold, silver, point, copper) change the role's wealth,
+		/// told by the wealth notify; the others go into the bag. Null when given; the bag-full error (nothing given) when
+		/// they do not all fit.</summary>
+		GeneralResponse GiveItems(Session session, List<int> itemIds, List<int> itemCounts, int traceTypeId)
 		{
-			com.obrevel.xy.modules.player.data.ItemConfig config = _tables.Row<com.obrevel.xy.modules.player.data.ItemConfig>(itemConfigId);
-			if (config == null) return;
-			for (int i = 0; i < config.itemId.Count; i++) GiveItem(session, config.itemId[i], config.itemCount[i], TRACE_ACTIVITY_REWARD);
+			PlayerState p = session.player;
+			List<cn.gecko.player.msg.PackItemDto> before = p.BagSnapshot();
+			cn.gecko.player.msg.PackItemNotify bag = null;
+			for (int i = 0; i < itemIds.Count; i++)
+			{
+				if (IsWealth(itemIds[i])) continue;
+				cn.gecko.player.msg.PackItemNotify got = p.BagAdd(_tables, itemIds[i], itemCounts[i], traceTypeId, bag);
+				if (got == null)
+				{
+					p.BagRestore(before);
+					return Error("背包已满，请清理或者扩充背包");
+				}
+				bag = got;
+			}
+			if (bag != null) session.notifies.Add(bag);
+			for (int i = 0; i < itemIds.Count; i++)
+			{
+				if (IsWealth(itemIds[i])) GiveItem(session, itemIds[i], itemCounts[i], traceTypeId);
+			}
+			return null;
 		}
 
+		static bool IsWealth(int itemId)
+		{
+			return itemId == com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_GOLD || itemId == com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_SLIVER
+				|| itemId == com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_POINT || itemId == com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_COPPER;
+		}
+
+		/// <summary>Gives a wealth item (gold, silver, point, copper), told by the wealth notify.</summary>
 		void GiveItem(Session session, int itemId, int count, int traceTypeId)
 		{
 			PlayerState p = session.player;
@@ -105,11 +138,7 @@ namespace GameServer
 				case com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_SLIVER: p.silver += count; break;
 				case com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_POINT: p.point += count; break;
 				case com.obrevel.xy.modules.player.data.XYVirtualItem.VirtualItemEnum_COPPER: p.copper += count; break;
-				default:
-					int had;
-					p.rewardItems.TryGetValue(itemId, out had);
-					p.rewardItems[itemId] = had + count;
-					return;
+				default: return;
 			}
 			session.notifies.Add(Wealth(p, traceTypeId));
 		}

@@ -72,9 +72,13 @@ namespace GameServer
 			{
 				return Error("未达到领取条件");
 			}
-			session.player.activityRewardsTaken.Add(a.id);
 			ActivityRewardItemDto reward = a.rewardItemDto[0];
-			for (int i = 0; i < reward.itemId.Count; i++) GiveItem(session, reward.itemId[i], reward.itemCount[i], TRACE_ACTIVITY);
+			GeneralResponse full = GiveItems(session, reward.itemId, reward.itemCount, TRACE_ACTIVITY);
+			if (full != null)
+			{
+				return full;
+			}
+			session.player.activityRewardsTaken.Add(a.id);
 			return new SuccessResponse();
 		}
 	}

@@ -47,7 +47,7 @@ namespace GameServer
 			return dto;
 		}
 
-		/// <summary>cornucopia(id): buys that cornucopia once, for its putGold.</summary>
+		/// <summary>cornucopia(id): buys that cornucopia once, for its putGold, when the role's Vip row opens that tier.</summary>
 		GeneralResponse BuyCornucopia(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -59,6 +59,11 @@ namespace GameServer
 			if (p.cornucopiaBoughtDay.ContainsKey(row.id))
 			{
 				return Error("已经聚宝了");
+			}
+			com.obrevel.xy.modules.player.data.Vip vip = _tables.Row<com.obrevel.xy.modules.player.data.Vip>(p.vipId);
+			if (vip == null || vip.cornucopia == null || vip.cornucopia.Count < row.id || !vip.cornucopia[row.id - 1])
+			{
+				return Error("当前的权限不足,提升VIP等级可选择更优惠的聚宝盆");
 			}
 			if (p.gold < row.putGold)
 			{

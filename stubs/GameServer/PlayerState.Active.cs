@@ -9,7 +9,5 @@ namespace GameServer
 		public int activePoint;
 		public readonly Dictionary<int, int> activeEventCounts = new Dictionary<int, int>();
 		public readonly HashSet<int> activeProcessesTaken = new HashSet<int>();
-		/// <summary>Reward items other than wealth, by item id: how many were given.</summary>
-		public readonly Dictionary<int, int> rewardItems = new Dictionary<int, int>();
 	}
 }

@@ -130,6 +130,7 @@ namespace GameServer
 				{
 					MissionMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 					CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
+					ActiveDone(session, ACTIVE_MONSTER_BATTLE);
 				}
 			}
 			p.battle = null;

@@ -58,6 +58,40 @@ public class ActivityTests : Play
 		Until(() => ShowsTip("在【镐京-沈问平】处进行问途可以获得迷宫卷轴"));
 	}
 
+	/// <summary>Five won field battles finish the monster-battle event (20 points): its first box opens once, into the bag;
+	/// a box whose points are not reached shows its rewards instead.</summary>
+	[Fact]
+	public void FieldBattlesWonEarnPointsThatOpenADailyBox()
+	{
+		EnterCity("active2", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		Until(() => ActiveManager.Instance.HasData);
+		for (int i = 1; i <= 5; i++)
+		{
+			// the requests a tap on the field monster and the battle's skip send, without the playback
+			ServiceRequestAction.requestServer(com.obrevel.xy.services.PveService.ready(19001), "", null, null);
+			Until(() => p.battle != null);
+			ServiceRequestAction.requestServer(com.obrevel.xy.services.PveService.over(p.battle.id), "", null, null);
+			Until(() => p.battle == null);
+		}
+		int silver = p.silver, iron = p.BagCount(21008);
+		Until(() => ActiveManager.Instance.Point == 20);
+		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
+		string active = "UILayer/SingleDailyMissionPanel(Clone)/ContentPanel/ActiveContainer(Clone)/";
+		Until(() => Find(active + "Scroll/Table/0000000001") != null);
+		Assert.Equal("20", Text(active + "Progress/Point"));
+		Assert.Equal("[00FF00]5/5[-]", Text(active + "Scroll/Table/0000000001/Progress"));
+		Click(active + "Boxes/Box2");
+		Until(() => Find(active + "Tip/Content/Label") != null);
+		Assert.Contains("银币 x 1000", Text(active + "Tip/Content/Label"));
+		Click(active + "Boxes/Box1");
+		Until(() => Find(active + "Boxes/Box1/Received").GetComponent<UISprite>().alpha == 1f);
+		Assert.Equal(iron + 2, p.BagCount(21008));
+		Assert.Equal(silver + 500, p.silver);
+		Assert.Contains(1, p.activeProcessesTaken);
+	}
+
 	[Fact]
 	public void NewGuyBenefitGivesTodaysGoldOnce()
 	{
@@ -74,6 +108,50 @@ public class ActivityTests : Play
 		Assert.False(Find(newGuy + "GoldBtn").GetComponent<BoxCollider>().enabled);
 		Click("UILayer/NewBiePanelPrefab(Clone)/Panel/CloseBtn");
 		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "10");
+	}
+
+	/// <summary>The tab of the bar whose name ends with the type (the bars name their tabs by count and type).</summary>
+	static string Tab(string bar, string type)
+	{
+		foreach (Transform t in Find(bar).transform)
+		{
+			if (t.name.EndsWith("TabButton_" + type)) return bar + "/" + t.name;
+		}
+		return null;
+	}
+
+	[Fact]
+	public void CornucopiaTierIsPickedByVipAndBoughtWithGold()
+	{
+		EnterCity("jubao1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_gold 150"));
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "150");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		Until(() => Find("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar") != null && Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "3") != null);
+		Click(Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "3"));
+		string pot = "UILayer/JuBaoPotPrefab(Clone)/JuBaoPot/";
+		Until(() => Find(pot + "TabBar") != null && Tab(pot + "TabBar", "2") != null);
+		Until(() => Text(pot + "InvestGoldLabel") == "100 元宝");
+		Assert.Null(Find(pot + "VipTipsLabel"));
+		Click(pot + "JuBaoBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Assert.Equal("本级别聚宝，需要花费100元宝", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(pot + "JuBaoBtn/Label") == "已聚宝");
+		Assert.Equal(50, p.gold);
+		Assert.True(p.cornucopiaBoughtDay.ContainsKey(1));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 50);
+		string day1 = pot + "Rebates/" + Find(pot + "Rebates").transform.GetChild(0).name + "/GetBtn";
+		Until(() => Find(day1) != null && Text(day1 + "/Label") == "领取");
+		Click(Tab(pot + "TabBar", "2"));   // a tier the role's VIP does not open: the VIP screen is offered instead
+		Until(() => Text(pot + "InvestGoldLabel") == "500 元宝");
+		Assert.NotNull(Find(pot + "VipTipsLabel"));
+		Click(pot + "JuBaoBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/InfoLabel") != null);
+		Assert.Equal("当前的权限不足,提升VIP等级可选择更优惠的聚宝盆", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Assert.False(p.cornucopiaBoughtDay.ContainsKey(2));
 	}
 
 	[Fact]
