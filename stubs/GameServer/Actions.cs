@@ -35,7 +35,7 @@ namespace GameServer
 			_handlers["/player/random"] = RandomName;
 			_handlers["/player/isNickNameAvailable"] = NameAvailable;
 			_handlers["/player/alter"] = CreateRole;
-			_handlers["/player/logon"] = (s, p) => new SuccessResponse();
+			_handlers["/player/logon"] = (s, p) => { s.notifies.Add(new VipDto { playerId = s.player.id, vipId = s.player.vipId }); return new SuccessResponse(); };
 			_handlers["/player/logout"] = (s, p) => new SuccessResponse();
 			_handlers["/staticData/dataTableVersions"] = (s, p) => _tables.Versions();
 			_handlers["/scene/transmit"] = Transmit;

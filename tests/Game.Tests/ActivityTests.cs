@@ -154,6 +154,52 @@ public class ActivityTests : Play
 		Assert.False(p.cornucopiaBoughtDay.ContainsKey(2));
 	}
 
+	/// <summary>The sign board's accumulated-reward box of that many days (the boxes share a name).</summary>
+	static SignBoardBoxController SignBox(string sign, int days)
+	{
+		foreach (SignBoardBoxController box in Find(sign + "Accumulate/Table").GetComponentsInChildren<SignBoardBoxController>())
+		{
+			if (box._accumulate.id == days) return box;
+		}
+		return null;
+	}
+
+	[Fact]
+	public void SignBoardSignsTodayInOnceAndGivesTheAccumulatedReward()
+	{
+		EnterCity("sign1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		int silver = p.silver, iron = p.BagCount(21008);
+		// today not signed in: the sign guide's icon is up, and opens the board
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/SignGuideButton(Clone)") != null);
+		Click("UILayer/MainUI(Clone)/GuideUIAnchor/SignGuideButton(Clone)");
+		string panel = "UILayer/SingleDailyMissionPanel(Clone)/";
+		string sign = panel + "ContentPanel/NewSignBoardPrefab(Clone)/";
+		Until(() => Find(sign + "DailyBtn/Label") != null && Text(sign + "DailyBtn/Label") == "签到领奖");
+		Assert.Equal("0", Text(sign + "AccumulativeInMonth"));
+		Assert.Equal("   [b4ffc4]银币 [-]x 200\n   [b4ffc4]精铁矿 [-]x 1\n   [b4ffc4]元宝 [-]x 5 ([ffc939]vip奖励[-])\n", Text(sign + "Reward/Label"));
+		Click(sign + "DailyBtn");
+		Until(() => Text(sign + "DailyBtn/Label") == "已领取");
+		Assert.False(Find(sign + "DailyBtn").GetComponent<BoxCollider>().enabled);
+		Assert.Equal(silver + 200, p.silver);
+		Assert.Equal(iron + 1, p.BagCount(21008));
+		Assert.Equal(new[] { System.DateTime.Now.Day }, p.checkInDays.ToArray());
+		// the accumulated rewards, on the board shown again: five days not reached shows its reward; one day is taken
+		Click(Tab(panel + "TabPanel/TabBar", "Tab_Daily_Active"));
+		Until(() => Find(panel + "ContentPanel/ActiveContainer(Clone)") != null);
+		Click(Tab(panel + "TabPanel/TabBar", "Tab_Daily_Accumulative"));
+		Until(() => Find(sign + "AccumulativeInMonth") != null && Text(sign + "AccumulativeInMonth") == "1");
+		Assert.Equal(2, Find(sign + "Accumulate/Table").transform.childCount);
+		UICamera.Click(SignBox(sign, 5).gameObject);
+		Until(() => Find(sign + "ShowItemTip/Content/Label") != null);
+		Assert.Contains("双倍经验丹 x 1", Text(sign + "ShowItemTip/Content/Label"));
+		UICamera.Click(SignBox(sign, 1).gameObject);
+		Until(() => p.checkInAccumulateTaken.Contains(1));
+		Until(() => SignBox(sign, 1).receivedSprite.gameObject.activeSelf);
+		Assert.Equal(silver + 500, p.silver);
+	}
+
 	[Fact]
 	public void OperatingActivityRewardIsTakenOnce()
 	{
