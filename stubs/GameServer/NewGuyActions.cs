@@ -18,7 +18,7 @@ namespace GameServer
 
 		void RegisterNewGuy()
 		{
-			_handlers["/newGuy/myNewGuyBenefit"] = (s, a) => NewGuyBenefit(s.player);
+			_handlers["/newGuy/myNewGuyBenefit"] = (s, a) => { AchievementsFinished(s); return NewGuyBenefit(s.player); };
 			_handlers["/newGuy/receivePoint"] = NewGuyReceivePoint;
 			_handlers["/newGuy/receiveGold"] = NewGuyReceiveGold;
 		}

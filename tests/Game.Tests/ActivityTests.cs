@@ -201,6 +201,38 @@ public class ActivityTests : Play
 	}
 
 	[Fact]
+	public void SevenDayTargetFinishedIsRewardedOnceAndAnUnfinishedOneIsNot()
+	{
+		EnterCity("seven1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		int silver = p.silver, iron = p.BagCount(21008);
+		// a finished target is told on entry: the newbie button and its targets tab come up
+		Until(() => ProxyNewBiePanel.sevenDayTabToggle && Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		Until(() => Find("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar") != null && Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "2") != null);
+		Click(Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "2"));
+		string seven = "UILayer/SevenDayActivityPrefab(Clone)/";
+		Until(() => Find(seven + "GetAwardBtn/Label") != null && Text(seven + "IntroduceLabel") == "完成一星的考验可获得：");
+		Assert.Matches("^剩余时间:\\[2aff00\\] [67] \\[-\\]天$", Text(seven + "RemainTimeLabel"));   // the client's clock is the server's at login
+		Assert.Equal("1 ) 角色达到1级[f8c460] (已完成)[-]", Text(seven + "Conditions/" + Find(seven + "Conditions").transform.GetChild(0).name + "/Label"));
+		Assert.Equal(2, Find(seven + "Awards").transform.childCount);
+		Assert.Equal("领取", Text(seven + "GetAwardBtn/Label"));
+		Click(seven + "GetAwardBtn");
+		Until(() => Text(seven + "GetAwardBtn/Label") == "已领取");
+		Assert.Equal(silver + 1000, p.silver);
+		Assert.Equal(iron + 3, p.BagCount(21008));
+		Assert.False(Find(seven + "GetAwardBtn").GetComponent<BoxCollider>().enabled);
+		// the second star's target is not reached: its button stays shut
+		Click(seven + "Stars/Star2");
+		Until(() => Text(seven + "IntroduceLabel") == "完成二星的考验可获得：");
+		Until(() => Find(seven + "Conditions").transform.childCount == 1);
+		Assert.Equal("1 ) 角色达到10级[7e7e7e] (未完成)[-]", Text(seven + "Conditions/" + Find(seven + "Conditions").transform.GetChild(0).name + "/Label"));
+		Assert.False(Find(seven + "GetAwardBtn").GetComponent<BoxCollider>().enabled);
+		Assert.DoesNotContain(2, p.newGuyAchievementsRewarded);
+	}
+
+	[Fact]
 	public void OperatingActivityRewardIsTakenOnce()
 	{
 		EnterCity("operate1", "云天行");
