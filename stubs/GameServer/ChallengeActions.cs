@@ -53,7 +53,7 @@ namespace GameServer
 		int Fighting(PlayerState p)
 		{
 			int fighting = 0;
-			foreach (SoldierDto s in StandInBattle.Lineup(_tables, p))
+			foreach (SoldierDto s in StandInBattle.Side(p).first.soldiers)
 			{
 				fighting += s.phyAttack + s.magicAttack + s.phyDefense + s.magicDefense + s.maxHp / 10;
 			}
@@ -169,8 +169,8 @@ namespace GameServer
 			p.challengeCoolUntil = DateTime.Now.AddSeconds(ConfigInt(CONFIG_CHALLENGE_CD, 0));
 			ChallengeGameVideo video = new ChallengeGameVideo();
 			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
-				StandInBattle.Side(target.id, target.nickname, target.grade, StandInBattle.Lineup(_tables, target)));
+				StandInBattle.Side(p),
+				StandInBattle.Side(target));
 			video.AContingent.gender = p.gender;
 			video.BContingent.gender = target.gender;
 			GameServerStub.Log("challenge " + p.battle.id + " " + p.id + " vs " + target.id);

@@ -86,8 +86,8 @@ namespace GameServer
 		{
 			CrossPvpGameVideo video = new CrossPvpGameVideo();
 			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p.id, p.nickname, p.grade, StandInBattle.Lineup(_tables, p)),
-				StandInBattle.Side(other.id, other.nickname, other.grade, StandInBattle.Lineup(_tables, other)));
+				StandInBattle.Side(p),
+				StandInBattle.Side(other));
 			foreach (KeyValuePair<ContingentDto, PlayerState> side in new[] { new KeyValuePair<ContingentDto, PlayerState>(video.AContingent, p), new KeyValuePair<ContingentDto, PlayerState>(video.BContingent, other) })
 			{
 				side.Key.gender = side.Value.gender;

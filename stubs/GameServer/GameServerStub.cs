@@ -144,6 +144,7 @@ namespace GameServer
 				{
 					try { SendMessage(other.Value.Key, other.Value.Value, SERVICE_ID, notify); }
 					catch (IOException) { }
+					catch (ObjectDisposedException) { }
 				}
 			}
 		}
@@ -164,6 +165,7 @@ namespace GameServer
 			{
 				try { SendMessage(link.Key, link.Value, SERVICE_ID, notify); }
 				catch (IOException) { return false; }
+				catch (ObjectDisposedException) { return false; }
 			}
 			return true;
 		}
