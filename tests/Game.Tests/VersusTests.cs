@@ -98,6 +98,8 @@ public class VersusTests : Play
 			Tap("UILayer/PvPGameReportPrefab(Clone)/CloseBtn");
 			Until(() => !BattleManager.IsBattlePlaying());
 		}
+		// the other role's leaving is told before the session ends
+		Until(() => GameServer.GameServerStub.PlayerOnline("擂主甲") == null);
 	}
 
 	const string CROSS = "UILayer/InterServicePvPPrefab(Clone)/CrossPvpPanel/";
@@ -168,6 +170,7 @@ public class VersusTests : Play
 			Assert.Contains("跨服戊", first.nameLbl.text);
 			Assert.Contains(me.crossScore.ToString(), first.scoreLbl.text);
 		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁") == null);
 	}
 
 	static void OpenCross()
