@@ -182,6 +182,36 @@ public class VersusTests : Play
 		Until(() => Find(CROSS + "ScoreLabel") != null);
 	}
 
+	/// <summary>The object the guide's pointer points at, or null.</summary>
+	static GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
+	}
+
+	// Guide of group V: a challenge invitation (a notify from the server) starts the arena guide: it points at the
+	// head, then the cave tab, then the cave's arena entry, and in the arena at the first opponent.
+	[Fact]
+	public void ChallengeInvitationGuidesToTheArena()
+	{
+		EnterCity("v6user", "受邀己");
+		Until(() => !UIManager.UILOCK);
+		com.obrevel.xy.modules.challenge.dto.ChallengeInviteNotify invite = new com.obrevel.xy.modules.challenge.dto.ChallengeInviteNotify();
+		invite.inviter = new com.obrevel.xy.modules.player.dto.ShortXYPlayerDto { id = "0", nickname = "邀战者" };
+		invite.remainTime = 30;
+		GameServer.GameServerStub.PushTo(GameServer.GameServerStub.PlayerOnline("受邀己").id, invite);
+		Until(() => Pointed() == Find(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+		Tap(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		// the head opens the main menu; the guide goes on at its cave tab (or at once in the cave, when the menu opens there)
+		const string CAVE = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/Dongfu";
+		const string DYC = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button";
+		Until(() => Pointed() != null && (Pointed() == Find(CAVE) || Pointed() == Find(DYC)));
+		if (Pointed() == Find(CAVE)) Tap(CAVE);
+		Until(() => Pointed() != null && Pointed() == Find(DYC));
+		Tap(DYC);
+		Until(() => Pointed() != null && Pointed() == Find(ARENA + "EnemyGroup/ChallengeCell_1"));
+	}
+
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
 
 	/// <summary>Sends a GM command from the test window (opened from the main UI) and closes it.</summary>
