@@ -112,6 +112,7 @@ public class WorldView
             PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);
+            BaseUIInfoManager.Instance.SetUIInfo();
 
 			ProxyOperatingActivitiesModule.SignInShowing = !AppManager.NewPlayerMode;
 			ProxyOperatingActivitiesModule.OpenNotice();
@@ -120,13 +121,18 @@ public class WorldView
 			PlayerModel.Instance.upDateActivity();
 			PlayerModel.Instance.upDateNewGuy();
 			PlayerModel.Instance.UpdateCornucopia(null);
+			ActiveManager.Instance.Destroy();
+			ActiveManager.Instance.Setup();
 			GuildBattleModel.Instance.SetUpGuildBattleInfo();
 
 			UIManager.Instance.ShowChatView();
 
 			GuideAssistantManager.Instance.Setup();
 
+			PlayerGoodsModel.Instance.Setup();
 			PlayerGoodsModel.Instance.GetList();
+			FriendModel.Instance.SetUp();
+			PacketModel.Instance.update();
 			BossModel.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 

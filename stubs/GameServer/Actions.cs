@@ -131,7 +131,7 @@ namespace GameServer
 			}
 			p.gender = Convert.ToInt32(args[1]);
 			p.heroId = heroId;
-			p.firstPetIndex = Convert.ToInt32(args[3]);
+			p.firstPetIndex = args.Count > 3 ? Convert.ToInt32(args[3]) : 0;
 			p.type = (int)PlayerType.player_type_new;
 			p.sceneId = hero.sceneId;
 			p.x = hero.x;
@@ -229,6 +229,7 @@ namespace GameServer
 			dto.playerPlots = new List<int>(p.plots);
 			dto.plotId = p.plotDoing;
 			dto.lineupDto = p.LineupDto();
+			dto.dress = p.DressDto();
 			return dto;
 		}
 
@@ -245,7 +246,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
-			dto.mountDto = new PlayerMountDto();
+			dto.mountDto = Mount(p);
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.dress = new PlayerDressDto();
