@@ -26,12 +26,20 @@ public class VersusTests : Play
 		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
 	}
 
+	/// <summary>The frames a user waits while the menu finishes opening (its tabs start and settle).</summary>
+	static void Settle()
+	{
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(0.5));
+	}
+
 	/// <summary>The arena from the main UI's cave button and the cave's arena entry.</summary>
 	static void OpenArena()
 	{
 		Until(() => !UIManager.UILOCK);
 		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button") != null);
+		Settle();
 		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button");
 		Until(() => Find(ARENA + "CountLabel") != null && Text(ARENA + "CountLabel").Contains("/"));
 	}
@@ -178,6 +186,7 @@ public class VersusTests : Play
 		Until(() => !UIManager.UILOCK && Find(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu") != null);
 		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button") != null);
+		Settle();
 		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button");
 		Until(() => Find(CROSS + "ScoreLabel") != null);
 	}
