@@ -26,12 +26,20 @@ public class VersusTests : Play
 		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
 	}
 
+	/// <summary>The frames a user waits while the menu finishes opening (its tabs start and settle).</summary>
+	static void Settle()
+	{
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(0.5));
+	}
+
 	/// <summary>The arena from the main UI's cave button and the cave's arena entry.</summary>
 	static void OpenArena()
 	{
 		Until(() => !UIManager.UILOCK);
 		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button") != null);
+		Settle();
 		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button");
 		Until(() => Find(ARENA + "CountLabel") != null && Text(ARENA + "CountLabel").Contains("/"));
 	}
@@ -98,6 +106,8 @@ public class VersusTests : Play
 			Tap("UILayer/PvPGameReportPrefab(Clone)/CloseBtn");
 			Until(() => !BattleManager.IsBattlePlaying());
 		}
+		// the other role's leaving is told before the session ends
+		Until(() => GameServer.GameServerStub.PlayerOnline("擂主甲") == null);
 	}
 
 	const string CROSS = "UILayer/InterServicePvPPrefab(Clone)/CrossPvpPanel/";
@@ -168,6 +178,7 @@ public class VersusTests : Play
 			Assert.Contains("跨服戊", first.nameLbl.text);
 			Assert.Contains(me.crossScore.ToString(), first.scoreLbl.text);
 		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁") == null);
 	}
 
 	static void OpenCross()
@@ -175,8 +186,39 @@ public class VersusTests : Play
 		Until(() => !UIManager.UILOCK && Find(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu") != null);
 		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button") != null);
+		Settle();
 		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/bxw_button");
 		Until(() => Find(CROSS + "ScoreLabel") != null);
+	}
+
+	/// <summary>The object the guide's pointer points at, or null.</summary>
+	static GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
+	}
+
+	// Guide of group V: a challenge invitation (a notify from the server) starts the arena guide: it points at the
+	// head, then the cave tab, then the cave's arena entry, and in the arena at the first opponent.
+	[Fact]
+	public void ChallengeInvitationGuidesToTheArena()
+	{
+		EnterCity("v6user", "受邀己");
+		Until(() => !UIManager.UILOCK);
+		com.obrevel.xy.modules.challenge.dto.ChallengeInviteNotify invite = new com.obrevel.xy.modules.challenge.dto.ChallengeInviteNotify();
+		invite.inviter = new com.obrevel.xy.modules.player.dto.ShortXYPlayerDto { id = "0", nickname = "邀战者" };
+		invite.remainTime = 30;
+		GameServer.GameServerStub.PushTo(GameServer.GameServerStub.PlayerOnline("受邀己").id, invite);
+		Until(() => Pointed() == Find(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+		Tap(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		// the head opens the main menu; the guide goes on at its cave tab (or at once in the cave, when the menu opens there)
+		const string CAVE = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/Dongfu";
+		const string DYC = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button";
+		Until(() => Pointed() != null && (Pointed() == Find(CAVE) || Pointed() == Find(DYC)));
+		if (Pointed() == Find(CAVE)) Tap(CAVE);
+		Until(() => Pointed() != null && Pointed() == Find(DYC));
+		Tap(DYC);
+		Until(() => Pointed() != null && Pointed() == Find(ARENA + "EnemyGroup/ChallengeCell_1"));
 	}
 
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
