@@ -33,6 +33,9 @@ namespace GameServer
 				case "#add_player_exp":
 					GainExp(session, count, TRACE_GM);
 					return new SuccessResponse();
+				case "#add_guild_assets":
+				case "#add_guild_cont":
+					return GuildGm(session, words[0], count);
 				default:
 					return Error("未知GM命令 " + words[0]);
 			}

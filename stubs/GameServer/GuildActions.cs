@@ -473,5 +473,29 @@ namespace GameServer
 				return new SuccessResponse();
 			});
 		}
+	
+		/// <summary>The test window's "#add_guild_assets amount" (the guild's assets; the members hear the guild's base) and
+		/// "#add_guild_cont amount" (the role's contribution of the day, week and in all; the members hear it).</summary>
+		GeneralResponse GuildGm(Session session, string command, int count)
+		{
+			GuildState g = GuildOf(session.player);
+			if (g == null) return Error("您当前没有加入帮会");
+			if (command == "#add_guild_assets")
+			{
+				g.assets += count;
+				GuildBaseDto dto = new GuildBaseDto();
+				FillBase(g, dto);
+				TellGuild(session, g, dto);
+			}
+			else
+			{
+				GuildPlayerDto self = Member(g, session.player.id);
+				self.dayContribution += count;
+				self.weekContribution += count;
+				self.contributionTotal += count;
+				TellGuild(session, g, new GuildPlayerContributionNotify { playerId = self.playerId, dayContribution = self.dayContribution, weekContribution = self.weekContribution, contributionTotal = (int)self.contributionTotal });
+			}
+			return new SuccessResponse();
+		}
 	}
 }

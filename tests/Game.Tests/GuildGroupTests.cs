@@ -3,8 +3,21 @@ using Xunit;
 
 // Group G through the game as the start joins it: the guild steward's functions (create, the guild list and applying),
 // the guild tabs of the main menu.
-public class GuildGroupTests : Play
+public class GuildGroupTests : Play, System.IDisposable
 {
+	/// <summary>The session ends as in Play; and, as a new run of the game starts, the main menu remembers no tab (leaving a
+	/// guild sets it to the cave's tab) and the guild model holds no guild (nor its own member record, which it keeps).</summary>
+	void System.IDisposable.Dispose()
+	{
+		Dispose();
+		ProxyMainModule.CurrFunType = null;
+		ProxyMainModule.CurrTabType = null;
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		object guilds = model.GetProperty("Instance").GetValue(null);
+		model.GetField("_myGuildDto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(guilds, null);
+		model.GetMethod("getSelf").Invoke(guilds, null);
+	}
+
 	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
 	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
@@ -159,7 +172,8 @@ public class GuildGroupTests : Play
 	}
 
 	// G2 info: the tab shows the guild the server keeps; the leader's new notice is kept and shown; an upgrade the guild's
-	// assets can't pay is refused; the leader alone dismisses the guild, which leaves the role without one.
+	// assets can't pay is refused; with the assets and contribution the test window adds, it shows them and the upgrade
+	// raises the grade and capacity; the leader alone dismisses the guild, which leaves the role without one.
 	[Fact]
 	public void InfoTabEditsNoticeRefusesUpgradeAndDismisses()
 	{
@@ -181,6 +195,24 @@ public class GuildGroupTests : Play
 		Until(() => TipShown("帮会资金不足"));
 		Until(() => Find(CONFIRM + "OkButton") == null);
 		Assert.Contains("[FFFFFF]1[-]", Text(PANE + "GuildInfoPanel(Clone)/LvLabel"));
+
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
+		Gm("#add_guild_cont 100");
+		Until(() => TipShown("Gm Cmd Success"));
+		Gm("#add_guild_assets 6000");
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮主丙") != null && TipShown("Gm Cmd Success"));
+		Click(TEST + "CloseBtn");
+		OpenGuild();
+		Until(() => Text(PANE + "GuildInfoPanel(Clone)/AssetsLabel").Contains("6000"));
+		Assert.Contains("100", Text(PANE + "GuildInfoPanel(Clone)/ContributionLabel"));
+		Click(PANE + "GuildInfoPanel(Clone)/UpGradeBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Click(CONFIRM + "OkButton");
+		Until(() => Text(PANE + "GuildInfoPanel(Clone)/LvLabel").Contains("[FFFFFF]2[-]"));
+		Assert.Contains("1 / 30", Text(PANE + "GuildInfoPanel(Clone)/NumLabel"));
+		Assert.Contains("1000", Text(PANE + "GuildInfoPanel(Clone)/AssetsLabel"));
+		Until(() => Find(CONFIRM + "OkButton") == null);
 
 		Assert.Equal("解散帮会", Text(PANE + "GuildInfoPanel(Clone)/LeaveBtn/Label"));
 		Click(PANE + "GuildInfoPanel(Clone)/LeaveBtn");
@@ -268,6 +300,39 @@ public class GuildGroupTests : Play
 			Assert.True(TipShown("解除成功"));
 		}
 		Until(() => GameServer.GameServerStub.PlayerOnline("盟主辛") == null);
+	}
+
+	// G2 invitations and leaving: another guild's leader invites the role, which accepts in the window the invitation
+	// opens and joins; from the info tab it leaves again (a member, not the leader, leaves rather than dismisses).
+	[Fact]
+	public void InvitationJoinsAndInfoTabLeaves()
+	{
+		EnterCity("g2invited", "新人癸");
+		using (RawClient other = new RawClient())
+		{
+			other.Send("/player/newLogin", "g2inviter", "127.0.0.1");
+			other.Send("/player/alter", "帮主子", 1, 1, 0);
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "金兰社");
+			other.Send("/guild/invite", PlayerModel.Instance.GetPlayerId());
+			Until(() => Find(CONFIRM + "OkButton") != null);
+			Assert.Contains("帮主子邀请您进入帮会【金兰社】", Text(CONFIRM + "InfoLabel"));
+			Click(CONFIRM + "OkButton");
+			Until(() => PlayerModel.Instance.hasGuild() && TipShown("您成功加入了【金兰社】"));
+			Until(() => Find(CONFIRM + "OkButton") == null);
+
+			OpenGuild();
+			Until(() => Text(PANE + "GuildInfoPanel(Clone)/NumLabel").Contains("2 / 20"));
+			Assert.Equal("退出帮会", Text(PANE + "GuildInfoPanel(Clone)/LeaveBtn/Label"));
+			Click(PANE + "GuildInfoPanel(Clone)/LeaveBtn");
+			Until(() => Find(CONFIRM + "OkButton") != null);
+			Click(CONFIRM + "OkButton");
+			Until(() => !PlayerModel.Instance.hasGuild());
+			Assert.True(TipShown("您离开了金兰社帮会"));
+			Assert.Null(GameServer.GameServerStub.PlayerOnline("新人癸").guildId);
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮主子") == null);
 	}
 
 	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
