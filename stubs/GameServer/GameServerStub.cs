@@ -143,7 +143,7 @@ namespace GameServer
 				lock (other.Value.Key)
 				{
 					try { SendMessage(other.Value.Key, other.Value.Value, SERVICE_ID, notify); }
-					catch (IOException) { }
+					catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
 				}
 			}
 		}

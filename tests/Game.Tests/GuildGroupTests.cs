@@ -52,6 +52,22 @@ public class GuildGroupTests : Play, System.IDisposable
 		Type(path, text);
 	}
 
+	/// <summary>Waits until the other role's connection is gone and the server has told the world so (the stand-in's
+	/// telling must be done before the session ends).</summary>
+	static void Gone(string nickname)
+	{
+		Until(() => GameServer.GameServerStub.PlayerOnline(nickname) == null);
+		System.Threading.Thread.Sleep(300);
+		Frames(3);
+	}
+
+	/// <summary>Whether the guild model holds the role's guild (it asks the server for it on joining).</summary>
+	static bool MyGuildLoaded()
+	{
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		return model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null) != null;
+	}
+
 	static void Frames(int n)
 	{
 		for (int i = 0; i < n; i++) FrameLoop.Tick(1f / 30f);
@@ -262,7 +278,7 @@ public class GuildGroupTests : Play, System.IDisposable
 			other.Send("/guild/leave");
 			Until(() => !Find(PANE + "GuildMemberPanel(Clone)/Grid").transform.GetChild(1).gameObject.activeSelf);
 		}
-		Until(() => GameServer.GameServerStub.PlayerOnline("帮众己") == null);
+		Gone("帮众己");
 	}
 
 	// G2 diplomacy: another guild asks for an alliance; the leader sees the ask, approves it and the ally shows; dismissing
@@ -299,7 +315,7 @@ public class GuildGroupTests : Play, System.IDisposable
 			Until(() => !ally.gameObject.activeSelf);
 			Assert.True(TipShown("解除成功"));
 		}
-		Until(() => GameServer.GameServerStub.PlayerOnline("盟主辛") == null);
+		Gone("盟主辛");
 	}
 
 	// G2 invitations and leaving: another guild's leader invites the role, which accepts in the window the invitation
@@ -321,6 +337,7 @@ public class GuildGroupTests : Play, System.IDisposable
 			Click(CONFIRM + "OkButton");
 			Until(() => PlayerModel.Instance.hasGuild() && TipShown("您成功加入了【金兰社】"));
 			Until(() => Find(CONFIRM + "OkButton") == null);
+			Until(() => MyGuildLoaded());
 
 			OpenGuild();
 			Until(() => Text(PANE + "GuildInfoPanel(Clone)/NumLabel").Contains("2 / 20"));
@@ -332,7 +349,7 @@ public class GuildGroupTests : Play, System.IDisposable
 			Assert.True(TipShown("您离开了金兰社帮会"));
 			Assert.Null(GameServer.GameServerStub.PlayerOnline("新人癸").guildId);
 		}
-		Until(() => GameServer.GameServerStub.PlayerOnline("帮主子") == null);
+		Gone("帮主子");
 	}
 
 	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
