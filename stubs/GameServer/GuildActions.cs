@@ -21,6 +21,8 @@ namespace GameServer
 			public int assets;
 			public string notice = string.Empty;
 			public long created;
+			public int treeGrade = 1;
+			public int treeMaturity;
 			public readonly List<GuildPlayerDto> members = new List<GuildPlayerDto>();
 			public readonly List<GuildApprovalPlayerDto> applicants = new List<GuildApprovalPlayerDto>();
 			public readonly List<string> alliances = new List<string>();
@@ -28,8 +30,9 @@ namespace GameServer
 			public readonly List<string> allyAsks = new List<string>();
 		}
 
-		/// <summary>The TraceType row of the silver spent on creating a guild.</summary>
+		/// <summary>The TraceType rows of the silver spent on creating a guild and of the money spent on the holy tree.</summary>
 		const int TRACE_CREATE_GUILD = 2601;
+		const int TRACE_HOLY_TREE = 2602;
 
 		readonly List<GuildState> _guilds = StandInGuilds();
 		int _nextGuildId = 100;
@@ -72,6 +75,8 @@ namespace GameServer
 			_handlers["/guild/ally"] = Ally;
 			_handlers["/guild/approvalAlliance"] = ApprovalAlliance;
 			_handlers["/guild/dismissAlliance"] = DismissAlliance;
+			_handlers["/guild/holyTreeDto"] = HolyTree;
+			_handlers["/guild/holyTreeGrowth"] = HolyTreeGrowth;
 		}
 
 		GuildState GuildById(string id)
@@ -495,6 +500,43 @@ namespace GameServer
 				self.contributionTotal += count;
 				TellGuild(session, g, new GuildPlayerContributionNotify { playerId = self.playerId, dayContribution = self.dayContribution, weekContribution = self.weekContribution, contributionTotal = (int)self.contributionTotal });
 			}
+			return new SuccessResponse();
+		}
+	
+		/// <summary>holyTreeDto(): the guild's holy tree and the role's waterings left today (StaticConfig 1307).</summary>
+		GeneralResponse HolyTree(Session session, List<object> args)
+		{
+			GuildState g = GuildOf(session.player);
+			if (g == null) return Error("您当前没有加入帮会");
+			return new GuildHolyTreeDto { guildId = g.id, playerId = session.player.id, treeGrade = g.treeGrade, currMaturity = g.treeMaturity, waterCount = Math.Max(0, ConfigValue(1307, 0) - session.player.treeWatered) };
+		}
+
+		/// <summary>holyTreeGrowth(type): a watering paid in gold (GuildHolyTreeGrowth 1) or silver (2) while the role has some
+		/// left today; the tree matures, the role gains its exp and contribution, the members hear both.</summary>
+		GeneralResponse HolyTreeGrowth(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			GuildState g = GuildOf(p);
+			if (g == null) return Error("您当前没有加入帮会");
+			GuildHolyTreeGrowth row = _tables.Row<GuildHolyTreeGrowth>(Convert.ToInt32(args[0]));
+			if (row == null) return Error("没有这种浇灌");
+			if (p.treeWatered >= ConfigValue(1307, 0)) return Error("您今天已经浇灌过了!");
+			if (row.id == 1 && p.gold < row.consume) return Error("元宝不足");
+			if (row.id == 2 && p.silver < row.consume) return Error("银币不足");
+			if (row.id == 1) p.gold -= row.consume;
+			else p.silver -= row.consume;
+			p.treeWatered++;
+			session.notifies.Add(Wealth(p, TRACE_HOLY_TREE));
+			GuildHolyTree tree = _tables.Row<GuildHolyTree>(g.treeGrade);
+			g.treeMaturity = Math.Min(g.treeMaturity + row.treeMaturity, tree != null ? tree.maturity : int.MaxValue);
+			TellGuild(session, g, new GuildHolytreeNofity { guildId = g.id, treeGrade = g.treeGrade, currMaturity = g.treeMaturity });
+			GuildPlayerDto self = Member(g, p.id);
+			self.dayContribution += row.contribution;
+			self.weekContribution += row.contribution;
+			self.contributionTotal += row.contribution;
+			TellGuild(session, g, new GuildPlayerContributionNotify { playerId = p.id, dayContribution = self.dayContribution, weekContribution = self.weekContribution, contributionTotal = (int)self.contributionTotal });
+			long exp = row.playerExpFactor1 * p.grade + row.playerExpFactor2;
+			if (exp > 0) GainExp(session, exp, TRACE_HOLY_TREE);
 			return new SuccessResponse();
 		}
 	}

@@ -73,16 +73,22 @@ public class GuildGroupTests : Play, System.IDisposable
 		for (int i = 0; i < n; i++) FrameLoop.Tick(1f / 30f);
 	}
 
-	/// <summary>Taps the guild steward (Npc 17002) and clicks his n-th function (1 guild, 2 guild ranking).</summary>
-	static void StewardFunction(int n)
+	/// <summary>A tap on the ground point (x, z) of the main city (the hero walks there and meets who stands there).</summary>
+	static void Tap(float x, float z)
 	{
 		Until(() => !UIManager.UILOCK);
 		Until(() => Text(MAIN + "TopRightAnchor/PositionLabel") != "");
-		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(28f, 0f, 22f));
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
 		Input.SetMouseButton(0, true);
 		FrameLoop.Tick(1f / 30f);
 		Input.SetMouseButton(0, false);
 		FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>Taps the guild steward (Npc 17002) and clicks his n-th function (1 guild, 2 guild ranking).</summary>
+	static void StewardFunction(int n)
+	{
+		Tap(28f, 22f);
 		Until(() => Find(DIALOGUE + "FunctionCellAnchor") != null && Find(DIALOGUE + "FunctionCellAnchor").transform.childCount >= n);
 		Assert.Equal("帮会总管", Text(DIALOGUE + "NameLabel"));
 		UICamera.Click(Find(DIALOGUE + "FunctionCellAnchor").transform.GetChild(n - 1).Find("Button").gameObject);
@@ -350,6 +356,34 @@ public class GuildGroupTests : Play, System.IDisposable
 			Assert.Null(GameServer.GameServerStub.PlayerOnline("新人癸").guildId);
 		}
 		Gone("帮主子");
+	}
+
+	// G2 guild tree: the holy tree in the city opens the guild's tree; a watering with silver takes the silver and matures
+	// the tree, the role gaining contribution; when the day's waterings are used up another is refused.
+	[Fact]
+	public void GuildTreeWateredUntilTheDaysWateringsAreUsed()
+	{
+		CreateGuild("g2tree", "园丁丑", "天下会");
+		Tap(22f, 22f);
+		const string TREE = "UILayer/GuildTreeModulePrefab(Clone)/";
+		Until(() => Find(TREE + "ExpLabel") != null);
+		Assert.Equal("Lv1", Text(TREE + "TreeLvLabel"));
+		Assert.Equal("0/100", Text(TREE + "ExpLabel"));
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "10/100");
+		Assert.True(TipShown("获得帮会贡献:10"));
+		Until(() => PlayerModel.Instance.GetWealth().silver == 9000);
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("园丁丑");
+		Assert.Equal(9000, p.silver);
+
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "20/100");
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "30/100");
+		Click(TREE + "WaterBtn");
+		Until(() => TipShown("您今天已经浇灌过了!"));
+		Assert.Equal(3, p.treeWatered);
+		Until(() => PlayerModel.Instance.GetWealth().silver == 5000);
 	}
 
 	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
