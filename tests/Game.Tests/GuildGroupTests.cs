@@ -3,8 +3,21 @@ using Xunit;
 
 // Group G through the game as the start joins it: the guild steward's functions (create, the guild list and applying),
 // the guild tabs of the main menu.
-public class GuildGroupTests : Play
+public class GuildGroupTests : Play, System.IDisposable
 {
+	/// <summary>The session ends as in Play; and, as a new run of the game starts, the main menu remembers no tab (leaving a
+	/// guild sets it to the cave's tab) and the guild model holds no guild (nor its own member record, which it keeps).</summary>
+	void System.IDisposable.Dispose()
+	{
+		Dispose();
+		ProxyMainModule.CurrFunType = null;
+		ProxyMainModule.CurrTabType = null;
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		object guilds = model.GetProperty("Instance").GetValue(null);
+		model.GetField("_myGuildDto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(guilds, null);
+		model.GetMethod("getSelf").Invoke(guilds, null);
+	}
+
 	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
 	const string TEST = "UILayer/TestModulePrefab(Clone)/";
 	const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
@@ -39,21 +52,43 @@ public class GuildGroupTests : Play
 		Type(path, text);
 	}
 
+	/// <summary>Waits until the other role's connection is gone and the server has told the world so (the stand-in's
+	/// telling must be done before the session ends).</summary>
+	static void Gone(string nickname)
+	{
+		Until(() => GameServer.GameServerStub.PlayerOnline(nickname) == null);
+		System.Threading.Thread.Sleep(300);
+		Frames(3);
+	}
+
+	/// <summary>Whether the guild model holds the role's guild (it asks the server for it on joining).</summary>
+	static bool MyGuildLoaded()
+	{
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		return model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null) != null;
+	}
+
 	static void Frames(int n)
 	{
 		for (int i = 0; i < n; i++) FrameLoop.Tick(1f / 30f);
 	}
 
-	/// <summary>Taps the guild steward (Npc 17002) and clicks his n-th function (1 guild, 2 guild ranking).</summary>
-	static void StewardFunction(int n)
+	/// <summary>A tap on the ground point (x, z) of the main city (the hero walks there and meets who stands there).</summary>
+	static void Tap(float x, float z)
 	{
 		Until(() => !UIManager.UILOCK);
 		Until(() => Text(MAIN + "TopRightAnchor/PositionLabel") != "");
-		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(28f, 0f, 22f));
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
 		Input.SetMouseButton(0, true);
 		FrameLoop.Tick(1f / 30f);
 		Input.SetMouseButton(0, false);
 		FrameLoop.Tick(1f / 30f);
+	}
+
+	/// <summary>Taps the guild steward (Npc 17002) and clicks his n-th function (1 guild, 2 guild ranking).</summary>
+	static void StewardFunction(int n)
+	{
+		Tap(28f, 22f);
 		Until(() => Find(DIALOGUE + "FunctionCellAnchor") != null && Find(DIALOGUE + "FunctionCellAnchor").transform.childCount >= n);
 		Assert.Equal("帮会总管", Text(DIALOGUE + "NameLabel"));
 		UICamera.Click(Find(DIALOGUE + "FunctionCellAnchor").transform.GetChild(n - 1).Find("Button").gameObject);
@@ -159,7 +194,8 @@ public class GuildGroupTests : Play
 	}
 
 	// G2 info: the tab shows the guild the server keeps; the leader's new notice is kept and shown; an upgrade the guild's
-	// assets can't pay is refused; the leader alone dismisses the guild, which leaves the role without one.
+	// assets can't pay is refused; with the assets and contribution the test window adds, it shows them and the upgrade
+	// raises the grade and capacity; the leader alone dismisses the guild, which leaves the role without one.
 	[Fact]
 	public void InfoTabEditsNoticeRefusesUpgradeAndDismisses()
 	{
@@ -181,6 +217,24 @@ public class GuildGroupTests : Play
 		Until(() => TipShown("帮会资金不足"));
 		Until(() => Find(CONFIRM + "OkButton") == null);
 		Assert.Contains("[FFFFFF]1[-]", Text(PANE + "GuildInfoPanel(Clone)/LvLabel"));
+
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
+		Gm("#add_guild_cont 100");
+		Until(() => TipShown("Gm Cmd Success"));
+		Gm("#add_guild_assets 6000");
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮主丙") != null && TipShown("Gm Cmd Success"));
+		Click(TEST + "CloseBtn");
+		OpenGuild();
+		Until(() => Text(PANE + "GuildInfoPanel(Clone)/AssetsLabel").Contains("6000"));
+		Assert.Contains("100", Text(PANE + "GuildInfoPanel(Clone)/ContributionLabel"));
+		Click(PANE + "GuildInfoPanel(Clone)/UpGradeBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Click(CONFIRM + "OkButton");
+		Until(() => Text(PANE + "GuildInfoPanel(Clone)/LvLabel").Contains("[FFFFFF]2[-]"));
+		Assert.Contains("1 / 30", Text(PANE + "GuildInfoPanel(Clone)/NumLabel"));
+		Assert.Contains("1000", Text(PANE + "GuildInfoPanel(Clone)/AssetsLabel"));
+		Until(() => Find(CONFIRM + "OkButton") == null);
 
 		Assert.Equal("解散帮会", Text(PANE + "GuildInfoPanel(Clone)/LeaveBtn/Label"));
 		Click(PANE + "GuildInfoPanel(Clone)/LeaveBtn");
@@ -230,7 +284,7 @@ public class GuildGroupTests : Play
 			other.Send("/guild/leave");
 			Until(() => !Find(PANE + "GuildMemberPanel(Clone)/Grid").transform.GetChild(1).gameObject.activeSelf);
 		}
-		Until(() => GameServer.GameServerStub.PlayerOnline("帮众己") == null);
+		Gone("帮众己");
 	}
 
 	// G2 diplomacy: another guild asks for an alliance; the leader sees the ask, approves it and the ally shows; dismissing
@@ -267,7 +321,69 @@ public class GuildGroupTests : Play
 			Until(() => !ally.gameObject.activeSelf);
 			Assert.True(TipShown("解除成功"));
 		}
-		Until(() => GameServer.GameServerStub.PlayerOnline("盟主辛") == null);
+		Gone("盟主辛");
+	}
+
+	// G2 invitations and leaving: another guild's leader invites the role, which accepts in the window the invitation
+	// opens and joins; from the info tab it leaves again (a member, not the leader, leaves rather than dismisses).
+	[Fact]
+	public void InvitationJoinsAndInfoTabLeaves()
+	{
+		EnterCity("g2invited", "新人癸");
+		using (RawClient other = new RawClient())
+		{
+			other.Send("/player/newLogin", "g2inviter", "127.0.0.1");
+			other.Send("/player/alter", "帮主子", 1, 1, 0);
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "金兰社");
+			other.Send("/guild/invite", PlayerModel.Instance.GetPlayerId());
+			Until(() => Find(CONFIRM + "OkButton") != null);
+			Assert.Contains("帮主子邀请您进入帮会【金兰社】", Text(CONFIRM + "InfoLabel"));
+			Click(CONFIRM + "OkButton");
+			Until(() => PlayerModel.Instance.hasGuild() && TipShown("您成功加入了【金兰社】"));
+			Until(() => Find(CONFIRM + "OkButton") == null);
+			Until(() => MyGuildLoaded());
+
+			OpenGuild();
+			Until(() => Text(PANE + "GuildInfoPanel(Clone)/NumLabel").Contains("2 / 20"));
+			Assert.Equal("退出帮会", Text(PANE + "GuildInfoPanel(Clone)/LeaveBtn/Label"));
+			Click(PANE + "GuildInfoPanel(Clone)/LeaveBtn");
+			Until(() => Find(CONFIRM + "OkButton") != null);
+			Click(CONFIRM + "OkButton");
+			Until(() => !PlayerModel.Instance.hasGuild());
+			Assert.True(TipShown("您离开了金兰社帮会"));
+			Assert.Null(GameServer.GameServerStub.PlayerOnline("新人癸").guildId);
+		}
+		Gone("帮主子");
+	}
+
+	// G2 guild tree: the holy tree in the city opens the guild's tree; a watering with silver takes the silver and matures
+	// the tree, the role gaining contribution; when the day's waterings are used up another is refused.
+	[Fact]
+	public void GuildTreeWateredUntilTheDaysWateringsAreUsed()
+	{
+		CreateGuild("g2tree", "园丁丑", "天下会");
+		Tap(22f, 22f);
+		const string TREE = "UILayer/GuildTreeModulePrefab(Clone)/";
+		Until(() => Find(TREE + "ExpLabel") != null);
+		Assert.Equal("Lv1", Text(TREE + "TreeLvLabel"));
+		Assert.Equal("0/100", Text(TREE + "ExpLabel"));
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "10/100");
+		Assert.True(TipShown("获得帮会贡献:10"));
+		Until(() => PlayerModel.Instance.GetWealth().silver == 9000);
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("园丁丑");
+		Assert.Equal(9000, p.silver);
+
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "20/100");
+		Click(TREE + "WaterBtn");
+		Until(() => Text(TREE + "ExpLabel") == "30/100");
+		Click(TREE + "WaterBtn");
+		Until(() => TipShown("您今天已经浇灌过了!"));
+		Assert.Equal(3, p.treeWatered);
+		Until(() => PlayerModel.Instance.GetWealth().silver == 5000);
 	}
 
 	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
