@@ -168,11 +168,13 @@ public class Play : System.IDisposable
 			_client.GetStream().Write(bytes, 0, bytes.Length);
 		}
 
-		/// <summary>Logs the account in and makes its role (the first hero, its first pet).</summary>
+		/// <summary>Logs the account in and makes its role (the first hero, its first pet, which the cage then holds, as
+		/// on the game's first entry).</summary>
 		public void MakeRole(string account, string nickname)
 		{
 			Send("/player/newLogin", account, "127.0.0.1");
 			Send("/player/alter", nickname, 1, 1, 0);
+			Send("/pet/enterCage");
 		}
 
 		public void Dispose()

@@ -67,6 +67,7 @@ public class VersusTests : Play
 		{
 			other.Send("/player/newLogin", "v1other", "127.0.0.1");
 			other.Send("/player/alter", "擂主甲", 1, 1, 0);
+			other.Send("/pet/enterCage");
 			Until(() => GameServer.GameServerStub.PlayerOnline("擂主甲") != null);
 			LogIn("v1user");
 			Assert.True(TryName("挑战乙"));
@@ -141,6 +142,7 @@ public class VersusTests : Play
 		{
 			other.Send("/player/newLogin", "v2other", "127.0.0.1");
 			other.Send("/player/alter", "跨服丁", 1, 1, 0);
+			other.Send("/pet/enterCage");
 			Until(() => GameServer.GameServerStub.PlayerOnline("跨服丁") != null);
 			LogIn("v2user");
 			Assert.True(TryName("跨服戊"));
