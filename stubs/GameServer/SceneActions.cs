@@ -1,4 +1,4 @@
-// Stand-in for the game server's handlers of the scene service (not the real server): walking (planWalk, verifyWalk),
+// Stand-in for the game server's handlers of the scene service (not the real server): walking (planWalk, verifyWalk), talking, collecting,
 // answered from the role's place in PlayerState and the scene's SceneMap row.
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,7 @@ namespace GameServer
 			_handlers["/scene/verifyWalk"] = VerifyWalk;
 			_handlers["/scene/talk"] = Talk;
 			_handlers["/scene/areaMap"] = AreaMapOf;
+			_handlers["/scene/collect"] = Collect;
 		}
 
 		/// <summary>planWalk(x, z): where the hero heads, taken as its place (nothing walks here); the others in the scene are
@@ -60,6 +61,32 @@ namespace GameServer
 			}
 			p.x = x;
 			p.y = z;
+			return new SuccessResponse();
+		}
+
+		const int TRACE_COLLECT = 1701;
+
+		/// <summary>collect(npcId): the role gathers at a collecting point of its scene; an item point puts its item in the
+		/// bag (refused when the bag has no room).</summary>
+		GeneralResponse Collect(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			NpcCollection npc = _tables.Row<Npc>(Convert.ToInt32(args[0])) as NpcCollection;
+			if (npc == null || npc.sceneId != p.sceneId)
+			{
+				return Error("这里没有可采集的东西");
+			}
+			NpcCollectionParam_1 item = npc.logicParam as NpcCollectionParam_1;
+			if (npc.logicId != NpcCollection.NpcCollectionLogicType_Item || item == null)
+			{
+				return Error("这里没有可采集的东西");
+			}
+			cn.gecko.player.msg.PackItemNotify notify = p.BagAdd(_tables, item.itemId, 1, TRACE_COLLECT);
+			if (notify == null)
+			{
+				return Error("背包已满，请先整理背包");
+			}
+			session.notifies.Add(notify);
 			return new SuccessResponse();
 		}
 

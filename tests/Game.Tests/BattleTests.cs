@@ -177,8 +177,6 @@ public class BattlePlayTests : Play
 	static BattleController MeetMonster()
 	{
 		MonsterUnit monster = (MonsterUnit)WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(FIELD_MONSTER);
-		// the monster's place on the ground, once the level's ground is in (the world places units before it is)
-		monster.UpdateNpc(monster.GetNpc());
 		monster.Trigger();
 		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
 			&& Find(UI + "Anchor-Right/InstructionPanel/BattleButton") != null);

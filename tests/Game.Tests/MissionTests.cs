@@ -205,7 +205,6 @@ public class PlotTests : Play
 		// After a story the world's triggers come back with its camera trigger (CameraController), which this map lacks.
 		NpcView.EnableTrigger = true;
 		MonsterUnit monster = (MonsterUnit)WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(19001);
-		monster.UpdateNpc(monster.GetNpc());
 		monster.Trigger();
 		const string UI = "UILayer/BattleSceneUIPrefab(Clone)/";
 		Until(() => BattleManager.Instance.GetBattleController() != null && Find(UI + "Anchor-Right/InstructionPanel/BattleButton") != null);

@@ -126,6 +126,58 @@ public class WorldGroupTests : Play
 		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
 	}
 
+	// W4: in the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
+	// text; when it is full the herb is in the bag. With no room in the bag the server refuses it.
+	[Fact]
+	public void CollectingPointFillsTheBarAndPutsItsItemInTheBag()
+	{
+		EnterCity("w4collect", "采集戊");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Position() == "x:32 y:18");
+		Tap(36f, 22f);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => Shown(DIALOGUE + "FunctionCellAnchor") && Find(DIALOGUE + "FunctionCellAnchor").transform.childCount == 2);
+		UICamera.Click(Find(DIALOGUE + "FunctionCellAnchor").transform.GetChild(1).Find("Button").gameObject);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Position() == "x:8 y:8");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("采集戊");
+		int room = p.bagCapability;
+		p.bagCapability = 0;
+		Tap(14f, 10f);
+		Until(() => Shown("UILayer/NewProgressBar(Clone)"));
+		Assert.Equal("采集中……", Text("UILayer/NewProgressBar(Clone)/ProgressBar/ScaleLbl"));
+		Until(() => !Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => Shown("UILayer/TipLabelPrefab(Clone)") && Text("UILayer/TipLabelPrefab(Clone)") == "背包已满，请先整理背包");
+		Assert.Equal(0, p.BagCount(22001));
+
+		p.bagCapability = room;
+		Tap(9f, 9f);
+		TriggerNpcUnit herbs = (TriggerNpcUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(17101);
+		Until(() => herbs.GetDistanceToHero() > 4f);
+		Tap(14f, 10f);
+		Until(() => Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => !Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => p.BagCount(22001) == 1);
+		Tap(5f, 5f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+	}
+
+	// W1: a buff prop used from the bag puts its buff in the main UI's buff pane, with its time left.
+	[Fact]
+	public void BuffPropUsedFromTheBagShowsItsBuff()
+	{
+		EnterCity("w1buff", "状态己");
+		Until(() => !UIManager.UILOCK);
+		const string PACKET = MENU + "ContentLocator/PacketNavigatorContentPane(Clone)/";
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
+		Until(() => Shown(PACKET + "ItemPanel/Table/ItemCell_21006"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21006");
+		Click(PACKET + "UseBtn");
+		Until(() => PlayerBuffControl.Instance.GetPlayerBuffMark(2101) != null);
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Shown(MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)"));
+		Assert.Equal("60m", Text(MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)/Label"));
+	}
+
 	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
 	{
 		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
