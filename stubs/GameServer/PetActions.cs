@@ -22,6 +22,8 @@ namespace GameServer
 			_handlers["/pet/lineupUpdate"] = LineupUpdate;
 			_handlers["/pet/drop"] = DropPet;
 			_handlers["/pet/allocate"] = Allocate;
+			_handlers["/pet/follow"] = Follow;
+			_handlers["/pet/unFollow"] = UnFollow;
 		}
 
 		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
@@ -167,6 +169,37 @@ namespace GameServer
 				list.Add(l);
 			}
 			return list;
+		}
+
+		/// <summary>follow(playerPetId): one of the role's pets follows it in the world; the others in the scene are told.</summary>
+		GeneralResponse Follow(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = Pets(session).Find(d => d.id == args[0] as string);
+			if (pet == null)
+			{
+				return Error("没有这只宠物");
+			}
+			p.followPetId = pet.id;
+			PushFollow(session, pet.pet);
+			return new SuccessResponse();
+		}
+
+		/// <summary>unFollow(): no pet follows the role any more.</summary>
+		GeneralResponse UnFollow(Session session, List<object> args)
+		{
+			session.player.followPetId = null;
+			PushFollow(session, null);
+			return new SuccessResponse();
+		}
+
+		void PushFollow(Session session, Pet pet)
+		{
+			com.obrevel.xy.modules.pet.dto.PetFollowNotify notify = new com.obrevel.xy.modules.pet.dto.PetFollowNotify();
+			notify.playerId = session.player.id.ToString();
+			notify.petId = pet == null ? 0 : pet.id;
+			notify.pet = pet;
+			GameServerStub.PushToScene(session, notify);
 		}
 
 		/// <summary>enterCage(): the cage, with the follow pet.</summary>

@@ -178,6 +178,26 @@ public class WorldGroupTests : Play
 		Assert.Equal("60m", Text(MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)/Label"));
 	}
 
+	// W6: the cage's follow button sets the pet to follow; on leaving the menu the server takes it and the pet follows
+	// the hero in the world.
+	[Fact]
+	public void ChosenPetFollowsTheHeroInTheWorld()
+	{
+		EnterCity("w6follow", "跟随庚");
+		Until(() => !UIManager.UILOCK && PetCageModel.Instance.GetPetsCount() == 1);
+		const string CAGE = MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)/";
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Shown(CAGE + "BtnPane/Table/FollowPetBtn") && Find(CAGE + "Grid").transform.childCount > 0);
+		Assert.Equal("跟随", Find(CAGE + "BtnPane/Table/FollowPetBtn").GetComponentInChildren<UILabel>().text);
+		Click(CAGE + "BtnPane/Table/FollowPetBtn");
+		Until(() => Find(CAGE + "BtnPane/Table/FollowPetBtn").GetComponentInChildren<UILabel>().text == "收起");
+		Click(MENU + "ClosePanel/CloseButton");
+		string petId = PetCageModel.Instance.CurrPet.id;
+		Until(() => GameServer.GameServerStub.PlayerOnline("跟随庚").followPetId == petId);
+		string name = PlayerModel.Instance.GetPlayerId() + " FollowPet: " + PetCageModel.Instance.CurrPet.pet.id;
+		Until(() => Shown("WorldLayer/" + name));
+	}
+
 	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
 	{
 		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
