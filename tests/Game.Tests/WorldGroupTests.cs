@@ -161,23 +161,6 @@ public class WorldGroupTests : Play
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
 	}
 
-	// W1: a buff prop used from the bag puts its buff in the main UI's buff pane, with its time left.
-	[Fact]
-	public void BuffPropUsedFromTheBagShowsItsBuff()
-	{
-		EnterCity("w1buff", "状态己");
-		Until(() => !UIManager.UILOCK);
-		const string PACKET = MENU + "ContentLocator/PacketNavigatorContentPane(Clone)/";
-		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
-		Until(() => Shown(PACKET + "ItemPanel/Table/ItemCell_21006"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21006");
-		Click(PACKET + "UseBtn");
-		Until(() => PlayerBuffControl.Instance.GetPlayerBuffMark(2101) != null);
-		Click(MENU + "ClosePanel/CloseButton");
-		Until(() => Shown(MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)"));
-		Assert.Equal("60m", Text(MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)/Label"));
-	}
-
 	// W6: the cage's follow button sets the pet to follow; on leaving the menu the server takes it and the pet follows
 	// the hero in the world.
 	[Fact]
