@@ -126,6 +126,61 @@ public class WorldGroupTests : Play
 		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
 	}
 
+	// W4: in the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
+	// text; when it is full the herb is in the bag. With no room in the bag the server refuses it.
+	[Fact]
+	public void CollectingPointFillsTheBarAndPutsItsItemInTheBag()
+	{
+		EnterCity("w4collect", "采集戊");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Position() == "x:32 y:18");
+		Tap(36f, 22f);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => Shown(DIALOGUE + "FunctionCellAnchor") && Find(DIALOGUE + "FunctionCellAnchor").transform.childCount == 2);
+		UICamera.Click(Find(DIALOGUE + "FunctionCellAnchor").transform.GetChild(1).Find("Button").gameObject);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Position() == "x:8 y:8");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("采集戊");
+		int room = p.bagCapability;
+		p.bagCapability = 0;
+		Tap(14f, 10f);
+		Until(() => Shown("UILayer/NewProgressBar(Clone)"));
+		Assert.Equal("采集中……", Text("UILayer/NewProgressBar(Clone)/ProgressBar/ScaleLbl"));
+		Until(() => !Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => Shown("UILayer/TipLabelPrefab(Clone)") && Text("UILayer/TipLabelPrefab(Clone)") == "背包已满，请先整理背包");
+		Assert.Equal(0, p.BagCount(22001));
+
+		p.bagCapability = room;
+		Tap(9f, 9f);
+		TriggerNpcUnit herbs = (TriggerNpcUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(17101);
+		Until(() => herbs.GetDistanceToHero() > 4f);
+		Tap(14f, 10f);
+		Until(() => Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => !Shown("UILayer/NewProgressBar(Clone)"));
+		Until(() => p.BagCount(22001) == 1);
+		Tap(5f, 5f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+	}
+
+	// W6: the cage's follow button sets the pet to follow; on leaving the menu the server takes it and the pet follows
+	// the hero in the world.
+	[Fact]
+	public void ChosenPetFollowsTheHeroInTheWorld()
+	{
+		EnterCity("w6follow", "跟随庚");
+		Until(() => !UIManager.UILOCK && PetCageModel.Instance.GetPetsCount() == 1);
+		const string CAGE = MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)/";
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Shown(CAGE + "BtnPane/Table/FollowPetBtn") && Find(CAGE + "Grid").transform.childCount > 0);
+		Assert.Equal("跟随", Find(CAGE + "BtnPane/Table/FollowPetBtn").GetComponentInChildren<UILabel>().text);
+		Click(CAGE + "BtnPane/Table/FollowPetBtn");
+		Until(() => Find(CAGE + "BtnPane/Table/FollowPetBtn").GetComponentInChildren<UILabel>().text == "收起");
+		Click(MENU + "ClosePanel/CloseButton");
+		string petId = PetCageModel.Instance.CurrPet.id;
+		Until(() => GameServer.GameServerStub.PlayerOnline("跟随庚").followPetId == petId);
+		string name = PlayerModel.Instance.GetPlayerId() + " FollowPet: " + PetCageModel.Instance.CurrPet.pet.id;
+		Until(() => Shown("WorldLayer/" + name));
+	}
+
 	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
 	{
 		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
