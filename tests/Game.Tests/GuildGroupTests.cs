@@ -35,16 +35,6 @@ public class GuildGroupTests : Play, System.IDisposable
 		Click(TEST + "SubmitBtn");
 	}
 
-	static bool TipShown(string text)
-	{
-		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
-		{
-			UILabel label = t.GetComponent<UILabel>();
-			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
-		}
-		return false;
-	}
-
 	/// <summary>Clears the input, then types text into it.</summary>
 	static void Enter(string path, string text)
 	{
@@ -252,7 +242,7 @@ public class GuildGroupTests : Play, System.IDisposable
 	public void ApprovalLetsApplicantInAndMembersTabAppointsIt()
 	{
 		CreateGuild("g2lead", "帮主戊", "同心会");
-		using (RawClient other = new RawClient())
+		using (OtherClient other = new OtherClient())
 		{
 			other.Send("/player/newLogin", "g2member", "127.0.0.1");
 			other.Send("/player/alter", "帮众己", 1, 1, 0);
@@ -293,7 +283,7 @@ public class GuildGroupTests : Play, System.IDisposable
 	public void DiplomacyApprovesAndDismissesAnAlliance()
 	{
 		CreateGuild("g2ally", "盟主庚", "天下会");
-		using (RawClient other = new RawClient())
+		using (OtherClient other = new OtherClient())
 		{
 			other.Send("/player/newLogin", "g2other", "127.0.0.1");
 			other.Send("/player/alter", "盟主辛", 1, 1, 0);
@@ -330,7 +320,7 @@ public class GuildGroupTests : Play, System.IDisposable
 	public void InvitationJoinsAndInfoTabLeaves()
 	{
 		EnterCity("g2invited", "新人癸");
-		using (RawClient other = new RawClient())
+		using (OtherClient other = new OtherClient())
 		{
 			other.Send("/player/newLogin", "g2inviter", "127.0.0.1");
 			other.Send("/player/alter", "帮主子", 1, 1, 0);
@@ -407,39 +397,5 @@ public class GuildGroupTests : Play, System.IDisposable
 		foreach (Transform t in Find(MENU + "TabBar(Clone)").transform)
 			if (t.name.EndsWith("TabButton_" + tab)) return t.gameObject;
 		return null;
-	}
-
-	/// <summary>Another role's game connection to the server stand-in, sending requests in the client's framing (its answers
-	/// are left unread).</summary>
-	sealed class RawClient : System.IDisposable
-	{
-		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
-		int _serial;
-
-		public void Send(string action, params object[] args)
-		{
-			cn.gecko.broadcast.GeneralRequest request = WorldGroupTests.Request(action, args);
-			request.serial = ++_serial;
-			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
-			ProtoByteArray body = new ProtoByteArray();
-			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
-			body.WriteUnsignedInt(0);
-			body.WriteBytes(data, 0, data.Length);
-			byte[] b = body.ToArray();
-			ProtoByteArray packet = new ProtoByteArray();
-			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
-			packet.WriteUnsignedInt(0);
-			packet.WriteUnsignedInt(0);
-			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
-			packet.WriteBytes(b, 0, b.Length);
-			byte[] bytes = packet.ToArray();
-			_client.GetStream().Write(bytes, 0, bytes.Length);
-			System.Threading.Thread.Sleep(50);
-		}
-
-		public void Dispose()
-		{
-			_client.Close();
-		}
 	}
 }

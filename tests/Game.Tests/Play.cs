@@ -139,6 +139,17 @@ public class Play : System.IDisposable
 		PickPetAndEnter();
 	}
 
+	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
+	protected static bool TipShown(string text)
+	{
+		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
+		{
+			UILabel label = t.GetComponent<UILabel>();
+			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
+		}
+		return false;
+	}
+
 	/// <summary>A second game connection to the server stand-in (another player), sending requests in the client's
 	/// framing (its answers are left unread).</summary>
 	protected sealed class OtherClient : System.IDisposable

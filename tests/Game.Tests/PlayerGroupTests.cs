@@ -16,17 +16,6 @@ public class PlayerGroupTests : Play
 		Click(TEST + "SubmitBtn");
 	}
 
-	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
-	static bool TipShown(string text)
-	{
-		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
-		{
-			UILabel label = t.GetComponent<UILabel>();
-			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
-		}
-		return false;
-	}
-
 	/// <summary>Clicks, then runs the frames a user waits before the next click (the screen's Start runs).</summary>
 	static void ClickAndWait(string path)
 	{

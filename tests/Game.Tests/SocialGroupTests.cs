@@ -135,17 +135,6 @@ public class SocialGroupTests : Play, IDisposable
 		Dispose();
 	}
 
-	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
-	static bool TipShown(string text)
-	{
-		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
-		{
-			UILabel label = t.GetComponent<UILabel>();
-			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
-		}
-		return false;
-	}
-
 	/// <summary>Whether a label under path shows text.</summary>
 	static bool Shows(string path, string text)
 	{

@@ -8,17 +8,6 @@ public class VersusTests : Play
 	const string ARENA = "UILayer/ChallengePrefab(Clone)/ChallengeContentPane/";
 	const string BATTLE = "UILayer/BattleSceneUIPrefab(Clone)/";
 
-	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
-	static bool TipShown(string text)
-	{
-		foreach (Transform t in Find("UILayer").GetComponentsInChildren<Transform>())
-		{
-			UILabel label = t.GetComponent<UILabel>();
-			if (t.name == "TipLabelPrefab(Clone)" && label != null && label.text.StartsWith(text)) return true;
-		}
-		return false;
-	}
-
 	/// <summary>A tap, and the frames until the next one (as the host's click runs them).</summary>
 	static void Tap(string path)
 	{
@@ -315,40 +304,5 @@ public class VersusTests : Play
 		Tap(Function("交镖"));
 		Until(() => !Escorting() && PlayerModel.Instance.GetPlayer().wealth.silver == silver + int.Parse(reward));
 		Assert.False(me.escortUntil > System.DateTime.Now);
-	}
-
-	/// <summary>A second game connection to the server stand-in, sending requests in the client's framing (its answers
-	/// are left unread).</summary>
-	sealed class OtherClient : System.IDisposable
-	{
-		readonly System.Net.Sockets.TcpClient _client = new System.Net.Sockets.TcpClient("127.0.0.1", GameServer.GameServerStub.Port);
-		int _serial;
-
-		public void Send(string action, params object[] args)
-		{
-			cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
-			request.action = action;
-			request.xparams = new System.Collections.Generic.List<object>(args);
-			request.serial = ++_serial;
-			byte[] data = com.obrevel.xy.proto.ProtobufUtilsNet.packIntoData(request);
-			ProtoByteArray body = new ProtoByteArray();
-			body.WriteUTF(GameServer.GameServerStub.SERVICE_ID);
-			body.WriteUnsignedInt(0);
-			body.WriteBytes(data, 0, data.Length);
-			byte[] b = body.ToArray();
-			ProtoByteArray packet = new ProtoByteArray();
-			packet.WriteUnsignedInt((uint)(HaConnector.HEADER_SIZE + b.Length));
-			packet.WriteUnsignedInt(0);
-			packet.WriteUnsignedInt(0);
-			packet.WriteBytes(new byte[] { (byte)HaConnector.MESSAGE, 0, 0, 0 }, 0, 4);
-			packet.WriteBytes(b, 0, b.Length);
-			byte[] bytes = packet.ToArray();
-			_client.GetStream().Write(bytes, 0, bytes.Length);
-		}
-
-		public void Dispose()
-		{
-			_client.Close();
-		}
 	}
 }
