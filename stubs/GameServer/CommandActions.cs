@@ -46,13 +46,13 @@ namespace GameServer
 				{
 					return Error("指令错误");
 				}
-				refused = battle.Command(battle.a, parts[0], skillId, parts[2]);
+				refused = battle.Command(battle.SideOf(session.player.id), parts[0], skillId, parts[2]);
 				if (refused != null)
 				{
 					return Error(refused);
 				}
 			}
-			if (battle.Commanded(battle.a))
+			if (battle.Commanded(battle.SideOf(session.player.id)))
 			{
 				session.notifies.Add(new GameStartNotify());
 			}
@@ -70,7 +70,7 @@ namespace GameServer
 			}
 			string soldierId = args[2] as string;
 			int aiId = Convert.ToInt32(args[3]);
-			if (!battle.IsOn(battle.a, soldierId) || _tables.Row<com.obrevel.xy.modules.game.data.GameAi>(aiId) == null)
+			if (!battle.IsOn(battle.SideOf(session.player.id), soldierId) || _tables.Row<com.obrevel.xy.modules.game.data.GameAi>(aiId) == null)
 			{
 				return Error("没有这个战术");
 			}

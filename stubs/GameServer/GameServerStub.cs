@@ -143,7 +143,7 @@ namespace GameServer
 				lock (other.Value.Key)
 				{
 					try { SendMessage(other.Value.Key, other.Value.Value, SERVICE_ID, notify); }
-					catch (IOException) { }
+					catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
 				}
 			}
 		}
@@ -163,7 +163,7 @@ namespace GameServer
 			lock (link.Key)
 			{
 				try { SendMessage(link.Key, link.Value, SERVICE_ID, notify); }
-				catch (IOException) { return false; }
+				catch (Exception e) when (e is IOException || e is ObjectDisposedException) { return false; }
 			}
 			return true;
 		}

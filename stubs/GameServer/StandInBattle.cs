@@ -29,6 +29,8 @@ namespace GameServer
 		public com.obrevel.xy.modules.scene.data.Tollgate tollgate;
 		/// <summary>Soldier id -> the AI (GameAi row) it fights by when it has no command: its strongest skill on the weakest enemy.</summary>
 		public readonly Dictionary<string, int> ai = new Dictionary<string, int>();
+		/// <summary>The roles that have started the next round (a fight of two roles plays it once both have).</summary>
+		public readonly HashSet<string> ready = new HashSet<string>();
 		/// <summary>True when side A's lineup changed since the last round: the next round starts by showing it.</summary>
 		bool _lineupChanged;
 		/// <summary>Soldier id -> (skill id, target soldier id) given for the next round.</summary>
@@ -168,6 +170,12 @@ namespace GameServer
 				}
 			}
 			return null;
+		}
+
+		/// <summary>The side of the role (B when it is not A's).</summary>
+		public ContingentDto SideOf(string playerId)
+		{
+			return a.playerId == playerId ? a : b;
 		}
 
 		public bool IsOn(ContingentDto side, string soldierId)

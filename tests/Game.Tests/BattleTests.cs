@@ -312,5 +312,58 @@ public class BattlePlayTests : Play
 		// the round starts with the switch: the drawn pet comes out, the starter goes to the bench
 		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
 		Until(() => !bc.GetMonsterFromSoldierID(drawnId).isBench && bc.GetMonsterFromSoldierID(starter).isBench);
+		if (Find("UILayer/GameReportPrefab(Clone)") == null) Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
+		Until(() => !BattleManager.IsBattlePlaying());
+	}
+	[Fact]
+	public void InvitationAcceptedFromItsIconFightsTheInviterToThePvpReport()
+	{
+		EnterCity("b6", "应战者");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("b6x", "挑战者");
+			GameServer.PlayerState inviter = null;
+			Until(() => (inviter = GameServer.GameServerStub.PlayerOnline("挑战者")) != null);
+			string me = PlayerModel.Instance.GetPlayerId();
+			string refused = null;
+			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.PvpService.invite(me), string.Empty, null, e => refused = e.message);
+			Until(() => refused == "没有这个玩家");
+			other.Send("/pvp/invite", me);
+
+			// the invitation's icon, then its confirm window: accepted
+			const string ICON = "UILayer/MainUI(Clone)/GuideUIAnchor/GuideLearnButton(Clone)";
+			Until(() => Find(ICON) != null);
+			Click(ICON);
+			Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+			Click("UILayer/ConfirmWindow(Clone)/OkButton");
+			Until(() => inviter.pvpAcceptedBy.Contains(me));
+
+			// the inviter starts the fight: the video comes to this side too, the inviter's lineup pet as the enemy
+			other.Send("/pvp/pvp", me);
+			Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+				&& Find(UI + "Anchor-Right/InstructionPanel/BattleButton") != null);
+			BattleController bc = BattleManager.Instance.GetBattleController();
+			Assert.Equal(inviter.firstLineup[0], bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0].GetSoldierID());
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+
+			// each round is played once both sides have started it
+			const string REPORT = "UILayer/PvPGameReportPrefab(Clone)/";
+			while (Find(REPORT + "Self/NameLabel") == null)
+			{
+				int round = bc.battleRound;
+				string gameId = inviter.battle != null ? inviter.battle.id : null;
+				Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+				if (gameId != null) other.Send("/pvp/start", gameId);
+				Until(() => (bc.battleRound > round && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY) || Find(REPORT + "Self/NameLabel") != null);
+			}
+			Assert.Equal("应战者", Text(REPORT + "Self/NameLabel"));
+			Assert.Equal("挑战者", Text(REPORT + "Enemy/NameLabel"));
+			Assert.Null(inviter.battle);
+			Click(REPORT + "CloseButton");
+			Until(() => !BattleManager.IsBattlePlaying());
+		}
+		// the inviter's leaving is told to this side while it is still on line
+		Until(() => GameServer.GameServerStub.PlayerOnline("挑战者") == null);
 	}
 }
