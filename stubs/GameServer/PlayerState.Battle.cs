@@ -1,9 +1,11 @@
-// Stand-in for the game server's battle records of a role (not the real server): the battle it is in.
+// Stand-in for the game server's battle records of a role (not the real server): the battle it is in and the one it watches.
 namespace GameServer
 {
 	public partial class PlayerState
 	{
 		/// <summary>The battle the role is in, or null.</summary>
 		public StandInBattle battle;
+		/// <summary>The battle the role watches, or null.</summary>
+		public StandInBattle watching;
 	}
 }

@@ -29,6 +29,8 @@ namespace GameServer
 		public com.obrevel.xy.modules.scene.data.Tollgate tollgate;
 		/// <summary>Soldier id -> the AI (GameAi row) it fights by when it has no command: its strongest skill on the weakest enemy.</summary>
 		public readonly Dictionary<string, int> ai = new Dictionary<string, int>();
+		/// <summary>The roles watching the battle: each round played is pushed to them too.</summary>
+		public readonly HashSet<string> watchers = new HashSet<string>();
 		/// <summary>The roles that have started the next round (a fight of two roles plays it once both have).</summary>
 		public readonly HashSet<string> ready = new HashSet<string>();
 		/// <summary>True when side A's lineup changed since the last round: the next round starts by showing it.</summary>
@@ -265,6 +267,7 @@ namespace GameServer
 			_commands.Clear();
 			if (Living(b).Count == 0) End(r, a.playerId);
 			else if (Living(a).Count == 0 || round >= MAX_ROUND) End(r, b.playerId);
+			foreach (string watcher in watchers) GameServerStub.PushTo(watcher, r);
 			return r;
 		}
 

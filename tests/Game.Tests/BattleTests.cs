@@ -366,4 +366,36 @@ public class BattlePlayTests : Play
 		// the inviter's leaving is told to this side while it is still on line
 		Until(() => GameServer.GameServerStub.PlayerOnline("挑战者") == null);
 	}
+	[Fact]
+	public void WatchingAnotherRolesBattleShowsItUntilLeft()
+	{
+		EnterCity("b7", "观战者");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("b7x", "战斗者");
+			GameServer.PlayerState fighter = null;
+			Until(() => (fighter = GameServer.GameServerStub.PlayerOnline("战斗者")) != null);
+			string refused = null;
+			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.WatchGameService.watchGame(fighter.id), string.Empty, null, e => refused = e.message);
+			Until(() => refused == "对方不在战斗中");
+
+			// the other role meets the field monster; its battle is watched as the scene's player cell asks for it
+			other.Send("/pve/ready", FIELD_MONSTER);
+			Until(() => fighter.battle != null);
+			GameVideo video = null;
+			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.WatchGameService.watchGame(fighter.id), string.Empty, e => video = e as GameVideo);
+			Until(() => video != null);
+			BattleManager.Instance.PlayBattle(video, false, true, fighter.id);
+			Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0);
+			Assert.True(BattleManager.Instance.isWatchMode());
+			Assert.Equal("山野狐", BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true)[0].monsterData.name);
+			Assert.Contains(PlayerModel.Instance.GetPlayerId(), fighter.battle.watchers);
+
+			// the watch-end button's handler (the popup that puts the button up is not in the battle UI yet)
+			BattleManager.Instance.GetBattleController().OnWatchEndButtonClick();
+			Until(() => !BattleManager.IsBattlePlaying());
+			Assert.Empty(fighter.battle.watchers);
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("战斗者") == null);
+	}
 }
