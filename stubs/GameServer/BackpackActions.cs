@@ -24,6 +24,41 @@ namespace GameServer
 			_handlers["/backpack/getBackpack"] = GetBackpack;
 			_handlers["/backpack/apply"] = ApplyItem;
 			_handlers["/backpack/sold"] = SoldItem;
+			_handlers["/backpack/applyToPet"] = ApplyToPet;
+		}
+
+		/// <summary>applyToPet(itemIndex, count, playerPetId): a pet exp prop (logic 42) fed to one of the role's pets: its
+		/// exp (PetGainExp); the props are taken and the pet answered.</summary>
+		GeneralResponse ApplyToPet(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int index = Convert.ToInt32(args[0]);
+			int count = Convert.ToInt32(args[1]);
+			PackItemDto stack = p.BagAt(index);
+			if (stack == null)
+			{
+				return Error("物品不存在");
+			}
+			Props props = _tables.Row<GeneralItem>(stack.itemId) as Props;
+			if (props == null || !(props.propsParam is PropsParam_42))
+			{
+				return Error("该物品不能对妖灵使用");
+			}
+			com.obrevel.xy.modules.pet.dto.PetDto pet = FindPet(p, args.Count > 2 ? args[2] as string : null);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			if (count < 1 || stack.count < count)
+			{
+				return Error("物品数量不足");
+			}
+			if (!PetGainExp(session, pet, (long)((PropsParam_42)props.propsParam).exp * count))
+			{
+				return Error("妖灵已无法继续获得经验");
+			}
+			session.notifies.Insert(0, p.BagTakeAt(index, count, TRACE_APPLY));
+			return pet;
 		}
 
 		/// <summary>getBackpack(): the role's stacks and capacity (a new role first gets its start items).</summary>

@@ -14,7 +14,7 @@ namespace GameServer
 		}
 
 		/// <summary>execute(command): "#add_gold count", "#add_silver count", "#add_copper count", "#add_point count",
-		/// "#add_player_exp exp", "#add_pet id count"; refused when unknown or its number is not one.</summary>
+		/// "#add_player_exp exp", "#add_pet id count", "#add_item id count"; refused when unknown or its number is not one.</summary>
 		GeneralResponse Gm(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -23,6 +23,21 @@ namespace GameServer
 			if (words.Length == 3 && words[0] == "#add_pet")
 			{
 				return GmAddPet(session, words);
+			}
+			if (words.Length == 3 && words[0] == "#add_item")
+			{
+				int itemId, itemCount;
+				if (!int.TryParse(words[1], out itemId) || !int.TryParse(words[2], out itemCount))
+				{
+					return Error("GM命令格式错误");
+				}
+				cn.gecko.player.msg.PackItemNotify bag = p.BagAdd(_tables, itemId, itemCount, TRACE_GM);
+				if (bag == null)
+				{
+					return Error("背包已满，请先整理背包");
+				}
+				session.notifies.Add(bag);
+				return new SuccessResponse();
 			}
 			if (words.Length != 2 || !int.TryParse(words[1], out count))
 			{

@@ -133,7 +133,9 @@ public class PetTests : Play, System.IDisposable
 	static void Gm(string command)
 	{
 		const string TEST = "UILayer/TestModulePrefab(Clone)/";
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
 		if (Find(TEST + "Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find(TEST + "Command") != null);
 		Type(TEST + "Command", command);
 		Click(TEST + "SubmitBtn");
 	}
@@ -163,6 +165,52 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal(second.id, PlayerModel.Instance.getLineupDto().first.Single(l => l.position == 1).petDto.id);
 		Assert.Equal("碧水灵", first[1].nameLabel.text);
 		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+	}
+
+	/// <summary>The bag model listens for the bag's notifies from its first use on, on the link of that session: an earlier
+	/// test's session left it on its own link, so it is put on this one (in a game run there is one link).</summary>
+	static void BagListens()
+	{
+		const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+		object manager = typeof(SocketManager).GetField("_instance", Any).GetValue(null);
+		object socket = typeof(SocketManager).GetField("m_Socket", Any).GetValue(manager);
+		foreach (object p in (System.Collections.IEnumerable)typeof(XSocket).GetField("_processors", Any).GetValue(socket))
+		{
+			if (p is BaseDtoExcuteListener && (System.Type)typeof(BaseDtoExcuteListener).GetField("_clsName", Any).GetValue(p) == typeof(cn.gecko.player.msg.PackItemNotify)) return;
+		}
+		ListenerRegister.regDtoExcuter(typeof(cn.gecko.player.msg.PackItemNotify), PacketModel.Instance);
+	}
+
+	[Fact]
+	public void ExpPropFedFromThePropertyTabGradesThePetUp()
+	{
+		EnterCity("pet9", "喂养人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("AddPetExpBtn").gameObject);
+		const string EXP = "UILayer/PetExpPrefab(Clone)/";
+		// no exp prop in the bag: said so, nothing to use
+		Until(() => Find(EXP + "InfoPanel/InfoLabel") != null);
+		Assert.Equal("您目前没有增加妖灵经验道具", Text(EXP + "InfoPanel/InfoLabel"));
+		Assert.Null(Find(EXP + "UseBtn"));
+		Click(EXP + "CloseBtn");
+		ProxyMainModule.Close();
+
+		Gm("#add_item 20501 2");
+		Until(() => PacketModel.Instance.getPropNumByID(20501) == 2);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("AddPetExpBtn").gameObject);
+		Until(() => Find(EXP + "UseBtn") != null);
+		Click(EXP + "UseBtn");
+		// 150 exp: grade 1's 100 and 50 into grade 2
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 2);
+		Assert.Equal(50, PetCageModel.Instance.GetPetDto(pet.id).exp);
+		Assert.True(Tipped("赤焰狐获得经验150"));
+		Until(() => PacketModel.Instance.getPropNumByID(20501) == 1);
+		Until(() => Label(pane, "PetExpLal") == "50/400");
 	}
 
 	/// <summary>Answers the confirm window if one asks (the game asks outside the first scene).</summary>
@@ -242,7 +290,11 @@ public class PetTests : Play, System.IDisposable
 		const string PANE = "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)";
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
 		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount") != null);
-		// the kinds the role owns came with its first pet (the handbook's notify)
+		// the kinds the role owns came with its first pet (the handbook's notify); the handbook model asks for them once a run
+		// of the game, here a run holds several sessions: it asks again for this role's
+		com.obrevel.xy.modules.DataList before = IllustrationManager.Instance.GetIllustrationModel().GetDataList();
+		IllustrationManager.Instance.GetIllustrationModel().Start();
+		Until(() => IllustrationManager.Instance.GetIllustrationModel().GetDataList() != before);
 		Until(() => IllustrationManager.Instance.GetIllustrationModel().hasPet(101));
 		Click(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount");
 		Transform pane = null;
