@@ -289,14 +289,14 @@ public class PetTests : Play, System.IDisposable
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
 		const string PANE = "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)";
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
-		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount") != null);
+		Until(() => Find(MENU + "TabBar(Clone)/3TabButton_Tab_Player_Mount") != null);
 		// the kinds the role owns came with its first pet (the handbook's notify); the handbook model asks for them once a run
 		// of the game, here a run holds several sessions: it asks again for this role's
 		com.obrevel.xy.modules.DataList before = IllustrationManager.Instance.GetIllustrationModel().GetDataList();
 		IllustrationManager.Instance.GetIllustrationModel().Start();
 		Until(() => IllustrationManager.Instance.GetIllustrationModel().GetDataList() != before);
 		Until(() => IllustrationManager.Instance.GetIllustrationModel().hasPet(101));
-		Click(MENU + "TabBar(Clone)/4TabButton_Tab_Player_Mount");
+		Click(MENU + "TabBar(Clone)/3TabButton_Tab_Player_Mount");
 		Transform pane = null;
 		Until(() => (pane = LayerManager.Instance.getUILayer().transform.Find(PANE)) != null && pane.Find("Page/Grid/1").gameObject.activeSelf);
 		// the first mount (the cheapest of the lowest level) is the role's starter kind
