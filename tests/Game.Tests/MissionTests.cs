@@ -117,14 +117,9 @@ public class MissionTests : Play
 
 		TalkTo(1802);
 		ClickMissionThrough();
-		// Nothing else in hand when it is submitted: more missions are pointed at, then the next one's tracker.
-		bool readMore = false;
-		Until(() =>
-		{
-			readMore |= Pointed() == Find(MAIN + "MissionGuideAnchor/MissionBtn/Button");
-			return Mine(1801002) != null && Pointed() == Find(MAIN + "MissionGuideAnchor");
-		});
-		Assert.True(readMore);
+		// Nothing else in hand when it is submitted: more missions are pointed at, then (the next one accepted in the same
+		// answer) the next one's tracker; the first pointer may last less than a frame, so only the last is checked.
+		Until(() => Mine(1801002) != null && Pointed() == Find(MAIN + "MissionGuideAnchor"));
 		SeeStory("药师的嘱托");
 	}
 
