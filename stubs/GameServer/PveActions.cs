@@ -29,6 +29,19 @@ namespace GameServer
 			_handlers["/pve/over"] = PveOver;
 		}
 
+		/// <summary>Puts the role in a fight of its lineup against the monster's tollgate, told to the client by video.</summary>
+		void MonsterBattle(Session session, PveGameVideo video, NpcMonster npc, Tollgate tollgate, List<SoldierDto> monsters)
+		{
+			PlayerState p = session.player;
+			video.npcMonsterId = npc.id;
+			video.gameMapId = tollgate.gameMapId;
+			Pets(session);
+			p.battle = new StandInBattle(_tables, video,
+				StandInBattle.Side(p),
+				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
+			p.battle.tollgate = tollgate;
+		}
+
 		/// <summary>ready(npcMonsterId): the battle against the monster of the role's scene; answered with its video.</summary>
 		GeneralResponse PveReady(Session session, List<object> args)
 		{
@@ -49,13 +62,7 @@ namespace GameServer
 				return Error("妖灵不在这里");
 			}
 			PveGameVideo video = new PveGameVideo();
-			video.npcMonsterId = npc.id;
-			video.gameMapId = tollgate.gameMapId;
-			Pets(session);
-			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p),
-				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
-			p.battle.tollgate = tollgate;
+			MonsterBattle(session, video, npc, tollgate, monsters);
 			GameServerStub.Log("battle " + p.battle.id + " " + p.id + " vs npc " + npc.id);
 			return video;
 		}

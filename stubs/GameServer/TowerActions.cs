@@ -120,13 +120,7 @@ namespace GameServer
 				return Error("此层暂未开放");
 			}
 			TowerPveGameVideo video = new TowerPveGameVideo();
-			video.npcMonsterId = npc.id;
-			video.gameMapId = tollgate.gameMapId;
-			Pets(session);
-			p.battle = new StandInBattle(_tables, video,
-				StandInBattle.Side(p),
-				StandInBattle.Side("npc" + npc.id, npc.name, npc.grade, monsters));
-			p.battle.tollgate = tollgate;
+			MonsterBattle(session, video, npc, tollgate, monsters);
 			return video;
 		}
 
