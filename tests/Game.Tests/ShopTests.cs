@@ -181,15 +181,36 @@ public class ShopTests : Play
 		}
 	}
 
-	// S5 and S4: the VIP button opens the VIP screen (level 0: the next level's rows and the deposit still needed); its
-	// pay button opens the pay screen with the tiers of the channel's pay configuration; paying a tier goes to the
-	// billing, which answers unpaid: nothing is granted.
+	/// <summary>The tab of the bar whose name ends with the type (the bars name their tabs by count and type).</summary>
+	static string Tab(string bar, string type)
+	{
+		foreach (Transform t in Find(bar).transform)
+		{
+			if (t.name.EndsWith("TabButton_" + type)) return bar + "/" + t.name;
+		}
+		return null;
+	}
+
+	// S5 and S4: while the first-pay gift stands in the VIP button's place, the VIP screen opens where a VIP right is
+	// asked for (the cornucopia's tier above the role's VIP: 查看特权): level 0, the next level's rows and the deposit
+	// still needed; its pay button opens the pay screen with the tiers of the channel's pay configuration; paying a tier
+	// goes to the billing, which answers unpaid: nothing is granted.
 	[Fact]
 	public void VipScreenShowsLevelsAndPayGrantsNothingUnpaid()
 	{
 		EnterCity("vip1", "钱多多");
 		Until(() => PayInfoModel.Instance.GetPayInfoVO() != null);
-		Click(MAIN + "TopRightAnchor/ActivityGroup/3_VipBtn");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		Until(() => Find("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar") != null && Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "3") != null);
+		Click(Tab("UILayer/NewBiePanelPrefab(Clone)/Panel/TabBar", "3"));
+		string pot = "UILayer/JuBaoPotPrefab(Clone)/JuBaoPot/";
+		Until(() => Find(pot + "TabBar") != null && Tab(pot + "TabBar", "2") != null);
+		Click(Tab(pot + "TabBar", "2"));
+		Until(() => Find(pot + "VipTipsLabel") != null);
+		Click(pot + "JuBaoBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => Find(VIP + "VipInfoLabel") != null);
 		FrameLoop.Tick(1f / 30f);
 		Assert.Equal("再充值60", Text(VIP + "NextVipLv/GoNextPayLabel"));
@@ -208,7 +229,53 @@ public class ShopTests : Play
 		ClickChild(PAY + "PayInfo/Items", 1);
 		Assert.True(TipShown("当前版本不支持充值"));
 		for (int i = 0; i < 10; i++) FrameLoop.Tick(1f / 30f);
-		Assert.Equal("0", Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel"));
+		Assert.Equal(0, PlayerModel.Instance.GetWealth().gold);
+		Assert.Equal(0, GameServer.GameServerStub.PlayerOnline("钱多多").gold);
 		Click(PAY + "PayInfo/CloseBtn");
+	}
+
+	// S4: the first-pay activity puts up the gift button, whose window shows the activity's rewards and a pay button
+	// (not paid yet) that leads to the pay screen; the operating activities' pay tabs wait for a payment: the single-pay
+	// reward is shut (未满足) and the server refuses it, the accumulated-pay tab offers the pay screen.
+	[Fact]
+	public void FirstPayGiftAndPayActivitiesWaitForAPayment()
+	{
+		EnterCity("pay1", "钱多多");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("钱多多");
+		Until(() => PayInfoModel.Instance.GetPayInfoVO() != null);
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/2_PayBtn") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/2_PayBtn");
+		const string FIRST = "UILayer/FirstPayModulePrefab(Clone)/FirstPay/";
+		Until(() => Find(FIRST + "Items") != null && Find(FIRST + "Items").transform.childCount == 2);
+		Assert.Equal("[62cc67]双倍经验丹[-]x2", Find(FIRST + "Items").transform.GetChild(0).Find("NameLabel").GetComponent<UILabel>().text);
+		Assert.Equal("银币x10000", Find(FIRST + "Items").transform.GetChild(1).Find("NameLabel").GetComponent<UILabel>().text);
+		Assert.Equal("充值", Text(FIRST + "PayBtn/Label"));
+		Click(FIRST + "PayBtn");
+		Until(() => Find(PAY + "PayInfo/Items") != null);
+		Until(() => Find("UILayer/FirstPayModulePrefab(Clone)") == null);
+		Click(PAY + "PayInfo/CloseBtn");
+
+		Click(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn");
+		const string OPS = "UILayer/OperationsPrefab(Clone)/Operations/";
+		Until(() => Find(OPS + "TabBar/2TabButton_2") != null);
+		Click(OPS + "TabBar/2TabButton_2");
+		string single = OPS + "Content/SinglePay(Clone)/Items/2303/";
+		Until(() => Find(single + "RewardBtn/Label") != null);
+		Assert.Equal("单笔充值60元宝", Text(single + "TopLabel"));
+		Assert.Equal("未满足", Text(single + "RewardBtn/Label"));
+		Assert.False(Find(single + "RewardBtn").GetComponent<BoxCollider>().enabled);
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.ActivityService.reward(2303), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("未达到领取条件", refused);
+		Assert.DoesNotContain(2303, p.activityRewardsTaken);
+
+		Click(OPS + "TabBar/3TabButton_3");
+		Until(() => Find(OPS + "Content/AddUpPay(Clone)/Btn/Label") != null);
+		Assert.Equal("累计充值300元宝", Text(OPS + "Content/AddUpPay(Clone)/SubjectLabel"));
+		Assert.Equal("充值", Text(OPS + "Content/AddUpPay(Clone)/Btn/Label"));
+		Click(OPS + "Content/AddUpPay(Clone)/Btn");
+		Until(() => Find(PAY + "PayInfo/Items") != null);
+		Until(() => Find("UILayer/OperationsPrefab(Clone)") == null);
 	}
 }

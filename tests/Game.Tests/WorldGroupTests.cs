@@ -39,8 +39,9 @@ public class WorldGroupTests : Play
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
 		Assert.True(Shown(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet"));
 		Assert.False(Shown(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/7/6_Guild"));
-		Assert.True(Shown(MAIN + "TopRightAnchor/ActivityGroup/3_VipBtn"));
-		Assert.False(Shown(MAIN + "TopRightAnchor/ActivityGroup/2_PayBtn"));
+		// the first-pay activity runs: its gift button stands in the VIP button's place
+		Until(() => Shown(MAIN + "TopRightAnchor/ActivityGroup/2_PayBtn"));
+		Assert.False(Shown(MAIN + "TopRightAnchor/ActivityGroup/3_VipBtn"));
 
 		Click(MAIN + "BottomLeftAnchor/MainBtn/Button");
 		Assert.False(Shown(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup"));
