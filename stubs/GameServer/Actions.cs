@@ -229,6 +229,7 @@ namespace GameServer
 			dto.playerPlots = new List<int>(p.plots);
 			dto.plotId = p.plotDoing;
 			dto.dress = p.DressDto();
+			dto.offlineTime = p.CountOfflineMinutes();
 			return dto;
 		}
 

@@ -123,6 +123,7 @@ namespace GameServer
 				if (!(e is IOException || e is ObjectDisposedException)) Log("connection " + clientId + ": " + e);
 			}
 			lock (s_Sessions) s_Sessions.Remove(session);
+			if (session.player != null) session.player.offlineAt = DateTime.UtcNow;
 			if (session.player != null && !string.IsNullOrEmpty(session.player.nickname))
 			{
 				// the others in the scene see the role go off line

@@ -1,5 +1,5 @@
 // Stand-in for the game server's handlers of PlayerService past the start path (not the real server): renaming the role,
-// and the role's exp, grade and grade titles as the other handlers grant them.
+// the offline exp, and the role's exp, grade and grade titles as the other handlers grant them.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -23,6 +23,49 @@ namespace GameServer
 		{
 			_handlers["/player/modify"] = Rename;
 			_handlers["/player/convertPlayerId"] = ConvertPlayerId;
+			_handlers["/player/receiveFreeExp"] = (s, a) => ReceiveOfflineExp(s, 1);
+			_handlers["/player/receiveFree3Exp"] = (s, a) => ReceiveOfflineExp(s, 3);
+		}
+
+		/// <summary>The StaticConfig rows of the offline exp: the factors of the formula, the least minutes off line, the
+		/// most minutes paid for in gold, the grade from which there is none.</summary>
+		const int CONFIG_OFFLINE_FACTOR = 1474, CONFIG_OFFLINE_CON_TIME = 1482, CONFIG_OFFLINE_MAX_TIME = 1483, CONFIG_OFFLINE_MAX_GRADE = 1484;
+		const int TRACE_OFFLINE_EXP = 2307;
+
+		float Factor(int id)
+		{
+			StaticConfig row = _tables.Row<StaticConfig>(id);
+			return row != null ? float.Parse(row.value, System.Globalization.CultureInfo.InvariantCulture) : 0f;
+		}
+
+		/// <summary>receiveFreeExp() / receiveFree3Exp(): the exp of the minutes off line (the formula of the client's
+		/// window), once; the threefold take costs the gold of the minutes (capped). Refused below the least minutes, from
+		/// the top grade, and when the gold is short.</summary>
+		GeneralResponse ReceiveOfflineExp(Session session, int times)
+		{
+			PlayerState p = session.player;
+			int minutes = p.offlineMinutes;
+			if (minutes < Factor(CONFIG_OFFLINE_CON_TIME) || p.grade >= Factor(CONFIG_OFFLINE_MAX_GRADE))
+			{
+				return Error("没有可领取的离线经验");
+			}
+			double k = Factor(CONFIG_OFFLINE_FACTOR), K = Factor(CONFIG_OFFLINE_FACTOR + 1), E = Factor(CONFIG_OFFLINE_FACTOR + 2), m = Factor(CONFIG_OFFLINE_FACTOR + 3);
+			double k2 = Factor(CONFIG_OFFLINE_FACTOR + 4), K2 = Factor(CONFIG_OFFLINE_FACTOR + 5), E2 = Factor(CONFIG_OFFLINE_FACTOR + 6), m2 = Factor(CONFIG_OFFLINE_FACTOR + 7);
+			double level = (p.grade - 1) / E2;
+			long exp = Math.Max(0, (long)Math.Round((k + (K - k) * Math.Pow(level, E)) * (m + (k2 - m) * Math.Pow(level, K2)) / 60) * 24 * minutes);
+			if (times > 1)
+			{
+				int gold = Math.Max(0, (int)Math.Round(Math.Ceiling(p.grade / 10.0) * Math.Min(minutes, Factor(CONFIG_OFFLINE_MAX_TIME)) / m2 * 2, 0));
+				if (p.gold < gold)
+				{
+					return Error("元宝不足");
+				}
+				p.gold -= gold;
+				session.notifies.Add(Wealth(p, TRACE_OFFLINE_EXP));
+			}
+			p.offlineMinutes = 0;
+			GainExp(session, exp * times, TRACE_OFFLINE_EXP);
+			return new SuccessResponse();
 		}
 
 		/// <summary>convertPlayerId(nickname): the id of the role of that name; an empty id when nobody holds it.</summary>

@@ -262,4 +262,41 @@ public class ActivityTests : Play
 		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000001").GetComponent<BoxCollider>());
 		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
 	}
+
+	/// <summary>The role, made and left by another connection half an hour ago, logs in on the client: the world's first
+	/// entry opens the offline exp window with the exp of the thirty minutes; the threefold take wants 60 gold the role
+	/// lacks (the recharge question shows, nothing taken); the plain take raises the role to grade 3, once.</summary>
+	[Fact]
+	public void OfflineExpOfTheMinutesOffLineIsTakenOnce()
+	{
+		StartClient();
+		GameServer.PlayerState p = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("offline1", "云天行");
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("云天行")) != null);
+		}
+		Until(() => p.offlineAt != null);
+		p.offlineAt = p.offlineAt.Value.AddMinutes(-30);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "offline1";
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		string offline = "UILayer/OfflineExpPrefab(Clone)/OfflineExp/";
+		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		Assert.Equal("720", Text(offline + "ExpLabel"));
+		Assert.Equal("60", Text(offline + "GoldLabel"));
+		Click(offline + "TripleTakeBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/InfoLabel") != null);
+		Assert.Equal("您的元宝不足，是否马上充值？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(30, p.offlineMinutes);
+		Click(offline + "TakeBtn");
+		Until(() => Find("UILayer/OfflineExpPrefab(Clone)") == null);
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel") == "3");
+		Assert.Equal(220, p.exp);
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.PlayerService.receiveFreeExp(), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("没有可领取的离线经验", refused);
+	}
 }
