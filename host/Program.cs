@@ -102,9 +102,20 @@ namespace Host
 				Stopwatch watch = Stopwatch.StartNew();
 				FrameLoop.Tick(FRAME);
 				if (Application.loadedLevelName != s_Level) Load(Application.loadedLevelName);
+				TellEffects();
 				int rest = (int)(FRAME * 1000) - (int)watch.ElapsedMilliseconds;
 				if (rest > 0) Thread.Sleep(rest);
 			}
+		}
+
+		static readonly HashSet<UnityEngine.Object> s_Effects = new HashSet<UnityEngine.Object>();
+
+		/// <summary>An effect that starts playing is told as it starts (most last a second or two, less than a command's frames).</summary>
+		static void TellEffects()
+		{
+			foreach (EffectTime effect in UnityEngine.Object.FindObjectsOfType(typeof(EffectTime)))
+				if (s_Effects.Add(effect)) Console.WriteLine("(effect " + ScreenText.PathOf(effect.transform) + ")");
+			s_Effects.RemoveWhere(e => e == null);
 		}
 
 		static void Click(string path)

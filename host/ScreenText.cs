@@ -1,4 +1,4 @@
-// The screen as text: what is drawn when nothing is drawn. Lists the active objects that show text or take clicks,
+// The screen as text: what is drawn when nothing is drawn. Lists the active objects that show text, take clicks or play an effect,
 // by their object path, grouped under their root (a window, a layer).
 using System;
 using System.Collections.Generic;
@@ -34,6 +34,7 @@ namespace Host
 			else if (label != null && !string.IsNullOrEmpty(label.text)) lines.Append("  label  " + path + ": " + label.text + "\n");
 			if (input == null && TakesClicks(go))
 				lines.Append("  button " + path + "\n");
+			if (Plays(go)) lines.Append("  effect " + path + "\n");
 			List<Transform> children = Children(t);
 			for (int i = 0; i < children.Count; i++) Walk(children[i], path + "/" + Segment(children, i), lines);
 		}
@@ -47,6 +48,22 @@ namespace Host
 					if (type.GetMethod("OnClick", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null) != null)
 						return true;
 			return false;
+		}
+
+		/// <summary>An effect on the screen (an object with its life span, EffectTime).</summary>
+		static bool Plays(GameObject go)
+		{
+			foreach (Component c in go.GetComponents<Component>())
+				if (c != null && c.GetType().Name == "EffectTime") return true;
+			return false;
+		}
+
+		/// <summary>The object's path as Describe writes it.</summary>
+		public static string PathOf(Transform t)
+		{
+			if (t.parent == null) return t.name;
+			List<Transform> siblings = Children(t.parent);
+			return PathOf(t.parent) + "/" + Segment(siblings, siblings.IndexOf(t));
 		}
 
 		static List<Transform> Children(Transform t)

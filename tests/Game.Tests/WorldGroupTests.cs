@@ -316,3 +316,42 @@ public class SceneServiceTests
 		return WorldGroupTests.Request(action, args);
 	}
 }
+
+// Group W's later jobs: play effects, buffs on the main UI, the world guides, the map window's scene list.
+public class WorldJobsTests : Play
+{
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+
+	static bool Shown(string path)
+	{
+		return Find(path) != null;
+	}
+
+	/// <summary>A GM command sent from the developer test window, as a tester types it; the window is closed again.</summary>
+	static void Gm(string command)
+	{
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find("UILayer/TestModulePrefab(Clone)") != null);
+		Type("UILayer/TestModulePrefab(Clone)/Command", command);
+		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
+		Until(() => TipShown("Gm Cmd"));
+		ProxyTestModule.Close();
+	}
+
+	// W9: a grade-up while the main UI shows plays the level effect on the grade, over the effect layer's backdrop; the
+	// effect goes when it has run, and the backdrop with it.
+	[Fact]
+	public void GradeUpPlaysTheLevelEffectOnTheMainUi()
+	{
+		EnterCity("w9user", "特效壬");
+		Until(() => !UIManager.UILOCK);
+		Gm("#add_player_exp 500");
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel") == "3");
+		const string EFFECT = "UILayer/PlayEffectPrefab(Clone)/";
+		Until(() => Shown(EFFECT + "eff_UI_IconEffects_009"));
+		Assert.Equal(Find(MAIN + "TopLeftAnchor/PlayerInfoPane/UpgradeEffect").transform.position, Find(EFFECT + "eff_UI_IconEffects_009").transform.position);
+		Assert.True(Shown(EFFECT + "Bg"));
+		Until(() => !Shown(EFFECT + "eff_UI_IconEffects_009"));
+		Assert.False(Shown(EFFECT + "Bg"));
+	}
+}
