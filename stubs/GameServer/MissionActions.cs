@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.mission.data;
 using com.obrevel.xy.modules.mission.dto;
 using com.obrevel.xy.modules.player.data;
@@ -21,6 +22,10 @@ namespace GameServer
 			_handlers["/mission/accept"] = MissionAccept;
 			_handlers["/mission/submit"] = MissionSubmit;
 			_handlers["/mission/drop"] = MissionDrop;
+			_handlers["/mission/openCycleRefresh"] = MissionOpenCycleRefresh;
+			_handlers["/mission/cycleRefresh"] = MissionCycleRefresh;
+			_handlers["/mission/rewardCycleRefresh"] = MissionRewardCycleRefresh;
+			_handlers["/mission/autoFinish"] = MissionAutoFinish;
 		}
 
 		/// <summary>enter(): the missions the role may accept now and the ones it holds.</summary>
@@ -36,13 +41,18 @@ namespace GameServer
 				{
 					list.acceptedmissions.Add(MissionDto(m, p.missions[m.id]));
 				}
-				else if (MissionAcceptable(p, m) == null)
+				// Cycle missions are offered by their npc's talk and the bounty board, not in this list.
+				else if (!(m is CycleMission) && MissionAcceptable(p, m) == null)
 				{
 					list.acceptables.Add(MissionDto(m, PlayerMissionDto.PlayerMissionStatus_Acceptable));
 				}
 			}
 			list.cycleMissionProgresses = new CycleMissionProgressNotify();
 			list.cycleMissionProgresses.cycleMissionType = new List<CycleMissionTypeNotify>();
+			if (p.bountyOrders.Count > 0)
+			{
+				list.cycleRefreshMissions = BountyBoard(p);
+			}
 			return list;
 		}
 
@@ -56,6 +66,10 @@ namespace GameServer
 			if (p.missionsDone.Contains(m.id) && m.repeatType != Mission.MissionRepeatType_Daily)
 			{
 				return "任务已完成";
+			}
+			if (m.type == Mission.MissionType_Cycle_Daily_Refresh && BountyOrderOf(p, m.id) == 0)
+			{
+				return "悬赏榜上没有这个任务";
 			}
 			// A mission that follows another waits until that one is submitted.
 			foreach (Mission before in _tables.Rows<Mission>())
@@ -168,6 +182,12 @@ namespace GameServer
 				}
 			}
 
+			int order = BountyOrderOf(p, m.id);
+			if (order != 0)
+			{
+				return BountySubmitted(session, order);
+			}
+
 			SubmitRewards rewards = new SubmitRewards();
 			rewards.rewardArray = m.submitRewards != null && m.submitRewards.rewardArray != null ? m.submitRewards.rewardArray : new List<ItemDto>();
 			rewards.maleRewardArray = m.submitRewards != null && m.submitRewards.maleRewardArray != null ? m.submitRewards.maleRewardArray : rewards.rewardArray;
@@ -266,6 +286,239 @@ namespace GameServer
 			notify.grade = p.grade;
 			notify.traceTypeId = traceTypeId;
 			return notify;
+		}
+
+		// The bounty board (the cycle-refresh missions): a few CycleMission rows of the bounty type, each with a reward
+		// level drawn by the rows' rates, offered until the board is drawn again.
+		const int CONFIG_BOUNTY_REDRAW_MINS = XYStaticConfigs.CYCLEREFRESHMISS_REFRESH_MINS;
+		const int CONFIG_BOUNTY_REFRESH_GOLD = XYStaticConfigs.CYCLEREFRESHMISS_REFRESH_GOLD;
+		const int CONFIG_BOUNTY_SHOWN = XYStaticConfigs.CYCLEREFRESHMISS_UI_SHOW_MAX;
+		/// <summary>The TraceType row of what the bounty board takes and gives.</summary>
+		const int TRACE_BOUNTY = 503;
+		static readonly Random s_BountyDraw = new Random();
+
+		/// <summary>openCycleRefresh(): the role's bounty board, drawn anew when its time is up.</summary>
+		GeneralResponse MissionOpenCycleRefresh(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (BountyType() == null)
+			{
+				return Error("悬赏任务未开放");
+			}
+			if (p.bountyOrders.Count == 0 || DateTime.Now >= p.bountyRedrawAt)
+			{
+				DrawBounty(p);
+			}
+			return BountyBoard(p);
+		}
+
+		/// <summary>cycleRefresh(): the orders not in hand are drawn again, for gold.</summary>
+		GeneralResponse MissionCycleRefresh(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int gold = ConfigInt(CONFIG_BOUNTY_REFRESH_GOLD, 0);
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			bool free = false;
+			foreach (KeyValuePair<int, int[]> order in p.bountyOrders)
+			{
+				if (!p.missions.ContainsKey(order.Value[0])) free = true;
+			}
+			if (!free)
+			{
+				return Error("所有任务正在进行中，无法进行刷新");
+			}
+			p.gold -= gold;
+			session.notifies.Add(Wealth(p, TRACE_BOUNTY));
+			DrawBounty(p);
+			return BountyBoard(p);
+		}
+
+		/// <summary>rewardCycleRefresh(): the reward of the bounty type's fall, once all its orders of the day are done.</summary>
+		GeneralResponse MissionRewardCycleRefresh(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			CycleMissionType type = BountyType();
+			if (type == null || p.bountyOverCount < type.maxCount)
+			{
+				return Error("需完全所有的任务才能领取");
+			}
+			if (p.bountyRewarded)
+			{
+				return Error("奖励已领取");
+			}
+			FallItem fall = _tables.Row<FallItem>(type.fallItemId);
+			GeneralResponse full = fall == null ? null : GiveItems(session, fall.itemId, fall.itemCount, TRACE_BOUNTY);
+			if (full != null)
+			{
+				return full;
+			}
+			p.bountyRewarded = true;
+			return new SuccessResponse();
+		}
+
+		/// <summary>autoFinish(missionId): an accepted order is done at once for its mission's gold.</summary>
+		GeneralResponse MissionAutoFinish(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			Mission m = _tables.Row<Mission>(Convert.ToInt32(args[0]));
+			if (m == null || !p.missions.ContainsKey(m.id) || BountyOrderOf(p, m.id) == 0)
+			{
+				return Error("任务未接受");
+			}
+			if (p.gold < m.autoSubmitGold)
+			{
+				return Error("元宝不足");
+			}
+			p.gold -= m.autoSubmitGold;
+			session.notifies.Add(Wealth(p, TRACE_BOUNTY));
+			p.missions[m.id] = PlayerMissionDto.PlayerMissionStatus_Submitable;
+			return SubmitMission(session, m.id);
+		}
+
+		CycleMissionType BountyType()
+		{
+			foreach (CycleMissionType type in _tables.Rows<CycleMissionType>())
+			{
+				if (type.cycleMissionTypeId == CycleMissionType.CycleMissionTypeEnum_CYCLE_REFRESH) return type;
+			}
+			return null;
+		}
+
+		/// <summary>The board's order of that mission while it is not done; 0 when none.</summary>
+		static int BountyOrderOf(PlayerState p, int missionId)
+		{
+			foreach (KeyValuePair<int, int[]> order in p.bountyOrders)
+			{
+				if (order.Value[0] == missionId && !p.bountyDone.Contains(order.Key)) return order.Key;
+			}
+			return 0;
+		}
+
+		/// <summary>Orders in hand stay; the other places get bounty missions the role's grade allows and not on the
+		/// board, each with a reward level drawn by rate.</summary>
+		void DrawBounty(PlayerState p)
+		{
+			List<int> keep = new List<int>();
+			foreach (KeyValuePair<int, int[]> order in p.bountyOrders)
+			{
+				if (p.missions.ContainsKey(order.Value[0])) keep.Add(order.Key);
+			}
+			foreach (int order in new List<int>(p.bountyOrders.Keys))
+			{
+				if (!keep.Contains(order))
+				{
+					p.bountyOrders.Remove(order);
+					p.bountyDone.Remove(order);
+				}
+			}
+			List<CycleMission> free = new List<CycleMission>();
+			foreach (Mission m in _tables.Rows<Mission>())
+			{
+				CycleMission c = m as CycleMission;
+				if (c == null || c.cycleMissionTypeId != CycleMissionType.CycleMissionTypeEnum_CYCLE_REFRESH || p.missions.ContainsKey(c.id)) continue;
+				if (!GradeAllows(p, c)) continue;
+				free.Add(c);
+			}
+			for (int order = 1; order <= ConfigInt(CONFIG_BOUNTY_SHOWN, 3) && free.Count > 0; order++)
+			{
+				if (p.bountyOrders.ContainsKey(order)) continue;
+				CycleMission m = free[s_BountyDraw.Next(free.Count)];
+				free.Remove(m);
+				p.bountyOrders[order] = new int[] { m.id, DrawRewardLevel(m.id) };
+			}
+			p.bountyRedrawAt = DateTime.Now.AddMinutes(ConfigInt(CONFIG_BOUNTY_REDRAW_MINS, 60));
+		}
+
+		bool GradeAllows(PlayerState p, Mission m)
+		{
+			if (m.acceptConditions == null || m.acceptConditions.acceptConditionArray == null) return true;
+			foreach (AcceptCondition c in m.acceptConditions.acceptConditionArray)
+			{
+				AcceptCondition_1 grade = c as AcceptCondition_1;
+				if (grade != null && p.grade < grade.minGrade) return false;
+			}
+			return true;
+		}
+
+		int DrawRewardLevel(int missionId)
+		{
+			List<CycleRefreshRewardLevel> levels = _tables.Rows<CycleRefreshRewardLevel>().FindAll(l => l.missionId == missionId);
+			int total = 0;
+			foreach (CycleRefreshRewardLevel l in levels) total += l.rate;
+			int roll = total > 0 ? s_BountyDraw.Next(total) : 0;
+			foreach (CycleRefreshRewardLevel l in levels)
+			{
+				if (roll < l.rate) return l.id;
+				roll -= l.rate;
+			}
+			return levels.Count > 0 ? levels[0].id : 0;
+		}
+
+		CycleRefreshMissonDto BountyBoard(PlayerState p)
+		{
+			CycleRefreshMissonDto board = new CycleRefreshMissonDto();
+			board.missions = new List<PlayerCycleRefreshMissonDto>();
+			foreach (KeyValuePair<int, int[]> order in p.bountyOrders)
+			{
+				Mission m = _tables.Row<Mission>(order.Value[0]);
+				int status = p.bountyDone.Contains(order.Key) ? PlayerMissionDto.PlayerMissionStatus_Over
+					: p.missions.ContainsKey(m.id) ? p.missions[m.id] : PlayerMissionDto.PlayerMissionStatus_Acceptable;
+				PlayerMissionDto state = MissionDto(m, status);
+				PlayerCycleRefreshMissonDto dto = new PlayerCycleRefreshMissonDto();
+				dto.missionId = m.id;
+				dto.status = status;
+				dto.completions = state.completions;
+				dto.rewardLevel = order.Value[1];
+				dto.orderId = order.Key;
+				board.missions.Add(dto);
+			}
+			board.remainRefreshTimes = Math.Max((long)(p.bountyRedrawAt - DateTime.Now).TotalMilliseconds, 0);
+			board.overCount = p.bountyOverCount;
+			board.rewarded = p.bountyRewarded;
+			return board;
+		}
+
+		/// <summary>A bounty order submitted: done on the board, counted, and paid by its reward level (exp and silver by
+		/// the role's grade, and the level's items).</summary>
+		GeneralResponse BountySubmitted(Session session, int order)
+		{
+			PlayerState p = session.player;
+			p.bountyDone.Add(order);
+			p.bountyOverCount++;
+			CycleRefreshRewardLevel level = _tables.Row<CycleRefreshRewardLevel>(p.bountyOrders[order][1]);
+			SubmitRewards rewards = new SubmitRewards();
+			rewards.rewardArray = new List<ItemDto>();
+			if (level != null)
+			{
+				int exp = p.grade * level.expFactor1 + level.expFactor2;
+				int silver = p.grade * level.sliverFactor1 + level.sliverFactor2;
+				ItemConfig items = _tables.Row<ItemConfig>(level.itemConfigId);
+				GeneralResponse full = items == null ? null : GiveItems(session, items.itemId, items.itemCount, TRACE_BOUNTY);
+				if (full != null)
+				{
+					return full;
+				}
+				for (int i = 0; items != null && i < items.itemId.Count; i++)
+				{
+					rewards.rewardArray.Add(new ItemDto { itemId = items.itemId[i], itemCount = items.itemCount[i] });
+				}
+				if (silver > 0)
+				{
+					p.silver += silver;
+					session.notifies.Add(Wealth(p, TRACE_BOUNTY));
+					rewards.rewardArray.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
+				}
+				if (exp > 0)
+				{
+					session.notifies.Add(GainExp(p, exp, TRACE_BOUNTY));
+					rewards.rewardArray.Add(new ItemDto { itemId = ITEM_EXP, itemCount = exp });
+				}
+			}
+			rewards.maleRewardArray = rewards.rewardArray;
+			return rewards;
 		}
 	}
 }

@@ -11,5 +11,13 @@ namespace GameServer
 		public readonly Dictionary<int, int> missionCounts = new Dictionary<int, int>();
 		/// <summary>Missions submitted (once-only missions are not offered again).</summary>
 		public readonly HashSet<int> missionsDone = new HashSet<int>();
+
+		/// <summary>The bounty board: its orders (order id -> mission id and reward level row), when it is drawn again,
+		/// the orders done of this board's count, and whether the all-done reward was taken.</summary>
+		public readonly SortedDictionary<int, int[]> bountyOrders = new SortedDictionary<int, int[]>();
+		public readonly HashSet<int> bountyDone = new HashSet<int>();
+		public System.DateTime bountyRedrawAt;
+		public int bountyOverCount;
+		public bool bountyRewarded;
 	}
 }
