@@ -1,9 +1,12 @@
-// Stand-in for the game server's handlers of PetEquipmentService (not the real server): intensifying the equipment in the bag.
+// Stand-in for the game server's handlers of PetEquipmentService (not the real server): intensifying the equipment in the bag,
+// and a pet's wearing and taking off equipment.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using cn.gecko.player.data;
 using cn.gecko.player.msg;
+using com.obrevel.xy.modules.pet.data;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 
@@ -13,12 +16,16 @@ namespace GameServer
 	{
 		/// <summary>TraceType row: a cost taken or a result given by intensifying.</summary>
 		const int TRACE_INTENSIFY = 2105;
+		/// <summary>TraceType row: equipment put on or taken off a pet.</summary>
+		const int TRACE_PET_EQUIPMENT = 3211;
 
 		void RegisterPetEquipment()
 		{
 			_handlers["/petEquipment/star"] = StarEquipment;
 			_handlers["/petEquipment/decompose"] = DecomposeEquipment;
 			_handlers["/petEquipment/identify"] = IdentifyEquipment;
+			_handlers["/petEquipment/wear"] = WearEquipment;
+			_handlers["/petEquipment/takeoff"] = TakeOffEquipment;
 		}
 
 		/// <summary>The EquipmentDto of the bag's equipment with this uniqueId, or null.</summary>
@@ -174,6 +181,132 @@ namespace GameServer
 			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
 			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
 			return equipment;
+		}
+	
+		/// <summary>Whether the pet's grade has opened the part (PetGrade.openEquipmentPart of its grade or one below) and its
+		/// population has it (PetPopulation.parts).</summary>
+		bool PartOpen(PetDto pet, int part)
+		{
+			PetPopulation population = _tables.Row<PetPopulation>(Math.Max(PetRow(pet).population, 1));
+			if (population == null || population.parts == null || !population.parts.Contains(part)) return false;
+			return _tables.Rows<PetGrade>().Exists(g => g.id <= pet.grade && g.openEquipmentPart != null && g.openEquipmentPart.Contains(part));
+		}
+
+		/// <summary>wear(playerPetId, "index,..."): the pet puts on the bag's equipment in those slots, each on its part (open
+		/// by the pet's grade and population; a weapon of the pet's type or common); what it wore there goes back to the bag
+		/// in the freed slot. Refused, nothing changed, on any one that can't. Answers the pet.</summary>
+		GeneralResponse WearEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = FindPet(p, args[0] as string);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			List<PackItemDto> stacks = new List<PackItemDto>();
+			foreach (string index in (args[1] as string ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int slot;
+				PackItemDto stack = int.TryParse(index, out slot) ? p.BagAt(slot) : null;
+				Equipment row = stack != null ? _tables.Row<GeneralItem>(stack.itemId) as Equipment : null;
+				if (row == null || !(stack.extra is EquipmentDto) || stacks.Contains(stack))
+				{
+					return Error("装备不存在");
+				}
+				if (!PartOpen(pet, row.partType))
+				{
+					return Error("妖灵等级不足，该部位未开启");
+				}
+				if (row.partType == PET_EQUIPMENT_WEAPON && row.type != pet.type && row.type != EQUIPMENT_COMMON)
+				{
+					return Error("妖灵不能装备这类武器");
+				}
+				if (stacks.Exists(s => ((Equipment)_tables.Row<GeneralItem>(s.itemId)).partType == row.partType))
+				{
+					return Error("同一部位只能穿一件装备");
+				}
+				stacks.Add(stack);
+			}
+			if (stacks.Count == 0)
+			{
+				return Error("请选择装备");
+			}
+			PackItemNotify notify = null;
+			foreach (PackItemDto stack in stacks)
+			{
+				EquipmentDto wear = (EquipmentDto)stack.extra;
+				int part = ((Equipment)_tables.Row<GeneralItem>(stack.itemId)).partType;
+				notify = p.BagTakeAt(stack.index, 1, TRACE_PET_EQUIPMENT, notify);
+				EquipmentDto old = pet.equipmentDtos.Find(e => WornPart(e) == part);
+				if (old != null)
+				{
+					pet.equipmentDtos.Remove(old);
+					p.BagPutAt(stack.index, Unworn(old), TRACE_PET_EQUIPMENT, notify);
+				}
+				pet.equipmentDtos.Add(wear);
+			}
+			session.notifies.Add(notify);
+			return pet;
+		}
+
+		/// <summary>takeoff(playerPetId, "uniqueId,..."): the pet's equipment so named goes back to the bag, each in a free
+		/// slot; refused, nothing changed, when one is not worn by it or the bag has too few free slots. Answers the pet.</summary>
+		GeneralResponse TakeOffEquipment(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = FindPet(p, args[0] as string);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			List<EquipmentDto> off = new List<EquipmentDto>();
+			foreach (string id in (args[1] as string ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				EquipmentDto worn = pet.equipmentDtos.Find(e => e.uniqueId == id);
+				if (worn == null || off.Contains(worn))
+				{
+					return Error("妖灵没有穿这件装备");
+				}
+				off.Add(worn);
+			}
+			if (off.Count == 0)
+			{
+				return Error("请选择装备");
+			}
+			if (p.bagCapability - p.BagUsed(_tables) < off.Count)
+			{
+				return Error("背包空间不足");
+			}
+			PackItemNotify notify = null;
+			foreach (EquipmentDto worn in off)
+			{
+				pet.equipmentDtos.Remove(worn);
+				notify = p.BagPutAt(-1, Unworn(worn), TRACE_PET_EQUIPMENT, notify);
+			}
+			session.notifies.Add(notify);
+			return pet;
+		}
+
+		const int PET_EQUIPMENT_WEAPON = 0;
+		const int EQUIPMENT_COMMON = 2;
+
+		int WornPart(EquipmentDto e)
+		{
+			Equipment row = _tables.Row<GeneralItem>(e.equipmentId) as Equipment;
+			return row != null ? row.partType : -1;
+		}
+
+		/// <summary>A bag stack holding the worn equipment again.</summary>
+		PackItemDto Unworn(EquipmentDto e)
+		{
+			PackItemDto s = new PackItemDto();
+			s.itemId = e.equipmentId;
+			s.count = 1;
+			s.uniqueId = e.uniqueId;
+			s.extra = e;
+			RealItem row = _tables.Row<GeneralItem>(e.equipmentId) as RealItem;
+			s.bindType = row != null ? row.bindType : 0;
+			return s;
 		}
 	}
 }

@@ -313,4 +313,36 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("下坐骑", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
 		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
 	}
+
+	[Fact]
+	public void EquipmentTabPutsTheBagsSwordOnThePetAndKeepsLockedPartsShut()
+	{
+		EnterCity("pet10", "配装人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject tab = OpenTab("3TabButton_Tab_Pet_Equipment", "PetEquipmentInfoContent");
+		Assert.Equal("Lv 10", Label(tab, "EquipmentBgPanel/Part_1/LvLbl"));
+		// the second part opens at grade 10
+		UICamera.Click(tab.transform.Find("EquipmentBgPanel/Part_1").gameObject);
+		Assert.True(Tipped("需要达到 10 级才能开启"));
+		Assert.Null(Find("UILayer/ChangeEquipContainer(Clone)"));
+
+		// the weapon part lists the bag's weapons; the wooden sword is chosen and worn
+		UICamera.Click(tab.transform.Find("EquipmentBgPanel/Part_0").gameObject);
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		Until(() => Find(CHANGE + "Left/Grid") != null);
+		ItemCell wood = Find(CHANGE + "Left/Grid").GetComponentsInChildren<ItemCell>().Single(c => c.dto.itemId == 21011);
+		UICamera.Click(wood.gameObject);
+		Assert.Contains("木剑", Text(CHANGE + "Right/DescLabel"));
+		Click(CHANGE + "ButtonGroup/ChangeButton");
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).equipmentDtos.Count == 1);
+		Assert.Equal(21011, PetCageModel.Instance.GetPetDto(pet.id).equipmentDtos[0].equipmentId);
+		Until(() => tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011") != null && tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011").gameObject.activeSelf);
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 0);
+	}
 }
