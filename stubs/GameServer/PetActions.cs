@@ -7,6 +7,7 @@ using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
+using cn.gecko.player.data;
 
 namespace GameServer
 {
@@ -24,6 +25,8 @@ namespace GameServer
 			_handlers["/pet/allocate"] = Allocate;
 			_handlers["/pet/follow"] = Follow;
 			_handlers["/pet/unFollow"] = UnFollow;
+			_handlers["/pet/refreshQualification"] = RefreshQualification;
+			_handlers["/pet/replaceQualification"] = ReplaceQualification;
 		}
 
 		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
@@ -372,6 +375,78 @@ namespace GameServer
 				if (points.ContainsKey(s.skillSeriesId)) s.skillPoint = points[s.skillSeriesId];
 			}
 			return new SuccessResponse();
+		}
+	
+		/// <summary>TraceType row: what resetting a pet's qualifications took.</summary>
+		const int TRACE_PET_RESET = 3212;
+
+		/// <summary>refreshQualification(playerPetId): takes the pet level's PetLevel.propsCount (1 without a row) of the
+		/// qualification prop (StaticConfig 1241), the shortfall paid in gold at the prop's price, and rolls new
+		/// qualifications in the Pet row's ranges; they wait for replaceQualification. Answers them.</summary>
+		GeneralResponse RefreshQualification(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = FindPet(p, args[0] as string);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			Pet row = PetRow(pet);
+			int propsId = Config(1241, 24101);
+			PetLevel level = _tables.Row<PetLevel>(row.level);
+			int need = level != null ? level.propsCount : 1;
+			int lack = Math.Max(0, need - p.BagCount(propsId));
+			RealItem props = _tables.Row<GeneralItem>(propsId) as RealItem;
+			int gold = lack * (props != null ? props.buyPrice : 0);
+			if (p.gold < gold)
+			{
+				return Error("资质丹数量不足，元宝不足");
+			}
+			if (need - lack > 0)
+			{
+				session.notifies.Add(p.BagTake(propsId, need - lack, TRACE_PET_RESET));
+			}
+			if (gold > 0)
+			{
+				p.gold -= gold;
+				session.notifies.Add(Wealth(p, TRACE_PET_RESET));
+			}
+			PetQualificationDto q = new PetQualificationDto();
+			q.nature = pet.nature;
+			q.power = Between(row.minPower, row.maxPower);
+			q.agility = Between(row.minAgility, row.maxAgility);
+			q.intelligence = Between(row.minIntelligence, row.maxIntelligence);
+			q.endurance = Between(row.minEndurance, row.maxEndurance);
+			q.spirit = Between(row.minSpirit, row.maxSpirit);
+			p.petQualifications[pet.id] = q;
+			return q;
+		}
+
+		/// <summary>replaceQualification(playerPetId): the rolled qualifications become the pet's initial ones (what it grew
+		/// besides is kept). Answers the pet.</summary>
+		GeneralResponse ReplaceQualification(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = FindPet(p, args[0] as string);
+			PetQualificationDto q;
+			if (pet == null || !p.petQualifications.TryGetValue(pet.id, out q))
+			{
+				return Error("请先洗点");
+			}
+			p.petQualifications.Remove(pet.id);
+			pet.nature = q.nature;
+			pet.power += q.power - pet.initPower;
+			pet.agility += q.agility - pet.initAgility;
+			pet.intelligence += q.intelligence - pet.initIntelligence;
+			pet.endurance += q.endurance - pet.initEndurance;
+			pet.spirit += q.spirit - pet.initSpirit;
+			pet.initPower = q.power;
+			pet.initAgility = q.agility;
+			pet.initIntelligence = q.intelligence;
+			pet.initEndurance = q.endurance;
+			pet.initSpirit = q.spirit;
+			Properties(pet);
+			return pet;
 		}
 	}
 }

@@ -16,5 +16,7 @@ namespace GameServer
 		public string[] benchLineup = new string[3];
 		public string followPetId;
 		public int nextPetNo;
+		/// <summary>A pet's rolled qualifications, by its id, waiting to replace its own.</summary>
+		public Dictionary<string, PetQualificationDto> petQualifications = new Dictionary<string, PetQualificationDto>();
 	}
 }

@@ -345,4 +345,39 @@ public class PetTests : Play, System.IDisposable
 		Until(() => tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011") != null && tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011").gameObject.activeSelf);
 		Until(() => PacketModel.Instance.getPropNumByID(21011) == 0);
 	}
+
+	[Fact]
+	public void ResetFromThePropertyTabTakesTheQualificationPropAndReplacesThePetsQualifications()
+	{
+		EnterCity("pet11", "洗练人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		const string RESET = "UILayer/PetPropertyResetPane(Clone)/";
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("ResetBtn").gameObject);
+		Until(() => Find(RESET + "ShuffleBtn") != null);
+		Assert.Equal("[549686]力量：[-]" + pet.initPower, Text(RESET + "PreInfo/Power"));
+		// no qualification prop, and paying gold instead not chosen
+		Click(RESET + "ShuffleBtn");
+		Assert.True(Tipped("资质丹数量不足，可消耗30元宝代替"));
+		Click(RESET + "CloseBtn");
+		Until(() => Find(RESET + "ShuffleBtn") == null);
+		ProxyMainModule.Close();
+
+		Gm("#add_item 24101 1");
+		Until(() => PacketModel.Instance.getPropNumByID(24101) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("ResetBtn").gameObject);
+		Until(() => Find(RESET + "ShuffleBtn") != null);
+		Click(RESET + "ShuffleBtn");
+		Until(() => Find(RESET + "VarContent/Power") != null);
+		Until(() => PacketModel.Instance.getPropNumByID(24101) == 0);
+		int power = int.Parse(System.Text.RegularExpressions.Regex.Replace(Text(RESET + "VarContent/Power"), @"\[[^\]]*\]", ""));
+		Assert.InRange(power, 90, 110);
+		Click(RESET + "ReplaceBtn");
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).initPower == power && Find(RESET + "VarContent") == null);
+		Assert.Equal("[549686]力量：[-]" + power, Text(RESET + "PreInfo/Power"));
+	}
 }
