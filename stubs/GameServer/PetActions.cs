@@ -7,6 +7,7 @@ using com.obrevel.xy.modules.pet.data;
 using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
+using com.obrevel.xy.modules.player.data.props;
 using cn.gecko.player.data;
 
 namespace GameServer
@@ -27,6 +28,7 @@ namespace GameServer
 			_handlers["/pet/unFollow"] = UnFollow;
 			_handlers["/pet/refreshQualification"] = RefreshQualification;
 			_handlers["/pet/replaceQualification"] = ReplaceQualification;
+			_handlers["/pet/studySkill"] = StudySkill;
 		}
 
 		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
@@ -447,6 +449,51 @@ namespace GameServer
 			pet.initSpirit = q.spirit;
 			Properties(pet);
 			return pet;
+		}
+	
+		/// <summary>TraceType row: a skill book a pet studied.</summary>
+		const int TRACE_PET_STUDY = 3213;
+
+		/// <summary>studySkill(playerPetId, itemId): the pet learns the skill series of the bag's skill book (Props of logic
+		/// 23), at no points, and the book is taken; a pet at its population's skillLimit forgets one of its series at
+		/// random for it. Answers what it forgot and learned.</summary>
+		GeneralResponse StudySkill(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PetDto pet = FindPet(p, args[0] as string);
+			if (pet == null)
+			{
+				return Error("没有这只妖灵");
+			}
+			int itemId = Convert.ToInt32(args[1]);
+			Props book = _tables.Row<GeneralItem>(itemId) as Props;
+			PropsParam_23 param = book != null ? book.propsParam as PropsParam_23 : null;
+			if (param == null || p.BagCount(itemId) == 0)
+			{
+				return Error("没有这本技能书");
+			}
+			List<SkillSeriesDto> series = pet.petSkillDto.skillSeriesDtos;
+			if (series.Exists(s => s.skillSeriesId == param.skillSeriesId))
+			{
+				return Error("妖灵已经领悟了这个技能");
+			}
+			StudySkillBackDto back = new StudySkillBackDto();
+			back.petId = pet.id;
+			back.delSkill = new List<int>();
+			back.studySkills = new List<SkillSeriesDto>();
+			PetPopulation population = _tables.Row<PetPopulation>(Math.Max(PetRow(pet).population, 1));
+			if (population != null && population.skillLimit > 0 && series.Count >= population.skillLimit)
+			{
+				SkillSeriesDto forgot = series[_random.Next(series.Count)];
+				series.Remove(forgot);
+				back.delSkill.Add(forgot.skillSeriesId);
+			}
+			SkillSeriesDto learned = new SkillSeriesDto();
+			learned.skillSeriesId = param.skillSeriesId;
+			series.Add(learned);
+			back.studySkills.Add(learned);
+			session.notifies.Add(p.BagTake(itemId, 1, TRACE_PET_STUDY));
+			return back;
 		}
 	}
 }

@@ -380,4 +380,40 @@ public class PetTests : Play, System.IDisposable
 		Until(() => PetCageModel.Instance.GetPetDto(pet.id).initPower == power && Find(RESET + "VarContent") == null);
 		Assert.Equal("[549686]力量：[-]" + power, Text(RESET + "PreInfo/Power"));
 	}
+
+	[Fact]
+	public void UnderstandFromTheSkillTabTeachesTheBooksSkillSeries()
+	{
+		EnterCity("pet12", "悟技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		const string STUDY = "UILayer/UnderstandPrefab(Clone)/";
+		GameObject tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
+		UICamera.Click(tab.transform.Find("UnderstandBtn").gameObject);
+		Until(() => Find(STUDY + "StudyBtn") != null);
+		// no skill book to choose
+		Until(() => Text(STUDY + "InfoPanel/InfoLabel") == "您目前没有技能书");
+		Click(STUDY + "StudyBtn");
+		Assert.True(Tipped("请选择技能书"));
+		Click(STUDY + "CloseBtn");
+		ProxyMainModule.Close();
+
+		Gm("#add_item 24201 1");
+		Until(() => PacketModel.Instance.getPropNumByID(24201) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
+		UICamera.Click(tab.transform.Find("UnderstandBtn").gameObject);
+		Until(() => Find(STUDY + "BookPanel/Grid/ItemCell_24201") != null);
+		Click(STUDY + "BookPanel/Grid/ItemCell_24201");
+		Assert.Contains("技能书·寒冰", Text(STUDY + "InfoPanel/InfoLabel"));
+		Click(STUDY + "StudyBtn");
+		Until(() => Find(STUDY + "StudyBtn") == null);
+		Assert.True(Tipped("领悟成功"));
+		Assert.Contains(PetCageModel.Instance.GetPetDto(pet.id).petSkillDto.skillSeriesDtos, d => d.skillSeriesId == 3);
+		Until(() => PacketModel.Instance.getPropNumByID(24201) == 0);
+		// the tab shows the new series' button beside the two it had
+		Until(() => tab.GetComponentsInChildren<SkillSeriesBtn>().Count(b => b.gameObject.activeSelf) == 3);
+		Assert.Contains(tab.GetComponentsInChildren<SkillSeriesBtn>(), b => b.gameObject.activeSelf && b.skillSeriesDto.skillSeriesId == 3);
+	}
 }
