@@ -4,7 +4,7 @@
 /// </summary>
 public class ProxyPetHandbookModule
 {
-    private const string NAME = "Prefabs/Module/PetHandBook/PetHandBookPrefab";
+    private const string NAME = "Prefabs/Module/MainView/TabView/TabPetHandBookContent/PetHandBookInfoContent/PetHandBookContainer";
 
     public static void Open()
     {
