@@ -214,6 +214,48 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	static com.obrevel.xy.modules.player.dto.EquipmentDto ServerSword(string account)
+	{
+		return (com.obrevel.xy.modules.player.dto.EquipmentDto)Server(account).bag.Find(s => s.itemId == 21001).extra;
+	}
+
+	// E2: embed, reached from the intensify menu once an equipment is chosen: the bag's gems are listed beside the sword's
+	// open holes; a gem put in a hole is set in it (taken from the bag), a second one on the same hole is refused, and the
+	// gem taken out of the hole onto an empty bag cell goes back into the bag.
+	[Fact]
+	public void EmbedSetsAGemInAHoleAndTakesItOut()
+	{
+		const string EMBED = MENU + "ContentLocator/EmbedContainer(Clone)/";
+		EnterWithBag("embed1", "镶嵌一");
+		ChooseEquipmentThenTab("4TabButton_Fun_Intensify_Pet_Xiangqian");
+		Until(() => Find(EMBED + "Right/Slots/EmbedSlot1") != null);
+		Assert.Equal("背包 - 青铜剑", Text(EMBED + "Right/EquipmentNameLabel"));
+		Assert.NotNull(Find(EMBED + "Right/Slots/EmbedSlot3/Foreground"));
+		Assert.Null(Find(EMBED + "Right/Slots/EmbedSlot1/Foreground"));
+
+		Click(EMBED + "Left/Table/0000000001");
+		Assert.Equal("赤晶石(1级)", Text(EMBED + "Right/GemNameLabel"));
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Until(() => ServerSword("embed1").equipmentExtraDto.embedGemList.Count == 1);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
+		FrameLoop.Tick(1f / 30f);
+		Assert.Equal("gem_red_1", Find(EMBED + "Right/Slots/EmbedSlot1/Icon").GetComponent<UISprite>().spriteName);
+		Assert.Equal(0, ServerSword("embed1").equipmentExtraDto.embedGemList[0].position);
+
+		Click(EMBED + "Left/Table/0000000001");
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Assert.Equal("您必须先卸下此处的宝石", LastTip());
+		Click(EMBED + "Left/Table/0000000001");
+		Assert.Equal(1, Server("embed1").BagCount(21002));
+
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Click(EMBED + "Left/Table/0000000002");
+		Until(() => Server("embed1").BagCount(21002) == 2);
+		Assert.Empty(ServerSword("embed1").equipmentExtraDto.embedGemList);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 2);
+		CloseMenu();
+	}
+
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
 	static void ChooseEquipmentThenTab(string tab)
 	{
