@@ -30,6 +30,15 @@ namespace GameServer
 			_handlers["/petEquipment/moveStar"] = MoveStar;
 		}
 
+		/// <summary>The compose screen follows the bag's notifies only while its request is pending: they go before the answer.</summary>
+		static void NotifyBeforeAnswer(Session session, object notify)
+		{
+			if (!GameServerStub.PushTo(session.player.id, notify))
+			{
+				session.notifies.Add(notify);
+			}
+		}
+
 		static EmbedGemProertyDto EmbedAt(EquipmentDto equipment, int position)
 		{
 			return equipment.equipmentExtraDto.embedGemList.Find(g => g.position == position);
@@ -223,8 +232,8 @@ namespace GameServer
 			{
 				return Error(refused);
 			}
-			session.notifies.Add(lost);
-			if (success) session.notifies.Add(gained);
+			NotifyBeforeAnswer(session, lost);
+			if (success) NotifyBeforeAnswer(session, gained);
 			session.notifies.Add(Wealth(p, TRACE_GEM_MIX_LOST));
 			return new GemMixResultDto { success = success };
 		}
@@ -271,8 +280,8 @@ namespace GameServer
 			{
 				result.errorMsg = refused;
 			}
-			session.notifies.Add(lost);
-			if (result.successTimes > 0) session.notifies.Add(gained);
+			NotifyBeforeAnswer(session, lost);
+			if (result.successTimes > 0) NotifyBeforeAnswer(session, gained);
 			session.notifies.Add(Wealth(p, TRACE_GEM_MIX_LOST));
 			return result;
 		}

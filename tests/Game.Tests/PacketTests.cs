@@ -256,6 +256,80 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	const string BLEND = MENU + "ContentLocator/BlendContainer(Clone)/";
+
+	/// <summary>Opens intensify on its compose tab, and puts the gems of the list's row into the first slot.</summary>
+	static void OpenBlendWithGemsOf(string row)
+	{
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "TabBar(Clone)/5TabButton_Fun_Intensify_Pet_Hecheng") != null);
+		Click(MENU + "TabBar(Clone)/5TabButton_Fun_Intensify_Pet_Hecheng");
+		Until(() => Find(BLEND + "Left/Grid/" + row) != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(BLEND + "Left/Grid/" + row);
+		Click(BLEND + "Right/Slots/Slot1");
+	}
+
+	// E2: compose: the bag's gems are listed; a gem of the top grade is refused at the slot; three of a grade in the slot
+	// show the count, silver and rate, and composing takes them and the silver and makes one of the next grade.
+	[Fact]
+	public void BlendMakesAGemOfTheNextGrade()
+	{
+		EnterWithBag("blend1", "合成一");
+		Gm("#add_item 21002 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 3);
+		Gm("#add_item 21003 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21003) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenBlendWithGemsOf("0000000002");
+		Assert.Equal("宝石已达到最大等级", LastTip());
+		Click(BLEND + "Left/Grid/0000000002");
+		Assert.Equal("0", Text(BLEND + "Right/MaxLabel"));
+
+		Click(BLEND + "Left/Grid/0000000001");
+		Click(BLEND + "Right/Slots/Slot1");
+		Assert.Equal("1", Text(BLEND + "Right/MaxLabel"));
+		Assert.Equal("100", Text(BLEND + "Right/SilverLabel"));
+		Assert.Equal("100%", Text(BLEND + "Right/RateLabel"));
+		Click(BLEND + "Right/BlendButton");
+		Until(() => LastTip() == "合成成功");
+		Until(() => PacketModel.Instance.getPropNumByID(21003) == 2);
+		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21002));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 900);
+		Assert.Equal("0", Text(BLEND + "Right/MaxLabel"));
+		Assert.Equal(2, Server("blend1").BagCount(21003));
+		CloseMenu();
+	}
+
+	// E2: one-click compose composes while the gems and the silver last; the result window shows the times, the silver and
+	// the gems made, and says when the silver ran out.
+	[Fact]
+	public void OneClickComposeShowsItsResult()
+	{
+		const string RESULT = "UILayer/GemMixResultContainer(Clone)/Win/";
+		EnterWithBag("blend2", "合成二");
+		Gm("#add_item 21002 7");
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 9);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Server("blend2").silver = 250;
+		OpenBlendWithGemsOf("0000000001");
+		Assert.Equal("3", Text(BLEND + "Right/MaxLabel"));
+		Click(BLEND + "Right/AllInOneButton");
+		Until(() => Find(RESULT + "SuccessLabel") != null);
+		Assert.True(TipShown("银币不足"));
+		Assert.Equal("[F8C460]成功[-]   2 次", Text(RESULT + "SuccessLabel"));
+		Assert.Equal("200", Text(RESULT + "ConsumeLabel"));
+		Assert.Contains("赤晶石(2级)", Text(RESULT + "GainLabel"));
+		Assert.EndsWith(" 2个", Text(RESULT + "GainLabel"));
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 3);
+		Assert.Equal(2, Server("blend2").BagCount(21003));
+		Assert.Equal(50, Server("blend2").silver);
+		Click(RESULT + "CloseButton");
+		Until(() => Find(RESULT + "SuccessLabel") == null);
+		CloseMenu();
+	}
+
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
 	static void ChooseEquipmentThenTab(string tab)
 	{
