@@ -330,6 +330,64 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E2: merge star: the wooden sword raised to +1 on the rising-star tab, the merge tab offers no equipment of a higher star
+	// for it; with the bronze sword as the main one the wooden sword is offered, and merging takes the silver, gives the
+	// bronze sword its star and uses the wooden sword up.
+	[Fact]
+	public void MergeStarGivesTheMainEquipmentTheHigherStar()
+	{
+		const string STAR = MENU + "ContentLocator/RisingStarContainer(Clone)/";
+		const string MERGE = MENU + "ContentLocator/MergeStarContainer(Clone)/";
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		EnterWithBag("merge1", "融星一");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(STAR + "Right/ShengXingButton") != null);
+		Click(STAR + "Right/ShengXingButton");
+		ChooseInChooser("0000021011");
+		Click(STAR + "Right/ShengXingButton");
+		Until(() => Text(STAR + "Left/Grid/0000000001/Label") == "[549686]当前星级[-] [00FF1E]+1[-]");
+
+		Click(MENU + "TabBar(Clone)/7TabButton_Fun_Intensify_Pet_MargeStar");
+		Until(() => Find(MERGE + "Right/EquipmentNameLabel") != null && Text(MERGE + "Right/EquipmentNameLabel") == "背包 - 木剑");
+		Click(MERGE + "Right/SecondaryEquipment");
+		Until(() => Find(CHANGE + "Right/DescLabel") != null);
+		Assert.StartsWith("没有适合融星的装备", Text(CHANGE + "Right/DescLabel"));
+		Click(CHANGE + "CloseButton");
+		Until(() => Find(CHANGE) == null);
+
+		Click(MERGE + "Right/PrimaryPos/ItemCell_21011");
+		ChooseInChooser("0000021001");
+		Assert.Equal("背包 - 青铜剑", Text(MERGE + "Right/EquipmentNameLabel"));
+		Click(MERGE + "Right/SecondaryEquipment");
+		Until(() => Find(CHANGE + "Left/Grid/0000000001") != null);
+		Click(CHANGE + "ChangeEQButton");
+		Until(() => Find(CHANGE) == null);
+		Assert.Equal("+1", Text(MERGE + "Right/SecondaryEquipment/StarLabel"));
+		Assert.Equal("[549686]需铜贝:[-] 100", Text(MERGE + "Right/SilverLabel"));
+		long silver = Server("merge1").silver;
+		Click(MERGE + "Right/MergeButton");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 0);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver - 100);
+		Assert.Equal("[549686]当前星级[-] [00FF1E]+1[-]", Text(MERGE + "Left/Grid/0000000001/CurLabel"));
+		Assert.Equal(1, ServerSword("merge1").equipmentExtraDto.starId);
+		Assert.Equal(0, Server("merge1").BagCount(21011));
+		CloseMenu();
+	}
+
+	/// <summary>Chooses the bag's equipment in the intensify chooser (open or opening) and commits.</summary>
+	static void ChooseInChooser(string cell)
+	{
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
+		Until(() => Find(CHOOSER + "EquipmentPanel/Table/" + cell) != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "EquipmentPanel/Table/" + cell);
+		Click(CHOOSER + "CommitButton");
+		Until(() => Find("UILayer/IntensifyItemSelectContainer(Clone)") == null);
+	}
+
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
 	static void ChooseEquipmentThenTab(string tab)
 	{
