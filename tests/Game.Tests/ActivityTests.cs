@@ -58,8 +58,8 @@ public class ActivityTests : Play
 		Until(() => ShowsTip("在【镐京-沈问平】处进行问途可以获得迷宫卷轴"));
 	}
 
-	/// <summary>Five won field battles finish the monster-battle event (20 points): its first box opens once, into the bag;
-	/// a box whose points are not reached shows its rewards instead.</summary>
+	/// <summary>Five won field battles finish the monster-battle event (20 points): the reward icon comes up and opens the
+	/// daily activity, whose first box opens once, into the bag; a box whose points are not reached shows its rewards instead.</summary>
 	[Fact]
 	public void FieldBattlesWonEarnPointsThatOpenADailyBox()
 	{
@@ -77,7 +77,9 @@ public class ActivityTests : Play
 		}
 		int silver = p.silver, iron = p.BagCount(21008);
 		Until(() => ActiveManager.Instance.Point == 20);
-		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
+		// a box within reach puts up the reward icon, which opens the daily panel on the activity
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuideReward(Clone)") != null);
+		Click("UILayer/MainUI(Clone)/GuideUIAnchor/GuideReward(Clone)");
 		string active = "UILayer/SingleDailyMissionPanel(Clone)/ContentPanel/ActiveContainer(Clone)/";
 		Until(() => Find(active + "Scroll/Table/0000000001") != null);
 		Assert.Equal("20", Text(active + "Progress/Point"));
@@ -298,5 +300,30 @@ public class ActivityTests : Play
 		ServiceRequestAction.requestServer(com.obrevel.xy.services.PlayerService.receiveFreeExp(), "", null, e => refused = e.message);
 		Until(() => refused != null);
 		Assert.Equal("没有可领取的离线经验", refused);
+	}
+
+	/// <summary>At grade 2 the assistant tells of the new-guy benefits: a click on its text points at the newbie button
+	/// (领取奖励); the next helper, of the seven-day targets, points at it too (有可完成的目标奖励).</summary>
+	[Fact]
+	public void AssistantPointsAtTheNewbieButtonForBenefitsAndTargets()
+	{
+		EnterCity("helper1", "云天行");
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_player_exp 150"));
+		string helper = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		Until(() => Find(helper + "Text/Title") != null && Text(helper + "Text/Title") == "新手福利");
+		Click(helper + "Text");
+		Until(() => PointedAt() != null && PointedAt().name == "4_NewBieButton");
+		Assert.Equal("领取奖励", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
+		Until(() => Find(helper + "Text/Title") != null && Text(helper + "Text/Title") == "七日目标");
+		Click(helper + "Text");
+		Until(() => Find("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel") != null
+			&& Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel") == "有可完成的目标奖励");
+		Assert.Equal("4_NewBieButton", PointedAt().name);
+	}
+
+	static GameObject PointedAt()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
 	}
 }
