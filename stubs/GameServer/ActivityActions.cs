@@ -28,7 +28,7 @@ namespace GameServer
 				foreach (ActivityRewardItemDto r in row.rewardItemDto ?? new List<ActivityRewardItemDto>())
 				{
 					ActivityRewardItemDto item = Copy(r);
-					item.receiveState = ActivityRewardState(session.player, a);
+					item.receiveState = ActivityRewardState(session.player, a, r);
 					a.rewardItemDto.Add(item);
 				}
 				a.hasCompleted = ActivityRewardState(session.player, a) == ActivityRewardItemDto.ActivityRewardStateEnum_RECEIVED;
@@ -44,14 +44,30 @@ namespace GameServer
 		}
 
 		/// <summary>Taken once; a login activity may be taken by a role that logged in while it runs; a pay activity only
-		/// by one that paid (billing here answers not paid).</summary>
-		int ActivityRewardState(PlayerState p, ActivityDto a)
+		/// by one that paid (billing here answers not paid); a charm activity's reward (one a rank) once it has ended, by
+		/// the role standing at that rank of the charm ranking.</summary>
+		int ActivityRewardState(PlayerState p, ActivityDto a, ActivityRewardItemDto reward = null)
 		{
-			if (p.activityRewardsTaken.Contains(a.id)) return ActivityRewardItemDto.ActivityRewardStateEnum_RECEIVED;
+			bool ranked = a.logicId == ActivityDto.ActivityLogicEnum_DONATE_FLOWER;
+			if (p.activityRewardsTaken.Contains(a.id))
+			{
+				return !ranked || reward == null || reward.rank == CharmRanking().IndexOf(p) + 1 ? ActivityRewardItemDto.ActivityRewardStateEnum_RECEIVED : ActivityRewardItemDto.ActivityRewardStateEnum_NULL;
+			}
 			long now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 			bool running = (a.rewardBeginTime == 0 || a.rewardBeginTime <= now) && (a.rewardEndTime == 0 || now <= a.rewardEndTime);
 			if (running && a.logicId == ActivityDto.ActivityLogicEnum_LOGIN_GAME) return ActivityRewardItemDto.ActivityRewardStateEnum_ABLE_RECEIVE;
+			if (running && ranked && (reward == null || reward.rank == CharmRanking().IndexOf(p) + 1) && RankReward(p, a) != null) return ActivityRewardItemDto.ActivityRewardStateEnum_ABLE_RECEIVE;
 			return ActivityRewardItemDto.ActivityRewardStateEnum_NULL;
+		}
+
+		/// <summary>The reward an activity gives the role: a charm activity's that of the role's rank (null when it has
+		/// none), another's the first.</summary>
+		ActivityRewardItemDto RankReward(PlayerState p, ActivityDto a)
+		{
+			if (a.rewardItemDto == null || a.rewardItemDto.Count == 0) return null;
+			if (a.logicId != ActivityDto.ActivityLogicEnum_DONATE_FLOWER) return a.rewardItemDto[0];
+			int rank = CharmRanking().IndexOf(p) + 1;
+			return a.rewardItemDto.Find(r => rank > 0 && r.rank == rank);
 		}
 
 		/// <summary>reward(activityId): the activity's first reward, once, when it may be taken.</summary>
@@ -68,11 +84,11 @@ namespace GameServer
 			{
 				return Error("已经领取过了");
 			}
-			if (state != ActivityRewardItemDto.ActivityRewardStateEnum_ABLE_RECEIVE || a.rewardItemDto == null || a.rewardItemDto.Count == 0)
+			ActivityRewardItemDto reward = RankReward(session.player, a);
+			if (state != ActivityRewardItemDto.ActivityRewardStateEnum_ABLE_RECEIVE || reward == null)
 			{
 				return Error("未达到领取条件");
 			}
-			ActivityRewardItemDto reward = a.rewardItemDto[0];
 			GeneralResponse full = GiveItems(session, reward.itemId, reward.itemCount, TRACE_ACTIVITY);
 			if (full != null)
 			{

@@ -32,6 +32,7 @@ namespace GameServer
 			_handlers["/friend/remove"] = FriendRemove;
 			_handlers["/friend/randomPlayers"] = FriendRandomPlayers;
 			_handlers["/friend/donate"] = FriendDonate;
+			_handlers["/friend/charmList"] = FriendCharmList;
 		}
 
 		/// <summary>enter(): the role's friends.</summary>
@@ -234,6 +235,22 @@ namespace GameServer
 				dto.position = i + 1;
 				into.Add(dto);
 			}
+		}
+
+		/// <summary>charmList(): the roles with charm, the most charming first (the charm ranking).</summary>
+		GeneralResponse FriendCharmList(Session session, List<object> args)
+		{
+			DataList list = new DataList();
+			foreach (PlayerState p in CharmRanking()) list.items.Add(ShortDto(p));
+			return list;
+		}
+
+		/// <summary>The roles whose charm is above 0, by charm (higher first), then grade.</summary>
+		List<PlayerState> CharmRanking()
+		{
+			List<PlayerState> roles = _players.Roles().FindAll(p => p.charm > 0);
+			roles.Sort((a, b) => a.charm != b.charm ? b.charm.CompareTo(a.charm) : b.grade.CompareTo(a.grade));
+			return roles;
 		}
 
 		static ShortXYPlayerDto ShortDto(PlayerState p)

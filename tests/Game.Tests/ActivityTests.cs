@@ -326,4 +326,47 @@ public class ActivityTests : Play
 		if (!PointToGameObject.Instance.HasPointTo()) return null;
 		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
 	}
+
+	/// <summary>The charm activity's tab lists its rank rewards, shut while the ranking runs (未满足); its ranking button
+	/// opens the charm ranking of the roles with charm, where another role's add-friend button sends an invitation, and a
+	/// second one is refused.</summary>
+	[Fact]
+	public void CharmRankingListsTheCharmingAndInvitesFromIt()
+	{
+		StartClient();
+		GameServer.PlayerState star = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("charm2", "花满楼");
+			Until(() => (star = GameServer.GameServerStub.PlayerOnline("花满楼")) != null);
+			star.charm = 12;   // the flowers it was given
+			LogIn("charm1");
+			Assert.True(TryName("云天行"));
+			PickPetAndEnter();
+			Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn") != null);
+			Click(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn");
+			const string OPS = "UILayer/OperationsPrefab(Clone)/Operations/";
+			Until(() => Find(OPS + "TabBar/4TabButton_12") != null);
+			Click(OPS + "TabBar/4TabButton_12");
+			string charm = OPS + "Content/CharmActivity(Clone)/";
+			Until(() => Find(charm + "Rewards") != null && Find(charm + "Rewards").transform.childCount == 3);
+			Assert.Equal("魅力之星", Text(charm + "TitleLabel"));
+			Assert.Equal("银币 x5000", Find(charm + "Rewards").transform.GetChild(0).Find("ItemLabel").GetComponent<UILabel>().text);
+			Assert.Equal("未满足", Text(charm + "RewardBtn/Label"));
+			Assert.False(Find(charm + "RewardBtn").GetComponent<BoxCollider>().enabled);
+
+			Click(charm + "CharmRankBtn");
+			string rank = "UILayer/CharmRankModulePrefab(Clone)/CharmRank/";
+			Until(() => Find(rank + "PageLabel") != null && Text(rank + "PageLabel") == "1/1");
+			Transform first = Find(rank + "ScrollView/Grid").transform.GetChild(0);
+			Assert.Equal("花满楼", first.Find("NameLabel").GetComponent<UILabel>().text);
+			Assert.Equal("12", first.Find("CharmLabel").GetComponent<UILabel>().text);
+			Assert.False(Find(rank + "ScrollView/Grid").transform.GetChild(1).gameObject.activeSelf);
+			UICamera.Click(first.Find("AddFriendBtn").gameObject);
+			Until(() => star.mails.Exists(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
+			UICamera.Click(first.Find("AddFriendBtn").gameObject);
+			Until(() => TipShown("已经邀请过花满楼"));
+			Assert.Single(star.mails.FindAll(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
+		}
+	}
 }
