@@ -134,6 +134,7 @@ public class WorldView
 			FriendModel.Instance.SetUp();
 			PacketModel.Instance.update();
 			BossModel.Instance.Setup();
+			TreasureManager.Instance.Setup();
 			ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 
             // Cleared only after SignInShowing has read it above.

@@ -121,6 +121,7 @@ namespace GameServer
 			{
 				return Error("等级不足，" + props.levelLowerLimit + "级才能使用");
 			}
+			if (props.propsParam is PropsParam_31) return UseTreasureMap(session, stack, (PropsParam_31)props.propsParam);
 			List<PackItemDto> before = p.BagSnapshot();
 			PackItemNotify notify = p.BagTakeAt(index, count, TRACE_APPLY);
 			if (props.propsParam is PropsParam_18)

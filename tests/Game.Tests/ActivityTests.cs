@@ -369,4 +369,43 @@ public class ActivityTests : Play
 			Assert.Single(star.mails.FindAll(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
 		}
 	}
+
+	/// <summary>The new role's treasure map used from the packet leads to the city's treasure: the main UI's treasure entry shows the
+	/// scene; the eye-stone dig is refused without a stone; walked to the spot, the dig uses the map up and gives the
+	/// treasure (500 silver, an iron ore).</summary>
+	[Fact]
+	public void TreasureMapLeadsToATreasureThatIsDugAtItsSpot()
+	{
+		EnterCity("treasure1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		Assert.Equal(1, p.BagCount(21004));   // a new role's packet holds a map
+		int iron = p.BagCount(21008);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
+		string packet = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PacketNavigatorContentPane(Clone)/";
+		Until(() => Find(packet + "ItemPanel/Table/ItemCell_21004") != null);
+		Click(packet + "ItemPanel/Table/ItemCell_21004");
+		Click(packet + "UseBtn");
+		string treasure = MAIN + "TopLeftAnchor/BuffPane/Table/Treasure";
+		Until(() => Find(treasure + "/SceneName") != null);
+		Assert.Equal("主城", Text(treasure + "/SceneName"));
+		Assert.True(TipShown("宝藏在中州的主城"));
+		Assert.Single(p.treasures);
+
+		Click(treasure + "/TTYBtn");
+		Until(() => TipShown("需要天眼石"));
+		Assert.Equal(1, p.BagCount(21004));
+
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(40f, 0f, 20f));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		Until(() => Text(treasure + "/SceneName") == "挖宝");
+		Click(treasure);
+		Until(() => Find(treasure) == null);
+		Assert.Equal(0, p.BagCount(21004));
+		Assert.Equal(iron + 1, p.BagCount(21008));
+		Assert.Equal(1500, p.silver);
+		Assert.Empty(p.treasures);
+	}
 }

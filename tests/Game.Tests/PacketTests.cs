@@ -87,7 +87,7 @@ public class PacketTests : Play
 	}
 
 	// E1: the bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
-	// the bag, a buff prop is taken for its buff, a treasure map and a book are used up; a full bag refuses the gift first.
+	// the bag, a buff prop is taken for its buff, a book is used up, a treasure map leads to its treasure; a full bag refuses the gift first.
 	[Fact]
 	public void PacketShowsItemsTipsAndUsesThem()
 	{
@@ -119,8 +119,10 @@ public class PacketTests : Play
 		Use(21006);
 		Until(() => PacketModel.Instance.getPropNumByID(21006) == 1);
 		Assert.Equal("获得双倍经验状态", LastTip());
-		Use(21004);
-		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21004") == null);
+		Use(21004);   // the map stays in the bag and leads to its treasure: the menu closes for the hunt
+		Until(() => Server("bag1").treasures.Count == 1 && Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		Assert.Equal(1, Server("bag1").BagCount(21004));
+		OpenPacket();
 		Use(21005);
 		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
