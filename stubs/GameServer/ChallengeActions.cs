@@ -90,6 +90,7 @@ namespace GameServer
 			info.rank = p.challengeRank;
 			info.winStreak = p.challengeWinStreak;
 			info.fighting = Fighting(p);
+			ArenaRankReward(info, p);
 			return info;
 		}
 

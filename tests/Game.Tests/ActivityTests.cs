@@ -408,4 +408,30 @@ public class ActivityTests : Play
 		Assert.Equal(1500, p.silver);
 		Assert.Empty(p.treasures);
 	}
+
+	/// <summary>The arena shows its rank reward for the role's rank (the only role: first); taking it gives the rank's
+	/// items and the button goes; a second take the same day is refused.</summary>
+	[Fact]
+	public void ArenaRankRewardIsTakenOnceADay()
+	{
+		EnterCity("rank1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted && !UIManager.UILOCK);
+		int iron = p.BagCount(21008);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
+		string cave = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
+		Until(() => Find(cave + "dyc_button") != null);
+		for (int i = 0; i < 15; i++) FrameLoop.Tick(1f / 30f);
+		Click(cave + "dyc_button");
+		string arena = "UILayer/ChallengePrefab(Clone)/ChallengeContentPane/";
+		Until(() => Find(arena + "RewardButton") != null);
+		Click(arena + "RewardButton");
+		Until(() => Find(arena + "RewardButton") == null);
+		Assert.Equal(3000, p.silver);
+		Assert.Equal(iron + 5, p.BagCount(21008));
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.RankService.receive(1), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("今日奖励已领取", refused);
+	}
 }
