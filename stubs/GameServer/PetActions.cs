@@ -9,6 +9,7 @@ using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.player.data.props;
 using cn.gecko.player.data;
+using cn.gecko.player.msg;
 
 namespace GameServer
 {
@@ -29,6 +30,7 @@ namespace GameServer
 			_handlers["/pet/refreshQualification"] = RefreshQualification;
 			_handlers["/pet/replaceQualification"] = ReplaceQualification;
 			_handlers["/pet/studySkill"] = StudySkill;
+			_handlers["/pet/petCompose"] = PetCompose;
 		}
 
 		/// <summary>The role's pets; on the first ask after the role was made, the starter pet it chose (Hero.petId), put
@@ -494,6 +496,172 @@ namespace GameServer
 			back.studySkills.Add(learned);
 			session.notifies.Add(p.BagTake(itemId, 1, TRACE_PET_STUDY));
 			return back;
+		}
+	
+		/// <summary>TraceType row: what mixing two pets took and gave.</summary>
+		const int TRACE_PET_COMPOSE = 3214;
+
+		/// <summary>What two parents can make, as the client's PetMixRule shows it: a special recipe first (the two pets,
+		/// or a pet with a pet of a race; its own material), then for each parent's race the wild pet with the highest
+		/// resultValue not above the parents' summed materialValue (else the lowest); at most three, each once. Each
+		/// result is { petId, materialId, materialNum } (material 0: the result pet's own).</summary>
+		List<int[]> MixResults(PetDto positive, PetDto negative)
+		{
+			List<int[]> results = new List<int[]>();
+			PetSpecialPetCompose pair = _tables.Rows<PetSpecialPetCompose>().Find(c => (c.petId1 == positive.petId && c.petId2 == negative.petId) || (c.petId1 == negative.petId && c.petId2 == positive.petId));
+			PetSpecialRaceCompose race = pair != null ? null : _tables.Rows<PetSpecialRaceCompose>().Find(c => (c.petId == positive.petId && c.raceId == negative.raceId) || (c.petId == negative.petId && c.raceId == positive.raceId));
+			if (pair != null) results.Add(new[] { pair.resultPetId, pair.composeMaterialId, pair.composeMaterialNum });
+			if (race != null) results.Add(new[] { race.resultPetId, race.composeMaterialId, race.composeMaterialNum });
+			int value = PetRow(positive).materialValue + PetRow(negative).materialValue;
+			foreach (int raceId in new[] { positive.raceId, negative.raceId })
+			{
+				if (results.Count >= 3) break;
+				Pet best = null, lowest = null;
+				foreach (Pet pet in _tables.Rows<Pet>())
+				{
+					if (pet.raceId != raceId || pet.variety != Pet.VarietyType_Ghost || pet.resultValue <= 0) continue;
+					if (pet.resultValue <= value && (best == null || pet.resultValue > best.resultValue)) best = pet;
+					if (lowest == null || pet.resultValue < lowest.resultValue) lowest = pet;
+				}
+				Pet result = best ?? lowest;
+				if (result != null && !results.Exists(r => r[0] == result.id)) results.Add(new[] { result.id, 0, 0 });
+			}
+			return results;
+		}
+
+		/// <summary>A prop's count taken from the bag, or its gold price added to gold when the bag has too few.</summary>
+		void PropOrGold(PlayerState p, int propsId, int count, List<int[]> take, ref int gold)
+		{
+			if (propsId <= 0 || count <= 0) return;
+			if (p.BagCount(propsId) >= count)
+			{
+				take.Add(new[] { propsId, count });
+				return;
+			}
+			RealItem props = _tables.Row<GeneralItem>(propsId) as RealItem;
+			gold += (count - p.BagCount(propsId)) * (props != null ? props.buyPrice : 0);
+			if (p.BagCount(propsId) > 0) take.Add(new[] { propsId, p.BagCount(propsId) });
+		}
+
+		/// <summary>petCompose(yinPlayerPetId, yangPlayerPetId, "series;...", "petId;degree", lockPlayerPetId, selectNature,
+		/// cashIntimate): the negative and the positive pet (neither wearing equipment) make one of their MixResults (or,
+		/// locked, the locked parent's kind), with the chosen skill series (of the result or the parents, at most its
+		/// population + 2) at no points, the degree asked (at most the parents' larger) and the nature chosen (3: at random).
+		/// Takes the result's silver (composeDeSilver) and material, the parents' missing intimacy in gold (StaticConfig
+		/// 1303 each, when cashIntimate), the nature and lock props (StaticConfig 1253, 1254) or their gold; the parents go,
+		/// the new pet takes the lineup slot of the first parent found there. Answers what went and came.</summary>
+		GeneralResponse PetCompose(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			List<PetDto> pets = Pets(session);
+			PetDto yin = FindPet(p, args[0] as string);
+			PetDto yang = FindPet(p, args[1] as string);
+			if (yin == null || yang == null || yin == yang)
+			{
+				return Error("请选择阴阳两只妖灵");
+			}
+			if (yin.nature == 1 || yang.nature == 2)
+			{
+				return Error("妖灵的阴阳不符");
+			}
+			if ((yin.equipmentDtos != null && yin.equipmentDtos.Count > 0) || (yang.equipmentDtos != null && yang.equipmentDtos.Count > 0))
+			{
+				return Error("妖灵身上有装备,无法合成");
+			}
+			string[] asked = (args[3] as string ?? string.Empty).Split(';');
+			int petId, degree;
+			if (asked.Length != 2 || !int.TryParse(asked[0], out petId) || !int.TryParse(asked[1], out degree) || degree > Math.Max(yin.degree, yang.degree))
+			{
+				return Error("没有这个合成结果");
+			}
+			string lockId = args[4] as string;
+			PetDto locked = string.IsNullOrEmpty(lockId) ? null : (lockId == yin.id ? yin : lockId == yang.id ? yang : null);
+			int[] result = MixResults(yang, yin).Find(r => r[0] == petId);
+			if (!string.IsNullOrEmpty(lockId))
+			{
+				result = locked != null && locked.petId == petId ? new[] { petId, 0, 0 } : null;
+			}
+			Pet row = _tables.Row<Pet>(petId);
+			if (result == null || row == null)
+			{
+				return Error("没有这个合成结果");
+			}
+			List<int> skills = new List<int>();
+			foreach (string id in (args[2] as string ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				int series;
+				if (!int.TryParse(id, out series) || skills.Contains(series) || !((row.skillSeriesId ?? new List<int>()).Contains(series)
+					|| yin.petSkillDto.skillSeriesDtos.Exists(s => s.skillSeriesId == series) || yang.petSkillDto.skillSeriesDtos.Exists(s => s.skillSeriesId == series)))
+				{
+					return Error("技能选择错误");
+				}
+				skills.Add(series);
+			}
+			if (skills.Count == 0 || skills.Count > row.population + 2)
+			{
+				return Error("技能选择错误");
+			}
+			int gold = 0;
+			int missing = Math.Max(0, PetRow(yin).composeIntimate - yin.intimate) + Math.Max(0, PetRow(yang).composeIntimate - yang.intimate);
+			if (missing > 0 && !Convert.ToBoolean(args[6]))
+			{
+				return Error("妖灵亲密度不足");
+			}
+			gold += missing * Config(1303, 1);
+			List<int[]> take = new List<int[]>();
+			int materialId = result[1] > 0 ? result[1] : row.composeMateridlId;
+			int materialNum = result[1] > 0 ? result[2] : row.composeMaterialNum;
+			if (materialId > 0 && p.BagCount(materialId) < materialNum)
+			{
+				return Error("合成材料不足");
+			}
+			if (materialId > 0 && materialNum > 0) take.Add(new[] { materialId, materialNum });
+			int nature = Convert.ToInt32(args[5]);
+			if (nature != 3) PropOrGold(p, Config(1253, 0), 1, take, ref gold);
+			if (locked != null) PropOrGold(p, Config(1254, 0), 1, take, ref gold);
+			if (p.silver < row.composeDeSilver)
+			{
+				return Error("您的铜贝不足");
+			}
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			p.silver -= row.composeDeSilver;
+			p.gold -= gold;
+			PackItemNotify bag = null;
+			foreach (int[] t in take) bag = p.BagTake(t[0], t[1], TRACE_PET_COMPOSE, bag);
+			if (bag != null) session.notifies.Add(bag);
+			session.notifies.Add(Wealth(p, TRACE_PET_COMPOSE));
+
+			PetDto made = NewPet(p, row);
+			made.degree = Math.Max(degree, 1);
+			made.nature = nature == 3 ? 1 + _random.Next(2) : nature;
+			made.petSkillDto.skillSeriesDtos = skills.ConvertAll(id => new SkillSeriesDto { skillSeriesId = id });
+			PetComposeResultDto dto = new PetComposeResultDto();
+			dto.success = true;
+			dto.removePlayerPetIds = new List<string> { yang.id, yin.id };
+			dto.addPlayerPets = new PetAddNotify();
+			dto.addPlayerPets.traceTypeId = TRACE_PET_COMPOSE;
+			dto.addPlayerPets.pets = new List<PetDto> { made };
+			dto.addPlayerPets.lineupPets = new List<SimpleLineupPetDto>();
+			foreach (PetDto parent in new[] { yang, yin })
+			{
+				pets.Remove(parent);
+				if (p.followPetId == parent.id) p.followPetId = null;
+				foreach (string[] side in new[] { p.firstLineup, p.benchLineup })
+				{
+					int slot = Array.IndexOf(side, parent.id);
+					if (slot < 0) continue;
+					side[slot] = null;
+					if (dto.addPlayerPets.lineupPets.Count > 0) continue;
+					side[slot] = made.id;
+					dto.addPlayerPets.lineupPets.Add(new SimpleLineupPetDto { id = made.id, position = slot, first = side == p.firstLineup, aiId = made.aiId });
+				}
+			}
+			pets.Add(made);
+			Own(session, made);
+			return dto;
 		}
 	}
 }

@@ -416,4 +416,50 @@ public class PetTests : Play, System.IDisposable
 		Until(() => tab.GetComponentsInChildren<SkillSeriesBtn>().Count(b => b.gameObject.activeSelf) == 3);
 		Assert.Contains(tab.GetComponentsInChildren<SkillSeriesBtn>(), b => b.gameObject.activeSelf && b.skillSeriesDto.skillSeriesId == 3);
 	}
+
+	[Fact]
+	public void MixFromTheCaveTakesBothPetsForTheChosenResult()
+	{
+		EnterCity("pet13", "合灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		long silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button") != null);
+		Click(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button");
+		const string MIX = "UILayer/PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/";
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/Panel/UIGrid/";
+		Until(() => Find(MIX + "bgGroup/PositiveSpriteBg") != null);
+		Click(MIX + "bgGroup/PositiveSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_101") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_101");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Click(MIX + "bgGroup/NegativeSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_102") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		// one result for each parent's race; the first is chosen, with its silver
+		Until(() => Find(MIX + "PetPanel/PropertyLabel") != null && Text(MIX + "PetPanel/PropertyLabel").Contains("妖狐"));
+		Assert.Equal(new[] { "沧澜灵", "烈焰狐王" }, Find(MIX + "PetPanel/NewPetsGroup").GetComponentsInChildren<PetMixResultCell>().Where(c => c.getData() != null).Select(c => c.getData().name).OrderBy(n => n));
+		Assert.Equal("200", Text(MIX + "PetPanel/CostLabel"));
+
+		// no skill chosen to keep
+		Click(MIX + "PetPanel/MixButton");
+		Assert.True(Tipped("请选择技能"));
+		UICamera.Click(Find(MIX + "SkillsGroup/UIGrid").GetComponentsInChildren<SkillCell>().First(c => c.getData() != null && c.getData().skillSeriesId == 3).gameObject);
+		Click(MIX + "PetPanel/MixButton");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PetCageModel.Instance.getPets()[0].petId == 105);
+		PetDto made = PetCageModel.Instance.getPets()[0];
+		Assert.Equal(new[] { 3 }, made.petSkillDto.skillSeriesDtos.Select(d => d.skillSeriesId));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver - 200);
+		// the new pet takes the first parent's lineup slot, and the pet-get screen shows it
+		Assert.Equal(made.id, PlayerModel.Instance.getLineupDto().first.Single().petDto.id);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Contains("烈焰狐王", Text("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel"));
+	}
 }
