@@ -214,6 +214,180 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	static com.obrevel.xy.modules.player.dto.EquipmentDto ServerSword(string account)
+	{
+		return (com.obrevel.xy.modules.player.dto.EquipmentDto)Server(account).bag.Find(s => s.itemId == 21001).extra;
+	}
+
+	// E2: embed, reached from the intensify menu once an equipment is chosen: the bag's gems are listed beside the sword's
+	// open holes; a gem put in a hole is set in it (taken from the bag), a second one on the same hole is refused, and the
+	// gem taken out of the hole onto an empty bag cell goes back into the bag.
+	[Fact]
+	public void EmbedSetsAGemInAHoleAndTakesItOut()
+	{
+		const string EMBED = MENU + "ContentLocator/EmbedContainer(Clone)/";
+		EnterWithBag("embed1", "镶嵌一");
+		ChooseEquipmentThenTab("4TabButton_Fun_Intensify_Pet_Xiangqian");
+		Until(() => Find(EMBED + "Right/Slots/EmbedSlot1") != null);
+		Assert.Equal("背包 - 青铜剑", Text(EMBED + "Right/EquipmentNameLabel"));
+		Assert.NotNull(Find(EMBED + "Right/Slots/EmbedSlot3/Foreground"));
+		Assert.Null(Find(EMBED + "Right/Slots/EmbedSlot1/Foreground"));
+
+		Click(EMBED + "Left/Table/0000000001");
+		Assert.Equal("赤晶石(1级)", Text(EMBED + "Right/GemNameLabel"));
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Until(() => ServerSword("embed1").equipmentExtraDto.embedGemList.Count == 1);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
+		FrameLoop.Tick(1f / 30f);
+		Assert.Equal("gem_red_1", Find(EMBED + "Right/Slots/EmbedSlot1/Icon").GetComponent<UISprite>().spriteName);
+		Assert.Equal(0, ServerSword("embed1").equipmentExtraDto.embedGemList[0].position);
+
+		Click(EMBED + "Left/Table/0000000001");
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Assert.Equal("您必须先卸下此处的宝石", LastTip());
+		Click(EMBED + "Left/Table/0000000001");
+		Assert.Equal(1, Server("embed1").BagCount(21002));
+
+		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Click(EMBED + "Left/Table/0000000002");
+		Until(() => Server("embed1").BagCount(21002) == 2);
+		Assert.Empty(ServerSword("embed1").equipmentExtraDto.embedGemList);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 2);
+		CloseMenu();
+	}
+
+	const string BLEND = MENU + "ContentLocator/BlendContainer(Clone)/";
+
+	/// <summary>Opens intensify on its compose tab, and puts the gems of the list's row into the first slot.</summary>
+	static void OpenBlendWithGemsOf(string row)
+	{
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "TabBar(Clone)/5TabButton_Fun_Intensify_Pet_Hecheng") != null);
+		Click(MENU + "TabBar(Clone)/5TabButton_Fun_Intensify_Pet_Hecheng");
+		Until(() => Find(BLEND + "Left/Grid/" + row) != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(BLEND + "Left/Grid/" + row);
+		Click(BLEND + "Right/Slots/Slot1");
+	}
+
+	// E2: compose: the bag's gems are listed; a gem of the top grade is refused at the slot; three of a grade in the slot
+	// show the count, silver and rate, and composing takes them and the silver and makes one of the next grade.
+	[Fact]
+	public void BlendMakesAGemOfTheNextGrade()
+	{
+		EnterWithBag("blend1", "合成一");
+		Gm("#add_item 21002 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 3);
+		Gm("#add_item 21003 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21003) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		OpenBlendWithGemsOf("0000000002");
+		Assert.Equal("宝石已达到最大等级", LastTip());
+		Click(BLEND + "Left/Grid/0000000002");
+		Assert.Equal("0", Text(BLEND + "Right/MaxLabel"));
+
+		Click(BLEND + "Left/Grid/0000000001");
+		Click(BLEND + "Right/Slots/Slot1");
+		Assert.Equal("1", Text(BLEND + "Right/MaxLabel"));
+		Assert.Equal("100", Text(BLEND + "Right/SilverLabel"));
+		Assert.Equal("100%", Text(BLEND + "Right/RateLabel"));
+		Click(BLEND + "Right/BlendButton");
+		Until(() => LastTip() == "合成成功");
+		Until(() => PacketModel.Instance.getPropNumByID(21003) == 2);
+		Assert.Equal(0, PacketModel.Instance.getPropNumByID(21002));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 900);
+		Assert.Equal("0", Text(BLEND + "Right/MaxLabel"));
+		Assert.Equal(2, Server("blend1").BagCount(21003));
+		CloseMenu();
+	}
+
+	// E2: one-click compose composes while the gems and the silver last; the result window shows the times, the silver and
+	// the gems made, and says when the silver ran out.
+	[Fact]
+	public void OneClickComposeShowsItsResult()
+	{
+		const string RESULT = "UILayer/GemMixResultContainer(Clone)/Win/";
+		EnterWithBag("blend2", "合成二");
+		Gm("#add_item 21002 7");
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 9);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Server("blend2").silver = 250;
+		OpenBlendWithGemsOf("0000000001");
+		Assert.Equal("3", Text(BLEND + "Right/MaxLabel"));
+		Click(BLEND + "Right/AllInOneButton");
+		Until(() => Find(RESULT + "SuccessLabel") != null);
+		Assert.True(TipShown("银币不足"));
+		Assert.Equal("[F8C460]成功[-]   2 次", Text(RESULT + "SuccessLabel"));
+		Assert.Equal("200", Text(RESULT + "ConsumeLabel"));
+		Assert.Contains("赤晶石(2级)", Text(RESULT + "GainLabel"));
+		Assert.EndsWith(" 2个", Text(RESULT + "GainLabel"));
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 3);
+		Assert.Equal(2, Server("blend2").BagCount(21003));
+		Assert.Equal(50, Server("blend2").silver);
+		Click(RESULT + "CloseButton");
+		Until(() => Find(RESULT + "SuccessLabel") == null);
+		CloseMenu();
+	}
+
+	// E2: merge star: the wooden sword raised to +1 on the rising-star tab, the merge tab offers no equipment of a higher star
+	// for it; with the bronze sword as the main one the wooden sword is offered, and merging takes the silver, gives the
+	// bronze sword its star and uses the wooden sword up.
+	[Fact]
+	public void MergeStarGivesTheMainEquipmentTheHigherStar()
+	{
+		const string STAR = MENU + "ContentLocator/RisingStarContainer(Clone)/";
+		const string MERGE = MENU + "ContentLocator/MergeStarContainer(Clone)/";
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		EnterWithBag("merge1", "融星一");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(STAR + "Right/ShengXingButton") != null);
+		Click(STAR + "Right/ShengXingButton");
+		ChooseInChooser("0000021011");
+		Click(STAR + "Right/ShengXingButton");
+		Until(() => Text(STAR + "Left/Grid/0000000001/Label") == "[549686]当前星级[-] [00FF1E]+1[-]");
+
+		Click(MENU + "TabBar(Clone)/7TabButton_Fun_Intensify_Pet_MargeStar");
+		Until(() => Find(MERGE + "Right/EquipmentNameLabel") != null && Text(MERGE + "Right/EquipmentNameLabel") == "背包 - 木剑");
+		Click(MERGE + "Right/SecondaryEquipment");
+		Until(() => Find(CHANGE + "Right/DescLabel") != null);
+		Assert.StartsWith("没有适合融星的装备", Text(CHANGE + "Right/DescLabel"));
+		Click(CHANGE + "CloseButton");
+		Until(() => Find(CHANGE) == null);
+
+		Click(MERGE + "Right/PrimaryPos/ItemCell_21011");
+		ChooseInChooser("0000021001");
+		Assert.Equal("背包 - 青铜剑", Text(MERGE + "Right/EquipmentNameLabel"));
+		Click(MERGE + "Right/SecondaryEquipment");
+		Until(() => Find(CHANGE + "Left/Grid/0000000001") != null);
+		Click(CHANGE + "ButtonGroup/ChangeButton");
+		Until(() => Find(CHANGE) == null);
+		Assert.Equal("+1", Text(MERGE + "Right/SecondaryEquipment/StarLabel"));
+		Assert.Equal("[549686]需铜贝:[-] 100", Text(MERGE + "Right/SilverLabel"));
+		long silver = Server("merge1").silver;
+		Click(MERGE + "Right/MergeButton");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 0);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver - 100);
+		Assert.Equal("[549686]当前星级[-] [00FF1E]+1[-]", Text(MERGE + "Left/Grid/0000000001/CurLabel"));
+		Assert.Equal(1, ServerSword("merge1").equipmentExtraDto.starId);
+		Assert.Equal(0, Server("merge1").BagCount(21011));
+		CloseMenu();
+	}
+
+	/// <summary>Chooses the bag's equipment in the intensify chooser (open or opening) and commits.</summary>
+	static void ChooseInChooser(string cell)
+	{
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/TabContent/IntensifyContainer(Clone)/";
+		Until(() => Find(CHOOSER + "EquipmentPanel/Table/" + cell) != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOOSER + "EquipmentPanel/Table/" + cell);
+		Click(CHOOSER + "CommitButton");
+		Until(() => Find("UILayer/IntensifyItemSelectContainer(Clone)") == null);
+	}
+
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
 	static void ChooseEquipmentThenTab(string tab)
 	{
