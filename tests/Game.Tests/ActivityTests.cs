@@ -364,6 +364,7 @@ public class ActivityTests : Play
 			Assert.False(Find(rank + "ScrollView/Grid").transform.GetChild(1).gameObject.activeSelf);
 			UICamera.Click(first.Find("AddFriendBtn").gameObject);
 			Until(() => star.mails.Exists(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
+			Until(() => TipShown("成功邀请玩家:花满楼"));
 			UICamera.Click(first.Find("AddFriendBtn").gameObject);
 			Until(() => TipShown("已经邀请过花满楼"));
 			Assert.Single(star.mails.FindAll(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
