@@ -153,6 +153,7 @@ namespace GameServer
 				buff.buffId = buffId;
 				buff.opType = PlayerBuffNotify.PlayerBuffOpType_AddOrUpdate;
 				buff.remainTime = (long)buffTime * count * 1000;
+				p.buffUntil[buffId] = DateTime.Now.AddMilliseconds(buff.remainTime);
 				session.notifies.Add(buff);
 			}
 			session.notifies.Insert(0, notify);

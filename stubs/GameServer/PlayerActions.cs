@@ -1,5 +1,5 @@
 // Stand-in for the game server's handlers of PlayerService past the start path (not the real server): renaming the role,
-// and the role's exp, grade and grade titles as the other handlers grant them.
+// taking a buff off, and the role's exp, grade and grade titles as the other handlers grant them.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -23,6 +23,26 @@ namespace GameServer
 		{
 			_handlers["/player/modify"] = Rename;
 			_handlers["/player/convertPlayerId"] = ConvertPlayerId;
+			_handlers["/player/removeBuff"] = RemoveBuff;
+		}
+
+		/// <summary>removeBuff(buffId): takes a running buff off the role and tells it; refused when the role doesn't carry it.</summary>
+		GeneralResponse RemoveBuff(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			int buffId = Convert.ToInt32(args[0]);
+			DateTime until;
+			if (!p.buffUntil.TryGetValue(buffId, out until) || until <= DateTime.Now)
+			{
+				return Error("您没有这个状态");
+			}
+			p.buffUntil.Remove(buffId);
+			PlayerBuffNotify buff = new PlayerBuffNotify();
+			buff.buffId = buffId;
+			buff.opType = PlayerBuffNotify.PlayerBuffOpType_Remove;
+			buff.remainTime = Math.Max((long)(until - DateTime.Now).TotalMilliseconds, 1);
+			session.notifies.Add(buff);
+			return new SuccessResponse();
 		}
 
 		/// <summary>convertPlayerId(nickname): the id of the role of that name; an empty id when nobody holds it.</summary>

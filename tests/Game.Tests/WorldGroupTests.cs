@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -200,13 +201,13 @@ public class WorldGroupTests : Play
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
 		Click(MAIN + "TopRightAnchor/ScenesName");
 		const string WIN = "UILayer/MapAndScenesWin(Clone)/Win/";
-		const string AREA = WIN + "WorldMapPanel/MapView/MapGroupPrefab_17001(Clone)/";
+		const string AREA = WIN + "WorldMapPanel/MapView/MapGroupPrefab_1001(Clone)/";
 		Until(() => Shown(AREA + "Scene_1002"));
 		Assert.Equal("青竹林", Text(AREA + "Scene_1002/Label"));
 
 		Click(WIN + "Tabs/WorldMapTab");
-		Until(() => Shown(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001"));
-		Click(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_17001");
+		Until(() => Shown(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_1001"));
+		Click(WIN + "WorldMapPanel/MapView/WorldMapPrefab(Clone)/Area_1001");
 		Until(() => Shown(AREA + "Scene_1001"));
 
 		Click(AREA + "Scene_1001");
@@ -304,7 +305,7 @@ public class SceneServiceTests
 		Assert.Equal(40f, session.player.x);
 
 		com.obrevel.xy.modules.scene.dto.AreaMapDto area = Assert.IsType<com.obrevel.xy.modules.scene.dto.AreaMapDto>(actions.Handle(session, Request("/scene/areaMap", 0)));
-		Assert.Equal(17001, area.areaMapId);
+		Assert.Equal(1001, area.areaMapId);
 		Assert.Equal(2, area.scenes.Count);
 		Assert.True(area.scenes.Find(x => x.sceneId == 1001).explored);
 		Assert.False(area.scenes.Find(x => x.sceneId == 1002).explored);
@@ -353,5 +354,95 @@ public class WorldJobsTests : Play
 		Assert.True(Shown(EFFECT + "Bg"));
 		Until(() => !Shown(EFFECT + "eff_UI_IconEffects_009"));
 		Assert.False(Shown(EFFECT + "Bg"));
+	}
+
+	// W1: a buff prop used from the bag puts its buff in the main UI's buff pane with its time left; a click on it offers to
+	// take it off, and the server takes it off the role and the pane. Taking off a buff the role doesn't carry is refused.
+	[Fact]
+	public void BuffPropShowsItsBuffOnTheMainUiUntilTakenOff()
+	{
+		EnterCity("w1buff", "状态己");
+		Until(() => !UIManager.UILOCK);
+		Gm("#add_item 21006 1");
+		const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
+		const string PACKET = MENU + "ContentLocator/PacketNavigatorContentPane(Clone)/";
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
+		Until(() => Shown(PACKET + "ItemPanel/Table/ItemCell_21006"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_21006");
+		Click(PACKET + "UseBtn");
+		Until(() => PlayerBuffControl.Instance.GetPlayerBuffMark(2101) != null);
+		Click(MENU + "ClosePanel/CloseButton");
+		const string BUFF = MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)";
+		Until(() => Shown(BUFF) && Text(BUFF + "/Label") != "");
+		Assert.Matches("^(60|59)m$", Text(BUFF + "/Label"));
+		Assert.Equal("buff_exp", Find(BUFF + "/BuffSprite").GetComponent<UISprite>().spriteName);
+
+		Click(BUFF);
+		Until(() => Shown("UILayer/ConfirmWindow(Clone)/OkButton"));
+		Assert.StartsWith("打怪经验加倍", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => !Shown(BUFF));
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("状态己");
+		Assert.False(p.buffUntil.ContainsKey(2101));
+		Assert.Empty(PlayerModel.Instance.GetPlayer().buffs);
+
+		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData")), new GameServer.PlayerStore());
+		GameServer.Session session = new GameServer.Session();
+		session.player = p;
+		Assert.Equal("您没有这个状态", ((cn.gecko.broadcast.ErrorResponse)actions.Handle(session, WorldGroupTests.Request("/player/removeBuff", 2101))).message);
+	}
+
+	// W5: the map window's scene tab lists the provinces of the area the hero stands in (AreaMap, ProvinceMap rows) and the
+	// scene's NPCs; a province lists its scenes in walking order from the area's scene. The scene the hero stands in is
+	// refused with a tip; another one closes the window and walks the hero there.
+	[Fact]
+	public void SceneTabListsProvinceScenesAndNpcsAndWalksToAScene()
+	{
+		EnterCity("w5scenes", "场景癸");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Click(MAIN + "TopRightAnchor/ScenesName");
+		const string WIN = "UILayer/MapAndScenesWin(Clone)/Win/";
+		const string PANEL = WIN + "ScenePanel/";
+		Until(() => Shown(WIN + "Tabs/SceneTab"));
+		Click(WIN + "Tabs/SceneTab");
+		Until(() => Shown(PANEL + "AreaScenePanel/AreadSceneButtonCell(Clone)/Label"));
+		Assert.Equal("中州", Text(PANEL + "AreaScenePanel/AreadSceneButtonCell(Clone)/Label"));
+		Until(() => Find(PANEL + "NpcPanel/NpcGroup").transform.childCount > 0);
+		Assert.Contains("杂货商人", Find(PANEL + "NpcPanel/NpcGroup").GetComponentsInChildren<UILabel>().Select(l => l.text));
+
+		Click(PANEL + "AreaScenePanel/AreadSceneButtonCell(Clone)");
+		Transform zone = Find(PANEL + "ZoneScenePanel").transform;
+		Until(() => zone.childCount == 2 && Text(PANEL + "ZoneNameLabel") == "中州");
+		Assert.Equal("主城", zone.GetChild(0).Find("Label").GetComponent<UILabel>().text);
+		Assert.Equal("青竹林", zone.GetChild(1).Find("Label").GetComponent<UILabel>().text);
+		UICamera.Click(zone.GetChild(0).gameObject);
+		Until(() => TipShown("您已经在此场景了"));
+		UICamera.Click(zone.GetChild(1).gameObject);
+		Until(() => !Shown("UILayer/MapAndScenesWin(Clone)"));
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("场景癸").sceneId);
+	}
+
+	// Guide (little helper): reaching grade 4 brings the helper's escort tip of that grade (LittleHelper row) over the main
+	// UI with the pointer on it; a click on its text walks the hero to the escort head (StaticConfig 1293) and his dialogue
+	// opens. Shown once: its count is kept on the device.
+	[Fact]
+	public void AssistantTipOfTheGradeWalksToItsNpc()
+	{
+		EnterCity("wassist", "助手子");
+		Until(() => !UIManager.UILOCK);
+		const string TIP = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		Assert.False(Shown(TIP + "Text"));
+		Gm("#add_player_exp 1400");
+		Until(() => Shown(TIP + "Text/Title"));
+		Assert.Equal("问途", Text(TIP + "Text/Title"));
+		Assert.Equal("点击前往镖头", Text(TIP + "Text/Tips"));
+		Assert.True(PointToGameObject.Instance.HasPointTo());
+		Click(TIP + "Text");
+		Until(() => !Shown(TIP + "Text") && !PointToGameObject.Instance.HasPointTo());
+		Until(() => Shown("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel"));
+		Assert.Equal("镖头", Text("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel"));
+		Assert.Equal("19,1", AppUtils.LoadLocalString("AssistantShowTime"));
 	}
 }
