@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.dto;
+using cn.gecko.player.msg;
 
 /// <summary>
 /// Runs the tutorial guides. Each guide is a BaseGuideAction component on one holder object; at
@@ -29,12 +31,25 @@ public class GuideManager
         }
     }
 
+    /// <summary>
+    /// The device's record that the joystick guide was shown.
+    /// </summary>
+    private const string JOYSTICK_GUIDE_KEY = "GuideVirtualJoystick";
+
+    /// <summary>
+    /// The scene-change bead (潜地珠), whose arrival in the bag starts the guide to use it.
+    /// </summary>
+    private const int SCENE_CHANGE_PROP_ID = 25001;
+
+    private int _lastPoint = -1;
+
     private GameObject _holder;
     private GameObject _iconAnchor;
     private List<BaseGuideAction> _actions = new List<BaseGuideAction>();
 
     private GuideManager()
     {
+        PlayerModel.Instance.OnWealthChanged += OnWealthChanged;
     }
 
     #region guides
@@ -238,6 +253,28 @@ public class GuideManager
     {
     }
 
+    /// <summary>
+    /// The joystick switched on for the first time on this device: the finger on the joystick,
+    /// put where the thumb goes.
+    /// </summary>
+    public void ActiveGuideVirtualJoystick()
+    {
+        if (AppUtils.LoadLocalString(JOYSTICK_GUIDE_KEY) == "1")
+        {
+            return;
+        }
+        AppUtils.SaveLocalString(JOYSTICK_GUIDE_KEY, "1");
+        Run<GuideVirtualJoystick>();
+    }
+
+    /// <summary>
+    /// The stamina-short icon.
+    /// </summary>
+    public void ActiveGuidePlayerPoint(bool show)
+    {
+        Toggle<GuidePlayerPoint>(show);
+    }
+
     public void ActiveGuideJuBaoPot()
     {
     }
@@ -254,8 +291,16 @@ public class GuideManager
     {
     }
 
+    /// <summary>
+    /// A stack of the bag changed: the scene-change bead come into it starts the guide to use it.
+    /// </summary>
     public void ActiveNewPackItem(object packItem)
     {
+        PackItemDto dto = packItem as PackItemDto;
+        if (dto != null && dto.itemId == SCENE_CHANGE_PROP_ID && dto.count > 0)
+        {
+            Run<GuideUseSceneChangeProp>();
+        }
     }
 
     public void ActiveGuideChangeNewEquip(object packItem)
@@ -347,6 +392,22 @@ public class GuideManager
         }
         GameObject.Destroy(action);
         UpdateGuideIconPosition();
+    }
+
+    /// <summary>
+    /// Stamina spent down to nothing puts the stamina-short icon up; stamina gained takes it away.
+    /// </summary>
+    private void OnWealthChanged(WealthNotify notify)
+    {
+        if (notify.point <= 0 && _lastPoint > 0)
+        {
+            ActiveGuidePlayerPoint(true);
+        }
+        else if (notify.point > 0)
+        {
+            ActiveGuidePlayerPoint(false);
+        }
+        _lastPoint = notify.point;
     }
 
     private T Find<T>() where T : BaseGuideAction

@@ -32,6 +32,10 @@ public class WorldJoystick : MonoBehaviour
     {
         WorldJoystick.isControlByJoystick = mChecked;
         this.EnableJoystick = mChecked;
+        if (mChecked)
+        {
+            GuideManager.Instance.ActiveGuideVirtualJoystick();
+        }
 
     }
     

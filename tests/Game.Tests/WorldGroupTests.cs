@@ -445,4 +445,58 @@ public class WorldJobsTests : Play
 		Assert.Equal("镖头", Text("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel"));
 		Assert.Equal("19,1", AppUtils.LoadLocalString("AssistantShowTime"));
 	}
+
+	// Guide (joystick): the first time the joystick is switched on, the finger points at it, put where the thumb goes; a
+	// touch on it ends the pointer. Switched on again, no guide (shown once, kept on the device).
+	[Fact]
+	public void JoystickSwitchedOnShowsTheFingerOnTheJoystickOnce()
+	{
+		EnterCity("wstick", "摇杆丑");
+		Until(() => !UIManager.UILOCK);
+		Assert.False(PointToGameObject.Instance.HasPointTo());
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Until(() => PointToGameObject.Instance.HasPointTo());
+		const string STICK = "UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick/";
+		Assert.True(Shown(STICK + "JoystickBackground"));
+		Assert.True(Shown("UILayer/MainUI(Clone)/GuideAnchor/GuideFinger"));
+		Assert.Equal(Find(STICK + "JoystickBackground").transform.position.x, Find("UILayer/MainUI(Clone)/GuideAnchor/GuideFinger").transform.position.x);
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick");
+		Until(() => !PointToGameObject.Instance.HasPointTo());
+
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
+		Assert.True(WorldJoystick.isControlByJoystick);
+		for (int i = 0; i < 10; i++) FrameLoop.Tick(1f / 30f);
+		Assert.False(PointToGameObject.Instance.HasPointTo());
+	}
+
+	// Guide (stamina): stamina spent down to nothing puts the stamina-short icon in the guide row; while the hero hangs up
+	// in the field a click on it is refused with a tip, otherwise it takes the icon away; stamina gained takes it away too.
+	[Fact]
+	public void StaminaSpentPutsUpTheStaminaShortIcon()
+	{
+		EnterCity("wpoint", "体力寅");
+		Until(() => !UIManager.UILOCK);
+		const string ICON = "UILayer/MainUI(Clone)/GuideUIAnchor/GuidePlayerPointButton(Clone)";
+		Gm("#add_point 10");
+		Until(() => PlayerModel.Instance.GetWealth().point == 10);
+		Assert.False(Shown(ICON));
+		Gm("#add_point -10");
+		Until(() => Shown(ICON));
+		Gm("#add_point 5");
+		Until(() => !Shown(ICON));
+		Gm("#add_point -5");
+		Until(() => Shown(ICON));
+
+		WorldManager.Instance.Enter(1002);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Text(MAIN + "TopRightAnchor/PositionLabel") == "x:8 y:8");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Assert.True(PlayerModel.Instance.IsAutoHangUp());
+		Click(ICON);
+		Until(() => TipShown("挂机状态不能进行该操作"));
+		Assert.True(Shown(ICON));
+		Click("UILayer/MainUI(Clone)/runButton");
+		Click(ICON);
+		Until(() => !Shown(ICON));
+	}
 }
