@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
-using cn.gecko.player.msg;
 
 /// <summary>
 /// Runs the tutorial guides. Each guide is a BaseGuideAction component on one holder object; at
@@ -35,11 +34,6 @@ public class GuideManager
     /// The device's record that the joystick guide was shown.
     /// </summary>
     private const string JOYSTICK_GUIDE_KEY = "GuideVirtualJoystick";
-
-    /// <summary>
-    /// The scene-change bead (潜地珠), whose arrival in the bag starts the guide to use it.
-    /// </summary>
-    private const int SCENE_CHANGE_PROP_ID = 25001;
 
     private int _lastPoint = -1;
 
@@ -291,16 +285,8 @@ public class GuideManager
     {
     }
 
-    /// <summary>
-    /// A stack of the bag changed: the scene-change bead come into it starts the guide to use it.
-    /// </summary>
     public void ActiveNewPackItem(object packItem)
     {
-        PackItemDto dto = packItem as PackItemDto;
-        if (dto != null && dto.itemId == SCENE_CHANGE_PROP_ID && dto.count > 0)
-        {
-            Run<GuideUseSceneChangeProp>();
-        }
     }
 
     public void ActiveGuideChangeNewEquip(object packItem)
