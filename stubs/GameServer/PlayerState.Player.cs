@@ -1,5 +1,7 @@
-// Stand-in for the game server's record of a role's time off line, for its offline exp (not the real server).
+// Stand-in for the game server's player state (not the real server): the role's time off line, for its offline exp,
+// and the buffs the role carries from its props.
 using System;
+using System.Collections.Generic;
 
 namespace GameServer
 {
@@ -20,5 +22,8 @@ namespace GameServer
 			}
 			return offlineMinutes;
 		}
+
+		/// <summary>Buff id to the time it runs out.</summary>
+		public Dictionary<int, DateTime> buffUntil = new Dictionary<int, DateTime>();
 	}
 }
