@@ -47,8 +47,7 @@ namespace GameServer
 					list.acceptables.Add(MissionDto(m, PlayerMissionDto.PlayerMissionStatus_Acceptable));
 				}
 			}
-			list.cycleMissionProgresses = new CycleMissionProgressNotify();
-			list.cycleMissionProgresses.cycleMissionType = new List<CycleMissionTypeNotify>();
+			list.cycleMissionProgresses = CycleProgress(p);
 			if (p.bountyOrders.Count > 0)
 			{
 				list.cycleRefreshMissions = BountyBoard(p);
@@ -70,6 +69,19 @@ namespace GameServer
 			if (m.type == Mission.MissionType_Cycle_Daily_Refresh && BountyOrderOf(p, m.id) == 0)
 			{
 				return "悬赏榜上没有这个任务";
+			}
+			CycleMission cycle = m as CycleMission;
+			if (m.type == Mission.MissionType_Cycle && cycle != null)
+			{
+				CycleMissionType type = _tables.Row<CycleMissionType>(cycle.cycleMissionTypeId);
+				if (type == null || CycleHeld(p, cycle.cycleMissionTypeId) != null)
+				{
+					return "已有同类循环任务";
+				}
+				if (CycleDone(p, type.id) >= type.maxCount)
+				{
+					return "今日循环任务次数已用完";
+				}
 			}
 			// A mission that follows another waits until that one is submitted.
 			foreach (Mission before in _tables.Rows<Mission>())
@@ -186,6 +198,10 @@ namespace GameServer
 			if (order != 0)
 			{
 				return BountySubmitted(session, order);
+			}
+			if (m.type == Mission.MissionType_Cycle && m is CycleMission)
+			{
+				return CycleSubmitted(session, (CycleMission)m);
 			}
 
 			SubmitRewards rewards = new SubmitRewards();
@@ -518,6 +534,120 @@ namespace GameServer
 				}
 			}
 			rewards.maleRewardArray = rewards.rewardArray;
+			return rewards;
+		}
+
+		// Cycle missions (type 3): the npc of a cycle type hands out its missions one at a time, up to the type's count a
+		// day; every submit is told by the progress notify, and each full ring pays the type's extra fall.
+		const int TRACE_CYCLE = 504;
+
+		static int CycleDone(PlayerState p, int typeId)
+		{
+			int done;
+			p.cycleDone.TryGetValue(typeId, out done);
+			return done;
+		}
+
+		CycleMission CycleHeld(PlayerState p, int typeId)
+		{
+			foreach (int id in p.missions.Keys)
+			{
+				CycleMission c = _tables.Row<Mission>(id) as CycleMission;
+				if (c != null && c.type == Mission.MissionType_Cycle && c.cycleMissionTypeId == typeId) return c;
+			}
+			return null;
+		}
+
+		/// <summary>What a cycle-mission npc offers when talked to: the role's mission of its type when this npc takes it
+		/// in, else, with none in hand and the day's count not reached, the next mission of its ring.</summary>
+		void CycleMissionTalk(PlayerState p, com.obrevel.xy.modules.scene.data.Npc npc, com.obrevel.xy.modules.scene.dto.NpcTalkDto talk)
+		{
+			com.obrevel.xy.modules.scene.data.NpcCycleMission giver = npc as com.obrevel.xy.modules.scene.data.NpcCycleMission;
+			if (giver == null)
+			{
+				return;
+			}
+			CycleMission held = CycleHeld(p, giver.cycleMissionTypeId);
+			if (held != null)
+			{
+				if (held.submitNpcId == npc.id) talk.acceptedmissions.Add(MissionDto(held, p.missions[held.id]));
+				return;
+			}
+			List<Mission> ring = _tables.Rows<Mission>().FindAll(m => m is CycleMission && m.type == Mission.MissionType_Cycle
+				&& ((CycleMission)m).cycleMissionTypeId == giver.cycleMissionTypeId && m.acceptNpcId == npc.id);
+			if (ring.Count == 0)
+			{
+				return;
+			}
+			Mission next = ring[CycleDone(p, giver.cycleMissionTypeId) % ring.Count];
+			if (MissionAcceptable(p, next) == null)
+			{
+				talk.acceptables.Add(MissionDto(next, PlayerMissionDto.PlayerMissionStatus_Acceptable));
+			}
+		}
+
+		/// <summary>The progress of each cycle type the role has done: the place in the current ring (one behind what the
+		/// client shows) and the day's submits.</summary>
+		CycleMissionProgressNotify CycleProgress(PlayerState p)
+		{
+			CycleMissionProgressNotify notify = new CycleMissionProgressNotify();
+			notify.cycleMissionType = new List<CycleMissionTypeNotify>();
+			foreach (KeyValuePair<int, int> done in p.cycleDone)
+			{
+				CycleMissionType type = _tables.Row<CycleMissionType>(done.Key);
+				CycleMissionTypeNotify one = new CycleMissionTypeNotify();
+				one.cycleMissionTypeId = done.Key;
+				one.progressCount = type != null && type.extraRewardCount > 0 ? done.Value % type.extraRewardCount : done.Value;
+				one.submitCount = done.Value;
+				notify.cycleMissionType.Add(one);
+			}
+			return notify;
+		}
+
+		/// <summary>A cycle mission submitted: silver and exp by the role's grade and its place in the ring (as the
+		/// client's mission list shows them), the type's fall at the end of a ring, and the progress notify.</summary>
+		GeneralResponse CycleSubmitted(Session session, CycleMission m)
+		{
+			PlayerState p = session.player;
+			CycleMissionType type = _tables.Row<CycleMissionType>(m.cycleMissionTypeId);
+			SubmitRewards rewards = new SubmitRewards();
+			rewards.rewardArray = new List<ItemDto>();
+			rewards.maleRewardArray = rewards.rewardArray;
+			int done = CycleDone(p, m.cycleMissionTypeId);
+			p.cycleDone[m.cycleMissionTypeId] = done + 1;
+			if (type == null)
+			{
+				return rewards;
+			}
+			int place = type.extraRewardCount > 0 ? done % type.extraRewardCount + 1 : done + 1;
+			int silver = p.grade * p.grade * (place + type.silverFactor2) * type.silverFactor1 / 10000;
+			long exp = (long)p.grade * p.grade * (place + type.expFactor2) * type.expFactor1 / 10000;
+			if (place == type.extraRewardCount)
+			{
+				FallItem fall = _tables.Row<FallItem>(type.fallItemId);
+				GeneralResponse full = fall == null ? null : GiveItems(session, fall.itemId, fall.itemCount, TRACE_CYCLE);
+				if (full != null)
+				{
+					p.cycleDone[m.cycleMissionTypeId] = done;
+					return full;
+				}
+				for (int i = 0; fall != null && i < fall.itemId.Count; i++)
+				{
+					rewards.rewardArray.Add(new ItemDto { itemId = fall.itemId[i], itemCount = fall.itemCount[i] });
+				}
+			}
+			if (silver > 0)
+			{
+				p.silver += silver;
+				session.notifies.Add(Wealth(p, TRACE_CYCLE));
+				rewards.rewardArray.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
+			}
+			if (exp > 0)
+			{
+				session.notifies.Add(GainExp(p, exp, TRACE_CYCLE));
+				rewards.rewardArray.Add(new ItemDto { itemId = ITEM_EXP, itemCount = (int)exp });
+			}
+			session.notifies.Add(CycleProgress(p));
 			return rewards;
 		}
 	}

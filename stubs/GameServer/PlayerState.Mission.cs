@@ -19,5 +19,8 @@ namespace GameServer
 		public System.DateTime bountyRedrawAt;
 		public int bountyOverCount;
 		public bool bountyRewarded;
+
+		/// <summary>Cycle missions submitted, by cycle mission type.</summary>
+		public readonly Dictionary<int, int> cycleDone = new Dictionary<int, int>();
 	}
 }

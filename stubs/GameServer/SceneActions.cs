@@ -91,7 +91,7 @@ namespace GameServer
 		}
 
 		/// <summary>talk(npcId): the role speaks to an npc of its scene; the answer lists the missions the npc offers and
-		/// the role's missions it takes in (none kept here yet).</summary>
+		/// the role's missions it takes in (a cycle-mission npc's, see CycleMissionTalk).</summary>
 		GeneralResponse Talk(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -103,6 +103,7 @@ namespace GameServer
 			NpcTalkDto talk = new NpcTalkDto();
 			talk.acceptables = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
 			talk.acceptedmissions = new List<com.obrevel.xy.modules.mission.dto.PlayerMissionDto>();
+			CycleMissionTalk(p, npc, talk);
 			return talk;
 		}
 

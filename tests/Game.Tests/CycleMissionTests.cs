@@ -60,4 +60,79 @@ public class CycleMissionTests : Play
 		Assert.Equal("需要10元宝,您的元宝数量不足，是否立即进行充值？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
 		Assert.Equal(missionId, Find(BOARD + "MissionTable/1").GetComponent<BountyMissionsItem>()._playerCycleRefreshMissonDto.missionId);
 	}
+
+	const string PANEL = "UILayer/SingleDailyMissionPanel(Clone)/";
+
+	/// <summary>The hero reaches the NPC; its dialogue's mission cell of that name (or action) is clicked.</summary>
+	static void MissionCell(int npcId, string text)
+	{
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
+		GameObject cell = null;
+		Until(() => (cell = CellOf(text)) != null);
+		UICamera.Click(cell);
+	}
+
+	static GameObject CellOf(string text)
+	{
+		GameObject anchor = Find(DIALOGUE + "MissionCellAnchor");
+		if (anchor == null) return null;
+		foreach (Transform cell in anchor.transform)
+		{
+			foreach (UILabel label in cell.GetComponentsInChildren<UILabel>())
+			{
+				if (label.text == text) return cell.Find("Sprite (missionCell)").gameObject;
+			}
+		}
+		return null;
+	}
+
+	static bool Listed(string text)
+	{
+		GameObject table = Find(PANEL + "ContentPanel/PlayerAcceptAboutMissionInfo(Clone)/Table");
+		if (table == null) return false;
+		foreach (UILabel label in table.GetComponentsInChildren<UILabel>())
+		{
+			if (label.text == text) return true;
+		}
+		return false;
+	}
+
+	static string AcceptedLine()
+	{
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		string label = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/MainLabel";
+		Until(() => Find(label) != null);
+		string text = Text(label);
+		Click(PANEL + "CloseBtn");
+		return text;
+	}
+
+	[Fact]
+	public void CycleMissionFromTheConstableIsDoneAtTheChiefAndItsRingAdvances()
+	{
+		EnterCity("c1", "巡捕一");
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		Until(() => Find(PANEL + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask") != null);
+		Click(PANEL + "TabPanel/TabBar/2TabButton_Tab_Daily_AcceptAboutTask");
+		Until(() => Listed("[f8c460]【循环】巡捕 (0/10)"));
+		Click(PANEL + "CloseBtn");
+
+		MissionCell(1803, "领取任务");
+		Until(() => Mine(1803001) != null && Mine(1803001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		Assert.Equal("[f8c460]【巡捕】：巡城[-] (1/10)", AcceptedLine());
+
+		// One of the type in hand: no second one.
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.MissionService.accept(1803002), string.Empty, null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("已有同类循环任务", refused);
+
+		MissionCell(1801, "巡城");
+		// Submitted: silver paid, the progress told, and the ring's next mission taken from the constable.
+		Until(() => Mine(1803002) != null && Mine(1803002).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 1050);
+		Assert.Equal(1, MissionManager.Instance.GetMinssionModel().GetCycleSubmitCount(1));
+		Click(DIALOGUE + "CloseButton");
+		Assert.Equal("[f8c460]【巡捕】：查访[-] (2/10)", AcceptedLine());
+	}
 }
