@@ -36,6 +36,13 @@ public class AssetbundleManager
 		_config = new AssetsConfig(_downLoadPath);
 		_existMsg = new AssetsExistMsg();
 		_existMsg.LoadMissingMessage(_downLoadPath);
+		if (GameSetting.IsLoadLocalAssets())
+		{
+			// Local assets: the game's assets are the files of the resources folder, none of them missing.
+			_existMsg.Clear();
+			string resources = Path.Combine(Application.dataPath, "Resources");
+			_existMsg.resTotalNumber = Directory.Exists(resources) ? Directory.GetFiles(resources, "*", SearchOption.AllDirectories).Length : 0;
+		}
 	}
 
 	private string RemoteVersionPath(long resDataVersion)
