@@ -32,6 +32,7 @@ namespace GameServer
 		GeneralResponse MissionEnter(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
+			MissionNewDay(p);
 			PlayerMissionList list = new PlayerMissionList();
 			list.acceptables = new List<PlayerMissionDto>();
 			list.acceptedmissions = new List<PlayerMissionDto>();
@@ -317,6 +318,7 @@ namespace GameServer
 		GeneralResponse MissionOpenCycleRefresh(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
+			MissionNewDay(p);
 			if (BountyType() == null)
 			{
 				return Error("悬赏任务未开放");
@@ -541,6 +543,19 @@ namespace GameServer
 		// day; every submit is told by the progress notify, and each full ring pays the type's extra fall.
 		const int TRACE_CYCLE = 504;
 
+		/// <summary>On a new day the day's cycle counts and the bounty board's count and reward start again.</summary>
+		static void MissionNewDay(PlayerState p)
+		{
+			if (p.missionDay == DateTime.Today)
+			{
+				return;
+			}
+			p.missionDay = DateTime.Today;
+			p.cycleDone.Clear();
+			p.bountyOverCount = 0;
+			p.bountyRewarded = false;
+		}
+
 		static int CycleDone(PlayerState p, int typeId)
 		{
 			int done;
@@ -567,6 +582,7 @@ namespace GameServer
 			{
 				return;
 			}
+			MissionNewDay(p);
 			CycleMission held = CycleHeld(p, giver.cycleMissionTypeId);
 			if (held != null)
 			{

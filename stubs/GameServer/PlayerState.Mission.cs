@@ -20,7 +20,8 @@ namespace GameServer
 		public int bountyOverCount;
 		public bool bountyRewarded;
 
-		/// <summary>Cycle missions submitted, by cycle mission type.</summary>
+		/// <summary>Cycle missions submitted today, by cycle mission type; the day these counts are of.</summary>
 		public readonly Dictionary<int, int> cycleDone = new Dictionary<int, int>();
+		public System.DateTime missionDay;
 	}
 }
