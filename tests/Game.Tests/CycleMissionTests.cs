@@ -36,7 +36,7 @@ public class CycleMissionTests : Play
 	}
 
 	[Fact]
-	public void BountyBoardAcceptsAnOrderAndRefusesARefreshWithoutGold()
+	public void BountyBoardAcceptsAndFinishesAnOrderAndRefusesARefreshWithoutGold()
 	{
 		EnterCity("b1", "悬赏一");
 		NpcFunction(17003, "悬赏任务");
@@ -59,6 +59,17 @@ public class CycleMissionTests : Play
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/InfoLabel") != null);
 		Assert.Equal("需要10元宝,您的元宝数量不足，是否立即进行充值？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
 		Assert.Equal(missionId, Find(BOARD + "MissionTable/1").GetComponent<BountyMissionsItem>()._playerCycleRefreshMissonDto.missionId);
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+
+		// With gold the order is finished at once: done on the board and counted.
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_gold 100"));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 100);
+		Click(BOARD + "MissionTable/1/ActionBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(BOARD + "CountLabel") == "[549686]揭榜次数：[-] 1/3");
+		Assert.False(Find(BOARD + "MissionTable/1").GetComponent<BountyMissionsItem>().immedFinishBtn.gameObject.activeSelf);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 80);
 	}
 
 	const string PANEL = "UILayer/SingleDailyMissionPanel(Clone)/";
