@@ -591,7 +591,11 @@ public class BattleController : MonoBehaviour
         {
             case BattleCommand.Command.SHOW_BATTLE_PANEL:
                 if (popupScript != null)
+                {
+                    // a watcher's panel holds the button that stops watching
+                    popupScript.AlwaysHideWacthEndButton = !BattleManager.Instance.isWatchMode();
                     popupScript.ShowUP();
+                }
                 StartAIManagement();
                 break;
             case BattleCommand.Command.HIDE_BATTLE_PANEL:

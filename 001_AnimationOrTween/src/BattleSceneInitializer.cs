@@ -39,7 +39,7 @@ public class BattleSceneInitializer : MonoBehaviour
         isDemo = demo;
         InitBattleSceneInitializer();
         GameObject ModuleInstance = ModuleManager.Instance.OpenModule("Prefabs/BattleUIPrefab/BattleSceneUIPrefab",1);
-        UIButtonMessage[] buttons = ModuleInstance.GetComponentsInChildren<UIButtonMessage>();
+        UIButtonMessage[] buttons = ModuleInstance.GetComponentsInChildren<UIButtonMessage>(true);
         foreach (UIButtonMessage button in buttons)
         {
             // Only buttons with no target are routed to the battle controller. Targets already set

@@ -195,6 +195,7 @@ namespace GameServer
 			w.gold = p.gold;
 			w.copper = p.copper;
 			w.point = p.point;
+			w.pact = p.pact;
 			w.traceTypeId = traceTypeId;
 			return w;
 		}

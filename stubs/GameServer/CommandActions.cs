@@ -123,7 +123,7 @@ namespace GameServer
 		}
 
 		/// <summary>catchPet(gameId, round, soldierId): a wild monster of a catchable tollgate; the chance is the monster's
-		/// catch rate plus half the hp share it has lost; the cage must have room. Caught: a new pet of its kind joins the
+		/// catch rate plus half the hp share it has lost; the cage must have room and the role the pact its kind costs. Caught: a new pet of its kind joins the
 		/// cage (PetAddNotify) and the battle ends; missed: the monsters take their turn.</summary>
 		GeneralResponse CommandCatchPet(Session session, List<object> args)
 		{
@@ -148,11 +148,18 @@ namespace GameServer
 			{
 				return Error("妖笼空间不足");
 			}
+			com.obrevel.xy.modules.pet.data.Pet kind = _tables.Row<com.obrevel.xy.modules.pet.data.Pet>(target.petId);
+			if (kind != null && p.pact < kind.pact)
+			{
+				return Error("契印力不足");
+			}
 			Monster monster = _tables.Row<Monster>(target.monsterId);
 			int chance = (monster != null ? monster.catchRate : 0) + 50 * (target.maxHp - target.hp) / Math.Max(1, target.maxHp);
 			if (_random.Next(100) < chance)
 			{
-				PetDto pet = NewPet(p, _tables.Row<com.obrevel.xy.modules.pet.data.Pet>(target.petId));
+				PetDto pet = NewPet(p, kind);
+				if (kind != null) p.pact -= kind.pact;
+				session.notifies.Add(Wealth(p, TRACE_BATTLE));
 				pets.Add(pet);
 				Own(session, pet);
 				PetAddNotify add = new PetAddNotify();

@@ -7,5 +7,7 @@ namespace GameServer
 		public StandInBattle battle;
 		/// <summary>The battle the role watches, or null.</summary>
 		public StandInBattle watching;
+		/// <summary>The role's pact, which a catch spends (a new role's is full: StaticConfig PLAYER_MAX_PACT, 100).</summary>
+		public int pact = 100;
 	}
 }

@@ -253,6 +253,24 @@ public class BattlePlayTests : Play
 	}
 
 	[Fact]
+	public void PactShownInBattleIsSpentByACatchAndRefusesOneItCannotPay()
+	{
+		EnterCity("b8", "契印者");
+		BattleController bc = MeetMonster();
+		Until(() => Text(UI + "Anchor-Right/Pact/Label") == "100/100");
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("契印者");
+		me.pact = 5;
+		Tap(UI + "Anchor-Right/InstructionPanel/CatchPetButton");
+		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "契印力不足");
+		Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY);
+		me.pact = 100;
+		Tap(UI + "Anchor-Right/InstructionPanel/CatchPetButton");
+		Until(() => PlayerModel.Instance.GetWealth().pact == 90);
+		Assert.Equal(90, me.pact);
+		Until(() => !BattleManager.IsBattlePlaying());
+	}
+
+	[Fact]
 	public void FleeEndsTheBattleWithoutReport()
 	{
 		EnterCity("b3", "逃者");
@@ -371,26 +389,32 @@ public class BattlePlayTests : Play
 		using (OtherClient other = new OtherClient())
 		{
 			other.MakeRole("b7x", "战斗者");
+			other.Send("/scene/transmit", 1001);
 			GameServer.PlayerState fighter = null;
 			Until(() => (fighter = GameServer.GameServerStub.PlayerOnline("战斗者")) != null);
 			string refused = null;
 			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.WatchGameService.watchGame(fighter.id), string.Empty, null, e => refused = e.message);
 			Until(() => refused == "对方不在战斗中");
 
-			// the other role meets the field monster; its battle is watched as the scene's player cell asks for it
+			// the other role meets the field monster; the map window's list of players in the scene watches its battle
 			other.Send("/pve/ready", FIELD_MONSTER);
 			Until(() => fighter.battle != null);
-			GameVideo video = null;
-			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.WatchGameService.watchGame(fighter.id), string.Empty, e => video = e as GameVideo);
-			Until(() => video != null);
-			BattleManager.Instance.PlayBattle(video, false, true, fighter.id);
+			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
+			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Click(PLAYERS + "ShowBtn");
+			Until(() => Find(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)") != null);
+			Assert.Equal("战斗者 Lv1", Text(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)/NameTable/NameLabel"));
+			Click(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)");
+			Click(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)/PlayerControlPanel/ItemTable/6_watch");
 			Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0);
 			Assert.True(BattleManager.Instance.isWatchMode());
 			Assert.Equal("山野狐", BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true)[0].monsterData.name);
 			Assert.Contains(PlayerModel.Instance.GetPlayerId(), fighter.battle.watchers);
 
-			// the watch-end button's handler (the popup that puts the button up is not in the battle UI yet)
-			BattleManager.Instance.GetBattleController().OnWatchEndButtonClick();
+			// the watcher's panel holds the button that stops watching
+			Until(() => Find(UI + "Anchor-Right/WatchEndButton") != null);
+			Click(UI + "Anchor-Right/WatchEndButton");
 			Until(() => !BattleManager.IsBattlePlaying());
 			Assert.Empty(fighter.battle.watchers);
 		}
