@@ -59,6 +59,7 @@ namespace GameServer
 				p.mazeFromY = p.y;
 				p.mazeExpireAt = Now() + MAZE_MINUTES * 60000L;
 				p.mazeDelayTimes = 0;
+				MazeTimeLimit(p);
 			}
 			SceneMap layer = layers[p.mazeLayer];
 			p.mazeLayer++;
@@ -89,6 +90,31 @@ namespace GameServer
 			{
 				return Error("不在迷宫中");
 			}
+			return MazeOut(p, from);
+		}
+
+		/// <summary>While the role is in the maze, a look each second: once its time is up it is put back where it came
+		/// from, and told so (the scene pushed), as the client waits for it when its countdown ends.</summary>
+		void MazeTimeLimit(PlayerState p)
+		{
+			if (p.mazeTimer != null) return;
+			p.mazeTimer = new System.Threading.Timer(_ =>
+			{
+				SceneDto back = null;
+				lock (p)
+				{
+					SceneMap from = _tables.Row<SceneMap>(p.mazeFromScene);
+					if (p.mazeLayer != 0 && p.mazeExpireAt > Now()) return;
+					if (p.mazeLayer != 0 && from != null) back = MazeOut(p, from);
+					p.mazeTimer.Dispose();
+					p.mazeTimer = null;
+				}
+				if (back != null) GameServerStub.PushTo(p.id, back);
+			}, null, 1000, 1000);
+		}
+
+		SceneDto MazeOut(PlayerState p, SceneMap from)
+		{
 			p.mazeLayer = 0;
 			p.sceneId = from.id;
 			p.x = p.mazeFromX;

@@ -11,5 +11,7 @@ namespace GameServer
 		public int mazeFromScene;
 		public float mazeFromX;
 		public float mazeFromY;
+		/// <summary>Looks each second whether the maze's time is up.</summary>
+		public System.Threading.Timer mazeTimer;
 	}
 }

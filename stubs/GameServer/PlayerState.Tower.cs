@@ -22,6 +22,8 @@ namespace GameServer
 		public int towerAutoTo;
 		/// <summary>What the mop-up has won and not yet shown.</summary>
 		public List<ItemDto> towerReport = new List<ItemDto>();
+		/// <summary>Pushes the mop-up's floors as their time comes up.</summary>
+		public System.Threading.Timer towerTimer;
 
 		/// <summary>Attempts a day.</summary>
 		public const int TowerDaily = 3;

@@ -175,7 +175,30 @@ namespace GameServer
 			p.towerAutoStart = DateTime.UtcNow;
 			p.towerAutoFrom = p.towerId;
 			p.towerAutoTo = p.towerTop[p.towerDifficulty - 1];
+			TowerPushes(p);
 			return new SuccessResponse();
+		}
+
+		/// <summary>While the mop-up runs, each floor's end is pushed to the role when its time is up (the floors done and,
+		/// after the last, the stop), as the client waits for them.</summary>
+		void TowerPushes(PlayerState p)
+		{
+			int ms = Config(CONFIG_TOWER_FLOOR_SECONDS, 60) * 1000;
+			if (p.towerTimer != null) p.towerTimer.Dispose();
+			p.towerTimer = new System.Threading.Timer(_ =>
+			{
+				Session timed = new Session { player = p };
+				lock (p)
+				{
+					TowerProgress(timed);
+					if (p.towerState != TowerDto.TowerState_AUTOGAME && p.towerTimer != null)
+					{
+						p.towerTimer.Dispose();
+						p.towerTimer = null;
+					}
+				}
+				foreach (object notify in timed.notifies) GameServerStub.PushTo(p.id, notify);
+			}, null, ms + 100, ms);
 		}
 
 		/// <summary>stopAuto(): ends the mop-up where it is; answers what it won.</summary>
@@ -237,6 +260,11 @@ namespace GameServer
 		/// <summary>Brings the mop-up up to now: each floor done gives its monsters' drops and moves the run on (a notify
 		/// each); when the last is done the mop-up stops and says so.</summary>
 		void TowerProgress(Session session)
+		{
+			lock (session.player) TowerProgressLocked(session);
+		}
+
+		void TowerProgressLocked(Session session)
 		{
 			PlayerState p = session.player;
 			if (p.towerState != TowerDto.TowerState_AUTOGAME) return;

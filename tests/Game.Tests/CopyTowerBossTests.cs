@@ -63,12 +63,38 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
 		Click(CHALLENGE + "ChallengeBtn");
 		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
-		System.DateTime start = System.DateTime.UtcNow;
-		Until(() => System.DateTime.UtcNow > start.AddSeconds(3.5));
-		Click(CHALLENGE + "AutomaticBtn");
+		// the server pushes the floor's end when its time is up: the finish view follows by itself
 		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
 		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
 		Assert.StartsWith("人物经验:[2aff00] + 10", Text("UILayer/TowerMopUpFinishView(Clone)/RewardLbl"));
+	}
+
+	[Fact]
+	public void MopUpEndedWithTheTowerClosedPutsUpItsIconWhichShowsTheReport()
+	{
+		EnterCity("tower3", "扫塔人");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "ChoseAgainBtn") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Click(CHALLENGE + "ChoseAgainBtn");
+		Until(() => Find(ENTRY + "BeginChallengeBtn") != null && Text(ENTRY + "HistoryTopLbl") == "1");
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "AutomaticBtn") != null);
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
+		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
+		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+		Click(CHALLENGE + "CloseBtn");
+		Until(() => Find(CHALLENGE + "CloseBtn") == null);
+		const string ICON = "UILayer/MainUI(Clone)/GuideUIAnchor/GuideOpenMopUp(Clone)";
+		Until(() => Find(ICON) != null);
+		Click(ICON);
+		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
+		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
+		Assert.Null(Find(ICON));
 	}
 
 	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
@@ -178,5 +204,19 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+	}
+
+	[Fact]
+	public void MazeWhoseTimeIsUpPutsTheRoleBackInTheCity()
+	{
+		EnterCity("maze2", "迷途客");
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		// the maze's time is run down on the server: it puts the role back and tells the client
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("迷途客");
+		me.mazeExpireAt = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城");
+		Assert.Equal(0, me.mazeLayer);
+		Assert.Equal(1001, me.sceneId);
 	}
 }
