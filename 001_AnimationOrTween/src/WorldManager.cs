@@ -119,6 +119,7 @@ public class WorldManager
 		}
 		NpcView.EnableTrigger = !UIManager.UILOCK;
 		LoadWorldSceneMusic();
+		ShowBossActivity(_worldModel.GetSceneDto());
 		if (OnSceneChanged != null)
 		{
 			OnSceneChanged(_worldModel.GetSceneDto());
@@ -130,6 +131,44 @@ public class WorldManager
 			finish();
 		}
 	}
+
+	/// <summary>
+	/// The world boss's scene: its activity state goes to BossModel and its panels (the boss's bar, inspiring, time and
+	/// ranking) over the main UI, set from it; they go when another scene is entered.
+	/// </summary>
+	private void ShowBossActivity(SceneDto dto)
+	{
+		GameObject mainUI = UIManager.Instance.GetMainUIObj();
+		if (mainUI == null)
+		{
+			return;
+		}
+		Transform view = mainUI.transform.Find(BOSS_VIEW_NAME);
+		com.obrevel.xy.modules.activitys.boss.dto.BossActivitySceneDto bossScene = dto as com.obrevel.xy.modules.activitys.boss.dto.BossActivitySceneDto;
+		if (bossScene == null)
+		{
+			if (view != null)
+			{
+				view.GetComponentInChildren<BossBarController>().Destroy();
+				view.GetComponentInChildren<BossLeftController>().Destroy();
+				view.GetComponentInChildren<BossRightController>().Destroy();
+				NGUITools.Destroy(view.gameObject);
+			}
+			return;
+		}
+		BossModel.Instance.activityInfo = bossScene.activityInfo;
+		if (view == null)
+		{
+			view = NGUITools.AddChild(mainUI, ResourcePoolManager.Instance.SpawnUIPrefab(BOSS_VIEW) as GameObject).transform;
+			view.name = BOSS_VIEW_NAME;
+		}
+		view.GetComponentInChildren<BossBarController>().SetData();
+		view.GetComponentInChildren<BossLeftController>().SetData();
+		view.GetComponentInChildren<BossRightController>().SetData();
+	}
+
+	private const string BOSS_VIEW = "Prefabs/Module/BossModulePrefab/BossActivityView";
+	private const string BOSS_VIEW_NAME = "BossActivityView";
 
 	private void DestroyView()
 	{

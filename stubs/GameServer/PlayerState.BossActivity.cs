@@ -3,7 +3,7 @@ namespace GameServer
 {
 	public partial class PlayerState
 	{
-		/// <summary>The boss activity's scene the role has entered (0: none).</summary>
-		public int bossSceneId;
+		/// <summary>The boss's hp when the role's fight against it began.</summary>
+		public int bossFightHp;
 	}
 }

@@ -61,6 +61,10 @@ namespace GameServer
 			{
 				return Error("妖灵不在这里");
 			}
+			if (npc.sceneId == Config(CONFIG_BOSS_SCENE, 0))
+			{
+				return BossReady(session, npc, tollgate, monsters);
+			}
 			PveGameVideo video = new PveGameVideo();
 			MonsterBattle(session, video, npc, tollgate, monsters);
 			GameServerStub.Log("battle " + p.battle.id + " " + p.id + " vs npc " + npc.id);
@@ -114,6 +118,10 @@ namespace GameServer
 		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and lineup pets) and silver after the monsters' grades.</summary>
 		GameReport Report(Session session, StandInBattle battle)
 		{
+			if (battle.video is com.obrevel.xy.modules.activitys.boss.dto.BossActivityPveGameVideo)
+			{
+				return BossReport(session, battle);
+			}
 			PlayerState p = session.player;
 			PlayerGameReport mine = new PlayerGameReport();
 			mine.playerDto = new ShortXYPlayerDto();

@@ -27,6 +27,8 @@ namespace GameServer
 		public string winId;
 		/// <summary>The tollgate fought, when the other side is one (its flee and catch rules).</summary>
 		public com.obrevel.xy.modules.scene.data.Tollgate tollgate;
+		/// <summary>Rounds after which side B wins (a boss fight is shorter).</summary>
+		public int maxRound = MAX_ROUND;
 		/// <summary>Soldier id -> the AI (GameAi row) it fights by when it has no command: its strongest skill on the weakest enemy.</summary>
 		public readonly Dictionary<string, int> ai = new Dictionary<string, int>();
 		/// <summary>The roles watching the battle: each round played is pushed to them too.</summary>
@@ -266,7 +268,7 @@ namespace GameServer
 			}
 			_commands.Clear();
 			if (Living(b).Count == 0) End(r, a.playerId);
-			else if (Living(a).Count == 0 || round >= MAX_ROUND) End(r, b.playerId);
+			else if (Living(a).Count == 0 || round >= maxRound) End(r, b.playerId);
 			foreach (string watcher in watchers) GameServerStub.PushTo(watcher, r);
 			return r;
 		}

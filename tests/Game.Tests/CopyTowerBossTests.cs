@@ -114,19 +114,19 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	/// <summary>The battle that has come up fought with the first skill until its report; then back to the world.</summary>
-	static void FightToTheReport()
+	static void FightToTheReport(string reportPath = "UILayer/GameReportPrefab(Clone)")
 	{
 		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
 			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
 		System.DateTime start = System.DateTime.UtcNow;
 		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
 		BattleController bc = BattleManager.Instance.GetBattleController();
-		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		while (Find(reportPath) == null)
 		{
 			Tap(Field(MonsterController.MonsterSide.Player));
 			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
 			Tap(Field(MonsterController.MonsterSide.Enemy));
-			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find(reportPath) != null);
 		}
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
@@ -175,6 +175,46 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		ProxyCopyModule.Open(2401);
 		Until(() => Find(COPY + "RemainSumLbl") != null && Text(COPY + "RemainSumLbl") != "");
 		Assert.Equal("2/3", Text(COPY + "RemainSumLbl"));
+	}
+
+	const string BOSS = "UILayer/MainUI(Clone)/MainUIObject/BossActivityView/";
+
+	[Fact]
+	public void BossActivityIsEnteredFromItsButtonAndItsBossFoughtOnceItBegins()
+	{
+		EnterCity("boss1", "除妖人");
+		// the activity opens (its hour come, 10 seconds of its ready time left): the button to it comes up
+		GameServer.Actions.BossOpensAt = System.DateTime.Now.AddSeconds(-50);
+		const string BUTTON = "UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ActivityGroup/0_BossBtn";
+		Until(() => Find(BUTTON) != null);
+		Click(BUTTON);
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find(BOSS + "BossBar/NameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "岁阴秽土");
+		Assert.StartsWith("岁阴妖王", Text(BOSS + "BossBar/NameLbl"));
+		int maxHp = BossModel.Instance.activityInfo.bossInfo.bossMaxHp;
+		Assert.Equal(maxHp + "/" + maxHp, Text(BOSS + "BossBar/HpLbl"));
+		Assert.Equal("参加人数:1", Text(BOSS + "BossRight/NumberLbl"));
+
+		// not yet begun: the boss can't be fought
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(24061) != null);
+		MonsterUnit boss = (MonsterUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(24061);
+		Assert.True(BossModel.Instance.IsBossReadyState());
+		boss.DoTrigger();
+		Until(() => TipShown("活动尚未开始，请耐心等待"));
+		Until(() => BossModel.Instance.IsBossProgressState());
+		boss.DoTrigger();
+		FightToTheReport("UILayer/BossGameReportPrefab(Clone)");
+		int damage = maxHp - BossModel.Instance.activityInfo.bossInfo.bossHp;
+		Assert.True(damage > 0);
+		Until(() => Text(BOSS + "BossRight/MyAttackTimesLbl") == "1");
+		Assert.Equal(BossModel.Instance.activityInfo.bossInfo.bossHp + "/" + maxHp, Text(BOSS + "BossBar/HpLbl"));
+		Assert.Equal(1, BossModel.Instance.activityInfo.topList.Count);
+
+		Click(BOSS + "BossRight/LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(BOSS + "BossBar") == null);
 	}
 
 	const string MAZE = "UILayer/MainUI(Clone)/MainUIObject/TopRightMaze(Clone)/";
