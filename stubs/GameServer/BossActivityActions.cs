@@ -85,6 +85,7 @@ namespace GameServer
 				int status = !inWindow || _bossKilled ? (_bossStatus == 0 ? 0 : BossActivityInfoDto.BossActivityState_END)
 					: now < open.AddSeconds(Config(CONFIG_BOSS_READY, 60)) ? BossActivityInfoDto.BossActivityState_READY : BossActivityInfoDto.BossActivityState_IN_PROGRESS;
 				if (status == _bossStatus) return;
+				GameServerStub.Log("boss activity " + _bossStatus + " -> " + status);
 				if (status == BossActivityInfoDto.BossActivityState_READY || (_bossStatus == 0 && status == BossActivityInfoDto.BossActivityState_IN_PROGRESS))
 				{
 					BossBegins(open.AddSeconds(Config(CONFIG_BOSS_READY, 60)), end);
