@@ -313,4 +313,153 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("下坐骑", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
 		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
 	}
+
+	[Fact]
+	public void EquipmentTabPutsTheBagsSwordOnThePetAndKeepsLockedPartsShut()
+	{
+		EnterCity("pet10", "配装人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		PetDto pet = PetCageModel.Instance.CurrPet;
+
+		GameObject tab = OpenTab("3TabButton_Tab_Pet_Equipment", "PetEquipmentInfoContent");
+		Assert.Equal("Lv 10", Label(tab, "EquipmentBgPanel/Part_1/LvLbl"));
+		// the second part opens at grade 10
+		UICamera.Click(tab.transform.Find("EquipmentBgPanel/Part_1").gameObject);
+		Assert.True(Tipped("需要达到 10 级才能开启"));
+		Assert.Null(Find("UILayer/ChangeEquipContainer(Clone)"));
+
+		// the weapon part lists the bag's weapons; the wooden sword is chosen and worn
+		UICamera.Click(tab.transform.Find("EquipmentBgPanel/Part_0").gameObject);
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		Until(() => Find(CHANGE + "Left/Grid") != null);
+		ItemCell wood = Find(CHANGE + "Left/Grid").GetComponentsInChildren<ItemCell>().Single(c => c.dto.itemId == 21011);
+		UICamera.Click(wood.gameObject);
+		Assert.Contains("木剑", Text(CHANGE + "Right/DescLabel"));
+		Click(CHANGE + "ButtonGroup/ChangeButton");
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).equipmentDtos.Count == 1);
+		Assert.Equal(21011, PetCageModel.Instance.GetPetDto(pet.id).equipmentDtos[0].equipmentId);
+		Until(() => tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011") != null && tab.transform.Find("EquipmentBgPanel/Part_0/ItemCell_21011").gameObject.activeSelf);
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 0);
+	}
+
+	[Fact]
+	public void ResetFromThePropertyTabTakesTheQualificationPropAndReplacesThePetsQualifications()
+	{
+		EnterCity("pet11", "洗练人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		const string RESET = "UILayer/PetPropertyResetPane(Clone)/";
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("ResetBtn").gameObject);
+		Until(() => Find(RESET + "ShuffleBtn") != null);
+		Assert.Equal("[549686]力量：[-]" + pet.initPower, Text(RESET + "PreInfo/Power"));
+		// no qualification prop, and paying gold instead not chosen
+		Click(RESET + "ShuffleBtn");
+		Assert.True(Tipped("资质丹数量不足，可消耗30元宝代替"));
+		Click(RESET + "CloseBtn");
+		Until(() => Find(RESET + "ShuffleBtn") == null);
+		ProxyMainModule.Close();
+
+		Gm("#add_item 24101 1");
+		Until(() => PacketModel.Instance.getPropNumByID(24101) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("ResetBtn").gameObject);
+		Until(() => Find(RESET + "ShuffleBtn") != null);
+		Click(RESET + "ShuffleBtn");
+		Until(() => Find(RESET + "VarContent/Power") != null);
+		Until(() => PacketModel.Instance.getPropNumByID(24101) == 0);
+		int power = int.Parse(System.Text.RegularExpressions.Regex.Replace(Text(RESET + "VarContent/Power"), @"\[[^\]]*\]", ""));
+		Assert.InRange(power, 90, 110);
+		Click(RESET + "ReplaceBtn");
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).initPower == power && Find(RESET + "VarContent") == null);
+		Assert.Equal("[549686]力量：[-]" + power, Text(RESET + "PreInfo/Power"));
+	}
+
+	[Fact]
+	public void UnderstandFromTheSkillTabTeachesTheBooksSkillSeries()
+	{
+		EnterCity("pet12", "悟技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		const string STUDY = "UILayer/UnderstandPrefab(Clone)/";
+		GameObject tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
+		UICamera.Click(tab.transform.Find("UnderstandBtn").gameObject);
+		Until(() => Find(STUDY + "StudyBtn") != null);
+		// no skill book to choose
+		Until(() => Text(STUDY + "InfoPanel/InfoLabel") == "您目前没有技能书");
+		Click(STUDY + "StudyBtn");
+		Assert.True(Tipped("请选择技能书"));
+		Click(STUDY + "CloseBtn");
+		ProxyMainModule.Close();
+
+		Gm("#add_item 24201 1");
+		Until(() => PacketModel.Instance.getPropNumByID(24201) == 1);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		tab = OpenTab("4TabButton_Tab_Pet_Skill", "PetSkillInfo");
+		UICamera.Click(tab.transform.Find("UnderstandBtn").gameObject);
+		Until(() => Find(STUDY + "BookPanel/Grid/ItemCell_24201") != null);
+		Click(STUDY + "BookPanel/Grid/ItemCell_24201");
+		Assert.Contains("技能书·寒冰", Text(STUDY + "InfoPanel/InfoLabel"));
+		Click(STUDY + "StudyBtn");
+		Until(() => Find(STUDY + "StudyBtn") == null);
+		Assert.True(Tipped("领悟成功"));
+		Assert.Contains(PetCageModel.Instance.GetPetDto(pet.id).petSkillDto.skillSeriesDtos, d => d.skillSeriesId == 3);
+		Until(() => PacketModel.Instance.getPropNumByID(24201) == 0);
+		// the tab shows the new series' button beside the two it had
+		Until(() => tab.GetComponentsInChildren<SkillSeriesBtn>().Count(b => b.gameObject.activeSelf) == 3);
+		Assert.Contains(tab.GetComponentsInChildren<SkillSeriesBtn>(), b => b.gameObject.activeSelf && b.skillSeriesDto.skillSeriesId == 3);
+	}
+
+	[Fact]
+	public void MixFromTheCaveTakesBothPetsForTheChosenResult()
+	{
+		EnterCity("pet13", "合灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		long silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button") != null);
+		Click(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button");
+		const string MIX = "UILayer/PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/";
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/Panel/UIGrid/";
+		Until(() => Find(MIX + "bgGroup/PositiveSpriteBg") != null);
+		Click(MIX + "bgGroup/PositiveSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_101") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_101");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Click(MIX + "bgGroup/NegativeSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_102") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		// one result for each parent's race; the first is chosen, with its silver
+		Until(() => Find(MIX + "PetPanel/PropertyLabel") != null && Text(MIX + "PetPanel/PropertyLabel").Contains("妖狐"));
+		Assert.Equal(new[] { "沧澜灵", "烈焰狐王" }, Find(MIX + "PetPanel/NewPetsGroup").GetComponentsInChildren<PetMixResultCell>().Where(c => c.getData() != null).Select(c => c.getData().name).OrderBy(n => n));
+		Assert.Equal("200", Text(MIX + "PetPanel/CostLabel"));
+
+		// no skill chosen to keep
+		Click(MIX + "PetPanel/MixButton");
+		Assert.True(Tipped("请选择技能"));
+		UICamera.Click(Find(MIX + "SkillsGroup/UIGrid").GetComponentsInChildren<SkillCell>().First(c => c.getData() != null && c.getData().skillSeriesId == 3).gameObject);
+		Click(MIX + "PetPanel/MixButton");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PetCageModel.Instance.getPets()[0].petId == 105);
+		PetDto made = PetCageModel.Instance.getPets()[0];
+		Assert.Equal(new[] { 3 }, made.petSkillDto.skillSeriesDtos.Select(d => d.skillSeriesId));
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver - 200);
+		// the new pet takes the first parent's lineup slot, and the pet-get screen shows it
+		Assert.Equal(made.id, PlayerModel.Instance.getLineupDto().first.Single().petDto.id);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Contains("烈焰狐王", Text("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel"));
+	}
 }
