@@ -388,6 +388,39 @@ public class PacketTests : Play
 		Until(() => Find("UILayer/IntensifyItemSelectContainer(Clone)") == null);
 	}
 
+	// E3: the formula of a pet bred from two others: the cage's formula button shows only for such a pet (a starter pet has
+	// none); it opens the formula window with the pet and its two parents, which closes again.
+	[Fact]
+	public void FormulaShowsThePetAndItsParents()
+	{
+		const string CAGE = MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)/";
+		const string FORMULA = "UILayer/FormulaContainer(Clone)/Formula/";
+		EnterWithBag("formula1", "配方一");
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(CAGE + "BtnPane/Table/SellButton") != null);
+		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") == null);
+		CloseMenu();
+
+		// a pet bred from 青岩龟 and 紫电貂, as the cage is fetched again on entering a scene
+		Server("formula1").pets[0].parentPetId = new List<int> { 103, 104 };
+		com.obrevel.xy.modules.pet.dto.PetCageDto before = PetCageModel.Instance.GetPetCageDto();
+		PetCageModel.Instance.UpDate();
+		Until(() => PetCageModel.Instance.GetPetCageDto() != before);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(CAGE + "Grid") != null && Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>() != null);
+		UICamera.Click(Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>().gameObject);
+		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") != null);
+		Click(CAGE + "BtnPane/Table/FormulaButton");
+		Until(() => Find(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName") != null);
+		Assert.Contains(PetCageModel.Instance.CurrPet.name, Text(FORMULA + "CurrCell/PetTextureCellPrefab(Clone)/PetName"));
+		Assert.Contains("青岩龟", Text(FORMULA + "YinCell/PetTextureCellPrefab(Clone)/PetName"));
+		Assert.Contains("紫电貂", Text(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName"));
+		Click(FORMULA + "CloseButton");
+		Until(() => Find("UILayer/FormulaContainer(Clone)") == null);
+		CloseMenu();
+	}
+
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
 	static void ChooseEquipmentThenTab(string tab)
 	{
