@@ -363,7 +363,7 @@ public class PacketTests : Play
 		Assert.Equal("背包 - 青铜剑", Text(MERGE + "Right/EquipmentNameLabel"));
 		Click(MERGE + "Right/SecondaryEquipment");
 		Until(() => Find(CHANGE + "Left/Grid/0000000001") != null);
-		Click(CHANGE + "ChangeEQButton");
+		Click(CHANGE + "ButtonGroup/ChangeButton");
 		Until(() => Find(CHANGE) == null);
 		Assert.Equal("+1", Text(MERGE + "Right/SecondaryEquipment/StarLabel"));
 		Assert.Equal("[549686]需铜贝:[-] 100", Text(MERGE + "Right/SilverLabel"));
