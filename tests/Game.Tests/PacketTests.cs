@@ -235,7 +235,9 @@ public class PacketTests : Play
 
 		Click(EMBED + "Left/Table/0000000001");
 		Assert.Equal("赤晶石(1级)", Text(EMBED + "Right/GemNameLabel"));
+		Assert.Equal("gem_red_1", Find(EMBED + "Cursor/Item/Icon").GetComponent<UISprite>().spriteName);
 		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Assert.Equal(0f, Find(EMBED + "Cursor/Item/Icon").GetComponent<UISprite>().alpha);
 		Until(() => ServerSword("embed1").equipmentExtraDto.embedGemList.Count == 1);
 		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
 		FrameLoop.Tick(1f / 30f);
