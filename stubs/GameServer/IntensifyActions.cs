@@ -39,20 +39,52 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>The equipment with this uniqueId: in the bag, or worn by a pet (then that pet), or null.</summary>
+		static EquipmentDto AnyEquipment(PlayerState p, string uniqueId, out PetDto pet)
+		{
+			pet = null;
+			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			for (int i = 0; equipment == null && p.pets != null && i < p.pets.Count; i++)
+			{
+				equipment = p.pets[i].equipmentDtos.Find(e => e.uniqueId == uniqueId);
+				pet = equipment != null ? p.pets[i] : null;
+			}
+			return equipment;
+		}
+
+		/// <summary>The client is told of the equipment as it is now: its bag stack, or the pet that wears it (with the
+		/// bag's other changes).</summary>
+		static void EquipmentNotify(Session session, string uniqueId, PetDto pet, PackItemNotify notify)
+		{
+			if (pet == null)
+			{
+				notify = EquipmentChanged(session.player, uniqueId, notify);
+			}
+			if (notify != null)
+			{
+				session.notifies.Add(notify);
+			}
+			if (pet != null)
+			{
+				session.notifies.Add(pet);
+			}
+		}
+
 		static EmbedGemProertyDto EmbedAt(EquipmentDto equipment, int position)
 		{
 			return equipment.equipmentExtraDto.embedGemList.Find(g => g.position == position);
 		}
 
 		/// <summary>embedGem(playerEquipmentId, index, position): one gem of the bag's stack at index is set into the
-		/// equipment's hole at position (an open hole, empty). Answers the equipment.</summary>
+		/// equipment's (in the bag or worn) hole at position (an open hole, empty). Answers the equipment.</summary>
 		GeneralResponse EmbedGem(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
 			string uniqueId = args[0] as string;
 			int index = Convert.ToInt32(args[1]);
 			int position = Convert.ToInt32(args[2]);
-			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			PetDto pet;
+			EquipmentDto equipment = AnyEquipment(p, uniqueId, out pet);
 			if (equipment == null)
 			{
 				return Error("装备不存在");
@@ -77,7 +109,7 @@ namespace GameServer
 			embed.position = position;
 			embed.extraProperty = new ExtraPropertyDto { id = gem.mainPropertyId, effect = gem.mainPropertyEffect };
 			equipment.equipmentExtraDto.embedGemList.Add(embed);
-			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
+			EquipmentNotify(session, uniqueId, pet, notify);
 			return equipment;
 		}
 
@@ -88,7 +120,8 @@ namespace GameServer
 			PlayerState p = session.player;
 			string uniqueId = args[0] as string;
 			int position = Convert.ToInt32(args[1]);
-			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			PetDto pet;
+			EquipmentDto equipment = AnyEquipment(p, uniqueId, out pet);
 			if (equipment == null)
 			{
 				return Error("装备不存在");
@@ -104,7 +137,7 @@ namespace GameServer
 				return Error("背包已满,不能摘下宝石");
 			}
 			equipment.equipmentExtraDto.embedGemList.Remove(embed);
-			session.notifies.Add(EquipmentChanged(p, uniqueId, notify));
+			EquipmentNotify(session, uniqueId, pet, notify);
 			return equipment;
 		}
 
@@ -115,7 +148,8 @@ namespace GameServer
 			string uniqueId = args[0] as string;
 			int from = Convert.ToInt32(args[1]);
 			int to = Convert.ToInt32(args[2]);
-			EquipmentDto equipment = BagEquipment(p, uniqueId);
+			PetDto pet;
+			EquipmentDto equipment = AnyEquipment(p, uniqueId, out pet);
 			EmbedGemProertyDto embed = equipment != null ? EmbedAt(equipment, from) : null;
 			if (embed == null)
 			{
@@ -130,7 +164,7 @@ namespace GameServer
 				return Error("您必须先卸下此处的宝石");
 			}
 			embed.position = to;
-			session.notifies.Add(EquipmentChanged(p, uniqueId, null));
+			EquipmentNotify(session, uniqueId, pet, null);
 			return new SuccessResponse();
 		}
 
@@ -286,15 +320,16 @@ namespace GameServer
 			return result;
 		}
 
-		/// <summary>moveStar(srcEquipmentId, assistEquipmentId, cash): the assisting equipment (of a higher star, with no
-		/// gems) is used up and its star goes to the source, which gains the holes of the stars it rises through; the
+		/// <summary>moveStar(srcEquipmentId, assistEquipmentId, cash): the assisting equipment of the bag (of a higher star,
+		/// with no gems) is used up and its star goes to the source, which gains the holes of the stars it rises through; the
 		/// assisting star's mixStarConsume silver is taken. Answers the source equipment.</summary>
 		GeneralResponse MoveStar(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
 			string srcId = args[0] as string;
 			string assistId = args[1] as string;
-			EquipmentDto src = BagEquipment(p, srcId);
+			PetDto pet;
+			EquipmentDto src = AnyEquipment(p, srcId, out pet);
 			EquipmentDto assist = BagEquipment(p, assistId);
 			if (src == null || assist == null || srcId == assistId)
 			{
@@ -323,7 +358,7 @@ namespace GameServer
 			src.equipmentExtraDto.highStar = to.high;
 			src.equipmentExtraDto.lowStar = to.low;
 			PackItemNotify notify = p.BagTakeAt(p.BagFindUnique(assistId).index, 1, TRACE_INTENSIFY);
-			session.notifies.Add(EquipmentChanged(p, srcId, notify));
+			EquipmentNotify(session, srcId, pet, notify);
 			session.notifies.Add(Wealth(p, TRACE_INTENSIFY));
 			return src;
 		}

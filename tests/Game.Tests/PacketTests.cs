@@ -258,6 +258,51 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E2: a gem is set as well into the hole of an equipment a pet wears, chosen in the chooser's tab of that pet: the
+	// server finds it on the pet and tells the pet anew.
+	[Fact]
+	public void EmbedInAWornEquipmentUpdatesThePet()
+	{
+		const string EMBED = MENU + "ContentLocator/EmbedContainer(Clone)/";
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/";
+		EnterWithBag("embed2", "镶嵌二");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(MENU + "TabBar(Clone)/3TabButton_Tab_Pet_Equipment") != null);
+		Click(MENU + "TabBar(Clone)/3TabButton_Tab_Pet_Equipment");
+		Until(() => Find(MENU + "ContentLocator/PetEquipmentInfoContent(Clone)/EquipmentBgPanel/Part_0") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(MENU + "ContentLocator/PetEquipmentInfoContent(Clone)/EquipmentBgPanel/Part_0");
+		Until(() => Find(CHANGE + "Left/Grid") != null && Find(CHANGE + "Left/Grid").GetComponentInChildren<ItemCell>() != null);
+		UICamera.Click(System.Array.Find(Find(CHANGE + "Left/Grid").GetComponentsInChildren<ItemCell>(), c => c.dto.itemId == 21011).gameObject);
+		Click(CHANGE + "ButtonGroup/ChangeButton");
+		string petId = PetCageModel.Instance.CurrPet.id;
+		Until(() => PetCageModel.Instance.GetPetDto(petId).equipmentDtos.Count == 1);
+		CloseMenu();
+
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian") != null);
+		Click(MENU + "TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian");
+		Until(() => Find(EMBED + "Right/EquipmentItemPos/AddSprite") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(EMBED + "Right/EquipmentItemPos/ItemCell");
+		Until(() => Find(CHOOSER + "TabBar/2TabButton_Tab_Intensify_Pet_" + petId) != null);
+		Click(CHOOSER + "TabBar/2TabButton_Tab_Intensify_Pet_" + petId);
+		ChooseInChooser("0000021011");
+		Until(() => Find(EMBED + "Left/Table/0000000001") != null && Text(EMBED + "Right/EquipmentNameLabel").EndsWith(" - 木剑"));
+		Assert.Contains(PetCageModel.Instance.GetPetDto(petId).name, Text(EMBED + "Right/EquipmentNameLabel"));
+		Click(EMBED + "Left/Table/0000000001");
+		Click(EMBED + "Right/Slots/EmbedSlot2");
+		Until(() => PetCageModel.Instance.GetPetDto(petId).equipmentDtos[0].equipmentExtraDto.embedGemList.Count == 1);
+		Assert.Equal(1, PetCageModel.Instance.GetPetDto(petId).equipmentDtos[0].equipmentExtraDto.embedGemList[0].position);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
+		Assert.Equal(21002, Server("embed2").pets[0].equipmentDtos[0].equipmentExtraDto.embedGemList[0].gemId);
+		CloseMenu();
+	}
+
 	const string BLEND = MENU + "ContentLocator/BlendContainer(Clone)/";
 
 	/// <summary>Opens intensify on its compose tab, and puts the gems of the list's row into the first slot.</summary>
