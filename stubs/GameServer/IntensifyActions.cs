@@ -226,12 +226,13 @@ namespace GameServer
 				return false;
 			}
 			List<PackItemDto> before = p.BagSnapshot();
+			PackItemNotify round = new PackItemNotify { updateItems = new List<PackItemDto>(), deleteItems = new List<int>(), traceTypeId = TRACE_GEM_MIX_LOST };
 			List<int> taken = new List<int>();
 			foreach (Gem g in gems)
 			{
 				int take = Math.Min(need - taken.Count, p.BagCount(g.id));
 				if (take <= 0) continue;
-				p.BagTake(g.id, take, TRACE_GEM_MIX_LOST, lost);
+				p.BagTake(g.id, take, TRACE_GEM_MIX_LOST, round);
 				for (int i = 0; i < take; i++) taken.Add(g.id);
 			}
 			Vip vip = _tables.Row<Vip>(p.vipId);
@@ -247,6 +248,16 @@ namespace GameServer
 				}
 			}
 			p.silver -= grade.upgradeSilverConsume;
+			foreach (PackItemDto u in round.updateItems)
+			{
+				lost.updateItems.RemoveAll(x => x.index == u.index);
+				lost.updateItems.Add(u);
+			}
+			foreach (int d in round.deleteItems)
+			{
+				lost.updateItems.RemoveAll(x => x.index == d);
+				lost.deleteItems.Add(d);
+			}
 			refused = null;
 			return true;
 		}
