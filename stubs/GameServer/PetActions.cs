@@ -638,6 +638,7 @@ namespace GameServer
 			made.degree = Math.Max(degree, 1);
 			made.nature = nature == 3 ? 1 + _random.Next(2) : nature;
 			made.petSkillDto.skillSeriesDtos = skills.ConvertAll(id => new SkillSeriesDto { skillSeriesId = id });
+			made.parentPetId = new List<int> { yin.petId, yang.petId };
 			PetComposeResultDto dto = new PetComposeResultDto();
 			dto.success = true;
 			dto.removePlayerPetIds = new List<string> { yang.id, yin.id };

@@ -436,33 +436,59 @@ public class PacketTests : Play
 	}
 
 	// E3: the formula of a pet bred from two others: the cage's formula button shows only for such a pet (a starter pet has
-	// none); it opens the formula window with the pet and its two parents, which closes again.
+	// none); for the pet the cave's mix made of 赤焰狐 and 碧水灵 it opens the formula window with the pet and both
+	// parents, which closes again.
 	[Fact]
 	public void FormulaShowsThePetAndItsParents()
 	{
 		const string CAGE = MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)/";
 		const string FORMULA = "UILayer/FormulaContainer(Clone)/Formula/";
+		const string MIX = "UILayer/PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/";
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/Panel/UIGrid/";
 		EnterWithBag("formula1", "配方一");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
 		CloseMenu();
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
 		Until(() => Find(CAGE + "BtnPane/Table/SellButton") != null);
 		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") == null);
+
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button") != null);
+		Click(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button");
+		Until(() => Find(MIX + "bgGroup/PositiveSpriteBg") != null);
+		Click(MIX + "bgGroup/PositiveSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_101") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_101");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Click(MIX + "bgGroup/NegativeSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_102") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Until(() => Find(MIX + "SkillsGroup/UIGrid") != null && Find(MIX + "SkillsGroup/UIGrid").GetComponentInChildren<SkillCell>() != null);
+		UICamera.Click(System.Array.Find(Find(MIX + "SkillsGroup/UIGrid").GetComponentsInChildren<SkillCell>(), c => c.getData() != null).gameObject);
+		Click(MIX + "PetPanel/MixButton");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PetCageModel.Instance.getPets()[0].parentPetId.Count == 2);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/Bg") != null);
+		Click("UILayer/PetGetPrefab(Clone)/Bg");
+		Click(MIX + "CloseBtn");
+		Until(() => Find("UILayer/PetMixPrefab(Clone)") == null);
 		CloseMenu();
 
-		// a pet bred from 青岩龟 and 紫电貂, as the cage is fetched again on entering a scene
-		Server("formula1").pets[0].parentPetId = new List<int> { 103, 104 };
-		com.obrevel.xy.modules.pet.dto.PetCageDto before = PetCageModel.Instance.GetPetCageDto();
-		PetCageModel.Instance.UpDate();
-		Until(() => PetCageModel.Instance.GetPetCageDto() != before);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
 		Until(() => Find(CAGE + "Grid") != null && Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>() != null);
 		UICamera.Click(Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>().gameObject);
 		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") != null);
 		Click(CAGE + "BtnPane/Table/FormulaButton");
 		Until(() => Find(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName") != null);
-		Assert.Contains(PetCageModel.Instance.CurrPet.name, Text(FORMULA + "CurrCell/PetTextureCellPrefab(Clone)/PetName"));
-		Assert.Contains("青岩龟", Text(FORMULA + "YinCell/PetTextureCellPrefab(Clone)/PetName"));
-		Assert.Contains("紫电貂", Text(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName"));
+		Assert.Contains(PetCageModel.Instance.getPets()[0].name, Text(FORMULA + "CurrCell/PetTextureCellPrefab(Clone)/PetName"));
+		string parents = Text(FORMULA + "YinCell/PetTextureCellPrefab(Clone)/PetName") + Text(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName");
+		Assert.Contains("赤焰狐", parents);
+		Assert.Contains("碧水灵", parents);
 		Click(FORMULA + "CloseButton");
 		Until(() => Find("UILayer/FormulaContainer(Clone)") == null);
 		CloseMenu();
