@@ -124,6 +124,7 @@ public class WorldView
 			ActiveManager.Instance.Destroy();
 			ActiveManager.Instance.Setup();
 			GuildBattleModel.Instance.SetUpGuildBattleInfo();
+			GuildModel.Instance.upDateGuildInfo();
 
 			UIManager.Instance.ShowChatView();
 

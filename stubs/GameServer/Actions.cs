@@ -214,7 +214,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.type = p.type;
-			dto.guildName = string.Empty;
+			dto.guildId = p.guildId; dto.guildName = GuildName(p);
 			dto.wealth = Wealth(p, 0);
 			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();

@@ -30,6 +30,10 @@ namespace GameServer
 			public readonly List<string> allyAsks = new List<string>();
 		}
 
+		/// <summary>The guild territory (a SceneMap row of the guild type; one for every guild here) and the city it leads
+		/// back to.</summary>
+		const int GUILD_SCENE = 2601, CITY_SCENE = 1001;
+
 		/// <summary>The TraceType rows of the silver spent on creating a guild and of the money spent on the holy tree.</summary>
 		const int TRACE_CREATE_GUILD = 2601;
 		const int TRACE_HOLY_TREE = 2602;
@@ -77,6 +81,13 @@ namespace GameServer
 			_handlers["/guild/dismissAlliance"] = DismissAlliance;
 			_handlers["/guild/holyTreeDto"] = HolyTree;
 			_handlers["/guild/holyTreeGrowth"] = HolyTreeGrowth;
+			_handlers["/guild/holyTreeUpGrade"] = HolyTreeUpGrade;
+			_handlers["/guild/pickFruit"] = PickFruit;
+			_handlers["/guild/getFriendRelation"] = (s, a) => { PlayerState role = _players.ById(a[0] as string); return role == null ? (GeneralResponse)Error("没有这个玩家") : Relation(role, s.player.friends.ContainsKey(role.id) ? s.player.friends[role.id] : 0); };
+			_handlers["/guild/corpsEnter"] = CorpsEnter;
+			_handlers["/guild/leaveGuildScene"] = (s, a) => Transmit(s, new List<object> { CITY_SCENE });
+			Func<Session, List<object>, GeneralResponse> transmit = _handlers["/scene/transmit"];
+			_handlers["/scene/transmit"] = (s, a) => GuildSceneOf(s.player) != Convert.ToInt32(a[0]) && IsGuildScene(Convert.ToInt32(a[0])) ? Error("您当前没有加入帮会") : transmit(s, a);
 		}
 
 		GuildState GuildById(string id)
@@ -120,6 +131,7 @@ namespace GameServer
 			dto.capacity = Capacity(g);
 			dto.assets = g.assets;
 			dto.notice = g.notice;
+			dto.guildSceneId = GUILD_SCENE;
 		}
 
 		SimpleGuildDto SimpleGuild(GuildState g)
@@ -508,7 +520,7 @@ namespace GameServer
 		{
 			GuildState g = GuildOf(session.player);
 			if (g == null) return Error("您当前没有加入帮会");
-			return new GuildHolyTreeDto { guildId = g.id, playerId = session.player.id, treeGrade = g.treeGrade, currMaturity = g.treeMaturity, waterCount = Math.Max(0, ConfigValue(1307, 0) - session.player.treeWatered) };
+			return new GuildHolyTreeDto { guildId = g.id, playerId = session.player.id, treeGrade = g.treeGrade, currMaturity = g.treeMaturity, waterCount = Math.Max(0, ConfigValue(1307, 0) - session.player.treeWatered), fruitCount = session.player.treeFruit };
 		}
 
 		/// <summary>holyTreeGrowth(type): a watering paid in gold (GuildHolyTreeGrowth 1) or silver (2) while the role has some
@@ -528,7 +540,20 @@ namespace GameServer
 			p.treeWatered++;
 			session.notifies.Add(Wealth(p, TRACE_HOLY_TREE));
 			GuildHolyTree tree = _tables.Row<GuildHolyTree>(g.treeGrade);
-			g.treeMaturity = Math.Min(g.treeMaturity + row.treeMaturity, tree != null ? tree.maturity : int.MaxValue);
+			g.treeMaturity += row.treeMaturity;
+			if (tree != null && g.treeMaturity >= tree.maturity)
+			{
+				// the tree bears its fruit: each member gains the row's fruit, up to what the tree stores
+				g.treeMaturity -= tree.maturity;
+				foreach (GuildPlayerDto m in g.members)
+				{
+					PlayerState role = _players.ById(m.playerId);
+					if (role == null) continue;
+					int add = Math.Min(tree.fruitCount, Math.Max(0, tree.storageFruitCount - role.treeFruit));
+					role.treeFruit += add;
+					if (add > 0) Tell(session, role.id, new GuildHolyTreeMatureNotify { guildId = g.id, addFruitCount = add });
+				}
+			}
 			TellGuild(session, g, new GuildHolytreeNofity { guildId = g.id, treeGrade = g.treeGrade, currMaturity = g.treeMaturity });
 			GuildPlayerDto self = Member(g, p.id);
 			self.dayContribution += row.contribution;
@@ -538,6 +563,82 @@ namespace GameServer
 			long exp = row.playerExpFactor1 * p.grade + row.playerExpFactor2;
 			if (exp > 0) GainExp(session, exp, TRACE_HOLY_TREE);
 			return new SuccessResponse();
+		}
+			/// <summary>holyTreeUpGrade(): an officer who may upgrade the tree pays the tree row's assets from the guild's; the
+		/// tree grows to the next row with its maturity from nothing; the members hear the new grade and the guild's base.</summary>
+		GeneralResponse HolyTreeUpGrade(Session session, List<object> args)
+		{
+			return Officer(session, x => x.isHolyTreeUpGrade, g =>
+			{
+				GuildHolyTree tree = _tables.Row<GuildHolyTree>(g.treeGrade);
+				if (tree == null || tree.assets <= 0 || _tables.Row<GuildHolyTree>(g.treeGrade + 1) == null) return Error("圣树已经满级");
+				if (g.assets < tree.assets) return Error("帮会资金不足");
+				g.assets -= tree.assets;
+				g.treeGrade++;
+				g.treeMaturity = 0;
+				TellGuild(session, g, new GuildHolyTreeUpGradeNotify { guildId = g.id, newGrade = g.treeGrade });
+				GuildBaseDto dto = new GuildBaseDto();
+				FillBase(g, dto);
+				TellGuild(session, g, dto);
+				return new SuccessResponse();
+			});
+		}
+
+		/// <summary>pickFruit(): the role's fruit picked: per fruit the exp (StaticConfig 1309), guild assets (1311) and
+		/// contribution (1312) the client shows.</summary>
+		GeneralResponse PickFruit(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			GuildState g = GuildOf(p);
+			if (g == null) return Error("您当前没有加入帮会");
+			if (p.treeFruit <= 0) return Error("圣树还没有成熟");
+			int fruit = p.treeFruit;
+			p.treeFruit = 0;
+			int assets = fruit * ConfigValue(1311, 0), contribution = fruit * ConfigValue(1312, 0);
+			if (assets > 0)
+			{
+				g.assets += assets;
+				GuildBaseDto dto = new GuildBaseDto();
+				FillBase(g, dto);
+				TellGuild(session, g, dto);
+			}
+			if (contribution > 0)
+			{
+				GuildPlayerDto self = Member(g, p.id);
+				self.dayContribution += contribution;
+				self.weekContribution += contribution;
+				self.contributionTotal += contribution;
+				TellGuild(session, g, new GuildPlayerContributionNotify { playerId = p.id, dayContribution = self.dayContribution, weekContribution = self.weekContribution, contributionTotal = (int)self.contributionTotal });
+			}
+			long exp = (long)fruit * ConfigValue(1309, 0);
+			if (exp > 0) GainExp(session, exp, TRACE_HOLY_TREE);
+			return new SuccessResponse();
+		}
+
+		bool IsGuildScene(int sceneId)
+		{
+			com.obrevel.xy.modules.scene.data.SceneMap map = _tables.Row<com.obrevel.xy.modules.scene.data.SceneMap>(sceneId);
+			return map != null && map.sceneType == com.obrevel.xy.modules.scene.data.SceneMap.SceneType_Guild;
+		}
+
+		/// <summary>The territory of the role's guild, 0 without one.</summary>
+		int GuildSceneOf(PlayerState p)
+		{
+			return GuildOf(p) != null ? GUILD_SCENE : 0;
+		}
+
+		/// <summary>corpsEnter(): a member is taken to its guild's territory.</summary>
+		GeneralResponse CorpsEnter(Session session, List<object> args)
+		{
+			if (GuildOf(session.player) == null) return Error("您当前没有加入帮会");
+			return Transmit(session, new List<object> { GUILD_SCENE });
+		}
+
+		/// <summary>The name of the role's guild, empty without one (the login's player record carries it).</summary>
+		string GuildName(PlayerState p)
+		{
+			GuildState g = GuildOf(p);
+			return g != null ? g.name : string.Empty;
 		}
 	}
 }

@@ -6,5 +6,7 @@ namespace GameServer
 		public string guildId;
 		/// <summary>Waterings of the guild's holy tree used today.</summary>
 		public int treeWatered;
+		/// <summary>The holy tree's fruit the role may pick.</summary>
+		public int treeFruit;
 	}
 }

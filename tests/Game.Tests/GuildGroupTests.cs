@@ -349,31 +349,173 @@ public class GuildGroupTests : Play, System.IDisposable
 	}
 
 	// G2 guild tree: the holy tree in the city opens the guild's tree; a watering with silver takes the silver and matures
-	// the tree, the role gaining contribution; when the day's waterings are used up another is refused.
+	// the tree, the role gaining contribution; the third watering ripens the tree (its maturity full) and bears a fruit;
+	// when the day's waterings are used up another is refused.
 	[Fact]
 	public void GuildTreeWateredUntilTheDaysWateringsAreUsed()
 	{
 		CreateGuild("g2tree", "园丁丑", "天下会");
 		Tap(22f, 22f);
-		const string TREE = "UILayer/GuildTreeModulePrefab(Clone)/";
 		Until(() => Find(TREE + "ExpLabel") != null);
 		Assert.Equal("Lv1", Text(TREE + "TreeLvLabel"));
-		Assert.Equal("0/100", Text(TREE + "ExpLabel"));
+		Assert.Equal("0/30", Text(TREE + "ExpLabel"));
 		Click(TREE + "WaterBtn");
-		Until(() => Text(TREE + "ExpLabel") == "10/100");
+		Until(() => Text(TREE + "ExpLabel") == "10/30");
 		Assert.True(TipShown("获得帮会贡献:10"));
 		Until(() => PlayerModel.Instance.GetWealth().silver == 9000);
 		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("园丁丑");
 		Assert.Equal(9000, p.silver);
 
 		Click(TREE + "WaterBtn");
-		Until(() => Text(TREE + "ExpLabel") == "20/100");
+		Until(() => Text(TREE + "ExpLabel") == "20/30");
+		Assert.Equal("x0", Text(TREE + "SeedLabel"));
 		Click(TREE + "WaterBtn");
-		Until(() => Text(TREE + "ExpLabel") == "30/100");
+		Until(() => Text(TREE + "SeedLabel") == "x1");
+		Assert.Equal("0/30", Text(TREE + "ExpLabel"));
+		Assert.Equal("点击圣树进行采集", Text(TREE + "ClickTipsLabel"));
 		Click(TREE + "WaterBtn");
 		Until(() => TipShown("您今天已经浇灌过了!"));
 		Assert.Equal(3, p.treeWatered);
 		Until(() => PlayerModel.Instance.GetWealth().silver == 5000);
+	}
+
+	const string TREE = "UILayer/GuildTreeModulePrefab(Clone)/";
+
+	// G2 guild tree's fruit and upgrade: the ripe tree's fruit is picked (exp, guild assets and contribution); the upgrade
+	// is asked with the tree's cost and refused while the guild's assets fall short; with the assets the tree grows to the
+	// next grade, paid from the guild's assets.
+	[Fact]
+	public void GuildTreeFruitIsPickedAndTheTreeUpgraded()
+	{
+		CreateGuild("g2fruit", "园丁寅", "天下会");
+		Tap(22f, 22f);
+		Until(() => Find(TREE + "ExpLabel") != null);
+		for (int i = 1; i <= 3; i++)
+		{
+			Click(TREE + "WaterBtn");
+			Until(() => Text(TREE + "TimesLabel").Contains((3 - i) + "/3"));
+		}
+		Until(() => Text(TREE + "SeedLabel") == "x1");
+		Click(TREE + "TreeSprite");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Assert.Equal("本次采摘将获得50人物经验,100帮会资金,20帮会贡献,是否采摘？", Text(CONFIRM + "InfoLabel"));
+		Click(CONFIRM + "OkButton");
+		Until(() => Text(TREE + "SeedLabel") == "x0");
+		Assert.True(TipShown("获得帮会资金:100"));
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("园丁寅");
+		Until(() => ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)GuildModelInfo()).assets == 100);
+		Assert.Equal(0, p.treeFruit);
+		Until(() => Find(CONFIRM + "OkButton") == null);
+
+		Click(TREE + "UpgradeBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Assert.Equal("升级圣树需要[FF0000]5000[-]帮会资金,您现在拥有100帮会资金", Text(CONFIRM + "InfoLabel"));
+		Click(CONFIRM + "OkButton");
+		Until(() => TipShown("帮会资金不足"));
+		Until(() => Find(CONFIRM + "OkButton") == null);
+		Click(TREE + "CloseBtn");
+
+		Gm("#add_guild_assets 6000");
+		Until(() => ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)GuildModelInfo()).assets == 6100);
+		Click(TEST + "CloseBtn");
+		Tap(22f, 22f);
+		Until(() => Find(TREE + "UpgradeBtn") != null);
+		Click(TREE + "UpgradeBtn");
+		Until(() => Find(CONFIRM + "OkButton") != null);
+		Click(CONFIRM + "OkButton");
+		Until(() => Text(TREE + "TreeLvLabel") == "Lv2");
+		Assert.Equal("0/300", Text(TREE + "ExpLabel"));
+		Assert.True(TipShown("圣树升级"));
+		Until(() => ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)GuildModelInfo()).assets == 1100);
+	}
+
+	static object GuildModelInfo()
+	{
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		return model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null);
+	}
+
+	// G2 territory: the info tab's button takes the role to its guild's territory (a second click there is refused); the
+	// territory's gate leads back to the city; a role without a guild is refused the territory.
+	[Fact]
+	public void InfoTabEntersTheGuildTerritoryAndItsGateLeadsBack()
+	{
+		CreateGuild("g2land", "帮主卯", "天下会");
+		OpenGuild();
+		Click(PANE + "GuildInfoPanel(Clone)/GoGuildSceneBtn");
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "帮会领地" && Find(MAIN + "TopRightAnchor/PositionLabel") != null);
+		Assert.Equal(2601, GameServer.GameServerStub.PlayerOnline("帮主卯").sceneId);
+		OpenGuild();
+		Click(PANE + "GuildInfoPanel(Clone)/GoGuildSceneBtn");
+		Until(() => TipShown("您已经在帮会领地"));
+		Click(MENU + "ClosePanel/CloseButton");
+		Frames(5);
+		Tap(4f, 4f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("帮主卯").sceneId);
+
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("g2landless", "散人辰");
+			other.Send("/scene/transmit", 2601);
+			System.Threading.Thread.Sleep(300);
+			Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("散人辰").sceneId);
+		}
+		Gone("散人辰");
+	}
+
+	// G2 member info: a member's name in the members tab opens its actions; 查看资料 opens the player's info window with the
+	// member the server describes.
+	[Fact]
+	public void MembersTabShowsAMembersInfo()
+	{
+		CreateGuild("g2look", "帮主巳", "天下会");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("g2looked", "帮众午");
+			other.Send("/guild/applyJoin", PlayerModel.Instance.getGuildId());
+			Until(() => TipShown("有新的入帮申请"));
+			OpenGuild();
+			Tab("3TabButton_Tab_Guild_Approval");
+			UICamera.Click(Cell(PANE + "GuildApprovalPanel(Clone)/Grid", 0).Find("AgreeBtn").gameObject);
+			Until(() => GameServer.GameServerStub.PlayerOnline("帮众午").guildId == PlayerModel.Instance.getGuildId());
+
+			Tab("2TabButton_Tab_Guild_Member");
+			Transform member = Cell(PANE + "GuildMemberPanel(Clone)/Grid", 1);
+			UICamera.Click(member.Find("NameBtn").gameObject);
+			Until(() => member.Find("PlayerControlPanel").gameObject.activeSelf && member.Find("PlayerControlPanel/Table/3_Info") != null);
+			UICamera.Click(member.Find("PlayerControlPanel/Table/3_Info").gameObject);
+			Until(() => Find("UILayer/FriendInfoWinPrefab(Clone)/NameLabel") != null && Text("UILayer/FriendInfoWinPrefab(Clone)/NameLabel") != "");
+			Assert.Equal("帮众午  Lv 1", Text("UILayer/FriendInfoWinPrefab(Clone)/NameLabel"));
+			Assert.False(member.Find("PlayerControlPanel").gameObject.activeSelf);
+		}
+		Gone("帮众午");
+	}
+
+	// G: the guild is kept over a new login: a role that made its guild elsewhere logs in, and the function menu's guild
+	// button opens its guild's info tab.
+	[Fact]
+	public void GuildIsKeptOverANewLogin()
+	{
+		StartClient();
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("g2back", "回归未");
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "归来堂");
+			Until(() => GameServer.GameServerStub.PlayerOnline("回归未") != null && GameServer.GameServerStub.PlayerOnline("回归未").guildId != null);
+		}
+		Gone("回归未");
+		FrameLoop.Tick(1f / 30f);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "g2back";
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		Until(() => Find("UILayer/MainUI(Clone)/MainUIObject") != null && Find("WorldLayer/hero") != null);
+		Assert.Equal("归来堂", PlayerModel.Instance.getGuildName());
+		OpenGuild();
+		Assert.Equal("归来堂", Text(PANE + "GuildInfoPanel(Clone)/NameLabel"));
+		Assert.Equal("回归未", Text(PANE + "GuildInfoPanel(Clone)/BossLabel"));
 	}
 
 	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
