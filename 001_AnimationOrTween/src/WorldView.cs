@@ -156,9 +156,21 @@ public class WorldView
             BattleManager.Instance.ForcePlayBattle(BattleManager.Instance.tempGameVideo);
             BattleManager.Instance.tempGameVideo = null;
         }
+        // A guild battle field takes its state and time, and puts up its right panel (time, players, actions) at the
+        // main UI's copy anchor, where the queue and resource notifies look for it.
+        com.obrevel.xy.modules.guild.dto.GuildBattleSceneDto battle = _model.GetSceneDto() as com.obrevel.xy.modules.guild.dto.GuildBattleSceneDto;
+        if (battle != null)
+        {
+            GuildBattleModel.Instance.SetGuildBattleInfo(battle);
+            Transform anchor = UIManager.Instance.GetMainUIObj().transform.Find("TopRightCopyAnchor");
+            GameObject right = NGUITools.AddChild(anchor.gameObject, ResourcePoolManager.Instance.SpawnUIPrefab(GUILD_BATTLE_RIGHT) as GameObject);
+            right.name = "TopRightGuildBattle";
+        }
        
         FirstEnter = false;
     }
+
+    private const string GUILD_BATTLE_RIGHT = "Prefabs/Module/GuildModulePrefab/TopRightGuildBattle";
 
 	// 这个方法是完全加载地图后调用的
 	public void CallFinishAllMap() {
@@ -663,6 +675,12 @@ public class WorldView
         if (this._npcView != null)
         {
             this._npcView.Stop();
+        }
+        Transform right = UIManager.Instance.GetMainUIObj() != null ? UIManager.Instance.GetMainUIObj().transform.Find("TopRightCopyAnchor/TopRightGuildBattle") : null;
+        if (right != null)
+        {
+            right.GetComponent<GuildBattleRightController>().Destroy();
+            NGUITools.Destroy(right.gameObject);
         }
     }
 

@@ -305,4 +305,117 @@ public class VersusTests : Play
 		Until(() => !Escorting() && PlayerModel.Instance.GetPlayer().wealth.silver == silver + int.Parse(reward));
 		Assert.False(me.escortUntil > System.DateTime.Now);
 	}
+
+	const string FIELD = "UILayer/MainUI(Clone)/MainUIObject/TopRightCopyAnchor/TopRightGuildBattle/";
+	const string SEATS = "UILayer/GuildBattleResourceCollectOptPanel(Clone)/";
+
+	/// <summary>A role that has founded a guild (past the create grade, with its silver), from the server's guild steward.</summary>
+	static void FoundGuild(string name)
+	{
+		Gm("#add_player_exp 200000");
+		Gm("#add_silver 20000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade >= 10 && PlayerModel.Instance.GetWealth().silver >= 10000);
+		TapGround(28f, 22f);
+		Tap(Function("帮会"));
+		Until(() => Find("UILayer/GuildCreateModulePrefab(Clone)/NameInput") != null);
+		Type("UILayer/GuildCreateModulePrefab(Clone)/NameInput", name);
+		Tap("UILayer/GuildCreateModulePrefab(Clone)/CreateBtn");
+		Until(() => PlayerModel.Instance.hasGuild());
+	}
+
+	/// <summary>The main UI's guild battle button (put up by the coming battle) takes the role into the field; once the
+	/// battle runs, a tap on the resource point at (x, z) opens its seats.</summary>
+	static void EnterFieldAndOpenPoint(float x, float z)
+	{
+		Until(() => Find(FIELD + "ExpireLabel") != null && (int)BattleModel("state") == 2);
+		Until(() => !UIManager.UILOCK);
+		TapGround(x, z);
+		Until(() => Find(SEATS + "Btn0") != null);
+	}
+
+	// V4: the main UI's guild battle button refuses a role without a guild; a guild's member enters the field, whose right
+	// panel shows the battle's time and players; a resource point's free seat starts collecting (the quit-collecting button
+	// shows), each collection adds to the guild's resource and the role's contribution until the point runs dry; the right
+	// panel's ranks show the guild and the role.
+	[Fact]
+	public void GuildBattleFieldIsEnteredAndAResourceCollected()
+	{
+		EnterCity("v4user", "帮战丁");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn") != null);
+		Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
+		Until(() => TipShown("您还没有加入帮会"));
+		FoundGuild("天地会");
+		Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
+		Until(() => Find(FIELD + "NumberLabel") != null);
+		Assert.Equal("帮会战场", Text(MAIN + "TopRightAnchor/ScenesName"));
+		Assert.Equal("参加人数:1", Text(FIELD + "NumberLabel"));
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("帮战丁");
+		Assert.Equal(2651, me.sceneId);
+
+		EnterFieldAndOpenPoint(8f, 10f);
+		Assert.Equal("CollectionBtn", Find(SEATS + "Btn0").GetComponent<UISprite>().spriteName);
+		Tap(SEATS + "Btn0");
+		Until(() => TipShown("开始采集秋明石！") && Find(FIELD + "ActionBtn") != null);
+		Assert.Equal("退出采集", Text(FIELD + "ActionBtn/Label"));
+		Until(() => TipShown("秋明石+10，帮贡+5"));
+		Until(() => TipShown("当前采集点的秋明石已经枯竭！"));
+		Assert.Null(Find(FIELD + "ActionBtn"));
+
+		Tap(FIELD + "RankBtn");
+		Until(() => Find("UILayer/GuildBattleRankPanel(Clone)/GuildRank/Grid/GuildBattleRankCell(Clone)/ResLabel") != null);
+		Assert.Equal("[FFC939]天地会[-]", Text("UILayer/GuildBattleRankPanel(Clone)/GuildRank/Grid/GuildBattleRankCell(Clone)/NameLabel"));
+		Assert.Equal("[FFC939]30[-]", Text("UILayer/GuildBattleRankPanel(Clone)/GuildRank/Grid/GuildBattleRankCell(Clone)/ResLabel"));
+		Tap("UILayer/GuildBattleRankPanel(Clone)/PlayerTab");
+		Until(() => Find("UILayer/GuildBattleRankPanel(Clone)/PlayerRank/MyRankCell/NameLabel") != null && Text("UILayer/GuildBattleRankPanel(Clone)/PlayerRank/MyRankCell/NameLabel") != "");
+		Assert.Equal("[FFC939]帮战丁[-]", Text("UILayer/GuildBattleRankPanel(Clone)/PlayerRank/MyRankCell/NameLabel"));
+		Tap("UILayer/GuildBattleRankPanel(Clone)/CloseBtn");
+
+		Tap(FIELD + "LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Tap("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城" && Find(FIELD + "NumberLabel") == null);
+		Assert.Equal(1001, me.sceneId);
+	}
+
+	// V4 the battle's end: when the field's points are all collected the battle ends: the guild's collected resource goes
+	// into its assets, the main UI's battle button gives way to the ranks button, whose ranks show the money; the battle is
+	// cleaned away a while later (the ranks button goes).
+	[Fact]
+	public void GuildBattleEndsWhenItsPointsRunDryAndIsCleanedAway()
+	{
+		EnterCity("v4end", "帮战戊");
+		FoundGuild("清风寨");
+		Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
+		EnterFieldAndOpenPoint(8f, 10f);
+		Tap(SEATS + "Btn0");
+		Until(() => TipShown("当前采集点的秋明石已经枯竭！"));
+		Until(() => !(bool)BattleModel("IsInAction"));
+		EnterFieldAndOpenPoint(16f, 10f);
+		Tap(SEATS + "Btn1");
+		Until(() => (int)BattleModel("state") == 3);
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn") != null);
+		Assert.Null(Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn"));
+		Assert.Equal(60, GameServer.GameServerStub.PlayerOnline("帮战戊") != null ? GuildAssets("帮战戊") : -1);
+		Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn");
+		Until(() => Find("UILayer/GuildBattleRankPanel(Clone)/GuildRank/Grid/GuildBattleRankCell(Clone)/MoneyLabel") != null);
+		Assert.Equal("[FFC939]+60[-]", Text("UILayer/GuildBattleRankPanel(Clone)/GuildRank/Grid/GuildBattleRankCell(Clone)/MoneyLabel"));
+		Tap("UILayer/GuildBattleRankPanel(Clone)/CloseBtn");
+		Until(() => (int)BattleModel("state") == -1);
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn") == null);
+	}
+
+	/// <summary>A property of the guild battle model (internal to the game).</summary>
+	static object BattleModel(string property)
+	{
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildBattleModel");
+		return model.GetProperty(property).GetValue(model.GetProperty("Instance").GetValue(null));
+	}
+
+	/// <summary>The assets of the guild of the role the client plays, as the client holds them.</summary>
+	static int GuildAssets(string nickname)
+	{
+		System.Type model = typeof(ProxyMainModule).Assembly.GetType("GuildModel");
+		object guild = model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null);
+		return guild == null ? -1 : ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)guild).assets;
+	}
 }
