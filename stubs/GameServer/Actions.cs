@@ -246,6 +246,7 @@ namespace GameServer
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
 			dto.mountDto = Mount(p);
+			dto.escortId = Escorting(p) ? p.escortToolId : 0;
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.dress = new PlayerDressDto();

@@ -1,6 +1,8 @@
 // Stand-in for the game server's handlers of EscortService (not the real server): the escort (问途) cargo from the
 // EscortTools rows, its refresh to a better cargo for gold, setting off for stamina with the escort buff (1001) that
 // slows the hero, and handing it in at the escort's end NPC for silver and exp after the cargo and the role's grade.
+// In the escort scene (西山昆仑, SceneMap type 8) another role may rob an escorting one: both lineups fight, and a win
+// takes the cargo's rob share off its hand-in.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -29,6 +31,7 @@ namespace GameServer
 			_handlers["/escort/startEscort"] = EscortStart;
 			_handlers["/escort/stopEscort"] = EscortStop;
 			_handlers["/escort/abandonEscort"] = EscortAbandon;
+			_handlers["/escort/rob"] = EscortRob;
 		}
 
 		int EscortLeft(PlayerState p)
@@ -47,6 +50,7 @@ namespace GameServer
 			dto.toolIds = p.escortToolId;
 			dto.failAddRate = p.escortFailAddRate;
 			dto.lastEscortTimes = EscortLeft(p);
+			dto.beRobAmount = p.escortRobbed;
 			return dto;
 		}
 
@@ -136,6 +140,7 @@ namespace GameServer
 			p.escortUntil = DateTime.MinValue;
 			p.escortToolId = 1;
 			p.escortFailAddRate = 0;
+			p.escortRobbed = 0;
 			session.notifies.Add(buff);
 		}
 
@@ -153,7 +158,7 @@ namespace GameServer
 			{
 				return Error("请到收镖人处交镖");
 			}
-			int silver = p.grade * tool.sliverFactor1 + tool.sliverFactor2;
+			int silver = Math.Max(0, p.grade * tool.sliverFactor1 + tool.sliverFactor2 - p.escortRobbed);
 			int exp = p.grade * tool.expFactor1 + tool.expFactor2;
 			EscortEnd(session, p);
 			p.silver += silver;
@@ -175,6 +180,68 @@ namespace GameServer
 			}
 			EscortEnd(session, p);
 			return new SuccessResponse();
+		}
+
+		/// <summary>rob(playerId): in the escort scene (SceneMap type 8), a role not escorting itself, with the cargo's rob
+		/// stamina, robs a role escorting there that has not been robbed on this run: both roles' lineups fight (each round once
+		/// both sides have started it, as sparring); the robbed role is told by the fight's video.</summary>
+		GeneralResponse EscortRob(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			PlayerState target = _players.ById(args.Count > 0 ? args[0] as string : null);
+			com.obrevel.xy.modules.scene.data.SceneMap map = _tables.Row<com.obrevel.xy.modules.scene.data.SceneMap>(p.sceneId);
+			if (map == null || map.sceneType != com.obrevel.xy.modules.scene.data.SceneMap.SceneType_Escort)
+			{
+				return Error("只有在地图:西山昆仑 ,才能进行盗途");
+			}
+			if (target == null || target == p || target.sceneId != p.sceneId || GameServerStub.PlayerOnline(target.nickname) == null)
+			{
+				return Error("玩家已离开该场景");
+			}
+			if (Escorting(p))
+			{
+				return Error("问途中无法进行盗途");
+			}
+			EscortTools tool = _tables.Row<EscortTools>(target.escortToolId);
+			if (!Escorting(target) || tool == null)
+			{
+				return Error("对方没有在问途");
+			}
+			if (target.escortRobbed > 0)
+			{
+				return Error("对方已经被盗过了");
+			}
+			if (p.point < tool.robPoint)
+			{
+				return Error("体力不足，至少需要" + tool.robPoint + "点体力");
+			}
+			if ((p.battle != null && !p.battle.over) || (target.battle != null && !target.battle.over))
+			{
+				return Error("正在战斗中");
+			}
+			p.point -= tool.robPoint;
+			session.notifies.Add(Wealth(p, TRACE_ESCORT));
+			Pets(session);
+			PetsOf(target);
+			EscortRobPvpGameVideo video = new EscortRobPvpGameVideo();
+			StandInBattle battle = new StandInBattle(_tables, video, StandInBattle.Side(p), StandInBattle.Side(target));
+			p.battle = target.battle = battle;
+			GameServerStub.PushTo(target.id, video);
+			GameServerStub.Log("rob " + battle.id + " " + p.id + " robs " + target.id);
+			return video;
+		}
+
+		/// <summary>The end of a robbery: a robber who won takes the cargo's rob share of its silver (robSilverRate percent), and
+		/// the robbed role's hand-in loses its share (beRobSilverRate percent); a robbery lost costs the cargo nothing.</summary>
+		void RobOver(StandInBattle battle)
+		{
+			PlayerState robber = _players.ById(battle.a.playerId), robbed = _players.ById(battle.b.playerId);
+			EscortTools tool = robbed != null ? _tables.Row<EscortTools>(robbed.escortToolId) : null;
+			if (robber == null || tool == null || battle.winId != robber.id || !Escorting(robbed)) return;
+			int silver = robbed.grade * tool.sliverFactor1 + tool.sliverFactor2;
+			robbed.escortRobbed = Math.Max(1, silver * tool.beRobSilverRate / 100);
+			robber.silver += silver * tool.robSilverRate / 100;
+			GameServerStub.PushTo(robber.id, Wealth(robber, TRACE_ESCORT));
 		}
 	}
 }

@@ -13,5 +13,7 @@ namespace GameServer
 		public int escortUsed;
 		/// <summary>When the running escort's time ends; MinValue while none runs.</summary>
 		public DateTime escortUntil = DateTime.MinValue;
+		/// <summary>The silver the running escort lost to a robber (taken off its hand-in); 0 while not robbed.</summary>
+		public int escortRobbed;
 	}
 }

@@ -127,7 +127,7 @@ namespace GameServer
 		{
 			PlayerState p = session.player;
 			StandInBattle battle = Battle(p, args);
-			if (battle == null || !(battle.video is PvpInviteGameVideo))
+			if (battle == null || !(battle.video is PvpInviteGameVideo || battle.video is com.obrevel.xy.modules.escort.dto.EscortRobPvpGameVideo))
 			{
 				return Error("战斗已结束");
 			}
@@ -154,6 +154,7 @@ namespace GameServer
 		/// <summary>A sparring report: each side's role, nothing won or lost.</summary>
 		GameReport SparReport(StandInBattle battle)
 		{
+			if (battle.video is com.obrevel.xy.modules.escort.dto.EscortRobPvpGameVideo) RobOver(battle);
 			GameReport report = new GameReport();
 			report.reports = new List<PlayerGameReport>();
 			foreach (ContingentDto side in new[] { battle.a, battle.b })
@@ -175,7 +176,7 @@ namespace GameServer
 		{
 			PlayerState p = session.player;
 			StandInBattle battle = Battle(p, args);
-			if (battle != null && battle.video is PvpInviteGameVideo)
+			if (battle != null && (battle.video is PvpInviteGameVideo || battle.video is com.obrevel.xy.modules.escort.dto.EscortRobPvpGameVideo))
 			{
 				return SparStart(session, args);
 			}

@@ -418,4 +418,63 @@ public class VersusTests : Play
 		object guild = model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null);
 		return guild == null ? -1 : ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)guild).assets;
 	}
+
+	// V3 robbed on escort: a role escorting takes the gate to 西山昆仑 (the escort scene); another role there robs it (a role
+	// outside that scene is refused): the robbery's fight comes to the escorting role, is fought round by round to the PvP
+	// report, and the robber's win takes its share off the cargo's hand-in.
+	[Fact]
+	public void EscortIsRobbedInTheEscortScene()
+	{
+		EnterCity("v3robbed", "押镖己");
+		Until(() => !UIManager.UILOCK);
+		Gm("#add_point 20");
+		GameServer.PlayerState me = null;
+		Until(() => (me = GameServer.GameServerStub.PlayerOnline("押镖己")) != null && me.point == 20);
+		OpenEscort();
+		Tap(ESCORT + "BtnPanel/BeginBtn");
+		Until(() => Escorting() && Find(ESCORT + "LabelPanel") == null);
+		TapGround(46f, 22f);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑");
+		Assert.Equal(2501, me.sceneId);
+
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("v3robber", "劫匪庚");
+			other.Send("/gm/execute", "#add_point 10");
+			GameServer.PlayerState robber = null;
+			Until(() => (robber = GameServer.GameServerStub.PlayerOnline("劫匪庚")) != null && robber.point == 10);
+			other.Send("/escort/rob", me.id);
+			System.Threading.Thread.Sleep(300);
+			Assert.Null(me.battle);
+			Assert.Equal(10, robber.point);
+
+			other.Send("/scene/transmit", 2501);
+			Until(() => robber.sceneId == 2501);
+			int silver = robber.silver;
+			other.Send("/escort/rob", me.id);
+			Until(() => TipShown("您遇到了劫镖!"));
+			Assert.Equal(5, robber.point);
+			BattleController bc = null;
+			Until(() => (bc = BattleManager.Instance.GetBattleController()) != null && bc.GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+				&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+			const string REPORT = "UILayer/PvPGameReportPrefab(Clone)/";
+			while (Find(REPORT + "Self/NameLabel") == null)
+			{
+				int round = bc.battleRound;
+				string gameId = robber.battle != null ? robber.battle.id : null;
+				Tap(BATTLE + "Anchor-Right/InstructionPanel/BattleButton");
+				if (gameId != null) other.Send("/pvp/start", gameId);
+				Until(() => (bc.battleRound > round && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY) || Find(REPORT + "Self/NameLabel") != null);
+			}
+			Assert.Equal("劫匪庚", Text(REPORT + "Enemy/NameLabel"));
+			// the robber's win takes its share; a robbery lost costs the cargo nothing
+			Until(() => robber.battle == null);
+			Assert.Equal(me.escortRobbed > 0, robber.silver > silver);
+			Tap(REPORT + "CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("劫匪庚") == null);
+	}
 }
