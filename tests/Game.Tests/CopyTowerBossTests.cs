@@ -1,6 +1,6 @@
 using Xunit;
 
-// Group C through the game: the tower (entry view, a run, its ranking), the boss activity's check on entering the city.
+// Group C through the game: the tower (its grade and guide, entry view, a run, mop-up, ranking), copies, the maze and the boss activity.
 public class CopyTowerBossTests : Play, System.IDisposable
 {
 	/// <summary>The main menu the tower was opened from (hidden under the tower's views) closes with the session.</summary>
@@ -15,12 +15,26 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	const string ENTRY = "UILayer/TowerEntryView(Clone)/";
 	const string CHALLENGE = "UILayer/TowerChallengeView(Clone)/";
 
-	/// <summary>The tower as the cave's tower button opens it (function menu, cave).</summary>
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string DONGFU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
+
+	/// <summary>A GM command through the developer test window.</summary>
+	static void Gm(string command)
+	{
+		if (Find("UILayer/TestModulePrefab(Clone)/Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Type("UILayer/TestModulePrefab(Clone)/Command", command);
+		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
+	}
+
+	/// <summary>The tower as the cave's tower button opens it (function menu, cave), once the role has the tower's grade.</summary>
 	static void OpenTower()
 	{
 		// the main UI's infos are asked one after another on entering (the tower's among them): they are let finish first
 		System.DateTime start = System.DateTime.UtcNow;
 		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Gm("#add_player_exp 500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 3);
+		ProxyTestModule.Close();
 		Click("UILayer/MainUI(Clone)/MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button") != null);
 		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/syt_button");
@@ -95,6 +109,40 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
 		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
 		Assert.Null(Find(ICON));
+	}
+
+	/// <summary>What the guide pointer points at, or null.</summary>
+	static UnityEngine.GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as UnityEngine.GameObject;
+	}
+
+	[Fact]
+	public void TowerOpensAtItsGradeWhoseGuideLeadsThroughTheCaveToIt()
+	{
+		EnterCity("tower4", "初登塔");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find(DONGFU + "syt_button") != null);
+		Click(DONGFU + "syt_button");
+		Until(() => TipShown("『延维塔』要3级才能开启"));
+		Assert.Null(Find(ENTRY + "BeginChallengeBtn"));
+		ProxyMainModule.Close();
+
+		// the grade reached: the guide points at the head, then the cave's tab, then the tower's button
+		Gm("#add_player_exp 500");
+		Until(() => Pointed() == Find(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+		ProxyTestModule.Close();
+		Tap(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		// the head opens the main menu; the guide goes on at its cave tab (or at once in the cave, when the menu opens there)
+		const string CAVE = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/TabBarGroup/Dongfu";
+		Until(() => Pointed() != null && (Pointed() == Find(CAVE) || Pointed() == Find(DONGFU + "syt_button")));
+		if (Pointed() == Find(CAVE)) Tap(CAVE);
+		Until(() => Pointed() != null && Pointed() == Find(DONGFU + "syt_button"));
+		Tap(DONGFU + "syt_button");
+		Until(() => Find(ENTRY + "BeginChallengeBtn") != null);
 	}
 
 	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
