@@ -392,21 +392,23 @@ public class BattlePlayTests : Play
 			other.Send("/scene/transmit", 1001);
 			GameServer.PlayerState fighter = null;
 			Until(() => (fighter = GameServer.GameServerStub.PlayerOnline("战斗者")) != null);
-			string refused = null;
-			cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.WatchGameService.watchGame(fighter.id), string.Empty, null, e => refused = e.message);
-			Until(() => refused == "对方不在战斗中");
-
-			// the other role meets the field monster; the map window's list of players in the scene watches its battle
-			other.Send("/pve/ready", FIELD_MONSTER);
-			Until(() => fighter.battle != null);
+			// the map window's list of the players in the scene: watching one who is not fighting is refused
 			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
 			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
 			Until(() => Find(PLAYERS + "ShowBtn") != null);
 			Click(PLAYERS + "ShowBtn");
-			Until(() => Find(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)") != null);
-			Assert.Equal("战斗者 Lv1", Text(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)/NameTable/NameLabel"));
-			Click(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)");
-			Click(PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)/PlayerControlPanel/ItemTable/6_watch");
+			Until(() => Find(CELL) != null);
+			Assert.Equal("战斗者 Lv1", Text(CELL + "/NameTable/NameLabel"));
+			Click(CELL);
+			Click(CELL + "/PlayerControlPanel/ItemTable/6_watch");
+			Until(() => TipShown("对方不在战斗中"));
+
+			// the other role meets the field monster: its battle is watched
+			other.Send("/pve/ready", FIELD_MONSTER);
+			Until(() => fighter.battle != null);
+			Click(CELL);
+			Click(CELL + "/PlayerControlPanel/ItemTable/6_watch");
 			Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0);
 			Assert.True(BattleManager.Instance.isWatchMode());
 			Assert.Equal("山野狐", BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true)[0].monsterData.name);
