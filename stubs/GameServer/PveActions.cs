@@ -65,6 +65,10 @@ namespace GameServer
 			{
 				return BossReady(session, npc, tollgate, monsters);
 			}
+			if (SceneBossRemain(npc.id) > 0)
+			{
+				return Error("Boss已被击杀，请等待刷新");
+			}
 			PveGameVideo video = new PveGameVideo();
 			MonsterBattle(session, video, npc, tollgate, monsters);
 			GameServerStub.Log("battle " + p.battle.id + " " + p.id + " vs npc " + npc.id);
@@ -151,6 +155,7 @@ namespace GameServer
 				if (battle.video is TowerPveGameVideo) TowerBattleWon(session);
 				else
 				{
+					SceneBossKilled(((PveGameVideo)battle.video).npcMonsterId, p);
 					MissionMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 					CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 					ActiveDone(session, ACTIVE_MONSTER_BATTLE);

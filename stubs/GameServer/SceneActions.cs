@@ -1,5 +1,5 @@
 // Stand-in for the game server's handlers of the scene service (not the real server): walking (planWalk, verifyWalk), talking, collecting,
-// answered from the role's place in PlayerState and the scene's SceneMap row.
+// the scenes' bosses, answered from the role's place in PlayerState and the scene's SceneMap row.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -17,6 +17,61 @@ namespace GameServer
 			_handlers["/scene/talk"] = Talk;
 			_handlers["/scene/areaMap"] = AreaMapOf;
 			_handlers["/scene/collect"] = Collect;
+			_handlers["/scene/sceneBossInfo"] = SceneBossInfo;
+		}
+
+		/// <summary>Minutes a scene boss takes to come back once killed.</summary>
+		const int SCENE_BOSS_REFRESH_MINUTES = 30;
+
+		/// <summary>The scene bosses killed and not yet back: boss NPC id -> who killed it and when.</summary>
+		readonly Dictionary<int, KeyValuePair<PlayerState, DateTime>> _sceneBossKills = new Dictionary<int, KeyValuePair<PlayerState, DateTime>>();
+
+		/// <summary>The kill of the scene boss npc by p, if it is one that is not already killed; false otherwise.</summary>
+		bool SceneBossKilled(int npcId, PlayerState p)
+		{
+			lock (_sceneBossKills)
+			{
+				NpcMonster npc = _tables.Row<Npc>(npcId) as NpcMonster;
+				if (npc == null || npc.brushBossId <= 0 || SceneBossRemain(npcId) > 0) return false;
+				_sceneBossKills[npcId] = new KeyValuePair<PlayerState, DateTime>(p, DateTime.UtcNow);
+				return true;
+			}
+		}
+
+		/// <summary>Milliseconds until the killed scene boss comes back (0: it is there).</summary>
+		long SceneBossRemain(int npcId)
+		{
+			KeyValuePair<PlayerState, DateTime> kill;
+			if (!_sceneBossKills.TryGetValue(npcId, out kill)) return 0;
+			return Math.Max(0, (long)(kill.Value.AddMinutes(SCENE_BOSS_REFRESH_MINUTES) - DateTime.UtcNow).TotalMilliseconds);
+		}
+
+		/// <summary>sceneBossInfo(): the scenes' bosses (the NpcMonster rows with a BrushBoss row), alive or killed (by whom, and
+		/// how long until they come back).</summary>
+		GeneralResponse SceneBossInfo(Session session, List<object> args)
+		{
+			com.obrevel.xy.modules.DataList list = new com.obrevel.xy.modules.DataList();
+			lock (_sceneBossKills)
+			{
+				foreach (Npc npc in _tables.Rows<Npc>())
+				{
+					NpcMonster boss = npc as NpcMonster;
+					if (boss == null || boss.brushBossId <= 0) continue;
+					SceneBossDto dto = new SceneBossDto();
+					dto.sceneBossId = boss.id;
+					dto.sceneId = boss.sceneId;
+					dto.bossRefreshTime = SCENE_BOSS_REFRESH_MINUTES * 60000L;
+					dto.refreshTimeRemain = SceneBossRemain(boss.id);
+					dto.status = dto.refreshTimeRemain > 0 ? SceneBossDto.SceneBossStatusEnum_Killed : SceneBossDto.SceneBossStatusEnum_Alive;
+					if (dto.refreshTimeRemain > 0)
+					{
+						dto.killedById = _sceneBossKills[boss.id].Key.id;
+						dto.killedByName = _sceneBossKills[boss.id].Key.nickname;
+					}
+					list.items.Add(dto);
+				}
+			}
+			return list;
 		}
 
 		/// <summary>planWalk(x, z): where the hero heads, taken as its place (nothing walks here); the others in the scene are

@@ -265,6 +265,46 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(BOSS + "BossBar") == null);
 	}
 
+	const string DAILY = "UILayer/SingleDailyMissionPanel(Clone)/";
+	const string BOSS_LIST = DAILY + "ContentPanel/TabBossListController(Clone)/";
+
+	/// <summary>The daily panel (main UI's daily button) on its boss list tab.</summary>
+	static void OpenBossList()
+	{
+		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
+		Until(() => Find(DAILY + "TabPanel/TabBar") != null);
+		string tab = null;
+		foreach (UnityEngine.Transform t in Find(DAILY + "TabPanel/TabBar").transform)
+		{
+			if (t.name.EndsWith("TabButton_Tab_Daily_BossList")) tab = DAILY + "TabPanel/TabBar/" + t.name;
+		}
+		Click(tab);
+		Until(() => Find(BOSS_LIST + "BossList/Table/BossListItem(Clone)/BossNameLbl") != null);
+	}
+
+	[Fact]
+	public void BossListShowsTheScenesBossAndWhoKilledIt()
+	{
+		EnterCity("boss2", "斩妖客");
+		OpenBossList();
+		Assert.EndsWith("竹林妖王", Text(BOSS_LIST + "BossList/Table/BossListItem(Clone)/BossNameLbl"));
+		Assert.EndsWith("青竹林", Text(BOSS_LIST + "BossList/Table/BossListItem(Clone)/SceneNameLbl"));
+		Assert.Equal("[f1b74c]竹林妖王", Text(BOSS_LIST + "BossNameLbl"));
+		Assert.Equal("", Text(BOSS_LIST + "KillerName"));
+		ProxySingleDailyMissionContent.Close();
+
+		// the boss beaten in its scene: the list names its killer; it can't be fought again until it comes back
+		WorldManager.Instance.Enter(1002);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+		FightMonster(24071);
+		OpenBossList();
+		Assert.Equal("击杀者： [f1b74c]斩妖客[-]", Text(BOSS_LIST + "KillerName"));
+		Assert.NotEqual("", Text(BOSS_LIST + "BossList/Table/BossListItem(Clone)/RefreshTimeLbl"));
+		ProxySingleDailyMissionContent.Close();
+		((MonsterUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(24071)).DoTrigger();
+		Until(() => TipShown("Boss已被击杀，请等待刷新"));
+	}
+
 	const string MAZE = "UILayer/MainUI(Clone)/MainUIObject/TopRightMaze(Clone)/";
 
 	/// <summary>The hero arrived at a maze portal it was sent to (the unit's trigger on arrival).</summary>
