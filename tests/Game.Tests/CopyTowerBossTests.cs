@@ -231,7 +231,13 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	public void BossActivityIsEnteredFromItsButtonAndItsBossFoughtOnceItBegins()
 	{
 		EnterCity("boss1", "除妖人");
-		// the activity opens (its hour come, 10 seconds of its ready time left): the button to it comes up
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Gm("#add_player_exp 30000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade >= 10);
+		ProxyTestModule.Close();
+		// the activity opens (its hour come, 10 seconds of its ready time left): the button to it comes up for the
+		// roles of its grade
 		GameServer.Actions.BossOpensAt = System.DateTime.Now.AddSeconds(-50);
 		const string BUTTON = "UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ActivityGroup/0_BossBtn";
 		Until(() => Find(BUTTON) != null);
