@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.challenge.dto;
 using com.obrevel.xy.modules.player.data;
+using com.obrevel.xy.modules.player.dto;
 
 /// <summary>
 /// Runs the tutorial guides. Each guide is a BaseGuideAction component on one holder object; at
@@ -29,12 +30,20 @@ public class GuideManager
         }
     }
 
+    /// <summary>
+    /// The device's record that the joystick guide was shown.
+    /// </summary>
+    private const string JOYSTICK_GUIDE_KEY = "GuideVirtualJoystick";
+
+    private int _lastPoint = -1;
+
     private GameObject _holder;
     private GameObject _iconAnchor;
     private List<BaseGuideAction> _actions = new List<BaseGuideAction>();
 
     private GuideManager()
     {
+        PlayerModel.Instance.OnWealthChanged += OnWealthChanged;
     }
 
     #region guides
@@ -238,6 +247,28 @@ public class GuideManager
     {
     }
 
+    /// <summary>
+    /// The joystick switched on for the first time on this device: the finger on the joystick,
+    /// put where the thumb goes.
+    /// </summary>
+    public void ActiveGuideVirtualJoystick()
+    {
+        if (AppUtils.LoadLocalString(JOYSTICK_GUIDE_KEY) == "1")
+        {
+            return;
+        }
+        AppUtils.SaveLocalString(JOYSTICK_GUIDE_KEY, "1");
+        Run<GuideVirtualJoystick>();
+    }
+
+    /// <summary>
+    /// The stamina-short icon.
+    /// </summary>
+    public void ActiveGuidePlayerPoint(bool show)
+    {
+        Toggle<GuidePlayerPoint>(show);
+    }
+
     public void ActiveGuideJuBaoPot()
     {
     }
@@ -347,6 +378,22 @@ public class GuideManager
         }
         GameObject.Destroy(action);
         UpdateGuideIconPosition();
+    }
+
+    /// <summary>
+    /// Stamina spent down to nothing puts the stamina-short icon up; stamina gained takes it away.
+    /// </summary>
+    private void OnWealthChanged(WealthNotify notify)
+    {
+        if (notify.point <= 0 && _lastPoint > 0)
+        {
+            ActiveGuidePlayerPoint(true);
+        }
+        else if (notify.point > 0)
+        {
+            ActiveGuidePlayerPoint(false);
+        }
+        _lastPoint = notify.point;
     }
 
     private T Find<T>() where T : BaseGuideAction

@@ -19,5 +19,9 @@ namespace GameServer
 		public System.DateTime bountyRedrawAt;
 		public int bountyOverCount;
 		public bool bountyRewarded;
+
+		/// <summary>Cycle missions submitted today, by cycle mission type; the day these counts are of.</summary>
+		public readonly Dictionary<int, int> cycleDone = new Dictionary<int, int>();
+		public System.DateTime missionDay;
 	}
 }
