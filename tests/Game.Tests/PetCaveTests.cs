@@ -1,0 +1,182 @@
+using System.Linq;
+using com.obrevel.xy.modules.pet.dto;
+using UnityEngine;
+using Xunit;
+
+// The pet handbook, its pedigree, the cave's Lingxi Beidou and god altar, and the pet guides, played from the main city
+// as a new role that chose its first pet.
+public class PetCaveTests : Play, System.IDisposable
+{
+	void System.IDisposable.Dispose()
+	{
+		ProxyMainModule.Close();
+		FrameLoop.Tick(1f / 30f);
+		Dispose();
+	}
+
+	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string MENU = MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/";
+	const string BOOK = "UILayer/PetHandBookContainer(Clone)/";
+	const string CAVE = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
+	const string LXBD = "UILayer/LingxiBeidouContainer(Clone)/";
+
+	/// <summary>An active object by its path under the game's own UI layer (a test run before may leave another root of
+	/// that name).</summary>
+	new static GameObject Find(string path)
+	{
+		if (!path.StartsWith("UILayer/")) return Play.Find(path);
+		Transform t = LayerManager.Instance.getUILayer().transform.Find(path.Substring("UILayer/".Length));
+		return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+	}
+
+	new static void Click(string path)
+	{
+		UICamera.Click(Find(path));
+	}
+
+	new static string Text(string path)
+	{
+		return Find(path).GetComponent<UILabel>().text;
+	}
+
+	static bool Tipped(string text)
+	{
+		return LayerManager.Instance.getUILayer().GetComponentsInChildren<UILabel>().Any(l => l.text == text);
+	}
+
+	static void Gm(string command)
+	{
+		const string TEST = "UILayer/TestModulePrefab(Clone)/";
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn") != null);
+		if (Find(TEST + "Command") == null) Click(MAIN + "TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find(TEST + "Command") != null);
+		Type(TEST + "Command", command);
+		Click(TEST + "SubmitBtn");
+	}
+
+	static void CloseGm()
+	{
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+	}
+
+	/// <summary>The handbook model asks for the kinds once a run of the game; a run here may hold several sessions: it asks
+	/// again for this role's.</summary>
+	static void IllustrationsAsked()
+	{
+		com.obrevel.xy.modules.DataList before = IllustrationManager.Instance.GetIllustrationModel().GetDataList();
+		IllustrationManager.Instance.GetIllustrationModel().Start();
+		Until(() => IllustrationManager.Instance.GetIllustrationModel().GetDataList() != before);
+	}
+
+	static GameServer.PlayerState Role()
+	{
+		return GameServer.GameServerStub.PlayerOnline(PlayerModel.Instance.GetPlayer().nickname);
+	}
+
+	[Fact]
+	public void HandbookSummonsAnUnlockedKindWithItsCallPropsAndShowsItsPedigree()
+	{
+		EnterCity("cave1", "图鉴人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_player_exp 150");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 2);
+		Gm("#add_item 20591 3");
+		Until(() => PacketModel.Instance.getPropNumByID(20591) == 3);
+		CloseGm();
+		IllustrationsAsked();
+
+		Click(MENU + "2/Illustrations");
+		Until(() => Find(BOOK + "ReceivedLabel") != null);
+		// the starter kind owned and 九尾灵狐 unlocked at grade 1; 紫电貂 not met: its cell can't be chosen
+		Assert.StartsWith("2 / ", Text(BOOK + "ReceivedLabel"));
+		PetHandBookItem[] items = null;
+		Until(() => (items = Find(BOOK + "PetPage/Grid").GetComponentsInChildren<PetHandBookItem>()).Length == 3);
+		Assert.Equal(new[] { 101, 104, 2501 }, items.Select(i => i.PetId).ToArray());
+		Assert.False(items[1].HasMet);
+		FrameLoop.Tick(1f / 30f);
+		UICamera.Click(items[2].gameObject);
+		Assert.Equal("九尾灵狐", Text(BOOK + "PetInfo/NameLabel"));
+
+		// its haunt is the city the hero stands in
+		Click(BOOK + "PetInfo/PathFindButton");
+		Assert.True(Tipped("当前已在妖灵出没地图"));
+
+		Click(BOOK + "PetInfo/GetPetButton");
+		Assert.Equal("确定消耗3个灵狐召唤符，召唤九尾灵狐吗？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Assert.Equal(2501, PetCageModel.Instance.getPets()[1].petId);
+		Until(() => PacketModel.Instance.getPropNumByID(20591) == 0);
+		Assert.Equal(2, Role().pets.Count);
+
+		// the pedigree: its parents known, since the kind is owned
+		Click(BOOK + "PetInfo/PedigreeButton");
+		Until(() => Find("UILayer/PedigreeContainer(Clone)/Parent1/Name") != null && Text("UILayer/PedigreeContainer(Clone)/Parent1/Name") == "[ffc947]赤焰狐[-]");
+		Assert.Equal(1f, Find("UILayer/PedigreeContainer(Clone)/Parent2/Name").GetComponent<UILabel>().alpha);
+		Click("UILayer/PedigreeContainer(Clone)/CloseButton");
+		Click(BOOK + "CloseButton");
+		Until(() => Find(BOOK + "ReceivedLabel") == null);
+	}
+
+	/// <summary>The cave tab of the main menu, from the function menu.</summary>
+	static void OpenCave()
+	{
+		Click(MENU + "1/0_Dongfu");
+		Until(() => Find(CAVE + "lxbd_button") != null);
+	}
+
+	[Fact]
+	public void LingxiBeidouGrowsThePetInTheOpenHoleAndRefusesToOpenOneWithoutGold()
+	{
+		EnterCity("cave2", "北斗人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		OpenCave();
+		Click(CAVE + "lxbd_button");
+		Until(() => Find(LXBD + "Hole7/StatusLabel") != null && Text(LXBD + "Hole7/StatusLabel") == "灵气充沛");
+		Assert.Equal("点击开启", Text(LXBD + "Hole6/StatusLabel"));
+
+		// the next hole costs 100 gold: the server refuses
+		Click(LXBD + "Hole6");
+		Assert.Equal("开启天璇需要消耗100元宝, 是否确认开启?", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Tipped("元宝不足"));
+		Assert.False(Role().growthHoles.ContainsKey(3));
+
+		// the open hole: the pet, the free tool: twelve ticks of exp, grade 1's ten each then grade 2's twenty
+		Click(LXBD + "Hole7");
+		Until(() => Find("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101") != null);
+		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
+		const string PET = "UILayer/LingxiBeidouPetContainer(Clone)/";
+		Until(() => Find(PET + "ExpUpLabel") != null && Text(PET + "ExpUpLabel") == "妖灵经验增加 140");
+		Assert.Equal("Lv 2", Text(PET + "ToLevelLabel"));
+		Click(PET + "ConfirmButton");
+		Until(() => Tipped("赤焰狐获得140经验，10亲密度"));
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 2);
+		Assert.Equal(10, PetCageModel.Instance.GetPetDto(pet.id).intimate);
+		Until(() => Text(LXBD + "Hole7/StatusLabel").StartsWith("[549686]灵气补充中"));
+		Assert.True(LingxiBeidouManager.Instance.IsCoolDownExist(2));
+		Click(LXBD + "CloseButton");
+		Until(() => Find(LXBD + "CloseButton") == null);
+	}
+
+	[Fact]
+	public void GodAltarOpensFromTheCaveAtItsGrade()
+	{
+		EnterCity("cave3", "祈灵人");
+		OpenCave();
+		Click(CAVE + "qlt_button");
+		Assert.True(Tipped("『祈灵台』要10级才能开启"));
+		Assert.Null(Find("UILayer/GodAltarPrefab(Clone)"));
+		ProxyMainModule.Close();
+
+		Gm("#add_player_exp 200000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade >= 10);
+		CloseGm();
+		OpenCave();
+		Click(CAVE + "qlt_button");
+		Until(() => Find("UILayer/GodAltarPrefab(Clone)/GodAltar/CloseButton") != null);
+		Click("UILayer/GodAltarPrefab(Clone)/GodAltar/CloseButton");
+		Until(() => Find("UILayer/GodAltarPrefab(Clone)") == null);
+	}
+}
