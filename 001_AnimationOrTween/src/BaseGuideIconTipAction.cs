@@ -28,7 +28,7 @@ public abstract class BaseGuideIconTipAction : BaseGuideAction
         {
             return;
         }
-        _guideButtonMessage = icon.GetComponentInChildren<UIButtonMessage>();
+        _guideButtonMessage = icon.GetComponentInChildren<UIButtonMessage>(true);
         if (_guideButtonMessage == null)
         {
             GameDebuger.Log("Guide icon without UIButtonMessage: " + prefabName);
@@ -37,7 +37,7 @@ public abstract class BaseGuideIconTipAction : BaseGuideAction
         }
         _guideButtonMessage.target = gameObject;
         _guideButtonMessage.functionName = functionName;
-        _guideSprite = icon.GetComponentInChildren<UISprite>();
+        _guideSprite = icon.GetComponentInChildren<UISprite>(true);
         Transform effect = icon.transform.FindChild("Effect");
         if (effect != null)
         {

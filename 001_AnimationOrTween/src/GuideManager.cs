@@ -254,8 +254,18 @@ public class GuideManager
     {
     }
 
+    /// <summary>
+    /// A slot of the bag changed: a pet card (a prop of logic 32) in it puts up the new pet card
+    /// icon.
+    /// </summary>
     public void ActiveNewPackItem(object packItem)
     {
+        cn.gecko.player.msg.PackItemDto dto = packItem as cn.gecko.player.msg.PackItemDto;
+        com.obrevel.xy.modules.player.data.Props props = dto != null ? dto.item as com.obrevel.xy.modules.player.data.Props : null;
+        if (props != null && props.logicId == 32 && dto.count > 0)
+        {
+            ActiveGuideNewPetCard(true);
+        }
     }
 
     public void ActiveGuideChangeNewEquip(object packItem)

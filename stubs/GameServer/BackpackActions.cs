@@ -135,6 +135,28 @@ namespace GameServer
 					}
 				}
 			}
+			if (props.propsParam is PropsParam_32)
+			{
+				List<com.obrevel.xy.modules.pet.dto.PetDto> pets = Pets(session);
+				com.obrevel.xy.modules.pet.data.Pet row = _tables.Row<com.obrevel.xy.modules.pet.data.Pet>(((PropsParam_32)props.propsParam).petId);
+				if (row == null || pets.Count + count > p.petCapability)
+				{
+					p.BagRestore(before);
+					return Error("妖笼空间不足");
+				}
+				com.obrevel.xy.modules.pet.dto.PetAddNotify add = new com.obrevel.xy.modules.pet.dto.PetAddNotify();
+				add.pets = new List<com.obrevel.xy.modules.pet.dto.PetDto>();
+				add.lineupPets = new List<com.obrevel.xy.modules.pet.dto.SimpleLineupPetDto>();
+				add.traceTypeId = TRACE_APPLY;
+				for (int i = 0; i < count; i++)
+				{
+					com.obrevel.xy.modules.pet.dto.PetDto pet = NewPet(p, row);
+					pets.Add(pet);
+					Own(session, pet);
+					add.pets.Add(pet);
+				}
+				session.notifies.Add(add);
+			}
 			int buffId = 0;
 			int buffTime = 0;
 			if (props.propsParam is PropsParam_22)

@@ -15,6 +15,7 @@ public class PetCaveTests : Play, System.IDisposable
 	}
 
 	const string MAIN = "UILayer/MainUI(Clone)/MainUIObject/";
+	const string GUIDE = "UILayer/MainUI(Clone)/GuideUIAnchor/";
 	const string MENU = MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/";
 	const string BOOK = "UILayer/PetHandBookContainer(Clone)/";
 	const string CAVE = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
@@ -85,6 +86,9 @@ public class PetCaveTests : Play, System.IDisposable
 		CloseGm();
 		IllustrationsAsked();
 
+		// the handbook opens at grade 2: its button shows and the guide points at it
+		Until(() => Find("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel") != null);
+		Assert.Equal("查看妖灵图鉴", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
 		Click(MENU + "2/Illustrations");
 		Until(() => Find(BOOK + "ReceivedLabel") != null);
 		// the starter kind owned and 九尾灵狐 unlocked at grade 1; 紫电貂 not met: its cell can't be chosen
@@ -178,5 +182,57 @@ public class PetCaveTests : Play, System.IDisposable
 		Until(() => Find("UILayer/GodAltarPrefab(Clone)/GodAltar/CloseButton") != null);
 		Click("UILayer/GodAltarPrefab(Clone)/GodAltar/CloseButton");
 		Until(() => Find("UILayer/GodAltarPrefab(Clone)") == null);
+	}
+
+	[Fact]
+	public void NewPetCardInTheBagPutsUpItsIconWhichOpensThePacketWhereTheCardGivesThePet()
+	{
+		EnterCity("cave4", "卡牌人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_item 20592 1");
+		Until(() => Find(GUIDE + "NewPetGuideButton(Clone)") != null);
+		CloseGm();
+		Click(GUIDE + "NewPetGuideButton(Clone)");
+		const string PACKET = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PacketNavigatorContentPane(Clone)/";
+		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_20592") != null);
+		Assert.Null(Find(GUIDE + "NewPetGuideButton(Clone)"));
+		Click(PACKET + "ItemPanel/Table/ItemCell_20592");
+		Click(PACKET + "UseBtn");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Assert.Equal(102, PetCageModel.Instance.getPets()[1].petId);
+		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_20592") == null);
+	}
+
+	[Fact]
+	public void PetGrownToGradeThreePutsUpTheLearnSkillIconWhichOpensItsSkills()
+	{
+		EnterCity("cave5", "学技人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		Gm("#add_gold 30");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 30);
+		CloseGm();
+		OpenCave();
+		Click(CAVE + "lxbd_button");
+		Until(() => Find(LXBD + "Hole7/StatusLabel") != null && Text(LXBD + "Hole7/StatusLabel") == "灵气充沛");
+		Click(LXBD + "Hole7");
+		Until(() => Find("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101") != null);
+		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
+		const string PET = "UILayer/LingxiBeidouPetContainer(Clone)/";
+		Until(() => Find(PET + "ExpUpLabel") != null && Text(PET + "ExpUpLabel") != "");
+		// the tool of three times the exp, for 30 gold: grade 3
+		UICamera.Click(Find(PET + "Tools/Grid").GetComponentsInChildren<PetGrowthToolItem>()[3].gameObject);
+		Until(() => Text(PET + "ToLevelLabel") == "Lv 3");
+		Click(PET + "ConfirmButton");
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 3);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 0);
+		Click(LXBD + "CloseButton");
+		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null);
+
+		Until(() => Find(GUIDE + "PetLearnSKillGuideButton(Clone)") != null);
+		Click(GUIDE + "PetLearnSKillGuideButton(Clone)");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PetSkillInfo(Clone)/SkillName") != null);
+		Assert.Null(Find(GUIDE + "PetLearnSKillGuideButton(Clone)"));
 	}
 }
