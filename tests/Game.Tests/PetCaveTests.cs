@@ -137,29 +137,29 @@ public class PetCaveTests : Play, System.IDisposable
 		PetDto pet = PetCageModel.Instance.CurrPet;
 		OpenCave();
 		Click(CAVE + "lxbd_button");
-		Until(() => Find(LXBD + "Hole7/StatusLabel") != null && Text(LXBD + "Hole7/StatusLabel") == "灵气充沛");
-		Assert.Equal("点击开启", Text(LXBD + "Hole6/StatusLabel"));
+		Until(() => Find(LXBD + "Hole1/StatusLabel") != null && Text(LXBD + "Hole1/StatusLabel") == "灵气充沛");
+		Assert.Equal("点击开启", Text(LXBD + "Hole2/StatusLabel"));
 
 		// the next hole costs 100 gold: the server refuses
-		Click(LXBD + "Hole6");
-		Assert.Equal("开启天璇需要消耗100元宝, 是否确认开启?", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click(LXBD + "Hole2");
+		Assert.Equal("开启开阳需要消耗100元宝, 是否确认开启?", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => Tipped("元宝不足"));
-		Assert.False(Role().growthHoles.ContainsKey(3));
+		Assert.False(Role().growthHoles.ContainsKey(7));
 
 		// the open hole: the pet, the free tool: twelve ticks of exp, grade 1's ten each then grade 2's twenty
-		Click(LXBD + "Hole7");
+		Click(LXBD + "Hole1");
 		Until(() => Find("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101") != null);
 		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
 		const string PET = "UILayer/LingxiBeidouPetContainer(Clone)/";
 		Until(() => Find(PET + "ExpUpLabel") != null && Text(PET + "ExpUpLabel") == "妖灵经验增加 140");
 		Assert.Equal("Lv 2", Text(PET + "ToLevelLabel"));
-		Click(PET + "ConfirmButton");
+		Click(PET + "ToolParent/ConfirmButton");
 		Until(() => Tipped("赤焰狐获得140经验，10亲密度"));
 		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 2);
 		Assert.Equal(10, PetCageModel.Instance.GetPetDto(pet.id).intimate);
-		Until(() => Text(LXBD + "Hole7/StatusLabel").StartsWith("[549686]灵气补充中"));
-		Assert.True(LingxiBeidouManager.Instance.IsCoolDownExist(2));
+		Until(() => Text(LXBD + "Hole1/StatusLabel").StartsWith("[549686]灵气补充中"));
+		Assert.True(LingxiBeidouManager.Instance.IsCoolDownExist(8));
 		Click(LXBD + "CloseButton");
 		Until(() => Find(LXBD + "CloseButton") == null);
 	}
@@ -214,8 +214,8 @@ public class PetCaveTests : Play, System.IDisposable
 		CloseGm();
 		OpenCave();
 		Click(CAVE + "lxbd_button");
-		Until(() => Find(LXBD + "Hole7/StatusLabel") != null && Text(LXBD + "Hole7/StatusLabel") == "灵气充沛");
-		Click(LXBD + "Hole7");
+		Until(() => Find(LXBD + "Hole1/StatusLabel") != null && Text(LXBD + "Hole1/StatusLabel") == "灵气充沛");
+		Click(LXBD + "Hole1");
 		Until(() => Find("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101") != null);
 		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
 		const string PET = "UILayer/LingxiBeidouPetContainer(Clone)/";
@@ -223,7 +223,7 @@ public class PetCaveTests : Play, System.IDisposable
 		// the tool of three times the exp, for 30 gold: grade 3
 		UICamera.Click(Find(PET + "Tools/Grid").GetComponentsInChildren<PetGrowthToolItem>()[3].gameObject);
 		Until(() => Text(PET + "ToLevelLabel") == "Lv 3");
-		Click(PET + "ConfirmButton");
+		Click(PET + "ToolParent/ConfirmButton");
 		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 3);
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 0);
 		Click(LXBD + "CloseButton");
