@@ -235,4 +235,36 @@ public class PetCaveTests : Play, System.IDisposable
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PetSkillInfo(Clone)/SkillName") != null);
 		Assert.Null(Find(GUIDE + "PetLearnSKillGuideButton(Clone)"));
 	}
+
+	static string Pointer()
+	{
+		GameObject tip = Find("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel");
+		return tip != null ? tip.GetComponent<UILabel>().text : null;
+	}
+
+	[Fact]
+	public void AssistantAtGradeThreeGuidesToLingxiBeidouStepByStep()
+	{
+		EnterCity("cave6", "引导人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_player_exp 500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 3);
+		CloseGm();
+		const string ASSISTANT = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		Until(() => Find(ASSISTANT + "Text/Title") != null);
+		Assert.Equal("灵息北斗", Text(ASSISTANT + "Text/Title"));
+		Click(ASSISTANT + "Text");
+		Until(() => Pointer() == "【灵息北斗功能开启");
+
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		Until(() => Pointer() == "进入灵息北斗");
+		Click(CAVE + "lxbd_button");
+		Until(() => Pointer() == "选择瑶光星");
+		Until(() => Find(LXBD + "Hole1/StatusLabel") != null && Text(LXBD + "Hole1/StatusLabel") == "灵气充沛");
+		Click(LXBD + "Hole1");
+		Until(() => Pointer() == "选择一个妖灵");
+		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
+		Until(() => Pointer() == "点击吸取灵气");
+		Assert.NotNull(Find("UILayer/LingxiBeidouPetContainer(Clone)/ToolParent/ConfirmButton"));
+	}
 }
