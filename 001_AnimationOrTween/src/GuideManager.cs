@@ -118,6 +118,14 @@ public class GuideManager
         Toggle<GuideNewPetCard>(show);
     }
 
+    /// <summary>
+    /// The Lingxi Beidou icon, while an aura is full and its screen is shut.
+    /// </summary>
+    public void ActiveGuideLingxiBeidouTip(bool show)
+    {
+        Toggle<GuideLingxiBeidouTip>(show);
+    }
+
     public void ActiveGuideOpenActive(bool show)
     {
         Toggle<GuideOpenActive>(show);

@@ -101,6 +101,7 @@ public class LingxiBeidouManager
             mContainerOpened = value;
             if (value)
             {
+                GuideManager.Instance.ActiveGuideLingxiBeidouTip(false);
                 if (mShowTipMark)
                 {
                     showTipMark = false;
@@ -274,12 +275,20 @@ public class LingxiBeidouManager
             });
     }
 
+    /// <summary>
+    /// The hole's aura is full again: its holes hear it, and while the hole screen is shut the
+    /// Lingxi Beidou icon calls the player back.
+    /// </summary>
     private void FireFinished(int holeId_)
     {
         CoolDownManager.CoolDownTask.OnFinished finish;
         if (mFinishHandlers.TryGetValue(holeId_, out finish) && finish != null)
         {
             finish();
+        }
+        if (!mContainerOpened && FunctionPermissionConst.lingXiBeiDou(false))
+        {
+            GuideManager.Instance.ActiveGuideLingxiBeidouTip(true);
         }
     }
 

@@ -165,6 +165,33 @@ public class PetCaveTests : Play, System.IDisposable
 	}
 
 	[Fact]
+	public void AuraRefilledWhileTheScreenIsShutPutsUpTheLingxiIconWhichOpensIt()
+	{
+		EnterCity("cave7", "聚灵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		OpenCave();
+		Click(CAVE + "lxbd_button");
+		Until(() => Find(LXBD + "Hole1/StatusLabel") != null && Text(LXBD + "Hole1/StatusLabel") == "灵气充沛");
+		Click(LXBD + "Hole1");
+		Until(() => Find("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101") != null);
+		Click("UILayer/PetChosePanel(Clone)/Panel/UIGrid/PetTextureCellPrefab_101");
+		Until(() => Find("UILayer/LingxiBeidouPetContainer(Clone)/ExpUpLabel") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click("UILayer/LingxiBeidouPetContainer(Clone)/ToolParent/ConfirmButton");
+		Until(() => LingxiBeidouManager.Instance.IsCoolDownExist(8));
+		Click(LXBD + "CloseButton");
+		Until(() => Find(LXBD + "CloseButton") == null);
+		Assert.Null(Find(GUIDE + "GuideLingxi(Clone)"));
+
+		// an hour later the aura is full again
+		FrameLoop.Tick(3601f);
+		Until(() => Find(GUIDE + "GuideLingxi(Clone)") != null);
+		Click(GUIDE + "GuideLingxi(Clone)");
+		Until(() => Find(LXBD + "Hole1/StatusLabel") != null);
+		Assert.Null(Find(GUIDE + "GuideLingxi(Clone)"));
+	}
+
+	[Fact]
 	public void GodAltarOpensFromTheCaveAtItsGrade()
 	{
 		EnterCity("cave3", "祈灵人");
