@@ -195,11 +195,12 @@ public class GuideManager
 
     /// <summary>
     /// The guides of the features that open at the grade just reached: the summon (pet
-    /// handbook), the tower and the riding page.
+    /// handbook), the pet draw, the tower and the riding page.
     /// </summary>
     public void ActiveHeroLevelUp(int grade)
     {
         RunWhenOpensAt<GuideOpenPetHandBook>(FunctionPermissionConst.Fun_HandBook_Id, grade);
+        RunWhenOpensAt<GuideOpenPetDraw>(FunctionPermissionConst.Fun_LiangYiMen_Id, grade);
         RunWhenOpensAt<GuideOpenTower>(FunctionPermissionConst.Fun_Tower_Id, grade);
         RunWhenOpensAt<GuideOpenPetRiding>(FunctionPermissionConst.Tab_Player_Mount_Id, grade);
     }

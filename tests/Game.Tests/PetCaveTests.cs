@@ -294,4 +294,17 @@ public class PetCaveTests : Play, System.IDisposable
 		Until(() => Pointer() == "点击吸取灵气");
 		Assert.NotNull(Find("UILayer/LingxiBeidouPetContainer(Clone)/ToolParent/ConfirmButton"));
 	}
+
+	[Fact]
+	public void AssistantAtGradeFourPointsAtTheHeadForPetMix()
+	{
+		EnterCity("cave8", "合成人");
+		Gm("#add_player_exp 1400");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 4);
+		CloseGm();
+		const string ASSISTANT = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		Until(() => Find(ASSISTANT + "Text/Title") != null && Text(ASSISTANT + "Text/Title") == "妖灵合成");
+		Click(ASSISTANT + "Text");
+		Until(() => Pointer() == "【妖灵合成】功能开启！");
+	}
 }
