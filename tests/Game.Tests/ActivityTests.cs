@@ -58,8 +58,8 @@ public class ActivityTests : Play
 		Until(() => ShowsTip("在【镐京-沈问平】处进行问途可以获得迷宫卷轴"));
 	}
 
-	/// <summary>Five won field battles finish the monster-battle event (20 points): its first box opens once, into the bag;
-	/// a box whose points are not reached shows its rewards instead.</summary>
+	/// <summary>Five won field battles finish the monster-battle event (20 points): the reward icon comes up and opens the
+	/// daily activity, whose first box opens once, into the bag; a box whose points are not reached shows its rewards instead.</summary>
 	[Fact]
 	public void FieldBattlesWonEarnPointsThatOpenADailyBox()
 	{
@@ -77,7 +77,9 @@ public class ActivityTests : Play
 		}
 		int silver = p.silver, iron = p.BagCount(21008);
 		Until(() => ActiveManager.Instance.Point == 20);
-		Click(MAIN + "TopRightAnchor/Daily/DailyBtn");
+		// a box within reach puts up the reward icon, which opens the daily panel on the activity
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/GuideReward(Clone)") != null);
+		Click("UILayer/MainUI(Clone)/GuideUIAnchor/GuideReward(Clone)");
 		string active = "UILayer/SingleDailyMissionPanel(Clone)/ContentPanel/ActiveContainer(Clone)/";
 		Until(() => Find(active + "Scroll/Table/0000000001") != null);
 		Assert.Equal("20", Text(active + "Progress/Point"));
@@ -261,5 +263,176 @@ public class ActivityTests : Play
 		Assert.Equal("你来到了主城，一段旅程由此开始。", Text(journal + "Content/Grid/0000000001/UILabel"));
 		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000001").GetComponent<BoxCollider>());
 		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+	}
+
+	/// <summary>The role, made and left by another connection half an hour ago, logs in on the client: the world's first
+	/// entry opens the offline exp window with the exp of the thirty minutes; the threefold take wants 60 gold the role
+	/// lacks (the recharge question shows, nothing taken); the plain take raises the role to grade 3, once.</summary>
+	[Fact]
+	public void OfflineExpOfTheMinutesOffLineIsTakenOnce()
+	{
+		StartClient();
+		GameServer.PlayerState p = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("offline1", "云天行");
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("云天行")) != null);
+		}
+		Until(() => p.offlineAt != null);
+		p.offlineAt = p.offlineAt.Value.AddMinutes(-30);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "offline1";
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		string offline = "UILayer/OfflineExpPrefab(Clone)/OfflineExp/";
+		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		Assert.Equal("720", Text(offline + "ExpLabel"));
+		Assert.Equal("60", Text(offline + "GoldLabel"));
+		Click(offline + "TripleTakeBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/InfoLabel") != null);
+		Assert.Equal("您的元宝不足，是否马上充值？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
+		Assert.Equal(30, p.offlineMinutes);
+		Click(offline + "TakeBtn");
+		Until(() => Find("UILayer/OfflineExpPrefab(Clone)") == null);
+		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/LvLabel") == "3");
+		Assert.Equal(220, p.exp);
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.PlayerService.receiveFreeExp(), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("没有可领取的离线经验", refused);
+	}
+
+	/// <summary>At grade 2 the assistant tells of the new-guy benefits: a click on its text points at the newbie button
+	/// (领取奖励); the next helper, of the seven-day targets, points at it too (有可完成的目标奖励).</summary>
+	[Fact]
+	public void AssistantPointsAtTheNewbieButtonForBenefitsAndTargets()
+	{
+		EnterCity("helper1", "云天行");
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_player_exp 150"));
+		string helper = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		Until(() => Find(helper + "Text/Title") != null && Text(helper + "Text/Title") == "新手福利");
+		Click(helper + "Text");
+		Until(() => PointedAt() != null && PointedAt().name == "4_NewBieButton");
+		Assert.Equal("领取奖励", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
+		Until(() => Find(helper + "Text/Title") != null && Text(helper + "Text/Title") == "七日目标");
+		Click(helper + "Text");
+		Until(() => Find("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel") != null
+			&& Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel") == "有可完成的目标奖励");
+		Assert.Equal("4_NewBieButton", PointedAt().name);
+	}
+
+	static GameObject PointedAt()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
+	}
+
+	/// <summary>The charm activity's tab lists its rank rewards, shut while the ranking runs (未满足); its ranking button
+	/// opens the charm ranking of the roles with charm, where another role's add-friend button sends an invitation, and a
+	/// second one is refused.</summary>
+	[Fact]
+	public void CharmRankingListsTheCharmingAndInvitesFromIt()
+	{
+		StartClient();
+		GameServer.PlayerState star = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("charm2", "花满楼");
+			Until(() => (star = GameServer.GameServerStub.PlayerOnline("花满楼")) != null);
+			star.charm = 12;   // the flowers it was given
+			LogIn("charm1");
+			Assert.True(TryName("云天行"));
+			PickPetAndEnter();
+			Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn") != null);
+			Click(MAIN + "TopRightAnchor/ActivityGroup/1_ActivityBtn");
+			const string OPS = "UILayer/OperationsPrefab(Clone)/Operations/";
+			Until(() => Find(OPS + "TabBar/4TabButton_12") != null);
+			Click(OPS + "TabBar/4TabButton_12");
+			string charm = OPS + "Content/CharmActivity(Clone)/";
+			Until(() => Find(charm + "Rewards") != null && Find(charm + "Rewards").transform.childCount == 3);
+			Assert.Equal("魅力之星", Text(charm + "TitleLabel"));
+			Assert.Equal("银币 x5000", Find(charm + "Rewards").transform.GetChild(0).Find("ItemLabel").GetComponent<UILabel>().text);
+			Assert.Equal("未满足", Text(charm + "RewardBtn/Label"));
+			Assert.False(Find(charm + "RewardBtn").GetComponent<BoxCollider>().enabled);
+
+			Click(charm + "CharmRankBtn");
+			string rank = "UILayer/CharmRankModulePrefab(Clone)/CharmRank/";
+			Until(() => Find(rank + "PageLabel") != null && Text(rank + "PageLabel") == "1/1");
+			Transform first = Find(rank + "ScrollView/Grid").transform.GetChild(0);
+			Assert.Equal("花满楼", first.Find("NameLabel").GetComponent<UILabel>().text);
+			Assert.Equal("12", first.Find("CharmLabel").GetComponent<UILabel>().text);
+			Assert.False(Find(rank + "ScrollView/Grid").transform.GetChild(1).gameObject.activeSelf);
+			UICamera.Click(first.Find("AddFriendBtn").gameObject);
+			Until(() => star.mails.Exists(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
+			Until(() => TipShown("成功邀请玩家:花满楼"));
+			UICamera.Click(first.Find("AddFriendBtn").gameObject);
+			Until(() => TipShown("已经邀请过花满楼"));
+			Assert.Single(star.mails.FindAll(m => m.type == com.obrevel.xy.modules.mail.dto.MailDto.MailType_Invite));
+		}
+	}
+
+	/// <summary>The new role's treasure map used from the packet leads to the city's treasure: the main UI's treasure entry shows the
+	/// scene; the eye-stone dig is refused without a stone; walked to the spot, the dig uses the map up and gives the
+	/// treasure (500 silver, an iron ore).</summary>
+	[Fact]
+	public void TreasureMapLeadsToATreasureThatIsDugAtItsSpot()
+	{
+		EnterCity("treasure1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		Assert.Equal(1, p.BagCount(21004));   // a new role's packet holds a map
+		int iron = p.BagCount(21008);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
+		string packet = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PacketNavigatorContentPane(Clone)/";
+		Until(() => Find(packet + "ItemPanel/Table/ItemCell_21004") != null);
+		Click(packet + "ItemPanel/Table/ItemCell_21004");
+		Click(packet + "UseBtn");
+		string treasure = MAIN + "TopLeftAnchor/BuffPane/Table/Treasure";
+		Until(() => Find(treasure + "/SceneName") != null);
+		Assert.Equal("主城", Text(treasure + "/SceneName"));
+		Assert.True(TipShown("宝藏在中州的主城"));
+		Assert.Single(p.treasures);
+
+		Click(treasure + "/TTYBtn");
+		Until(() => TipShown("需要天眼石"));
+		Assert.Equal(1, p.BagCount(21004));
+
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(40f, 0f, 20f));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+		Until(() => Text(treasure + "/SceneName") == "挖宝");
+		Click(treasure);
+		Until(() => Find(treasure) == null);
+		Assert.Equal(0, p.BagCount(21004));
+		Assert.Equal(iron + 1, p.BagCount(21008));
+		Assert.Equal(1500, p.silver);
+		Assert.Empty(p.treasures);
+	}
+
+	/// <summary>The arena shows its rank reward for the role's rank (the only role: first); taking it gives the rank's
+	/// items and the button goes; a second take the same day is refused.</summary>
+	[Fact]
+	public void ArenaRankRewardIsTakenOnceADay()
+	{
+		EnterCity("rank1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted && !UIManager.UILOCK);
+		int iron = p.BagCount(21008);
+		Click(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
+		string cave = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
+		Until(() => Find(cave + "dyc_button") != null);
+		for (int i = 0; i < 15; i++) FrameLoop.Tick(1f / 30f);
+		Click(cave + "dyc_button");
+		string arena = "UILayer/ChallengePrefab(Clone)/ChallengeContentPane/";
+		Until(() => Find(arena + "RewardButton") != null);
+		Click(arena + "RewardButton");
+		Until(() => Find(arena + "RewardButton") == null);
+		Assert.Equal(3000, p.silver);
+		Assert.Equal(iron + 5, p.BagCount(21008));
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.RankService.receive(1), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("今日奖励已领取", refused);
 	}
 }

@@ -296,11 +296,11 @@ public class PetCaveTests : Play, System.IDisposable
 	}
 
 	[Fact]
-	public void AssistantAtGradeFourPointsAtTheHeadForPetMix()
+	public void AssistantAtGradeFivePointsAtTheHeadForPetMix()
 	{
 		EnterCity("cave8", "合成人");
-		Gm("#add_player_exp 1400");
-		Until(() => PlayerModel.Instance.GetPlayer().grade == 4);
+		Gm("#add_player_exp 3000");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 5);
 		CloseGm();
 		const string ASSISTANT = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
 		Until(() => Find(ASSISTANT + "Text/Title") != null && Text(ASSISTANT + "Text/Title") == "妖灵合成");
