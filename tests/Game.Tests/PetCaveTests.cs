@@ -94,11 +94,11 @@ public class PetCaveTests : Play, System.IDisposable
 		// the starter kind owned and 九尾灵狐 unlocked at grade 1; 紫电貂 not met: its cell can't be chosen
 		Assert.StartsWith("2 / ", Text(BOOK + "ReceivedLabel"));
 		PetHandBookItem[] items = null;
-		Until(() => (items = Find(BOOK + "PetPage/Grid").GetComponentsInChildren<PetHandBookItem>()).Length == 3);
-		Assert.Equal(new[] { 101, 104, 2501 }, items.Select(i => i.PetId).ToArray());
-		Assert.False(items[1].HasMet);
+		Until(() => (items = Find(BOOK + "PetPage/Grid").GetComponentsInChildren<PetHandBookItem>()).Any(i => i.PetId == 2501));
+		Assert.True(items.Single(i => i.PetId == 101).HasOwned);
+		Assert.False(items.Single(i => i.PetId == 104).HasMet);
 		FrameLoop.Tick(1f / 30f);
-		UICamera.Click(items[2].gameObject);
+		UICamera.Click(items.Single(i => i.PetId == 2501).gameObject);
 		Assert.Equal("九尾灵狐", Text(BOOK + "PetInfo/NameLabel"));
 
 		// its haunt is the city the hero stands in
@@ -306,5 +306,9 @@ public class PetCaveTests : Play, System.IDisposable
 		Until(() => Find(ASSISTANT + "Text/Title") != null && Text(ASSISTANT + "Text/Title") == "妖灵合成");
 		Click(ASSISTANT + "Text");
 		Until(() => Pointer() == "【妖灵合成】功能开启！");
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		Until(() => Pointer() == "点击进入玲珑洞天");
+		Click(CAVE + "lldt_button");
+		Until(() => Pointer() == "选择阳属性或混元属性妖灵");
 	}
 }
