@@ -195,6 +195,7 @@ namespace GameServer
 			w.gold = p.gold;
 			w.copper = p.copper;
 			w.point = p.point;
+			w.pact = p.pact;
 			w.traceTypeId = traceTypeId;
 			return w;
 		}
@@ -214,7 +215,7 @@ namespace GameServer
 			dto.gender = p.gender;
 			dto.heroId = p.heroId;
 			dto.type = p.type;
-			dto.guildName = string.Empty;
+			dto.guildId = p.guildId; dto.guildName = GuildName(p);
 			dto.wealth = Wealth(p, 0);
 			dto.lineupDto = Lineup(p);
 			dto.vip = new VipDto();
@@ -247,6 +248,7 @@ namespace GameServer
 			dto.heroId = p.heroId;
 			dto.titleIds = new List<int>();
 			dto.mountDto = Mount(p);
+			dto.escortId = Escorting(p) ? p.escortToolId : 0;
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.dress = new PlayerDressDto();

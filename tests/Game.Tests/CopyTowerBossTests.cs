@@ -63,12 +63,38 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
 		Click(CHALLENGE + "ChallengeBtn");
 		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
-		System.DateTime start = System.DateTime.UtcNow;
-		Until(() => System.DateTime.UtcNow > start.AddSeconds(3.5));
-		Click(CHALLENGE + "AutomaticBtn");
+		// the server pushes the floor's end when its time is up: the finish view follows by itself
 		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
 		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
 		Assert.StartsWith("人物经验:[2aff00] + 10", Text("UILayer/TowerMopUpFinishView(Clone)/RewardLbl"));
+	}
+
+	[Fact]
+	public void MopUpEndedWithTheTowerClosedPutsUpItsIconWhichShowsTheReport()
+	{
+		EnterCity("tower3", "扫塔人");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "ChoseAgainBtn") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Click(CHALLENGE + "ChoseAgainBtn");
+		Until(() => Find(ENTRY + "BeginChallengeBtn") != null && Text(ENTRY + "HistoryTopLbl") == "1");
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "AutomaticBtn") != null);
+		Click(CHALLENGE + "AutomaticBtn");
+		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
+		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
+		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+		Click(CHALLENGE + "CloseBtn");
+		Until(() => Find(CHALLENGE + "CloseBtn") == null);
+		const string ICON = "UILayer/MainUI(Clone)/GuideUIAnchor/GuideOpenMopUp(Clone)";
+		Until(() => Find(ICON) != null);
+		Click(ICON);
+		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
+		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
+		Assert.Null(Find(ICON));
 	}
 
 	const string COPY = "UILayer/PlayerCopyContent(Clone)/";
@@ -88,19 +114,19 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	/// <summary>The battle that has come up fought with the first skill until its report; then back to the world.</summary>
-	static void FightToTheReport()
+	static void FightToTheReport(string reportPath = "UILayer/GameReportPrefab(Clone)")
 	{
 		Until(() => BattleManager.Instance.GetBattleController() != null && BattleManager.Instance.GetBattleController().GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
 			&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
 		System.DateTime start = System.DateTime.UtcNow;
 		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
 		BattleController bc = BattleManager.Instance.GetBattleController();
-		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		while (Find(reportPath) == null)
 		{
 			Tap(Field(MonsterController.MonsterSide.Player));
 			Tap(BATTLE + "Anchor-Left_Center/SkillPanel/Skill1");
 			Tap(Field(MonsterController.MonsterSide.Enemy));
-			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find(reportPath) != null);
 		}
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
@@ -151,6 +177,46 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Assert.Equal("2/3", Text(COPY + "RemainSumLbl"));
 	}
 
+	const string BOSS = "UILayer/MainUI(Clone)/MainUIObject/BossActivityView/";
+
+	[Fact]
+	public void BossActivityIsEnteredFromItsButtonAndItsBossFoughtOnceItBegins()
+	{
+		EnterCity("boss1", "除妖人");
+		// the activity opens (its hour come, 10 seconds of its ready time left): the button to it comes up
+		GameServer.Actions.BossOpensAt = System.DateTime.Now.AddSeconds(-50);
+		const string BUTTON = "UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ActivityGroup/0_BossBtn";
+		Until(() => Find(BUTTON) != null);
+		Click(BUTTON);
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find(BOSS + "BossBar/NameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "岁阴秽土");
+		Assert.StartsWith("岁阴妖王", Text(BOSS + "BossBar/NameLbl"));
+		int maxHp = BossModel.Instance.activityInfo.bossInfo.bossMaxHp;
+		Assert.Equal(maxHp + "/" + maxHp, Text(BOSS + "BossBar/HpLbl"));
+		Assert.Equal("参加人数:1", Text(BOSS + "BossRight/NumberLbl"));
+
+		// not yet begun: the boss can't be fought
+		Until(() => WorldManager.Instance.GetNpcView() != null && WorldManager.Instance.GetNpcView().GetNpcUnit(24061) != null);
+		MonsterUnit boss = (MonsterUnit)WorldManager.Instance.GetNpcView().GetNpcUnit(24061);
+		Assert.True(BossModel.Instance.IsBossReadyState());
+		boss.DoTrigger();
+		Until(() => TipShown("活动尚未开始，请耐心等待"));
+		Until(() => BossModel.Instance.IsBossProgressState());
+		boss.DoTrigger();
+		FightToTheReport("UILayer/BossGameReportPrefab(Clone)");
+		int damage = maxHp - BossModel.Instance.activityInfo.bossInfo.bossHp;
+		Assert.True(damage > 0);
+		Until(() => Text(BOSS + "BossRight/MyAttackTimesLbl") == "1");
+		Assert.Equal(BossModel.Instance.activityInfo.bossInfo.bossHp + "/" + maxHp, Text(BOSS + "BossBar/HpLbl"));
+		Assert.Equal(1, BossModel.Instance.activityInfo.topList.Count);
+
+		Click(BOSS + "BossRight/LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(BOSS + "BossBar") == null);
+	}
+
 	const string MAZE = "UILayer/MainUI(Clone)/MainUIObject/TopRightMaze(Clone)/";
 
 	/// <summary>The hero arrived at a maze portal it was sent to (the unit's trigger on arrival).</summary>
@@ -178,5 +244,19 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+	}
+
+	[Fact]
+	public void MazeWhoseTimeIsUpPutsTheRoleBackInTheCity()
+	{
+		EnterCity("maze2", "迷途客");
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		// the maze's time is run down on the server: it puts the role back and tells the client
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("迷途客");
+		me.mazeExpireAt = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城");
+		Assert.Equal(0, me.mazeLayer);
+		Assert.Equal(1001, me.sceneId);
 	}
 }
