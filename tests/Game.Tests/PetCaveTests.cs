@@ -157,7 +157,7 @@ public class PetCaveTests : Play, System.IDisposable
 		Click(PET + "ToolParent/ConfirmButton");
 		Until(() => Tipped("赤焰狐获得140经验，10亲密度"));
 		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 2);
-		Assert.Equal(10, PetCageModel.Instance.GetPetDto(pet.id).intimate);
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).intimate == 10);
 		Until(() => Text(LXBD + "Hole1/StatusLabel").StartsWith("[549686]灵气补充中"));
 		Assert.True(LingxiBeidouManager.Instance.IsCoolDownExist(8));
 		Click(LXBD + "CloseButton");
