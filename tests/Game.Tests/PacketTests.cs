@@ -512,6 +512,37 @@ public class PacketTests : Play
 		Click(MENU + "TabBar(Clone)/" + tab);
 	}
 
+	/// <summary>The object the guide's pointer points at, or null.</summary>
+	static GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
+	}
+
+	// GuideOpenRefine: at grade 3 the little helper tells of intensifying; a click on its text starts the guide, which
+	// points at the head (with the tip that intensify is open); the head opens the menu, where the intensify tab is
+	// pointed at, and it opens the intensify screen.
+	[Fact]
+	public void HelperOfGradeThreeGuidesToIntensify()
+	{
+		const string HELPER = "UILayer/MainUI(Clone)/GuidAssistantAnchor/GuideAssistantGeneric(Clone)/UIFrame/";
+		const string TAB = MENU + "TabBarGroup/TabBar/Intensify(Clone)";
+		EnterWithBag("refine1", "强化一");
+		Gm("#add_player_exp 500");
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Until(() => Find(HELPER + "Text/Title") != null && Text(HELPER + "Text/Title") == "装备强化");
+		Click(HELPER + "Text");
+		Until(() => Pointed() == Find(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
+		Assert.Equal("【装备强化】功能已开启", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
+		Click(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+		Until(() => Find(TAB) != null && Pointed() == Find(TAB));
+		Assert.Equal("点击强化菜单栏", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
+		Click(TAB);
+		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian") != null);
+		Assert.Null(Pointed());
+		CloseMenu();
+	}
+
 	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
 	[Fact]
 	public void DressFromTheBagIsWorn()
