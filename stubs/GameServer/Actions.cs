@@ -195,6 +195,7 @@ namespace GameServer
 			w.gold = p.gold;
 			w.copper = p.copper;
 			w.point = p.point;
+			w.pact = p.pact;
 			w.traceTypeId = traceTypeId;
 			return w;
 		}
@@ -229,6 +230,7 @@ namespace GameServer
 			dto.playerPlots = new List<int>(p.plots);
 			dto.plotId = p.plotDoing;
 			dto.dress = p.DressDto();
+			dto.offlineTime = p.CountOfflineMinutes();
 			return dto;
 		}
 

@@ -87,7 +87,7 @@ public class PacketTests : Play
 	}
 
 	// E1: the bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
-	// the bag, a buff prop is taken for its buff, a treasure map and a book are used up; a full bag refuses the gift first.
+	// the bag, a buff prop is taken for its buff, a book is used up, a treasure map leads to its treasure; a full bag refuses the gift first.
 	[Fact]
 	public void PacketShowsItemsTipsAndUsesThem()
 	{
@@ -119,8 +119,10 @@ public class PacketTests : Play
 		Use(21006);
 		Until(() => PacketModel.Instance.getPropNumByID(21006) == 1);
 		Assert.Equal("获得双倍经验状态", LastTip());
-		Use(21004);
-		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21004") == null);
+		Use(21004);   // the map stays in the bag and leads to its treasure: the menu closes for the hunt
+		Until(() => Server("bag1").treasures.Count == 1 && Find("UILayer/NewMainModulePrefab(Clone)") == null);
+		Assert.Equal(1, Server("bag1").BagCount(21004));
+		OpenPacket();
 		Use(21005);
 		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
@@ -235,7 +237,9 @@ public class PacketTests : Play
 
 		Click(EMBED + "Left/Table/0000000001");
 		Assert.Equal("赤晶石(1级)", Text(EMBED + "Right/GemNameLabel"));
+		Assert.Equal("gem_red_1", Find(EMBED + "Cursor/Item/Icon").GetComponent<UISprite>().spriteName);
 		Click(EMBED + "Right/Slots/EmbedSlot1");
+		Assert.Equal(0f, Find(EMBED + "Cursor/Item/Icon").GetComponent<UISprite>().alpha);
 		Until(() => ServerSword("embed1").equipmentExtraDto.embedGemList.Count == 1);
 		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
 		FrameLoop.Tick(1f / 30f);
@@ -253,6 +257,51 @@ public class PacketTests : Play
 		Until(() => Server("embed1").BagCount(21002) == 2);
 		Assert.Empty(ServerSword("embed1").equipmentExtraDto.embedGemList);
 		Until(() => PacketModel.Instance.getPropNumByID(21002) == 2);
+		CloseMenu();
+	}
+
+	// E2: a gem is set as well into the hole of an equipment a pet wears, chosen in the chooser's tab of that pet: the
+	// server finds it on the pet and tells the pet anew.
+	[Fact]
+	public void EmbedInAWornEquipmentUpdatesThePet()
+	{
+		const string EMBED = MENU + "ContentLocator/EmbedContainer(Clone)/";
+		const string CHANGE = "UILayer/ChangeEquipContainer(Clone)/";
+		const string CHOOSER = "UILayer/IntensifyItemSelectContainer(Clone)/";
+		EnterWithBag("embed2", "镶嵌二");
+		Gm("#add_item 21011 1");
+		Until(() => PacketModel.Instance.getPropNumByID(21011) == 1);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(MENU + "TabBar(Clone)/3TabButton_Tab_Pet_Equipment") != null);
+		Click(MENU + "TabBar(Clone)/3TabButton_Tab_Pet_Equipment");
+		Until(() => Find(MENU + "ContentLocator/PetEquipmentInfoContent(Clone)/EquipmentBgPanel/Part_0") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(MENU + "ContentLocator/PetEquipmentInfoContent(Clone)/EquipmentBgPanel/Part_0");
+		Until(() => Find(CHANGE + "Left/Grid") != null && Find(CHANGE + "Left/Grid").GetComponentInChildren<ItemCell>() != null);
+		UICamera.Click(System.Array.Find(Find(CHANGE + "Left/Grid").GetComponentsInChildren<ItemCell>(), c => c.dto.itemId == 21011).gameObject);
+		Click(CHANGE + "ButtonGroup/ChangeButton");
+		string petId = PetCageModel.Instance.CurrPet.id;
+		Until(() => PetCageModel.Instance.GetPetDto(petId).equipmentDtos.Count == 1);
+		CloseMenu();
+
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/4/1_Intensify");
+		Until(() => Find(MENU + "TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian") != null);
+		Click(MENU + "TabBar(Clone)/4TabButton_Fun_Intensify_Pet_Xiangqian");
+		Until(() => Find(EMBED + "Right/EquipmentItemPos/AddSprite") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(EMBED + "Right/EquipmentItemPos/ItemCell");
+		Until(() => Find(CHOOSER + "TabBar/2TabButton_Tab_Intensify_Pet_" + petId) != null);
+		Click(CHOOSER + "TabBar/2TabButton_Tab_Intensify_Pet_" + petId);
+		ChooseInChooser("0000021011");
+		Until(() => Find(EMBED + "Left/Table/0000000001") != null && Text(EMBED + "Right/EquipmentNameLabel").EndsWith(" - 木剑"));
+		Assert.Contains(PetCageModel.Instance.GetPetDto(petId).name, Text(EMBED + "Right/EquipmentNameLabel"));
+		Click(EMBED + "Left/Table/0000000001");
+		Click(EMBED + "Right/Slots/EmbedSlot2");
+		Until(() => PetCageModel.Instance.GetPetDto(petId).equipmentDtos[0].equipmentExtraDto.embedGemList.Count == 1);
+		Assert.Equal(1, PetCageModel.Instance.GetPetDto(petId).equipmentDtos[0].equipmentExtraDto.embedGemList[0].position);
+		Until(() => PacketModel.Instance.getPropNumByID(21002) == 1);
+		Assert.Equal(21002, Server("embed2").pets[0].equipmentDtos[0].equipmentExtraDto.embedGemList[0].gemId);
 		CloseMenu();
 	}
 
@@ -386,6 +435,65 @@ public class PacketTests : Play
 		Click(CHOOSER + "EquipmentPanel/Table/" + cell);
 		Click(CHOOSER + "CommitButton");
 		Until(() => Find("UILayer/IntensifyItemSelectContainer(Clone)") == null);
+	}
+
+	// E3: the formula of a pet bred from two others: the cage's formula button shows only for such a pet (a starter pet has
+	// none); for the pet the cave's mix made of 赤焰狐 and 碧水灵 it opens the formula window with the pet and both
+	// parents, which closes again.
+	[Fact]
+	public void FormulaShowsThePetAndItsParents()
+	{
+		const string CAGE = MENU + "ContentLocator/PetCageNavigatorContentPane(Clone)/";
+		const string FORMULA = "UILayer/FormulaContainer(Clone)/Formula/";
+		const string MIX = "UILayer/PetMixPrefab(Clone)/PanelContainer/PetMixContentPane/";
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/Panel/UIGrid/";
+		EnterWithBag("formula1", "配方一");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		CloseMenu();
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(CAGE + "BtnPane/Table/SellButton") != null);
+		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") == null);
+
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
+		Until(() => Find(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button") != null);
+		Click(MENU + "ContentLocator/DongfuContainer(Clone)/lldt_button");
+		Until(() => Find(MIX + "bgGroup/PositiveSpriteBg") != null);
+		Click(MIX + "bgGroup/PositiveSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_101") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_101");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Click(MIX + "bgGroup/NegativeSpriteBg");
+		Until(() => Find(CHOSE + "PetTextureCellPrefab_102") != null);
+		FrameLoop.Tick(1f / 30f);
+		Click(CHOSE + "PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Until(() => Find(MIX + "SkillsGroup/UIGrid") != null && Find(MIX + "SkillsGroup/UIGrid").GetComponentInChildren<SkillCell>() != null);
+		UICamera.Click(System.Array.Find(Find(MIX + "SkillsGroup/UIGrid").GetComponentsInChildren<SkillCell>(), c => c.getData() != null).gameObject);
+		Click(MIX + "PetPanel/MixButton");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PetCageModel.Instance.getPets()[0].parentPetId.Count == 2);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/Bg") != null);
+		Click("UILayer/PetGetPrefab(Clone)/Bg");
+		Click(MIX + "CloseBtn");
+		Until(() => Find("UILayer/PetMixPrefab(Clone)") == null);
+		CloseMenu();
+
+		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/5/3_Pet");
+		Until(() => Find(CAGE + "Grid") != null && Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>() != null);
+		UICamera.Click(Find(CAGE + "Grid").GetComponentInChildren<PetTextureCell>().gameObject);
+		Until(() => Find(CAGE + "BtnPane/Table/FormulaButton") != null);
+		Click(CAGE + "BtnPane/Table/FormulaButton");
+		Until(() => Find(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName") != null);
+		Assert.Contains(PetCageModel.Instance.getPets()[0].name, Text(FORMULA + "CurrCell/PetTextureCellPrefab(Clone)/PetName"));
+		string parents = Text(FORMULA + "YinCell/PetTextureCellPrefab(Clone)/PetName") + Text(FORMULA + "YanCell/PetTextureCellPrefab(Clone)/PetName");
+		Assert.Contains("赤焰狐", parents);
+		Assert.Contains("碧水灵", parents);
+		Click(FORMULA + "CloseButton");
+		Until(() => Find("UILayer/FormulaContainer(Clone)") == null);
+		CloseMenu();
 	}
 
 	/// <summary>Opens intensify (on rising star), chooses the bag's sword in the chooser, then clicks the sub tab.</summary>
