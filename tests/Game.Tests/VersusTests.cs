@@ -477,4 +477,70 @@ public class VersusTests : Play
 		}
 		Until(() => GameServer.GameServerStub.PlayerOnline("劫匪庚") == null);
 	}
+
+	// V3 robbing from the map window: in 西山昆仑 the players list marks the escorting role with the rob action; without the
+	// cargo's rob stamina it is refused; with it the robbery's fight is fought round by round to the PvP report.
+	[Fact]
+	public void EscortingRoleIsRobbedFromTheMapWindowsPlayers()
+	{
+		EnterCity("v3robber2", "劫匪辛");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("v3escort2", "押镖壬");
+			other.Send("/gm/execute", "#add_point 20");
+			GameServer.PlayerState victim = null;
+			Until(() => (victim = GameServer.GameServerStub.PlayerOnline("押镖壬")) != null && victim.point == 20);
+			other.Send("/escort/startEscort", false);
+			other.Send("/scene/transmit", 2501);
+			Until(() => victim.sceneId == 2501 && victim.escortUntil > System.DateTime.Now);
+
+			Until(() => !UIManager.UILOCK);
+			TapGround(46f, 22f);
+			Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑");
+			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
+			Tap(MAIN + "TopRightAnchor/ScenesName");
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Tap(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null && Text(CELL + "/NameTable/NameLabel") == "押镖壬 Lv1");
+			Assert.NotNull(Find(CELL + "/EscortSprite"));
+			Tap(CELL);
+			Tap(CELL + "/PlayerControlPanel/ItemTable/3_Rob");
+			Until(() => TipShown("体力不足，至少需要5点体力"));
+			Assert.Null(victim.battle);
+
+			Tap("UILayer/MapAndScenesWin(Clone)/Win/CloseButton");
+			Gm("#add_point 10");
+			GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("劫匪辛");
+			Until(() => me.point == 10);
+			int silver = me.silver;
+			Tap(MAIN + "TopRightAnchor/ScenesName");
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Tap(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null && Text(CELL + "/NameTable/NameLabel") == "押镖壬 Lv1");
+			Tap(CELL);
+			Tap(CELL + "/PlayerControlPanel/ItemTable/3_Rob");
+			BattleController bc = null;
+			Until(() => (bc = BattleManager.Instance.GetBattleController()) != null && bc.GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+				&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+			Assert.Equal(5, me.point);
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+			const string REPORT = "UILayer/PvPGameReportPrefab(Clone)/";
+			while (Find(REPORT + "Self/NameLabel") == null)
+			{
+				int round = bc.battleRound;
+				string gameId = victim.battle != null ? victim.battle.id : null;
+				Tap(BATTLE + "Anchor-Right/InstructionPanel/BattleButton");
+				if (gameId != null) other.Send("/pvp/start", gameId);
+				Until(() => (bc.battleRound > round && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY) || Find(REPORT + "Self/NameLabel") != null);
+			}
+			Assert.Equal("押镖壬", Text(REPORT + "Enemy/NameLabel"));
+			Until(() => victim.battle == null);
+			Assert.Equal(victim.escortRobbed > 0, me.silver > silver);
+			Tap(REPORT + "CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("押镖壬") == null);
+	}
 }

@@ -307,7 +307,7 @@ public class SceneServiceTests
 
 		com.obrevel.xy.modules.scene.dto.AreaMapDto area = Assert.IsType<com.obrevel.xy.modules.scene.dto.AreaMapDto>(actions.Handle(session, Request("/scene/areaMap", 0)));
 		Assert.Equal(1001, area.areaMapId);
-		Assert.Equal(2, area.scenes.Count);
+		Assert.Equal(3, area.scenes.Count);
 		Assert.True(area.scenes.Find(x => x.sceneId == 1001).explored);
 		Assert.False(area.scenes.Find(x => x.sceneId == 1002).explored);
 		Assert.IsType<cn.gecko.broadcast.ErrorResponse>(actions.Handle(session, Request("/scene/areaMap", 99)));
