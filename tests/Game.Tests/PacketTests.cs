@@ -530,6 +530,9 @@ public class PacketTests : Play
 		EnterWithBag("refine1", "强化一");
 		Gm("#add_player_exp 500");
 		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		// the grade's other helper (灵息北斗) may come first: closed, the next one shows
+		Until(() => Find(HELPER + "Text/Title") != null && (Text(HELPER + "Text/Title") == "装备强化" || Text(HELPER + "Text/Title") == "灵息北斗"));
+		if (Text(HELPER + "Text/Title") == "灵息北斗") Click(HELPER + "CloseButton");
 		Until(() => Find(HELPER + "Text/Title") != null && Text(HELPER + "Text/Title") == "装备强化");
 		Click(HELPER + "Text");
 		Until(() => Pointed() == Find(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
