@@ -404,6 +404,47 @@ public class VersusTests : Play
 		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn") == null);
 	}
 
+	// V4 seats: a seat another guild collects at shows the attack action, and sitting there is refused; a free seat of the
+	// same point is collected at.
+	[Fact]
+	public void GuildBattleSeatOfAnotherGuildIsRefused()
+	{
+		EnterCity("v4seat", "帮战己");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("v4other", "帮战庚");
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "白云观");
+			GameServer.PlayerState them = null;
+			Until(() => (them = GameServer.GameServerStub.PlayerOnline("帮战庚")) != null && them.guildId != null);
+			other.Send("/scene/transmit", 2651);
+			Until(() => them.sceneId == 2651);
+
+			FoundGuild("黑风寨");
+			Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
+			Until(() => Find(FIELD + "NumberLabel") != null && (int)BattleModel("state") == 2);
+			other.Send("/guildBattle/collect", 2651, 0);
+			EnterFieldAndOpenPoint(8f, 10f);
+			Until(() => Find(SEATS + "Btn0").GetComponent<UISprite>().spriteName == "AttackBtn");
+			Tap(SEATS + "Btn0");
+			Until(() => TipShown("这个位置已被其他帮会占领"));
+			Assert.Null(Find(FIELD + "ActionBtn"));
+
+			// away from the point and back to it
+			Until(() => !UIManager.UILOCK);
+			TapGround(12f, 6f);
+			Until(() => GameServer.GameServerStub.PlayerOnline("帮战己").x > 10f);
+			TapGround(8f, 10f);
+			Until(() => Find(SEATS + "Btn1") != null);
+			Assert.Equal("CollectionBtn", Find(SEATS + "Btn1").GetComponent<UISprite>().spriteName);
+			Tap(SEATS + "Btn1");
+			Until(() => TipShown("开始采集秋明石！") && Find(FIELD + "ActionBtn") != null);
+			Until(() => TipShown("秋明石+10，帮贡+5"));
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮战庚") == null);
+	}
+
 	/// <summary>A property of the guild battle model (internal to the game).</summary>
 	static object BattleModel(string property)
 	{
