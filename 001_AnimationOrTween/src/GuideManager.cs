@@ -127,6 +127,14 @@ public class GuideManager
         Toggle<GuideNewPetCard>(show);
     }
 
+    /// <summary>
+    /// The Lingxi Beidou icon, while an aura is full and its screen is shut.
+    /// </summary>
+    public void ActiveGuideLingxiBeidouTip(bool show)
+    {
+        Toggle<GuideLingxiBeidouTip>(show);
+    }
+
     public void ActiveGuideOpenActive(bool show)
     {
         Toggle<GuideOpenActive>(show);
@@ -196,11 +204,12 @@ public class GuideManager
 
     /// <summary>
     /// The guides of the features that open at the grade just reached: the summon (pet
-    /// handbook), the tower and the riding page.
+    /// handbook), the pet draw, the tower and the riding page.
     /// </summary>
     public void ActiveHeroLevelUp(int grade)
     {
         RunWhenOpensAt<GuideOpenPetHandBook>(FunctionPermissionConst.Fun_HandBook_Id, grade);
+        RunWhenOpensAt<GuideOpenPetDraw>(FunctionPermissionConst.Fun_LiangYiMen_Id, grade);
         RunWhenOpensAt<GuideOpenTower>(FunctionPermissionConst.Fun_Tower_Id, grade);
         RunWhenOpensAt<GuideOpenPetRiding>(FunctionPermissionConst.Tab_Player_Mount_Id, grade);
     }
@@ -285,8 +294,18 @@ public class GuideManager
     {
     }
 
+    /// <summary>
+    /// A slot of the bag changed: a pet card (a prop of logic 32) in it puts up the new pet card
+    /// icon.
+    /// </summary>
     public void ActiveNewPackItem(object packItem)
     {
+        cn.gecko.player.msg.PackItemDto dto = packItem as cn.gecko.player.msg.PackItemDto;
+        com.obrevel.xy.modules.player.data.Props props = dto != null ? dto.item as com.obrevel.xy.modules.player.data.Props : null;
+        if (props != null && props.logicId == 32 && dto.count > 0)
+        {
+            ActiveGuideNewPetCard(true);
+        }
     }
 
     public void ActiveGuideChangeNewEquip(object packItem)
