@@ -216,6 +216,12 @@ namespace GameServer
 			CopyPassNotify notify = new CopyPassNotify();
 			notify.items = new List<ItemDto>();
 			FallGroup group = _tables.Row<FallGroup>(p.copyType == CopyRow.CopyDifficultyType_Hard ? copy.hardFallGroupId : copy.easyFallGroupId);
+			if (IsDrawn(group))
+			{
+				// a group drawn as cards is given by the draw the battle's report carries
+				DrawOffered(p, group, com.obrevel.xy.modules.game.dto.DrawAction.DrawType_COPY);
+				group = null;
+			}
 			foreach (int fallId in group != null ? group.fallItemId : new List<int>())
 			{
 				FallItem fall = _tables.Row<FallItem>(fallId);

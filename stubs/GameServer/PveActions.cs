@@ -110,7 +110,10 @@ namespace GameServer
 		{
 			if (battle.over)
 			{
-				round.actions.Add(Report(session, battle));
+				GameReport report = Report(session, battle);
+				// the draw the battle's end left comes before its report, which shows it
+				if (session.player.draw != null && session.player.drawGameId == battle.id) round.actions.Add(session.player.draw);
+				round.actions.Add(report);
 			}
 			return round;
 		}

@@ -139,6 +139,9 @@ public abstract class UITweener : IgnoreTimeScale
 		comp.mDirection = 1f;
 		comp.duration = duration;
 		comp.style = Style.Once;
+		comp.eventReceiver = null;
+		comp.callWhenFinished = null;
+		comp.onFinished = null;
 		comp.enabled = true;
 		return comp;
 	}
