@@ -404,6 +404,47 @@ public class VersusTests : Play
 		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn") == null);
 	}
 
+	// V4 seats: a seat another guild collects at shows the attack action, and sitting there is refused; a free seat of the
+	// same point is collected at.
+	[Fact]
+	public void GuildBattleSeatOfAnotherGuildIsRefused()
+	{
+		EnterCity("v4seat", "帮战己");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("v4other", "帮战庚");
+			other.Send("/gm/execute", "#add_player_exp 200000");
+			other.Send("/gm/execute", "#add_silver 20000");
+			other.Send("/guild/createNewGuild", "白云观");
+			GameServer.PlayerState them = null;
+			Until(() => (them = GameServer.GameServerStub.PlayerOnline("帮战庚")) != null && them.guildId != null);
+			other.Send("/scene/transmit", 2651);
+			Until(() => them.sceneId == 2651);
+
+			FoundGuild("黑风寨");
+			Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
+			Until(() => Find(FIELD + "NumberLabel") != null && (int)BattleModel("state") == 2);
+			other.Send("/guildBattle/collect", 2651, 0);
+			EnterFieldAndOpenPoint(8f, 10f);
+			Until(() => Find(SEATS + "Btn0").GetComponent<UISprite>().spriteName == "AttackBtn");
+			Tap(SEATS + "Btn0");
+			Until(() => TipShown("这个位置已被其他帮会占领"));
+			Assert.Null(Find(FIELD + "ActionBtn"));
+
+			// away from the point and back to it
+			Until(() => !UIManager.UILOCK);
+			TapGround(12f, 6f);
+			Until(() => GameServer.GameServerStub.PlayerOnline("帮战己").x > 10f);
+			TapGround(8f, 10f);
+			Until(() => Find(SEATS + "Btn1") != null);
+			Assert.Equal("CollectionBtn", Find(SEATS + "Btn1").GetComponent<UISprite>().spriteName);
+			Tap(SEATS + "Btn1");
+			Until(() => TipShown("开始采集秋明石！") && Find(FIELD + "ActionBtn") != null);
+			Until(() => TipShown("秋明石+10，帮贡+5"));
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("帮战庚") == null);
+	}
+
 	/// <summary>A property of the guild battle model (internal to the game).</summary>
 	static object BattleModel(string property)
 	{
@@ -476,5 +517,71 @@ public class VersusTests : Play
 			Until(() => !BattleManager.IsBattlePlaying());
 		}
 		Until(() => GameServer.GameServerStub.PlayerOnline("劫匪庚") == null);
+	}
+
+	// V3 robbing from the map window: in 西山昆仑 the players list marks the escorting role with the rob action; without the
+	// cargo's rob stamina it is refused; with it the robbery's fight is fought round by round to the PvP report.
+	[Fact]
+	public void EscortingRoleIsRobbedFromTheMapWindowsPlayers()
+	{
+		EnterCity("v3robber2", "劫匪辛");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("v3escort2", "押镖壬");
+			other.Send("/gm/execute", "#add_point 20");
+			GameServer.PlayerState victim = null;
+			Until(() => (victim = GameServer.GameServerStub.PlayerOnline("押镖壬")) != null && victim.point == 20);
+			other.Send("/escort/startEscort", false);
+			other.Send("/scene/transmit", 2501);
+			Until(() => victim.sceneId == 2501 && victim.escortUntil > System.DateTime.Now);
+
+			Until(() => !UIManager.UILOCK);
+			TapGround(46f, 22f);
+			Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑");
+			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
+			Tap(MAIN + "TopRightAnchor/ScenesName");
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Tap(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null && Text(CELL + "/NameTable/NameLabel") == "押镖壬 Lv1");
+			Assert.NotNull(Find(CELL + "/EscortSprite"));
+			Tap(CELL);
+			Tap(CELL + "/PlayerControlPanel/ItemTable/3_Rob");
+			Until(() => TipShown("体力不足，至少需要5点体力"));
+			Assert.Null(victim.battle);
+
+			Tap("UILayer/MapAndScenesWin(Clone)/Win/CloseButton");
+			Gm("#add_point 10");
+			GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("劫匪辛");
+			Until(() => me.point == 10);
+			int silver = me.silver;
+			Tap(MAIN + "TopRightAnchor/ScenesName");
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Tap(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null && Text(CELL + "/NameTable/NameLabel") == "押镖壬 Lv1");
+			Tap(CELL);
+			Tap(CELL + "/PlayerControlPanel/ItemTable/3_Rob");
+			BattleController bc = null;
+			Until(() => (bc = BattleManager.Instance.GetBattleController()) != null && bc.GetMonsters(MonsterController.MonsterSide.Enemy, true).Count > 0
+				&& Find(BATTLE + "Anchor-Right/InstructionPanel/BattleButton") != null);
+			Assert.Equal(5, me.point);
+			System.DateTime start = System.DateTime.UtcNow;
+			Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+			const string REPORT = "UILayer/PvPGameReportPrefab(Clone)/";
+			while (Find(REPORT + "Self/NameLabel") == null)
+			{
+				int round = bc.battleRound;
+				string gameId = victim.battle != null ? victim.battle.id : null;
+				Tap(BATTLE + "Anchor-Right/InstructionPanel/BattleButton");
+				if (gameId != null) other.Send("/pvp/start", gameId);
+				Until(() => (bc.battleRound > round && bc.battleState == BattleController.BattleSceneStat.BATTLE_READY) || Find(REPORT + "Self/NameLabel") != null);
+			}
+			Assert.Equal("押镖壬", Text(REPORT + "Enemy/NameLabel"));
+			Until(() => victim.battle == null);
+			Assert.Equal(victim.escortRobbed > 0, me.silver > silver);
+			Tap(REPORT + "CloseBtn");
+			Until(() => !BattleManager.IsBattlePlaying());
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("押镖壬") == null);
 	}
 }
