@@ -40,14 +40,23 @@ public class GuideNewPetCard : BaseGuideIconTipAction
     }
 
     /// <summary>
-    /// Only looks up the item cell, then finishes the guide.
+    /// Points at the cell of the first pet card in the bag, then at the use button.
     /// </summary>
     void GuideSelectPetButton()
     {
+        cn.gecko.player.msg.PackItemDto card = PacketModel.Instance.getData().Find(d => d.count > 0
+            && d.item is com.obrevel.xy.modules.player.data.Props && (d.item as com.obrevel.xy.modules.player.data.Props).logicId == 32);
         GameObject button = Utility.GetGameObjectWithNameLink("PacketNavigatorContentPane(Clone)",
-            "ItemsPanel/UITable/ItemCell_");
+            "ItemsPanel/UITable/ItemCell_" + (card != null ? card.itemId : 0));
 
-        Finish();
+        PointToGameObject.Instance.PointTo(button,
+            FinishSelectItem,
+
+            new PointToGameObject.GuidePauseDelegate(OnGuidePause),
+            null,
+            string.Empty,
+             0, 0, false
+            );
     }
 
     void FinishSelectItem()

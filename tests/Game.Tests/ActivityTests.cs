@@ -384,9 +384,9 @@ public class ActivityTests : Play
 		int iron = p.BagCount(21008);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
 		string packet = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PacketNavigatorContentPane(Clone)/";
-		Until(() => Find(packet + "ItemPanel/Table/ItemCell_21004") != null);
-		Click(packet + "ItemPanel/Table/ItemCell_21004");
-		Click(packet + "UseBtn");
+		Until(() => Find(packet + "ItemsPanel/UITable/ItemCell_21004") != null);
+		Click(packet + "ItemsPanel/UITable/ItemCell_21004");
+		Click(packet + "UseButton");
 		string treasure = MAIN + "TopLeftAnchor/BuffPane/Table/Treasure";
 		Until(() => Find(treasure + "/SceneName") != null);
 		Assert.Equal("主城", Text(treasure + "/SceneName"));

@@ -82,8 +82,8 @@ public class PacketTests : Play
 
 	static void Use(int itemId)
 	{
-		Click(PACKET + "ItemPanel/Table/ItemCell_" + itemId);
-		Click(PACKET + "UseBtn");
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_" + itemId);
+		Click(PACKET + "UseButton");
 	}
 
 	// E1: the bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
@@ -94,19 +94,19 @@ public class PacketTests : Play
 		EnterWithBag("bag1", "包裹一");
 		OpenPacket();
 		Assert.Equal("8/40", Text(PACKET + "CapabilityLabel"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21001");
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21001");
 		Assert.Contains("未鉴定", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
-		Assert.Equal("装备", Text(PACKET + "UseBtn/Label"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21002");
+		Assert.Equal("装备", Text(PACKET + "UseButton/Label"));
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21002");
 		Assert.Contains("[5FFFC5]攻击[-][5FFFC5] +10[-]", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21004");
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21004");
 		Assert.Contains("标记着宝藏的地图", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21007");
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21007");
 		Assert.Contains("无法出售", Text(PACKET + "ItemInfoPanel/ItemInfoLabel"));
 		Assert.False(Find(PACKET + "SellBtn") != null);
 
 		Server("bag1").bagCapability = 8;
-		Click(PACKET + "UseBtn");
+		Click(PACKET + "UseButton");
 		Until(() => LastTip() == "背包已满，请先整理背包");
 		Assert.Equal(2, Server("bag1").BagCount(21007));
 		Server("bag1").bagCapability = 40;
@@ -124,7 +124,7 @@ public class PacketTests : Play
 		Assert.Equal(1, Server("bag1").BagCount(21004));
 		OpenPacket();
 		Use(21005);
-		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_21005") == null);
+		Until(() => Find(PACKET + "ItemsPanel/UITable/ItemCell_21005") == null);
 		Assert.Equal(3, Server("bag1").BagCount(21006) + Server("bag1").BagCount(21007) + Server("bag1").BagCount(21003));
 
 		CloseMenu();
@@ -630,7 +630,7 @@ public class PacketTests : Play
 		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
 		OpenPacket();
 		long silver = PlayerModel.Instance.GetPlayer().wealth.silver;
-		Click(PACKET + "ItemPanel/Table/ItemCell_21008");
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21008");
 		Click(PACKET + "SellBtn");
 		Until(() => Find(DIALOG + "OkBtn") != null);
 		Assert.Equal("20", Text(DIALOG + "CountInput/Label"));

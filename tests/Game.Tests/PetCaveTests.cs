@@ -35,6 +35,13 @@ public class PetCaveTests : Play, System.IDisposable
 		UICamera.Click(Find(path));
 	}
 
+	/// <summary>The object the guide's pointer points at, or null.</summary>
+	static GameObject Pointed()
+	{
+		if (!PointToGameObject.Instance.HasPointTo()) return null;
+		return typeof(PointToGameObject).GetField("_pointToObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(PointToGameObject.Instance) as GameObject;
+	}
+
 	new static string Text(string path)
 	{
 		return Find(path).GetComponent<UILabel>().text;
@@ -219,15 +226,20 @@ public class PetCaveTests : Play, System.IDisposable
 		Gm("#add_item 20592 1");
 		Until(() => Find(GUIDE + "NewPetGuideButton(Clone)") != null);
 		CloseGm();
+		// the first guide of a new player goes on into the bag: the card's cell, then the use button
+		AppManager.NewPlayerMode = true;
 		Click(GUIDE + "NewPetGuideButton(Clone)");
 		const string PACKET = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PacketNavigatorContentPane(Clone)/";
-		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_20592") != null);
+		Until(() => Find(PACKET + "ItemsPanel/UITable/ItemCell_20592") != null);
 		Assert.Null(Find(GUIDE + "NewPetGuideButton(Clone)"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_20592");
-		Click(PACKET + "UseBtn");
+		Until(() => Pointed() != null && Pointed() == Find(PACKET + "ItemsPanel/UITable/ItemCell_20592"));
+		AppManager.NewPlayerMode = false;
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_20592");
+		Until(() => Pointed() != null && Pointed() == Find(PACKET + "UseButton"));
+		Click(PACKET + "UseButton");
 		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
 		Assert.Equal(102, PetCageModel.Instance.getPets()[1].petId);
-		Until(() => Find(PACKET + "ItemPanel/Table/ItemCell_20592") == null);
+		Until(() => Find(PACKET + "ItemsPanel/UITable/ItemCell_20592") == null);
 	}
 
 	[Fact]

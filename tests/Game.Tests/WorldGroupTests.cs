@@ -368,9 +368,9 @@ public class WorldJobsTests : Play
 		const string MENU = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/";
 		const string PACKET = MENU + "ContentLocator/PacketNavigatorContentPane(Clone)/";
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet");
-		Until(() => Shown(PACKET + "ItemPanel/Table/ItemCell_21006"));
-		Click(PACKET + "ItemPanel/Table/ItemCell_21006");
-		Click(PACKET + "UseBtn");
+		Until(() => Shown(PACKET + "ItemsPanel/UITable/ItemCell_21006"));
+		Click(PACKET + "ItemsPanel/UITable/ItemCell_21006");
+		Click(PACKET + "UseButton");
 		Until(() => PlayerBuffControl.Instance.GetPlayerBuffMark(2101) != null);
 		Click(MENU + "ClosePanel/CloseButton");
 		const string BUFF = MAIN + "TopLeftAnchor/BuffPane/Table/BuffItem(Clone)";
