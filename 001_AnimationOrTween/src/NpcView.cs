@@ -270,8 +270,18 @@ public class NpcView
 		}
 	}
 
+	/// <summary>The world is back (after a battle, a story, a window that held it): npcs trigger again, and a monster whose
+	/// battle is over can be fought again.</summary>
 	public void Play()
 	{
+		EnableTrigger = true;
+		foreach (INpcUnit unit in _npcs.Values)
+		{
+			if (unit is MonsterUnit)
+			{
+				(unit as MonsterUnit).enabled = true;
+			}
+		}
 		if (_timer != null)
 		{
 			_timer.Play();
