@@ -331,4 +331,34 @@ public class QuestionTests : Play
 		ClickThrough("药师考问");
 		Until(() => Mine(1801004) == null);
 	}
+	/// <summary>The 镖头's quiz function opens its own quiz: a wrong answer counts nothing, a right one moves on.</summary>
+	[Fact]
+	public void EscortHeadQuizOpensFromItsFunction()
+	{
+		EnterCity("q2", "问答侠");
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(17003) as TriggerNpcUnit).DoTrigger();
+		UnityEngine.GameObject button = null;
+		Until(() => (button = FunctionButton("答题")) != null);
+		UICamera.Click(button);
+		Until(() => Find(QUIZ + "QuestionLabel") != null);
+		Assert.Equal("走镖时要护送的是什么？", Text(QUIZ + "QuestionLabel"));
+		Click(QUIZ + "AnswerB");
+		Until(() => !(bool)typeof(QuestionController).GetField("_waiting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Find(QUIZ.TrimEnd('/')).GetComponent<QuestionController>()));
+		Assert.Equal("答对：0/2", Text(QUIZ + "ProgressLabel"));
+		Click(QUIZ + "AnswerA");
+		Until(() => Text(QUIZ + "QuestionLabel") == "出城的传送门通往哪里？");
+		Assert.Equal("答对：1/2", Text(QUIZ + "ProgressLabel"));
+	}
+
+	static UnityEngine.GameObject FunctionButton(string label)
+	{
+		UnityEngine.GameObject anchor = Find(DIALOGUE + "FunctionCellAnchor");
+		if (anchor == null) return null;
+		foreach (UnityEngine.Transform cell in anchor.transform)
+		{
+			UnityEngine.Transform b = cell.Find("Button");
+			if (b != null && b.GetComponentInChildren<UILabel>().text == label) return b.gameObject;
+		}
+		return null;
+	}
 }

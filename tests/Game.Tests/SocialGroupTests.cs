@@ -305,6 +305,22 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
+	// The new-mail guide while the main menu hides the main UI: its icon is made all the same and shows when the menu closes.
+	[Fact]
+	public void MailArrivingBehindTheMainMenuShowsItsIconAfter()
+	{
+		EnterCity("f2hidden", "收信员");
+		ClickAndWait(MAIN + "MainUIObject/BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") != null);
+		using (OtherRole other = new OtherRole("f2hider", "送信人"))
+		{
+			Assert.IsType<SuccessResponse>(other.Call("/mail/send", "收信员", "问候", "在吗"));
+			Until(() => TipShown("您有新邮件"));
+		}
+		ClickAndWait("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ClosePanel/CloseButton");
+		Until(() => Find(MAIN + "GuideUIAnchor/GuideNewMailButton(Clone)") != null && Find(MAIN + "GuideUIAnchor/GuideNewMailButton(Clone)").activeInHierarchy);
+	}
+
 	/// <summary>The other role's invite mail (from fromName), by its mail box.</summary>
 	static MailDto InviteMail(OtherRole other, string fromName)
 	{
