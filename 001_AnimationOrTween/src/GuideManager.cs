@@ -230,7 +230,9 @@ public class GuideManager
     {
         if (activeType == ActiveType_AcceptMission)
         {
-            Run<GuideMissionPathFinder>();
+            GuideMissionPathFinder guide = Add<GuideMissionPathFinder>();
+            guide.missionId = int.Parse(missionId);
+            guide.Excute();
         }
         else if (activeType == ActiveType_SubmitMission
             && MissionManager.Instance.GetMinssionModel().GetAcceptedmissions().Count == 0)

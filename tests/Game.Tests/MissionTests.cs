@@ -123,6 +123,39 @@ public class MissionTests : Play
 		SeeStory("药师的嘱托");
 	}
 
+	/// <summary>The hero is within reach of the NPC's place in the world.</summary>
+	static bool NearNpc(int npcId)
+	{
+		UnityEngine.Vector3 hero = WorldManager.Instance.GetHeroView().transform.position;
+		UnityEngine.Vector3 npc = WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId).GetUnitGO().transform.position;
+		return UnityEngine.Vector3.Distance(new UnityEngine.Vector3(hero.x, 0, hero.z), new UnityEngine.Vector3(npc.x, 0, npc.z)) < 3;
+	}
+
+	[Fact]
+	public void TrackerAndTrackButtonWalkToTheMissionsNpc()
+	{
+		FreshStories();
+		EnterCity("m4", "任务四");
+		Until(() => Mine(1801001) != null);
+		MissionManager.Instance.AcceptMission(Mine(1801001));
+		SeeStory("初入主城");
+		Until(() => Pointed() == Find(MAIN + "MissionGuideAnchor"));
+		Click(MAIN + "MissionGuideAnchor");
+		Until(() => MissionGuidePathFinder.Instance.GetPathNpc() != null);
+		Assert.Equal(1802, MissionGuidePathFinder.Instance.GetPathNpc().id);
+		Until(() => NearNpc(1802));
+
+		MissionGuidePathFinder.Instance.ClearNpcPath();
+		WorldManager.Instance.GetHeroView().GetComponent<PlayerView>().WalkToPoint(new UnityEngine.Vector3(28, 0, 18));
+		Until(() => NearNpc(1801));
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		string accepted = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/";
+		Until(() => Find(accepted + "TrackBtn") != null);
+		Click(accepted + "TrackBtn");
+		Until(() => MissionGuidePathFinder.Instance.GetPathNpc() != null && NearNpc(1802));
+		Assert.Equal(1802, MissionGuidePathFinder.Instance.GetPathNpc().id);
+	}
+
 	[Fact]
 	public void MissionNotAcceptedCannotBeSubmitted()
 	{
