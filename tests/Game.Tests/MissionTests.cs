@@ -123,6 +123,39 @@ public class MissionTests : Play
 		SeeStory("药师的嘱托");
 	}
 
+	/// <summary>The hero is within reach of the NPC's place in the world.</summary>
+	static bool NearNpc(int npcId)
+	{
+		UnityEngine.Vector3 hero = WorldManager.Instance.GetHeroView().transform.position;
+		UnityEngine.Vector3 npc = WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(npcId).GetUnitGO().transform.position;
+		return UnityEngine.Vector3.Distance(new UnityEngine.Vector3(hero.x, 0, hero.z), new UnityEngine.Vector3(npc.x, 0, npc.z)) < 3;
+	}
+
+	[Fact]
+	public void TrackerAndTrackButtonWalkToTheMissionsNpc()
+	{
+		FreshStories();
+		EnterCity("m4", "任务四");
+		Until(() => Mine(1801001) != null);
+		MissionManager.Instance.AcceptMission(Mine(1801001));
+		SeeStory("初入主城");
+		Until(() => Pointed() == Find(MAIN + "MissionGuideAnchor"));
+		Click(MAIN + "MissionGuideAnchor");
+		Until(() => MissionGuidePathFinder.Instance.GetPathNpc() != null);
+		Assert.Equal(1802, MissionGuidePathFinder.Instance.GetPathNpc().id);
+		Until(() => NearNpc(1802));
+
+		MissionGuidePathFinder.Instance.ClearNpcPath();
+		WorldManager.Instance.GetHeroView().GetComponent<PlayerView>().WalkToPoint(new UnityEngine.Vector3(28, 0, 18));
+		Until(() => NearNpc(1801));
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		string accepted = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/";
+		Until(() => Find(accepted + "TrackBtn") != null);
+		Click(accepted + "TrackBtn");
+		Until(() => MissionGuidePathFinder.Instance.GetPathNpc() != null && NearNpc(1802));
+		Assert.Equal(1802, MissionGuidePathFinder.Instance.GetPathNpc().id);
+	}
+
 	[Fact]
 	public void MissionNotAcceptedCannotBeSubmitted()
 	{
@@ -330,5 +363,35 @@ public class QuestionTests : Play
 		Assert.Equal("(可提交)", Cell("药师考问").transform.parent.Find("StateLabel").GetComponent<UILabel>().text);
 		ClickThrough("药师考问");
 		Until(() => Mine(1801004) == null);
+	}
+	/// <summary>The 镖头's quiz function opens its own quiz: a wrong answer counts nothing, a right one moves on.</summary>
+	[Fact]
+	public void EscortHeadQuizOpensFromItsFunction()
+	{
+		EnterCity("q2", "问答侠");
+		(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(17003) as TriggerNpcUnit).DoTrigger();
+		UnityEngine.GameObject button = null;
+		Until(() => (button = FunctionButton("答题")) != null);
+		UICamera.Click(button);
+		Until(() => Find(QUIZ + "QuestionLabel") != null);
+		Assert.Equal("走镖时要护送的是什么？", Text(QUIZ + "QuestionLabel"));
+		Click(QUIZ + "AnswerB");
+		Until(() => !(bool)typeof(QuestionController).GetField("_waiting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Find(QUIZ.TrimEnd('/')).GetComponent<QuestionController>()));
+		Assert.Equal("答对：0/2", Text(QUIZ + "ProgressLabel"));
+		Click(QUIZ + "AnswerA");
+		Until(() => Text(QUIZ + "QuestionLabel") == "出城的传送门通往哪里？");
+		Assert.Equal("答对：1/2", Text(QUIZ + "ProgressLabel"));
+	}
+
+	static UnityEngine.GameObject FunctionButton(string label)
+	{
+		UnityEngine.GameObject anchor = Find(DIALOGUE + "FunctionCellAnchor");
+		if (anchor == null) return null;
+		foreach (UnityEngine.Transform cell in anchor.transform)
+		{
+			UnityEngine.Transform b = cell.Find("Button");
+			if (b != null && b.GetComponentInChildren<UILabel>().text == label) return b.gameObject;
+		}
+		return null;
 	}
 }
