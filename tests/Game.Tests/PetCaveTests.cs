@@ -311,4 +311,65 @@ public class PetCaveTests : Play, System.IDisposable
 		Click(CAVE + "lldt_button");
 		Until(() => Pointer() == "选择阳属性或混元属性妖灵");
 	}
+
+	/// <summary>The guide's pointer stands on the object at that path.</summary>
+	static bool PointsAt(string path)
+	{
+		GameObject tip = Find("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)");
+		GameObject target = Find(path);
+		return tip != null && target != null && tip.transform.position.x == target.transform.position.x
+			&& tip.transform.position.y == target.transform.position.y;
+	}
+
+	[Fact]
+	public void DrawOpeningAtGradeSixPointsAtItsButtonThenAtTheFirstDraw()
+	{
+		EnterCity("cave9", "招募人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		// below its grade the draw's button stays hidden, and the cave's door to it is refused
+		Assert.Null(Find(MAIN + "TopRightAnchor/Daily/PetDrawBtn"));
+		Click(MENU + "1/0_Dongfu");
+		Until(() => Find(CAVE + "lym_button") != null);
+		Click(CAVE + "lym_button");
+		Assert.True(Tipped("『两仪门』要6级才能开启"));
+		Assert.Null(Find("UILayer/PetDrawEx2Prefab(Clone)"));
+		ProxyMainModule.Close();
+		Gm("#add_player_exp 5500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 6);
+		CloseGm();
+		Until(() => Pointer() == "点击招募");
+		Assert.True(PointsAt(MAIN + "TopRightAnchor/Daily/PetDrawBtn"));
+
+		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
+		Until(() => Pointer() == "尝试召唤神灵助阵");
+		Assert.True(PointsAt("UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/DrawGroup/1_Lv1ButtonGroup/Lv1Button"));
+		Click("UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/CloseBtn");
+	}
+
+	[Fact]
+	public void MountsOpeningAtGradeFourGuideToTheMountTabsSummonButton()
+	{
+		// this device has shown the grade's little helper already (its pointer would come over the guide's)
+		AppUtils.SaveLocalString("AssistantShowTime", "19,1");
+		EnterCity("cave10", "坐骑人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		const string TABS = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/";
+		// below its grade the player section has no mount tab
+		Click(MENU + "3/4_Player");
+		Until(() => Find(TABS + "2TabButton_Tab_Player_Title") != null);
+		Assert.Null(Find(TABS + "3TabButton_Tab_Player_Mount"));
+		ProxyMainModule.Close();
+		Gm("#add_player_exp 1400");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 4);
+		CloseGm();
+		Until(() => Pointer() == "使用【坐骑】功能");
+		Assert.True(PointsAt(MENU + "3/4_Player"));
+
+		Click(MENU + "3/4_Player");
+		Until(() => Pointer() == "查看角色坐骑");
+		Assert.True(PointsAt(TABS + "3TabButton_Tab_Player_Mount"));
+		Click(TABS + "3TabButton_Tab_Player_Mount");
+		Until(() => Pointer() == "尝试召唤坐骑");
+		Assert.True(PointsAt("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)/rightContentAnchor/curPetInfoPan/PetRidingButton"));
+	}
 }

@@ -260,21 +260,26 @@ public class PetTests : Play, System.IDisposable
 		EnterCity("pet6", "召灵人");
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
 		EnteringInfosAsked();
+		// the draw opens at grade 6
+		Gm("#add_player_exp 5500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 6 && Find(MAIN + "TopRightAnchor/Daily/PetDrawBtn") != null);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
 		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
+		const string LV1 = DRAW + "DrawGroup/1_Lv1ButtonGroup/Lv1Button";
 		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
-		Until(() => Find(DRAW + "Lv1Btn/Count") != null && Text(DRAW + "Lv1Btn/Count").EndsWith("1"));
-		Assert.Equal("100", Text(DRAW + "Lv1Btn/Cost"));
+		Until(() => Find(LV1 + "/Count") != null && Text(LV1 + "/Count").EndsWith("1"));
+		Assert.Equal("100", Text(LV1 + "/Cost"));
 
-		Click(DRAW + "Lv1Btn");
+		Click(LV1);
 		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
 		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
 		PetDto drawn = PetCageModel.Instance.getPets().Single(d => !PlayerModel.Instance.isPetInBattleLine(d.id));
 		Assert.Contains(drawn.name, Text("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel"));
-		Assert.Equal(string.Empty, Text(DRAW + "Lv1Btn/Count"));
+		Assert.Equal(string.Empty, Text(LV1 + "/Count"));
 		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
 
 		// no free draw left and no gold: refused before asking, with the offer to pay
-		Click(DRAW + "Lv1Btn");
+		Click(LV1);
 		Assert.Equal("您的元宝不足，是否充值", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
 		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
 		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
@@ -288,6 +293,10 @@ public class PetTests : Play, System.IDisposable
 		EnterCity("pet7", "骑灵人");
 		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
 		const string PANE = "NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)";
+		// mounts open at grade 4
+		Gm("#add_player_exp 1400");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 4);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/3/4_Player");
 		Until(() => Find(MENU + "TabBar(Clone)/3TabButton_Tab_Player_Mount") != null);
 		// the kinds the role owns came with its first pet (the handbook's notify); the handbook model asks for them once a run
@@ -302,15 +311,15 @@ public class PetTests : Play, System.IDisposable
 		// the first mount (the cheapest of the lowest level) is the role's starter kind
 		FrameLoop.Tick(1f / 30f);
 		UICamera.Click(pane.Find("Page/Grid/1").gameObject);
-		Until(() => Label(pane.gameObject, "CurPetInfo/NameLabel") == "赤焰狐");
-		Assert.Equal("购买", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
+		Until(() => Label(pane.gameObject, "rightContentAnchor/curPetInfoPan/NameLabel") == "赤焰狐");
+		Assert.Equal("购买", Label(pane.gameObject, "rightContentAnchor/curPetInfoPan/PetRidingButton/Label"));
 		// a kind not owned can't be chosen
 		Until(() => !pane.Find("Page/Grid/2").GetComponent<BoxCollider>().enabled);
 
-		UICamera.Click(pane.Find("CurPetInfo/RidingBtn").gameObject);
+		UICamera.Click(pane.Find("rightContentAnchor/curPetInfoPan/PetRidingButton").gameObject);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => PetRidingModel.Instance.CurRidingPetID == 101);
-		Assert.Equal("下坐骑", Label(pane.gameObject, "CurPetInfo/RidingBtn/Label"));
+		Assert.Equal("下坐骑", Label(pane.gameObject, "rightContentAnchor/curPetInfoPan/PetRidingButton/Label"));
 		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
 	}
 
