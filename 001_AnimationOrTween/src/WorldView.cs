@@ -108,7 +108,8 @@ public class WorldView
         {
             // Login-only setup. It runs once per session, because FirstEnter is set to false at
             // the end of this method.
-            ServiceRequestAction.requestServer(PlayerService.logon());
+            UpgradeRewardController.Instance.Setup();
+            ServiceRequestAction.requestServer(PlayerService.logon(), "", delegate { PlayerModel.Instance.CallBackWhenInitUserData(); });
             PetCageModel.Instance.UpDate();
 
             TowerModel.Instance.SetTowerService(true);

@@ -156,6 +156,7 @@ namespace GameServer
 					TitleNotify gained = new TitleNotify();
 					gained.playerId = p.id;
 					gained.otType = Title.TitleNotifyOpType_Add;
+					gained.titleId = title.id;
 					gained.title = title;
 					session.notifies.Add(gained);
 				}

@@ -435,4 +435,47 @@ public class ActivityTests : Play
 		Until(() => refused != null);
 		Assert.Equal("今日奖励已领取", refused);
 	}
+
+	/// <summary>The online-bonus button counts down to the first bonus (a click before is refused), then takes it: silver,
+	/// and the countdown to the next.</summary>
+	[Fact]
+	public void OnlineBonusIsTakenOnceItsTimeIsUp()
+	{
+		EnterCity("online1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		string button = MAIN + "TopRightAnchor/ActivityGroup/6_OnLineRewardBtn";
+		Until(() => Find(button) != null && p.onlineBonusSession != null);
+		Click(button);
+		Until(() => ShowsTip("倒计时结束才可以领取奖励"));
+		Until(() => Text(button + "/TimeLabel") == "领奖" && (System.DateTime.UtcNow - p.onlineBonusFrom).TotalSeconds >= 10);
+		int silver = p.silver;
+		Click(button);
+		Until(() => p.onlineBonusTaken == 1 && Text(button + "/TimeLabel") != "领奖");
+		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/SilverLabel") == (silver + 200).ToString());
+	}
+
+	/// <summary>The upgrade-reward button shows the next reward's grade; below it a click only tells what it asks; at grade 2
+	/// it takes the reward (iron and silver) and shows the next grade's; the same grade again is refused.</summary>
+	[Fact]
+	public void UpgradeRewardIsTakenOnceItsGradeIsReached()
+	{
+		EnterCity("grade1", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => p.bagStarted);
+		string button = MAIN + "TopLeftAnchor/UpgradeRewardButton";
+		Until(() => Find(button + "/RewardInfo") != null && Text(button + "/RewardInfo") == "2级");
+		Click(button);
+		Until(() => ShowsTip("角色达到2级可领取精铁矿与银币"));
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_player_exp 150"));
+		Until(() => PlayerModel.Instance.GetPlayerGrade() == 2 && Find(button + "/RewardInfo") == null);
+		int silver = p.silver, iron = p.BagCount(21008);
+		Click(button);
+		Until(() => Find(button + "/RewardInfo") != null && Text(button + "/RewardInfo") == "5级");
+		Assert.Equal(silver + 1000, p.silver);
+		Assert.Equal(iron + 2, p.BagCount(21008));
+		string refused = null;
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GradeRewardService.gradeReward(2), "", null, e => refused = e.message);
+		Until(() => refused != null);
+		Assert.Equal("该等级奖励已经领取过了", refused);
+	}
 }

@@ -29,13 +29,17 @@ public class PlayerGroupTests : Play
 		return tip != null ? tip.GetComponent<UILabel>().text : null;
 	}
 
-	// U4: the test window's GM command adds gold, which the main UI shows; a command the server doesn't know is refused.
+	// U4: the test window's GM command adds gold, which the main UI shows, and exp, whose grade 10 brings its title; a
+	// command the server doesn't know is refused.
 	[Fact]
 	public void GmCommandAddsGoldAndUnknownOneIsRefused()
 	{
 		EnterCity("u4gm", "测试员");
 		Gm("#add_gold 500");
 		Until(() => Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "500");
+		Gm("#add_player_exp 200000");
+		Until(() => TipShown("获得新称号：【小有所成】"));
+		Assert.True(PlayerModel.Instance.GetPlayerGrade() >= 10);
 		Gm("#add_gold many");
 		Until(() => TipShown("Gm Cmd Error:"));
 		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
