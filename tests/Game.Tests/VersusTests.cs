@@ -492,6 +492,7 @@ public class VersusTests : Play
 			other.Send("/scene/transmit", 2501);
 			Until(() => robber.sceneId == 2501);
 			int silver = robber.silver;
+			Until(() => !UIManager.UILOCK && !BattleManager.IsBattlePlaying());
 			other.Send("/escort/rob", me.id);
 			Until(() => TipShown("您遇到了劫镖!"));
 			Assert.Equal(5, robber.point);
