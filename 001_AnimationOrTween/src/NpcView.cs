@@ -177,6 +177,8 @@ public class NpcView
 			_npcs.Remove(npcId);
 			_loadPool.Remove(unit as BaseNpcUnit);
 			unit.Destroy();
+			// a copy's floor counts the monsters left
+			CopyModel.Instance.UpdatePetRemainCount();
 		}
 	}
 

@@ -206,6 +206,8 @@ namespace GameServer
 			Copy copy = _tables.Row<Copy>(p.copyId);
 			if (copy == null || p.copyPassed) return;
 			p.copyBeaten.Add(npcId);
+			// the beaten monster leaves the role's copy scene
+			session.notifies.Add(new NpcDisappearNotify { sceneId = p.sceneId, npcId = npcId });
 			List<int> needed = p.copyType == CopyRow.CopyDifficultyType_Hard ? copy.hardPassPets : copy.passPets;
 			foreach (int id in needed)
 			{

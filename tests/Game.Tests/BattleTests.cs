@@ -193,6 +193,15 @@ public class BattlePlayTests : Play
 		for (int i = 0; i < 5; i++) FrameLoop.Tick(1f / 30f);
 	}
 
+	/// <summary>A tap on the ground point (x, z), as the host's tap: the hero walks there and meets who stands there.</summary>
+	static void Tap(float x, float z)
+	{
+		Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new Vector3(x, 0f, z));
+		Input.SetMouseButton(0, true);
+		FrameLoop.Tick(1f / 30f);
+		Input.SetMouseButton(0, false);
+	}
+
 	static string Field(MonsterController.MonsterSide side)
 	{
 		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
@@ -230,6 +239,10 @@ public class BattlePlayTests : Play
 		Assert.Equal(30, pet.exp);
 		Until(() => !BattleManager.IsBattlePlaying());
 		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
+		// back in the city, walking onto the merchant opens his dialogue
+		Tap(36, 22);
+		Until(() => Find("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel") != null);
+		Assert.Equal("杂货商人", Text("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel"));
 	}
 
 	[Fact]
