@@ -197,8 +197,6 @@ public class PlotTests : Play
 		Until(() => Mine(1801003) != null && UIManager.Instance.UIMode != UIManager.UI_MODES.STORY);
 
 		// The field monster the mission targets, met and beaten as the battle layer runs it.
-		// After a story the world's triggers come back with its camera trigger (CameraController), which this map lacks.
-		NpcView.EnableTrigger = true;
 		MonsterUnit monster = (MonsterUnit)WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(19001);
 		monster.Trigger();
 		const string UI = "UILayer/BattleSceneUIPrefab(Clone)/";
