@@ -38,7 +38,6 @@ public class GuideManager
     private int _lastPoint = -1;
 
     private GameObject _holder;
-    private GameObject _iconAnchor;
     private List<BaseGuideAction> _actions = new List<BaseGuideAction>();
 
     private GuideManager()
@@ -353,13 +352,13 @@ public class GuideManager
         }
     }
 
+    /// <summary>
+    /// The main UI's guide icon anchor, as the UI manager keeps it: found even while a battle or the
+    /// main menu hides it.
+    /// </summary>
     public GameObject GetGuideIconAnchor()
     {
-        if (_iconAnchor == null)
-        {
-            _iconAnchor = GameObject.Find("GuideUIAnchor");
-        }
-        return _iconAnchor;
+        return UIManager.Instance.GetGuideUIAnchor();
     }
 
     /// <summary>

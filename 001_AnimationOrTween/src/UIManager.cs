@@ -392,6 +392,10 @@ public partial class UIManager
         return _GuidAssistantAnchor;
     }
 
+    public GameObject GetGuideUIAnchor() {
+        return _GuideUIAnchor;
+    }
+
     public void HideNpcDialogueBubble()
     {
         foreach (GameObject go in MissionManager.Instance.GetNpcDialogueBubbleDic().Values)
