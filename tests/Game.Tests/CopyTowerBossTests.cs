@@ -57,16 +57,15 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
 	}
 
-	[Fact]
-	public void TowerFloorWonRaisesTheBestAndItsMopUpEndsInTheFinishView()
+	/// <summary>Opens the tower, wins its first floor, goes back and starts the mop-up (its gold completion offered).</summary>
+	static void StartMopUpAfterTheFirstFloor()
 	{
-		EnterCity("tower2", "登塔者");
 		OpenTower();
 		Click(ENTRY + "BeginChallengeBtn");
 		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
 		Click(CHALLENGE + "ChallengeBtn");
 		FightToTheReport();
-		Until(() => Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Until(() => Find(CHALLENGE + "ChoseAgainBtn") != null && Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
 		Click(CHALLENGE + "ChoseAgainBtn");
 		Until(() => Find(ENTRY + "HistoryTopLbl") != null && Text(ENTRY + "HistoryTopLbl") == "1");
 		Click(ENTRY + "BeginChallengeBtn");
@@ -75,6 +74,13 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
 		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
 		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+	}
+
+	[Fact]
+	public void TowerFloorWonRaisesTheBestAndItsMopUpEndsInTheFinishView()
+	{
+		EnterCity("tower2", "登塔者");
+		StartMopUpAfterTheFirstFloor();
 		Click(CHALLENGE + "ChallengeBtn");
 		Until(() => Find("UILayer/TipLabelPrefab(Clone)") != null && Text("UILayer/TipLabelPrefab(Clone)") == "元宝不足");
 		// the server pushes the floor's end when its time is up: the finish view follows by itself
@@ -87,20 +93,7 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	public void MopUpEndedWithTheTowerClosedPutsUpItsIconWhichShowsTheReport()
 	{
 		EnterCity("tower3", "扫塔人");
-		OpenTower();
-		Click(ENTRY + "BeginChallengeBtn");
-		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
-		Click(CHALLENGE + "ChallengeBtn");
-		FightToTheReport();
-		Until(() => Find(CHALLENGE + "ChoseAgainBtn") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
-		Click(CHALLENGE + "ChoseAgainBtn");
-		Until(() => Find(ENTRY + "BeginChallengeBtn") != null && Text(ENTRY + "HistoryTopLbl") == "1");
-		Click(ENTRY + "BeginChallengeBtn");
-		Until(() => Find(CHALLENGE + "AutomaticBtn") != null);
-		Click(CHALLENGE + "AutomaticBtn");
-		Until(() => Find("UILayer/TwoCheckBoxWindow(Clone)/SureBtn") != null);
-		Click("UILayer/TwoCheckBoxWindow(Clone)/SureBtn");
-		Until(() => Text(CHALLENGE + "ChallengeBtn/Label") == "元宝完成");
+		StartMopUpAfterTheFirstFloor();
 		Click(CHALLENGE + "CloseBtn");
 		Until(() => Find(CHALLENGE + "CloseBtn") == null);
 		const string ICON = "UILayer/MainUI(Clone)/GuideUIAnchor/GuideOpenMopUp(Clone)";
