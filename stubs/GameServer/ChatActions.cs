@@ -1,5 +1,6 @@
 // Stand-in for the game server's handlers of ChatService (not the real server): a line said on the world channel
-// reaches every logged-in role, a private line its listener and the sayer; a shown prop, equipment or pet goes out as its show notify.
+// reaches every logged-in role, a guild line the members of the sayer's guild, a private line its listener and the sayer; a shown
+// prop, equipment or pet goes out as its show notify.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
@@ -114,7 +115,7 @@ namespace GameServer
 					talk.listenerName = listener.nickname;
 					return null;
 				case ChannelTalk.ChannelType_GuildChannel:
-					return "加入帮会才能发言";
+					return GuildOf(p) == null ? "加入帮会才能发言" : null;
 				default:
 					return "不能在这个频道发言";
 			}
@@ -129,10 +130,15 @@ namespace GameServer
 			foreach (PlayerState role in _players.Roles()) GameServerStub.PushTo(role.id, talk);
 		}
 
-		/// <summary>Pushes the notify to the talk's listeners: the sayer (after the answer), and the private listener or
-		/// every other logged-in role.</summary>
+		/// <summary>Pushes the notify to the talk's listeners: the sayer (after the answer), and the private listener, the
+		/// other members of the sayer's guild or every other logged-in role.</summary>
 		void ChatDeliver(Session session, ChannelTalk talk, object notify)
 		{
+			if (talk.channelType == ChannelTalk.ChannelType_GuildChannel)
+			{
+				TellGuild(session, GuildOf(session.player), notify);
+				return;
+			}
 			session.notifies.Add(notify);
 			if (talk.channelType == ChannelTalk.ChannelType_PrivalChannel)
 			{

@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.friend.dto;
+using com.obrevel.xy.modules.guild.dto;
 using com.obrevel.xy.modules.mail.dto;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.services;
@@ -256,6 +257,36 @@ public class SocialGroupTests : Play, IDisposable
 			Assert.Equal(PetCageModel.Instance.getPets()[0].petId, shown.petId);
 			Until(() => Shows(CHAT + "PlayerChat/Table", "[" + PetCageModel.Instance.getPets()[0].name + " "));
 			Assert.Null(Find(CHAT + "SelectorPanel/ChatPetSelector(Clone)"));
+		}
+	}
+
+	// F3 guild channel: a role without a guild is refused; a member's line on 帮 reaches the guild's other member, and
+	// a member's line shows in the panel as 【帮会】.
+	[Fact]
+	public void GuildChannelLineReachesTheGuildsMembers()
+	{
+		EnterCity("f3guild", "帮众甲");
+		using (OtherRole other = new OtherRole("f3boss", "帮主乙"))
+		{
+			Assert.IsType<ErrorResponse>(other.Call("/chat/talk", 3, "", "有人吗"));
+			other.Call("/gm/execute", "#add_player_exp 200000");
+			other.Call("/gm/execute", "#add_silver 20000");
+			Assert.IsType<GuildDto>(other.Call("/guild/createNewGuild", "天下会"));
+			other.Call("/guild/invite", PlayerModel.Instance.GetPlayerId());
+			Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+			Click("UILayer/ConfirmWindow(Clone)/OkButton");
+			Until(() => PlayerModel.Instance.hasGuild());
+
+			ClickAndWait(MAIN + "BottomRightAnchor/ChatBtn");
+			for (int i = 0; i < 3 && Text(CHAT + "SendChannel/Label") != "帮"; i++) ClickAndWait(CHAT + "SendChannel");
+			Type(CHAT + "Input", "帮会的兄弟们好");
+			ClickAndWait(CHAT + "SendBtn");
+			Until(() => other.Pushed<ChannelTalk>(t => t.sayerName == "帮众甲") != null);
+			Assert.Equal(ChannelTalk.ChannelType_GuildChannel, other.Pushed<ChannelTalk>(t => t.sayerName == "帮众甲").channelType);
+
+			Assert.IsType<SuccessResponse>(other.Call("/chat/talk", 3, "", "欢迎入帮"));
+			Until(() => Shows(CHAT + "PlayerChat/Table", "欢迎入帮"));
+			Assert.True(Shows(CHAT + "PlayerChat/Table", "【帮会】"));
 		}
 	}
 
