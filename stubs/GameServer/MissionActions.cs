@@ -2,6 +2,7 @@
 // submit and drop, computed from the Mission table and the role's missions.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules;
 using com.obrevel.xy.modules.mission.data;
@@ -111,7 +112,8 @@ namespace GameServer
 			return null;
 		}
 
-		/// <summary>The role's state of m; completions count what is done of each submit condition.</summary>
+		/// <summary>The role's state of m; completions are its submit conditions as the row holds them, counting what is
+		/// done of each.</summary>
 		static PlayerMissionDto MissionDto(Mission m, int status)
 		{
 			PlayerMissionDto dto = new PlayerMissionDto();
@@ -124,8 +126,10 @@ namespace GameServer
 				foreach (SubmitCondition c in m.submitConditions.submitConditionArray)
 				{
 					SubmitCondition done = (SubmitCondition)Activator.CreateInstance(c.GetType());
-					done.id = c.id;
-					done.index = c.index;
+					foreach (FieldInfo field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+					{
+						field.SetValue(done, field.GetValue(c));
+					}
 					done.currentCount = status == PlayerMissionDto.PlayerMissionStatus_Submitable ? 1 : 0;
 					dto.completions.submitConditionArray.Add(done);
 				}

@@ -146,4 +146,30 @@ public class CycleMissionTests : Play
 		Click(DIALOGUE + "CloseButton");
 		Assert.Equal("[f8c460]【巡捕】：查访[-] (2/10)", AcceptedLine());
 	}
+
+	static bool AtChief()
+	{
+		return Find(DIALOGUE + "NameLabel") != null && Text(DIALOGUE + "NameLabel") == "村长";
+	}
+
+	[Fact]
+	public void CycleMissionsConditionNamesTheChiefAndItsTrackButtonWalksToHim()
+	{
+		EnterCity("c2", "巡捕二");
+		MissionCell(1803, "领取任务");
+		// Taken: the hero is led to the chief, and from the constable's place the list's track button leads there again.
+		Until(AtChief);
+		Click(DIALOGUE + "CloseButton");
+		MissionGuidePathFinder.Instance.ClearNpcPath();
+		Vector3 constable = new Vector3(32, 0, 14);
+		WorldManager.Instance.GetHeroView().GetComponent<PlayerView>().WalkToPoint(constable);
+		Until(() => Vector3.Distance(WorldManager.Instance.GetHeroView().transform.position, constable) < 1);
+		Click(MAIN + "MissionGuideAnchor/MissionBtn/Button");
+		string accepted = PANEL + "ContentPanel/PlayerMissionWorkInfo(Clone)/TaskPanel/PlayerAcceptedItem(Clone)/";
+		Until(() => Find(accepted + "TrackBtn") != null);
+		Assert.Equal("[ffffff]与村长对话[-]", Text(accepted + "Condition/ConditionLabel"));
+		Click(accepted + "TrackBtn");
+		Until(AtChief);
+		Assert.Equal(1801, MissionGuidePathFinder.Instance.GetPathNpc().id);
+	}
 }
