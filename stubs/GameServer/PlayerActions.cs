@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using cn.gecko.broadcast;
 using cn.gecko.commons.data;
 using cn.gecko.player.data;
+using com.obrevel.xy.modules.journal.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.data.title;
 using com.obrevel.xy.modules.player.dto;
@@ -130,7 +131,8 @@ namespace GameServer
 		}
 
 		/// <summary>Adds exp to the role, raising its grade while the ExpGrade row of its grade is filled; pushes the exp
-		/// notify, and a title notify for each grade title the new grade reaches.</summary>
+		/// notify, a title notify for each grade title the new grade reaches and a journal notify for the grade Journal rows
+		/// it opens.</summary>
 		void GainExp(Session session, long exp, int traceTypeId)
 		{
 			PlayerState p = session.player;
@@ -160,6 +162,12 @@ namespace GameServer
 					gained.title = title;
 					session.notifies.Add(gained);
 				}
+			}
+			JournalNotify opened = new JournalNotify();
+			opened.journalId = _tables.Rows<Journal>().FindAll(j => j.type == Journal.JournalTypesEnum_Grade && j.param > notify.oldGrade && j.param <= p.grade).ConvertAll(j => j.id);
+			if (opened.journalId.Count > 0)
+			{
+				session.notifies.Add(opened);
 			}
 		}
 

@@ -265,6 +265,26 @@ public class ActivityTests : Play
 		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
 	}
 
+	[Fact]
+	public void JournalEntryOpensWhenTheRoleReachesItsGrade()
+	{
+		EnterCity("journal2", "云天行");
+		Click(MAIN + "BottomLeftAnchor/JournalButton");
+		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
+		Until(() => Find(journal + "List/Table/chapter_2301_0000000002") != null);
+		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Click(journal + "CloseBtn");
+		Until(() => Find(journal) == null);
+		// Grade 10 opens entry 2 in the same session: the journal shows it unlocked the next time it opens.
+		ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_player_exp 30000"));
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 10);
+		Click(MAIN + "BottomLeftAnchor/JournalButton");
+		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
+		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Click(journal + "List/Table/chapter_2301_0000000002");
+		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null && Text(journal + "Content/Grid/0000000001/UILabel") == "你的名字渐渐为人所知。");
+	}
+
 	/// <summary>The role, made and left by another connection half an hour ago, logs in on the client: the world's first
 	/// entry opens the offline exp window with the exp of the thirty minutes; the threefold take wants 60 gold the role
 	/// lacks (the recharge question shows, nothing taken); the plain take raises the role to grade 3, once.</summary>
