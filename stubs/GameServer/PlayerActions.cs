@@ -164,7 +164,8 @@ namespace GameServer
 				}
 			}
 			JournalNotify opened = new JournalNotify();
-			opened.journalId = _tables.Rows<Journal>().FindAll(j => j.type == Journal.JournalTypesEnum_Grade && j.param > notify.oldGrade && j.param <= p.grade).ConvertAll(j => j.id);
+			opened.journalId = _tables.Rows<Journal>().FindAll(j => j.type == Journal.JournalTypesEnum_Grade && j.param > notify.oldGrade
+				&& j.param <= p.grade).ConvertAll(j => j.id);
 			if (opened.journalId.Count > 0)
 			{
 				session.notifies.Add(opened);

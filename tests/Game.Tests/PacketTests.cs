@@ -130,6 +130,20 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
+	// E1: the help book is read: used up, with its tip, and its plot is seen (recorded), with no error.
+	[Fact]
+	public void HelpBookIsReadAndItsPlotSeen()
+	{
+		EnterWithBag("book1", "游记一");
+		OpenPacket();
+		Use(21005);
+		Until(() => Server("book1").plots.Contains(2101));
+		Assert.Equal(0, Server("book1").BagCount(21005));
+		Assert.True(TipShown("你读完了游记"));
+		Assert.False(TipShown("剧情不存在"));
+		CloseMenu();
+	}
+
 	// E2: intensify opens on rising star; the chooser lists the bag's equipment, the chosen one shows its star and
 	// cost; rising star takes the iron and silver and shows the new star; without the iron it is refused.
 	[Fact]
