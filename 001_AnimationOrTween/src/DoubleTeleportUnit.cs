@@ -37,6 +37,8 @@ public class DoubleTeleportUnit : TriggerNpcUnit
 		{
 			return;
 		}
+		// The route passes this gate: its next stop is walked to once the new scene is in.
+		MissionGuidePathFinder.Instance.CheckNpcFinded(_npc);
 		// Triggers stay off until the new scene is in.
 		NpcView.EnableTrigger = false;
 		WorldManager.Instance.Enter(toSceneId, _npcConfig == null ? -1 : _npcConfig.toSceneCameraID);

@@ -219,6 +219,22 @@ public class WorldGroupTests : Play
 		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("地图戊").sceneId);
 	}
 
+	// W5: the map window's walk ends in the scene it leads to: the route drops once the gate has put the hero at
+	// (8, 8) of 青竹林, where it stays.
+	[Fact]
+	public void MapWindowWalkEndsWhereTheGatePutsTheHero()
+	{
+		EnterCity("w5stay", "地图己");
+		Until(() => !UIManager.UILOCK);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
+		Click(MAIN + "TopRightAnchor/ScenesName");
+		const string AREA = "UILayer/MapAndScenesWin(Clone)/Win/WorldMapPanel/MapView/MapGroupPrefab_1001(Clone)/";
+		Until(() => Shown(AREA + "Scene_1002"));
+		Click(AREA + "Scene_1002");
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && MissionGuidePathFinder.Instance.GetNextNpc() == null);
+		Assert.Equal("x:8 y:8", Position());
+	}
+
 	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
 	// moves it; when it goes off line it leaves the world.
 	[Fact]
