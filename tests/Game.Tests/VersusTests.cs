@@ -460,6 +460,17 @@ public class VersusTests : Play
 		return guild == null ? -1 : ((com.obrevel.xy.modules.guild.dto.GuildBaseDto)guild).assets;
 	}
 
+	/// <summary>The gate has taken the role into 西山昆仑 and it stays: the scene is in with its 回城 gate standing (which
+	/// fires when the hero comes within its reach), and a second later the role is still there.</summary>
+	static void StaysInEscortScene(GameServer.PlayerState role)
+	{
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑" && NpcView.EnableTrigger && Find("WorldLayer/Teleport_2502") != null);
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1));
+		Assert.Equal("西山昆仑", Text(MAIN + "TopRightAnchor/ScenesName"));
+		Assert.Equal(2501, role.sceneId);
+	}
+
 	// V3 robbed on escort: a role escorting takes the gate to 西山昆仑 (the escort scene); another role there robs it (a role
 	// outside that scene is refused): the robbery's fight comes to the escorting role, is fought round by round to the PvP
 	// report, and the robber's win takes its share off the cargo's hand-in.
@@ -475,8 +486,7 @@ public class VersusTests : Play
 		Tap(ESCORT + "BtnPanel/BeginBtn");
 		Until(() => Escorting() && Find(ESCORT + "LabelPanel") == null);
 		TapGround(46f, 22f);
-		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑");
-		Assert.Equal(2501, me.sceneId);
+		StaysInEscortScene(me);
 
 		using (OtherClient other = new OtherClient())
 		{
@@ -538,7 +548,7 @@ public class VersusTests : Play
 
 			Until(() => !UIManager.UILOCK);
 			TapGround(46f, 22f);
-			Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "西山昆仑");
+			StaysInEscortScene(GameServer.GameServerStub.PlayerOnline("劫匪辛"));
 			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
 			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
 			Tap(MAIN + "TopRightAnchor/ScenesName");
