@@ -66,9 +66,15 @@ namespace UnityEngine
 						return t;
 					}
 				}
-			// missing art: a blank placeholder of the asked type (text data stays missing)
+			// missing art: a blank placeholder of the asked type (text data stays missing); an object carries the Animation
+			// that the scripts look up on a model
 			if (type == typeof(TextAsset)) return null;
-			if (type == typeof(Object) || type == typeof(GameObject)) return new GameObject(assetName, true);
+			if (type == typeof(Object) || type == typeof(GameObject))
+			{
+				GameObject blank = new GameObject(assetName, true);
+				blank.AddComponent<Animation>();
+				return blank;
+			}
 			if (type.IsAssignableFrom(typeof(Texture2D))) return new Texture2D(2, 2) { name = assetName };
 			if (typeof(Component).IsAssignableFrom(type))
 			{

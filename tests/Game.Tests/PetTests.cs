@@ -316,11 +316,15 @@ public class PetTests : Play, System.IDisposable
 		// a kind not owned can't be chosen
 		Until(() => !pane.Find("Page/Grid/2").GetComponent<BoxCollider>().enabled);
 
+		NavMeshAgent hero = WorldManager.Instance.GetHeroView().GetComponent<NavMeshAgent>();
+		float walk = hero.speed;
 		UICamera.Click(pane.Find("rightContentAnchor/curPetInfoPan/PetRidingButton").gameObject);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => PetRidingModel.Instance.CurRidingPetID == 101);
 		Assert.Equal("下坐骑", Label(pane.gameObject, "rightContentAnchor/curPetInfoPan/PetRidingButton/Label"));
 		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
+		// in the world the hero rides it, at the mount's speed
+		Until(() => hero.speed > walk);
 	}
 
 	[Fact]
