@@ -17,6 +17,9 @@ public class GuideOpenPetHandBook : BaseGuideAction
         NeedReExcute = true;
         GameObject _mainButton = Utility.GetGameObjectWithNameLink("MainUIObject",
             "BottomLeftAnchor/MainBtn/OpenGroup");
+        // The main UI is hidden (a battle): the guide runs again when it shows.
+        if (_mainButton == null)
+            return;
 
         // If the group is already expanded, the expand step is skipped.
         if (!_mainButton.activeSelf)

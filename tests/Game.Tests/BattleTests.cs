@@ -246,6 +246,38 @@ public class BattlePlayTests : Play
 	}
 
 	[Fact]
+	public void GradeTwoReachedByTheFightsExpGuidesToTheHandbookBackInTheCity()
+	{
+		EnterCity("b11", "升阶者");
+		// 80 of grade 1's 100: the fox's 30 brings grade 2 during the fight, the main UI hidden
+		Click("UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/PlayerInfoPane/TestBtn");
+		Until(() => Find("UILayer/TestModulePrefab(Clone)/Command") != null);
+		Type("UILayer/TestModulePrefab(Clone)/Command", "#add_player_exp 80");
+		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
+		Until(() => PlayerModel.Instance.GetPlayer().exp == 80);
+		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		BattleController bc = MeetMonster();
+		MonsterController wild = bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0];
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			Tap(Field(MonsterController.MonsterSide.Player));
+			Tap(UI + "Anchor-Left_Center/SkillPanel/Skill1");
+			int hp = wild.monsterData.hp;
+			Tap(Field(MonsterController.MonsterSide.Enemy));
+			Until(() => wild.monsterData.hp < hp || Find("UILayer/GameReportPrefab(Clone)") != null);
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+		}
+		// the grade-up is taken in full while the report shows: its effect waits for the city
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 2);
+		Assert.True(BattleManager.IsBattlePlaying());
+		Assert.True(PlayerUpgradeEffect.NeedEffect);
+		Until(() => !BattleManager.IsBattlePlaying());
+		// back in the city the handbook's guide points at the function menu's handbook
+		const string TIP = "UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel";
+		Until(() => Find(TIP) != null && Text(TIP) == "查看妖灵图鉴");
+	}
+
+	[Fact]
 	public void CatchTakesTheWildPetAndEndsTheBattle()
 	{
 		EnterCity("b2", "捕快");
