@@ -39,7 +39,7 @@ namespace GameServer
 		}
 
 		/// <summary>applyToPet(itemIndex, count, playerPetId): a pet exp prop (logic 42) fed to one of the role's pets: its
-		/// exp (PetGainExp); the props are taken and the pet answered.</summary>
+		/// exp (PetGainExp, which tells a grade-up); the props are taken and the pet answered.</summary>
 		GeneralResponse ApplyToPet(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
@@ -64,10 +64,7 @@ namespace GameServer
 			{
 				return Error("物品数量不足");
 			}
-			if (!PetGainExp(session, pet, (long)((PropsParam_42)props.propsParam).exp * count))
-			{
-				return Error("妖灵已无法继续获得经验");
-			}
+			PetGainExp(session, pet, ((PropsParam_42)props.propsParam).exp * count, new List<string>());
 			session.notifies.Insert(0, p.BagTakeAt(index, count, TRACE_APPLY));
 			return pet;
 		}

@@ -104,35 +104,6 @@ namespace GameServer
 			return dto;
 		}
 
-		/// <summary>Exp for the pet: grades up while its exp reaches the PetGrade row's need (by its population), at most to
-		/// the pet grade cap (StaticConfig 1245) and the role's grade plus StaticConfig 1246; what is over at the cap is lost.
-		/// False when it can take none.</summary>
-		bool PetGainExp(Session session, PetDto pet, long exp)
-		{
-			int population = Math.Max(PetRow(pet).population, 1);
-			int cap = Math.Min(Config(1245, 30), session.player.grade + Config(1246, 5));
-			PetGrade row = _tables.Row<PetGrade>(pet.grade);
-			if (row == null || pet.grade > cap || (pet.grade == cap && pet.exp >= row.needExp[population - 1] - 1))
-			{
-				return false;
-			}
-			pet.exp += exp;
-			while (row != null && pet.exp >= row.needExp[population - 1])
-			{
-				if (pet.grade >= cap || _tables.Row<PetGrade>(pet.grade + 1) == null)
-				{
-					pet.exp = row.needExp[population - 1] - 1;
-					break;
-				}
-				pet.exp -= row.needExp[population - 1];
-				pet.grade++;
-				row = _tables.Row<PetGrade>(pet.grade);
-			}
-			pet.skillPoint = SkillPoints(pet);
-			Properties(pet);
-			return true;
-		}
-
 		int Between(int min, int max)
 		{
 			return max > min ? _random.Next(min, max + 1) : min;

@@ -213,6 +213,31 @@ public class PetTests : Play, System.IDisposable
 		Until(() => Label(pane, "PetExpLal") == "50/400");
 	}
 
+	[Fact]
+	public void ExpPropsFeedingThePetToGradeThreePutUpTheLearnSkillIcon()
+	{
+		EnterCity("pet14", "服丹人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		BagListens();
+		PetDto pet = PetCageModel.Instance.CurrPet;
+		Gm("#add_item 20501 4");
+		Until(() => PacketModel.Instance.getPropNumByID(20501) == 4);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		GameObject pane = OpenTab("2TabButton_Tab_Pet_Attribute", "PetPropertyNavigatorContentPane");
+		UICamera.Click(pane.transform.Find("AddPetExpBtn").gameObject);
+		const string EXP = "UILayer/PetExpPrefab(Clone)/";
+		// four props of 150: grade 1's 100, grade 2's 400 and 100 into grade 3
+		for (int left = 3; left >= 0; left--)
+		{
+			Until(() => Find(EXP + "UseBtn") != null && Find(EXP + "UseBtn").GetComponent<BoxCollider>().enabled);
+			Click(EXP + "UseBtn");
+			Until(() => PacketModel.Instance.getPropNumByID(20501) == left);
+		}
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).grade == 3);
+		ProxyMainModule.Close();
+		Until(() => Find("UILayer/MainUI(Clone)/GuideUIAnchor/PetLearnSKillGuideButton(Clone)") != null);
+	}
+
 	/// <summary>Answers the confirm window if one asks (the game asks outside the first scene).</summary>
 	static void Confirm()
 	{
