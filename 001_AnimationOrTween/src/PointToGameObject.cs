@@ -94,9 +94,9 @@ public class PointToGameObject : MonoBehaviour
 	public void PointTo(GameObject gameObject, ClickFinishDelegate clickFinishDelegate = null, GuidePauseDelegate guidePauseDelegate = null, GameObject pointToObject = null, string guideTip = "", float offsetX = 0, float offsetY = 0, bool keepGuide=false, bool forceGuide=false, GuideTipDirection dir=GuideTipDirection.Auto, float offsetZ=0.0f, int guideTimeCount = 60, int height = 50)
 	{
 		
-		// Any previous countdown is removed and its count reset first. Forced guides get no
-		// countdown, so they never time out.
-		DestroyTimer();
+		// Any previous pointing is cleared first (its countdown, and its click hook on its target).
+		// Forced guides get no countdown, so they never time out.
+		DoDestroy();
 		if(forceGuide == false)
 		{
 			StartTimer();

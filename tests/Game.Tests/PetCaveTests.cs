@@ -384,4 +384,27 @@ public class PetCaveTests : Play, System.IDisposable
 		Until(() => Pointer() == "尝试召唤坐骑");
 		Assert.True(PointsAt("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/PlayerPetMountContentPane(Clone)/rightContentAnchor/curPetInfoPan/PetRidingButton"));
 	}
+
+	[Fact]
+	public void MountsGuideOnADeviceNewToTheLittleHelperPointsAgainAfterItAndLeadsToTheSummonButton()
+	{
+		EnterCity("cave11", "新坐骑人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_player_exp 1400");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 4);
+		CloseGm();
+		// the grade's little helper points over the guide's first pointing, until its countdown ends
+		Until(() => Pointer() == "点击小助手引导");
+		Until(() => Pointer() == null);
+		// the menu opened and shut, the guide points again at the player entry, then goes on in the menu
+		const string TABS = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/TabBar(Clone)/";
+		Click(MENU + "3/4_Player");
+		Until(() => Find(TABS + "3TabButton_Tab_Player_Mount") != null);
+		Click("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null && Pointer() == "使用【坐骑】功能");
+		Click(MENU + "3/4_Player");
+		Until(() => Pointer() == "查看角色坐骑");
+		Click(TABS + "3TabButton_Tab_Player_Mount");
+		Until(() => Pointer() == "尝试召唤坐骑");
+	}
 }
