@@ -4,7 +4,8 @@ using UnityEngine;
 /// <summary>
 /// The pet grid of the handbook: when the handbook picks a race, the pets of that race are laid
 /// out as PetHandBookItem cells (met, owned and new marks from the illustration model). A race
-/// change first raises onPetReset; a click on a pet raises onPetItemSelected with its id.
+/// change first raises onPetReset; a click on a pet, or the race's first pet the player can
+/// summon when it is laid out, raises onPetItemSelected with its id.
 /// </summary>
 public class PetPageController : MonoBehaviour
 {
@@ -65,6 +66,13 @@ public class PetPageController : MonoBehaviour
             NGUITools.SetActive(mItems[i].gameObject, false);
         }
         petGrid.repositionNow = true;
+        // The race shows its first pet the player can summon, as its click would (the handbook's guide points at
+        // the summon button).
+        int summonable = pets.FindIndex(p => p.callOfPropId > 0 && model.hasPet(p.id));
+        if (summonable >= 0)
+        {
+            OnItemSelected(pets[summonable].id);
+        }
     }
 
     private PetHandBookItem GetItem(int index)

@@ -407,4 +407,20 @@ public class PetCaveTests : Play, System.IDisposable
 		Click(TABS + "3TabButton_Tab_Player_Mount");
 		Until(() => Pointer() == "尝试召唤坐骑");
 	}
+
+	[Fact]
+	public void HandbookGuideOpensTheHandbookOnAKindToSummonAndPointsAtItsSummonButton()
+	{
+		EnterCity("cave12", "召唤人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		Gm("#add_player_exp 150");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 2);
+		CloseGm();
+		Until(() => Pointer() == "查看妖灵图鉴");
+		Click(MENU + "2/Illustrations");
+		// the handbook opens on 九尾灵狐, whose summon button the guide's last step points at
+		Until(() => Pointer() == "尝试召唤湘灵");
+		Assert.Equal("九尾灵狐", Text(BOOK + "PetInfo/NameLabel"));
+		Assert.True(PointsAt(BOOK + "PetInfo/GetPetButton"));
+	}
 }
