@@ -122,7 +122,8 @@ namespace GameServer
 			return round;
 		}
 
-		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and lineup pets) and silver after the monsters' grades.</summary>
+		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and lineup pets) and silver after the monsters' grades;
+		/// a lost one leaves the role dead (PlayerState.died) when its tollgate has a relive point.</summary>
 		GameReport Report(Session session, StandInBattle battle)
 		{
 			if (battle.video is com.obrevel.xy.modules.activitys.boss.dto.BossActivityPveGameVideo)
@@ -163,6 +164,10 @@ namespace GameServer
 					CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
 					ActiveDone(session, ACTIVE_MONSTER_BATTLE);
 				}
+			}
+			else if (battle.tollgate != null && battle.tollgate.reliveSceneId != 0)
+			{
+				p.died = battle.tollgate;
 			}
 			p.battle = null;
 			GameReport report = new GameReport();

@@ -1,8 +1,9 @@
 // Stand-in for the game server's handlers of the scene service (not the real server): walking (planWalk, verifyWalk), talking, collecting,
-// the scenes' bosses, answered from the role's place in PlayerState and the scene's SceneMap row.
+// the scenes' bosses, reviving after a lost battle, answered from the role's place in PlayerState and the scene's SceneMap row.
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using cn.gecko.player.data;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
 
@@ -18,6 +19,52 @@ namespace GameServer
 			_handlers["/scene/areaMap"] = AreaMapOf;
 			_handlers["/scene/collect"] = Collect;
 			_handlers["/scene/sceneBossInfo"] = SceneBossInfo;
+			_handlers["/scene/relive"] = Relive;
+			_handlers["/scene/advancedRelive"] = AdvancedRelive;
+		}
+
+		/// <summary>StaticConfig row: the item an in-place revive spends (复活石); the TraceType row of what it costs.</summary>
+		const int CONFIG_RELIVE_ITEM = 1040, TRACE_RELIVE = 1702;
+
+		/// <summary>relive(): the role dead from a lost battle stands up at its tollgate's relive point; answered with that scene.</summary>
+		GeneralResponse Relive(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			Tollgate died = p.died;
+			if (died == null)
+			{
+				return Error("你没有阵亡");
+			}
+			p.died = null;
+			return CopyScene(p, died.reliveSceneId, died.reliveX, died.reliveY);
+		}
+
+		/// <summary>advancedRelive(): the role dead from a lost battle stands up where it fell, for a revive stone from the bag
+		/// or, without one, the stone's price in gold (refused without either).</summary>
+		GeneralResponse AdvancedRelive(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.died == null)
+			{
+				return Error("你没有阵亡");
+			}
+			RealItem stone = _tables.Row<GeneralItem>(Config(CONFIG_RELIVE_ITEM, 24011)) as RealItem;
+			cn.gecko.player.msg.PackItemNotify taken = stone != null ? p.BagTake(stone.id, 1, TRACE_RELIVE) : null;
+			if (taken != null)
+			{
+				session.notifies.Add(taken);
+			}
+			else if (stone != null && p.gold >= stone.buyPrice)
+			{
+				p.gold -= stone.buyPrice;
+				session.notifies.Add(Wealth(p, TRACE_RELIVE));
+			}
+			else
+			{
+				return Error("元宝不足");
+			}
+			p.died = null;
+			return new SuccessResponse();
 		}
 
 		/// <summary>Minutes a scene boss takes to come back once killed.</summary>

@@ -295,6 +295,33 @@ public class BattlePlayTests : Play
 	}
 
 	[Fact]
+	public void LostBattleOffersReviveInPlaceAndAtTheRelivePoint()
+	{
+		EnterCity("b9", "阵亡者");
+		cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_gold 10"));
+		Until(() => PlayerModel.Instance.GetWealth().gold == 10);
+		// a slow pet of 1 hp falls to the fox's first blow
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("阵亡者");
+		com.obrevel.xy.modules.pet.dto.PetDto pet = me.pets.Find(d => d.id == me.firstLineup[0]);
+		pet.bpDto.maxHp = 1;
+		pet.bpDto.actionSpeed = 0;
+		BattleController bc = MeetMonster();
+		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+		const string FAIL = "UILayer/GameReportPrefab(Clone)/FailAndDrawView/";
+		Until(() => Find(FAIL + "ChungeButton") != null);
+		Assert.Equal(BattleCommand.Command.BATTLE_LOST, bc.battleResult);
+		Assert.NotNull(Find(FAIL + "ResurrectionButton"));
+
+		// the gold gone meanwhile, the revive in place (the revive stone's price) is refused: the role stands up at the
+		// relive point, away from the fox it fell to
+		me.gold = 0;
+		Click(FAIL + "ChungeButton");
+		Until(() => TipShown("原地复活失败 元宝不足"));
+		Until(() => !BattleManager.IsBattlePlaying() && Find("UILayer/GameReportPrefab(Clone)") == null);
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/PositionLabel") == "x:32 y:18");
+	}
+
+	[Fact]
 	public void AiChosenForThePetFightsTheRound()
 	{
 		EnterCity("b4", "谋士");
