@@ -423,6 +423,38 @@ public class BattlePlayTests : Play
 		Until(() => GameServer.GameServerStub.PlayerOnline("挑战者") == null);
 	}
 	[Fact]
+	public void InviterWaitsInTheTimerWindowAndCancelsTheInvitation()
+	{
+		EnterCity("b11", "邀请者");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("b11x", "被邀者");
+			other.Send("/scene/transmit", 1001);
+			GameServer.PlayerState invitee = null;
+			Until(() => (invitee = GameServer.GameServerStub.PlayerOnline("被邀者")) != null);
+			// the map window's list of the players in the scene: the other role's sparring button
+			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
+			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Click(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null);
+			Click(CELL);
+			Click(CELL + "/PlayerControlPanel/ItemTable/4_Pvp");
+
+			// the inviter waits in the timer window while the invitation stands
+			const string TIMER = "UILayer/TimerWindow(Clone)/";
+			Until(() => Find(TIMER + "CancelButton") != null && invitee.pvpInvitedBy.ContainsKey(PlayerModel.Instance.GetPlayerId()));
+			Assert.Equal("正在对被邀者发起切磋请求", Text(TIMER + "InfoLabel"));
+			Assert.Equal("取消", Text(TIMER + "CancelButton/Label"));
+			Until(() => Text(TIMER + "TimeLabel") == "29");
+			Click(TIMER + "CancelButton");
+			Until(() => Find("UILayer/TimerWindow(Clone)") == null && invitee.pvpInvitedBy.Count == 0);
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("被邀者") == null);
+	}
+
+	[Fact]
 	public void WatchingAnotherRolesBattleShowsItUntilLeft()
 	{
 		EnterCity("b7", "观战者");
