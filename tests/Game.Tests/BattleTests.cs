@@ -327,6 +327,33 @@ public class BattlePlayTests : Play
 	}
 
 	[Fact]
+	public void LostBattleOffersReviveInPlaceAndAtTheRelivePoint()
+	{
+		EnterCity("b9", "阵亡者");
+		cn.gecko.broadcast.ServiceRequestAction.requestServer(com.obrevel.xy.services.GmService.execute("#add_gold 10"));
+		Until(() => PlayerModel.Instance.GetWealth().gold == 10);
+		// a slow pet of 1 hp falls to the fox's first blow
+		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("阵亡者");
+		com.obrevel.xy.modules.pet.dto.PetDto pet = me.pets.Find(d => d.id == me.firstLineup[0]);
+		pet.bpDto.maxHp = 1;
+		pet.bpDto.actionSpeed = 0;
+		BattleController bc = MeetMonster();
+		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+		const string FAIL = "UILayer/GameReportPrefab(Clone)/FailAndDrawView/";
+		Until(() => Find(FAIL + "ChungeButton") != null);
+		Assert.Equal(BattleCommand.Command.BATTLE_LOST, bc.battleResult);
+		Assert.NotNull(Find(FAIL + "ResurrectionButton"));
+
+		// the gold gone meanwhile, the revive in place (the revive stone's price) is refused: the role stands up at the
+		// relive point, away from the fox it fell to
+		me.gold = 0;
+		Click(FAIL + "ChungeButton");
+		Until(() => TipShown("原地复活失败 元宝不足"));
+		Until(() => !BattleManager.IsBattlePlaying() && Find("UILayer/GameReportPrefab(Clone)") == null);
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/PositionLabel") == "x:32 y:18");
+	}
+
+	[Fact]
 	public void AiChosenForThePetFightsTheRound()
 	{
 		EnterCity("b4", "谋士");
@@ -427,6 +454,38 @@ public class BattlePlayTests : Play
 		// the inviter's leaving is told to this side while it is still on line
 		Until(() => GameServer.GameServerStub.PlayerOnline("挑战者") == null);
 	}
+	[Fact]
+	public void InviterWaitsInTheTimerWindowAndCancelsTheInvitation()
+	{
+		EnterCity("b11", "邀请者");
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("b11x", "被邀者");
+			other.Send("/scene/transmit", 1001);
+			GameServer.PlayerState invitee = null;
+			Until(() => (invitee = GameServer.GameServerStub.PlayerOnline("被邀者")) != null);
+			// the map window's list of the players in the scene: the other role's sparring button
+			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
+			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
+			Until(() => Find(PLAYERS + "ShowBtn") != null);
+			Click(PLAYERS + "ShowBtn");
+			Until(() => Find(CELL) != null);
+			Click(CELL);
+			Click(CELL + "/PlayerControlPanel/ItemTable/4_Pvp");
+
+			// the inviter waits in the timer window while the invitation stands
+			const string TIMER = "UILayer/TimerWindow(Clone)/";
+			Until(() => Find(TIMER + "CancelButton") != null && invitee.pvpInvitedBy.ContainsKey(PlayerModel.Instance.GetPlayerId()));
+			Assert.Equal("正在对被邀者发起切磋请求", Text(TIMER + "InfoLabel"));
+			Assert.Equal("取消", Text(TIMER + "CancelButton/Label"));
+			Until(() => Text(TIMER + "TimeLabel") == "29");
+			Click(TIMER + "CancelButton");
+			Until(() => Find("UILayer/TimerWindow(Clone)") == null && invitee.pvpInvitedBy.Count == 0);
+		}
+		Until(() => GameServer.GameServerStub.PlayerOnline("被邀者") == null);
+	}
+
 	[Fact]
 	public void WatchingAnotherRolesBattleShowsItUntilLeft()
 	{
