@@ -19,7 +19,7 @@ namespace GameServer
 		GeneralResponse StartOnHook(Session session, List<object> args)
 		{
 			PlayerState p = session.player;
-			Vip vip = _tables.Row<Vip>(0); // the VIP level of a role that has none (no VIP kept here)
+			Vip vip = _tables.Row<Vip>(p.vipId);
 			int allowed = vip == null ? 0 : vip.gameOnHookTime;
 			if (allowed >= 0 && p.autoGameTimes >= allowed)
 			{
