@@ -703,13 +703,13 @@ public class AppUtils
 		}
 	}
 
-	/** 按宠物数据设定模型大小；follow 时用跟随大小 */
+	/** 按宠物数据设定模型大小；follow 时的跟随大小（万分比）由调用者再乘上 */
 	public static void SetPetLook(GameObject go, int petId, bool follow = false, bool battle = false, bool resetScale = false) {
 		Pet pet = DataCache.getDtoByCls<Pet>(petId);
 		if (go == null || pet == null) {
 			return;
 		}
-		float scale = (follow && pet.followScale > 0 ? pet.followScale : pet.scale) / 100f;
+		float scale = pet.scale / 100f;
 		if (scale <= 0f) {
 			scale = 1f;
 		}
