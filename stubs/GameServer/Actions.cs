@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
 using com.obrevel.xy.modules.mount.dto;
+using com.obrevel.xy.modules.pet.dto;
 using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
@@ -172,6 +173,7 @@ namespace GameServer
 			dto.id = map.id;
 			dto.name = map.name;
 			dto.maxPlayerSize = map.maxPlayerSize;
+			dto.weatherId = SceneWeatherOf(map);
 			dto.playerDtos = new List<SimpleXYPlayerDto> { SimpleDto(p) };
 			// the others standing in the scene, and they see the role come in
 			foreach (PlayerState other in GameServerStub.PlayersInScene(session))
@@ -231,6 +233,7 @@ namespace GameServer
 			dto.plotId = p.plotDoing;
 			dto.dress = p.DressDto();
 			dto.offlineTime = p.CountOfflineMinutes();
+			dto.night = _night;
 			return dto;
 		}
 
@@ -249,6 +252,8 @@ namespace GameServer
 			dto.titleIds = new List<int>();
 			dto.mountDto = Mount(p);
 			dto.escortId = Escorting(p) ? p.escortToolId : 0;
+			PetDto follow = p.followPetId == null ? null : p.pets.Find(d => d.id == p.followPetId);
+			dto.followPetId = follow == null ? 0 : follow.petId;
 			dto.vip = new VipDto();
 			dto.vip.playerId = p.id;
 			dto.dress = new PlayerDressDto();

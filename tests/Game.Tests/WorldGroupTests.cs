@@ -183,6 +183,26 @@ public class WorldGroupTests : Play
 		Until(() => Shown("WorldLayer/" + name));
 	}
 
+	// W6: another role that has a pet following it comes into the hero's scene with the pet, drawn at its follow size (Pet
+	// followScale, in ten-thousandths).
+	[Fact]
+	public void OtherRolesFollowPetComesIntoTheSceneAtItsSize()
+	{
+		EnterCity("w6seen", "看宠癸");
+		Until(() => !UIManager.UILOCK);
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("w6pet", "带宠子");
+			GameServer.PlayerState p = null;
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠子")) != null && p.pets != null);
+			other.Send("/pet/follow", p.pets[0].id);
+			other.Send("/scene/transmit", 1001);
+			string holder = "WorldLayer/" + p.id + " FollowPet: " + p.pets[0].petId;
+			Until(() => Shown(holder) && Find(holder).transform.childCount > 0);
+			Assert.Equal(1f, Find(holder).transform.GetChild(0).localScale.x, 3);
+		}
+	}
+
 	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
 	{
 		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
@@ -271,6 +291,47 @@ public class WorldGroupTests : Play
 		Click("UILayer/MainUI(Clone)/runButton");
 		Assert.False(PlayerModel.Instance.IsAutoHangUp());
 		Until(() => !GameServer.GameServerStub.PlayerOnline("挂机辛").onHook);
+	}
+
+	// W8: the day's hang-ups count against the role's own VIP level: a VIP1 role (five a day), which has used the three of a
+	// role without VIP, still starts one.
+	[Fact]
+	public void AutoHangUpAllowanceIsTheRolesOwnVip()
+	{
+		EnterCity("w8vip", "贵宾丑");
+		Until(() => !UIManager.UILOCK);
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("贵宾丑");
+		p.vipId = 1;
+		p.autoGameTimes = 3;
+		WorldManager.Instance.Enter(1002);
+		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && Position() == "x:8 y:8");
+		Click("UILayer/MainUI(Clone)/runButton");
+		Until(() => p.autoGameTimes == 4);
+		Assert.False(TipShown("今日挂机次数已用完"));
+	}
+
+	// W7: the clock's sprite shows the server's night on entering and turns with it; the bamboo forest, where it always
+	// rains at night (its SceneMap row's weights), shows the rain.
+	[Fact]
+	public void DayNightClockAndWeatherFollowTheServer()
+	{
+		GameServer.Actions.ClockAt = System.DateTime.Today.AddHours(22);
+		try
+		{
+			EnterCity("w7user", "昼夜壬");
+			Until(() => !UIManager.UILOCK);
+			UISprite clock = Find(MAIN + "TopRightAnchor/DayNightClock").GetComponent<UISprite>();
+			Until(() => clock.spriteName == "moon");
+			WorldManager.Instance.Enter(1002);
+			Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
+			Until(() => WeatherController.Instance.GetComponentsInChildren<Transform>().Any(t => t.name.StartsWith("eff_game_Rain")));
+			GameServer.Actions.ClockAt = System.DateTime.Today.AddHours(10);
+			Until(() => clock.spriteName == "sun");
+		}
+		finally
+		{
+			GameServer.Actions.ClockAt = null;
+		}
 	}
 
 	/// <summary>Whether a tip that starts with text stands on the screen.</summary>
