@@ -61,6 +61,7 @@ namespace GameServer
 				if (IsNight() != _night)
 				{
 					_night = !_night;
+					GameServerStub.Log(_night ? "night falls" : "day breaks");
 					_sceneWeathers.Clear();
 					foreach (PlayerState p in _players.Roles()) pushes.Add(new KeyValuePair<string, object>(p.id, new DayNightNotify { night = _night }));
 				}
