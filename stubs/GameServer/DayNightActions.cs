@@ -58,6 +58,8 @@ namespace GameServer
 			List<KeyValuePair<string, object>> pushes = new List<KeyValuePair<string, object>>();
 			lock (_sceneWeathers)
 			{
+				Dictionary<int, int> was = new Dictionary<int, int>();
+				foreach (KeyValuePair<int, KeyValuePair<int, DateTime>> scene in _sceneWeathers) was[scene.Key] = scene.Value.Key;
 				if (IsNight() != _night)
 				{
 					_night = !_night;
@@ -65,14 +67,13 @@ namespace GameServer
 					_sceneWeathers.Clear();
 					foreach (PlayerState p in _players.Roles()) pushes.Add(new KeyValuePair<string, object>(p.id, new DayNightNotify { night = _night }));
 				}
-				Dictionary<int, int> was = new Dictionary<int, int>();
-				foreach (KeyValuePair<int, KeyValuePair<int, DateTime>> scene in _sceneWeathers) was[scene.Key] = scene.Value.Key;
+				// a scene nobody has entered yet gets its weather when one does
 				foreach (PlayerState p in _players.Roles())
 				{
 					SceneMap map = _tables.Row<SceneMap>(p.sceneId);
-					if (map == null) continue;
+					if (map == null || !was.ContainsKey(map.id)) continue;
 					int id = SceneWeatherOf(map);
-					if (was.ContainsKey(map.id) && was[map.id] == id) continue;
+					if (was[map.id] == id) continue;
 					SceneWeatherNotify notify = new SceneWeatherNotify();
 					notify.weatherId = id;
 					notify.sceneId = map.id;
