@@ -1,8 +1,9 @@
 // Stand-in for the game server's day and night and scene weather (not the real server): night from 20:00 to 7:00 (the
 // hours the client's own day/night index counts as night), told on entering (XYPlayerDto.night) and when it turns
-// (DayNightNotify to every role); a scene's weather drawn from its SceneMap row (weatherPercentId: the SceneWeatherPercent
-// row, rain's weight in a hundred by day and by night), sunny otherwise, kept for its SceneWeather row's time (seconds) or
-// until day and night turn, and told to the roles in the scene when it changes (SceneWeatherNotify).
+// (DayNightNotify to every role on line); a scene's weather drawn when a role enters it, from its SceneMap row
+// (weatherPercentId: the SceneWeatherPercent row, rain's weight in a hundred by day and by night), sunny otherwise, kept
+// for its SceneWeather row's time (seconds) or until day and night turn, and told to the roles in the scene when it
+// changes (SceneWeatherNotify).
 using System;
 using System.Collections.Generic;
 using com.obrevel.xy.modules.scene.data;
@@ -51,11 +52,12 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Each second: when day and night turn every role is told and the weathers are drawn again; a scene whose
+		/// <summary>Each second: when day and night turn every role on line is told and the weathers are drawn again; a scene whose
 		/// weather changes tells the roles in it.</summary>
 		void DayNightTick()
 		{
 			List<KeyValuePair<string, object>> pushes = new List<KeyValuePair<string, object>>();
+			List<PlayerState> online = _players.Roles().FindAll(p => GameServerStub.PlayerOnline(p.nickname) == p);
 			lock (_sceneWeathers)
 			{
 				Dictionary<int, int> was = new Dictionary<int, int>();
@@ -65,10 +67,10 @@ namespace GameServer
 					_night = !_night;
 					GameServerStub.Log(_night ? "night falls" : "day breaks");
 					_sceneWeathers.Clear();
-					foreach (PlayerState p in _players.Roles()) pushes.Add(new KeyValuePair<string, object>(p.id, new DayNightNotify { night = _night }));
+					foreach (PlayerState p in online) pushes.Add(new KeyValuePair<string, object>(p.id, new DayNightNotify { night = _night }));
 				}
 				// a scene nobody has entered yet gets its weather when one does
-				foreach (PlayerState p in _players.Roles())
+				foreach (PlayerState p in online)
 				{
 					SceneMap map = _tables.Row<SceneMap>(p.sceneId);
 					if (map == null || !was.ContainsKey(map.id)) continue;
