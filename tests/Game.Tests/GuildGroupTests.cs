@@ -155,14 +155,15 @@ public class GuildGroupTests : Play, System.IDisposable
 	}
 
 	/// <summary>Opens the guild section of the main menu from the main UI's function menu (folded and unfolded, so that it
-	/// shows the guild entry of a role that has just got a guild).</summary>
+	/// shows the guild entry of a role that has just got a guild), once the guild model holds the guild the info tab
+	/// shows; the info tab up and started (its notice editor hidden).</summary>
 	static void OpenGuild()
 	{
+		Until(() => MyGuildLoaded());
 		Click(MAIN + "BottomLeftAnchor/MainBtn/Button");
 		Click(MAIN + "BottomLeftAnchor/MainBtn/Button");
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/7/6_Guild");
-		Until(() => Find(PANE + "GuildInfoPanel(Clone)/NameLabel") != null);
-		Frames(5);
+		Until(() => Find(PANE + "GuildInfoPanel(Clone)/NameLabel") != null && Find(PANE + "GuildInfoPanel(Clone)/ModifyNoticePanel") == null);
 	}
 
 	static void Tab(string tab)
