@@ -422,7 +422,7 @@ public class ActivityTests : Play
 		Click(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		string cave = "UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/";
 		Until(() => Find(cave + "dyc_button") != null);
-		for (int i = 0; i < 15; i++) FrameLoop.Tick(1f / 30f);
+		Until(() => ChallengeUIInfoModel.Instance.GetChallengeDto() != null);
 		Click(cave + "dyc_button");
 		string arena = "UILayer/ChallengePrefab(Clone)/ChallengeContentPane/";
 		Until(() => Find(arena + "RewardButton") != null);

@@ -29,6 +29,7 @@ public class VersusTests : Play
 		Tap(MAIN + "BottomLeftAnchor/MainBtn/ActivityGroup/Dongfu");
 		Until(() => Find("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button") != null);
 		Settle();
+		Until(() => ChallengeUIInfoModel.Instance.GetChallengeDto() != null);
 		Tap("UILayer/NewMainModulePrefab(Clone)/TabViewContainer/ContentLocator/DongfuContainer(Clone)/dyc_button");
 		Until(() => Find(ARENA + "CountLabel") != null && Text(ARENA + "CountLabel").Contains("/"));
 	}
@@ -208,6 +209,7 @@ public class VersusTests : Play
 		Until(() => Pointed() != null && (Pointed() == Find(CAVE) || Pointed() == Find(DYC)));
 		if (Pointed() == Find(CAVE)) Tap(CAVE);
 		Until(() => Pointed() != null && Pointed() == Find(DYC));
+		Until(() => ChallengeUIInfoModel.Instance.GetChallengeDto() != null);
 		Tap(DYC);
 		Until(() => Pointed() != null && Pointed() == Find(ARENA + "EnemyGroup/ChallengeCell_1"));
 	}
