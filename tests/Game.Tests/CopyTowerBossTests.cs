@@ -29,9 +29,9 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	/// <summary>The tower as the cave's tower button opens it (function menu, cave), once the role has the tower's grade.</summary>
 	static void OpenTower()
 	{
-		// the main UI's infos are asked one after another on entering (the tower's among them): they are let finish first
-		System.DateTime start = System.DateTime.UtcNow;
-		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		// the main UI's infos are asked one after another on entering (the tower's among them, passed below its grade as soon
+		// as the arena's, the one before it, has come): that step is let pass first
+		Until(() => ChallengeUIInfoModel.Instance.GetChallengeDto() != null);
 		Gm("#add_player_exp 500");
 		Until(() => PlayerModel.Instance.GetPlayer().grade == 3);
 		ProxyTestModule.Close();
@@ -115,8 +115,7 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	public void TowerOpensAtItsGradeWhoseGuideLeadsThroughTheCaveToIt()
 	{
 		EnterCity("tower4", "初登塔");
-		System.DateTime start = System.DateTime.UtcNow;
-		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Until(() => ChallengeUIInfoModel.Instance.GetChallengeDto() != null);
 		Click(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/1/0_Dongfu");
 		Until(() => Find(DONGFU + "syt_button") != null);
 		Click(DONGFU + "syt_button");
