@@ -154,7 +154,7 @@ namespace GameServer
 				mine.items.Add(new ItemDto { itemId = ITEM_SILVER, itemCount = silver });
 				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
 				session.notifies.Add(Wealth(p, TRACE_BATTLE));
-				PetsGainExp(session, exp, mine.playerPetIds);
+				PetsGainExp(session, battle, exp, mine.playerPetIds);
 				if (battle.video is TowerPveGameVideo) TowerBattleWon(session);
 				else
 				{
@@ -171,14 +171,18 @@ namespace GameServer
 			return report;
 		}
 
-		/// <summary>Pet exp of a win: the full exp to each pet of the first row, the bench's share of it (StaticConfig 1047, in
-		/// ten-thousandths, as the report shows it) to the bench. Pets that grade up are named in upgraded.</summary>
-		void PetsGainExp(Session session, int exp, List<string> upgraded)
+		/// <summary>Pet exp of a win: the full exp to each pet of the battle's first row as it ended (a switch brings a bench pet
+		/// onto it), the bench's share of it (StaticConfig 1047, in ten-thousandths, as the report shows it) to the battle's bench.
+		/// Pets that grade up are named in upgraded.</summary>
+		void PetsGainExp(Session session, StandInBattle battle, int exp, List<string> upgraded)
 		{
 			PlayerState p = session.player;
-			foreach (string id in p.firstLineup) PetGainExp(session, FindPet(p, id), exp, upgraded);
+			foreach (SoldierDto s in battle.a.first.soldiers) PetGainExp(session, FindPet(p, s.id), exp, upgraded);
 			int benchExp = exp * Config(CONFIG_BENCH_PET_EXP, 0) / 10000;
-			foreach (string id in p.benchLineup) PetGainExp(session, FindPet(p, id), benchExp, upgraded);
+			foreach (RoundSoldierDto bench in battle.a.benchs)
+			{
+				foreach (SoldierDto s in bench.soldiers) PetGainExp(session, FindPet(p, s.id), benchExp, upgraded);
+			}
 		}
 
 		/// <summary>Adds exp to a pet, raising its grade while it has the PetGrade row's need (by its population) and stays

@@ -312,7 +312,7 @@ public class BattlePlayTests : Play
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
 	[Fact]
-	public void SwitchBringsTheBenchPetOntoTheField()
+	public void SwitchBringsTheBenchPetOntoTheFieldAndItsWinPaysIt()
 	{
 		EnterCity("b5", "换将");
 		// a drawn pet, put on the bench through the lineup the pet tab sends
@@ -341,7 +341,15 @@ public class BattlePlayTests : Play
 		// the round starts with the switch: the drawn pet comes out, the starter goes to the bench
 		Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
 		Until(() => !bc.GetMonsterFromSoldierID(drawnId).isBench && bc.GetMonsterFromSoldierID(starter).isBench);
-		if (Find("UILayer/GameReportPrefab(Clone)") == null) Tap(UI + "Anchor-Right/InstructionPanel/EscapeButton");
+		// fought out, the win's pet exp goes to the pet that fought, not to the starter on the bench
+		while (Find("UILayer/GameReportPrefab(Clone)") == null)
+		{
+			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
+			if (Find("UILayer/GameReportPrefab(Clone)") == null) Tap(UI + "Anchor-Right/InstructionPanel/BattleButton");
+		}
+		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("换将");
+		Assert.Equal(30, role.pets.Find(d => d.id == drawnId).exp);
+		Assert.Equal(0, role.pets.Find(d => d.id == starter).exp);
 		Until(() => !BattleManager.IsBattlePlaying());
 	}
 	[Fact]
