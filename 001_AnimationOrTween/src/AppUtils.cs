@@ -255,11 +255,11 @@ public class AppUtils
 	// 场景
 	//------------------------------------------------------
 
-	/** 把位置放到地面上：从高处向下打射线，打不到时用 offset 修正后的原位置 */
+	/** 把位置放到地面上：从高处向下对地面层（Terrain）打射线，打不到时用 offset 修正后的原位置 */
 	public static Vector3 GetSceneStandPosition(Vector3 position, Vector3 offset = default(Vector3)) {
 		RaycastHit hit;
 		Vector3 from = new Vector3(position.x, position.y + 100f, position.z);
-		if (Physics.Raycast(from, Vector3.down, out hit, 200f)) {
+		if (Physics.Raycast(from, Vector3.down, out hit, 200f, 1 << LayerMask.NameToLayer("Terrain"))) {
 			return hit.point + offset;
 		}
 		return position + offset;

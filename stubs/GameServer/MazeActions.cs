@@ -3,7 +3,9 @@
 using System;
 using System.Collections.Generic;
 using cn.gecko.broadcast;
+using cn.gecko.player.data;
 using com.obrevel.xy.modules.maze.dto;
+using com.obrevel.xy.modules.player.data;
 using com.obrevel.xy.modules.player.dto;
 using com.obrevel.xy.modules.scene.data;
 using com.obrevel.xy.modules.scene.dto;
@@ -15,6 +17,8 @@ namespace GameServer
 		/// <summary>StaticConfig rows: gold a delay costs (times the delays so far plus one), minutes a delay adds.</summary>
 		const int CONFIG_MAZE_DELAY_GOLD = 1301;
 		const int CONFIG_MAZE_DELAY_MINUTES = 1302;
+		/// <summary>StaticConfig row: the eye stones (StaticConfig 1116's item) a way straight down costs.</summary>
+		const int CONFIG_MAZE_DIRECT_STONES = 1342;
 		/// <summary>Minutes the maze stays open.</summary>
 		const int MAZE_MINUTES = 30;
 		/// <summary>The TraceType row of a maze delay's gold.</summary>
@@ -25,6 +29,7 @@ namespace GameServer
 			_handlers["/maze/deliver"] = MazeDeliver;
 			_handlers["/maze/quit"] = MazeQuit;
 			_handlers["/maze/delay"] = MazeDelay;
+			_handlers["/maze/directDeliver"] = MazeDirectDeliver;
 		}
 
 		List<SceneMap> MazeLayers()
@@ -79,6 +84,38 @@ namespace GameServer
 			dto.maxLayer = layers.Count;
 			session.notifies.Add(dto);
 			return new SuccessResponse();
+		}
+
+		/// <summary>directDeliver(): from a layer on to the next at once, for its eye stones; those short are paid in gold at the
+		/// stone's price.</summary>
+		GeneralResponse MazeDirectDeliver(Session session, List<object> args)
+		{
+			PlayerState p = session.player;
+			if (p.mazeLayer == 0 || p.mazeExpireAt <= Now())
+			{
+				return Error("不在迷宫中");
+			}
+			int stone = Config(CONFIG_EYE_STONE, 0);
+			int need = Config(CONFIG_MAZE_DIRECT_STONES, 1);
+			int have = Math.Min(p.BagCount(stone), need);
+			Props props = _tables.Row<GeneralItem>(stone) as Props;
+			int gold = (need - have) * (props != null ? props.buyPrice : 0);
+			if (p.gold < gold)
+			{
+				return Error("元宝不足");
+			}
+			GeneralResponse down = MazeDeliver(session, args);
+			if (!(down is SuccessResponse))
+			{
+				return down;
+			}
+			if (have > 0) session.notifies.Insert(0, p.BagTake(stone, have, TRACE_MAZE));
+			if (gold > 0)
+			{
+				p.gold -= gold;
+				session.notifies.Insert(0, Wealth(p, TRACE_MAZE));
+			}
+			return down;
 		}
 
 		/// <summary>quit(): out of the maze, back where the role came from.</summary>

@@ -313,16 +313,45 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		(WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
 	}
 
+	/// <summary>A tap on the ground point (x, z), as the host's tap: the hero walks there and meets who stands there.</summary>
+	static void Tap(float x, float z)
+	{
+		UnityEngine.Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new UnityEngine.Vector3(x, 0f, z));
+		UnityEngine.Input.SetMouseButton(0, true);
+		UnityEngine.FrameLoop.Tick(1f / 30f);
+		UnityEngine.Input.SetMouseButton(0, false);
+	}
+
 	[Fact]
-	public void MazeIsEnteredGoesDownALayerRefusesADelayWithoutGoldAndIsLeft()
+	public void MazeIsEnteredGoesDownALayerByStoneOrPortalRefusesADelayWithoutGoldAndIsLeft()
 	{
 		EnterCity("maze1", "迷宫客");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Gm("#add_item 24036 1");
+		Until(() => PacketModel.Instance.getPropNumByID(24036) == 1);
+		ProxyTestModule.Close();
 		ReachMazePortal(24051);
-		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
-		Assert.Equal("幻影迷宫", Text(MAZE + "SceneNameLbl"));
+		Until(() => Find(MAZE + "Btns/NextBtn") != null && Text(MAZE + "SceneNameLbl") == "幻影迷宫·第1层");
+		// 下一层 for the eye stone
+		Click(MAZE + "Btns/NextBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(MAZE + "SceneNameLbl") == "幻影迷宫·第2层" && PacketModel.Instance.getPropNumByID(24036) == 0);
+		Click(MAZE + "Btns/LeaveBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫·第1层");
+		Assert.Equal("幻影迷宫·第1层", Text(MAZE + "SceneNameLbl"));
 		Until(() => Text(MAZE + "RemainTimeLbl").StartsWith("00:29:"));
-		ReachMazePortal(24052);
+		// a tap on the portal 迷宫深处 walks the hero to it, and it takes the hero down
+		Until(() => WorldManager.Instance.GetNpcView().GetNpcUnit(24052) != null && WorldManager.Instance.GetNpcView().GetNpcUnit(24052).GetNpcColliderGO() != null);
+		Tap(14, 8);
 		Until(() => Find(MAZE + "Btns/NextBtn") == null);
+		Assert.Equal("幻影迷宫·第2层", Text(MAZE + "SceneNameLbl"));
 		Click(MAZE + "Btns/DelayedBtn");
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
@@ -338,7 +367,7 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	{
 		EnterCity("maze2", "迷途客");
 		ReachMazePortal(24051);
-		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫·第1层");
 		// the maze's time is run down on the server: it puts the role back and tells the client
 		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("迷途客");
 		me.mazeExpireAt = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
