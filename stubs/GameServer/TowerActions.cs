@@ -128,7 +128,7 @@ namespace GameServer
 		void TowerBattleWon(Session session)
 		{
 			PlayerState p = session.player;
-			TowerFloorPassed(p, _tables.Row<Tower>(p.towerId), new List<ItemDto>());
+			TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), new List<ItemDto>());
 			p.towerId++;
 		}
 
@@ -150,6 +150,7 @@ namespace GameServer
 				rank.playerDto.nickname = climbers[i].nickname;
 				rank.playerDto.grade = climbers[i].grade;
 				rank.playerDto.gender = climbers[i].gender;
+				rank.combatPower = Fighting(climbers[i]);
 				dto.ranks.Add(rank);
 			}
 			return dto;
@@ -257,7 +258,7 @@ namespace GameServer
 			return dto;
 		}
 
-		/// <summary>Brings the mop-up up to now: each floor done gives its monsters' drops and moves the run on (a notify
+		/// <summary>Brings the mop-up up to now: each floor done gives its rewards and moves the run on (a notify
 		/// each); when the last is done the mop-up stops and says so.</summary>
 		void TowerProgress(Session session)
 		{
@@ -272,7 +273,7 @@ namespace GameServer
 			int before = p.copper;
 			while (p.towerId < p.towerAutoFrom + done && p.towerId <= p.towerAutoTo)
 			{
-				TowerFloorPassed(p, _tables.Row<Tower>(p.towerId), p.towerReport);
+				TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), p.towerReport);
 				p.towerId++;
 				TowerLevelUpdateNotify level = new TowerLevelUpdateNotify();
 				level.newLevel = p.towerId;
@@ -288,10 +289,20 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>A floor passed: the drops of the monsters of its NPC (by difficulty) go to the role and to the report;
-		/// the best floor rises.</summary>
-		void TowerFloorPassed(PlayerState p, Tower tower, List<ItemDto> report)
+		/// <summary>A floor passed: its fall group (the Tower row's, by difficulty) gives silver and exp, and the monsters of its
+		/// NPC (by difficulty) drop their fall rows' props into the bag at their rates; all go to the report; the best floor rises.</summary>
+		void TowerFloorPassed(Session session, Tower tower, List<ItemDto> report)
 		{
+			PlayerState p = session.player;
+			FallGroup group = tower != null && tower.fallGroupId.Count >= p.towerDifficulty ? _tables.Row<FallGroup>(tower.fallGroupId[p.towerDifficulty - 1]) : null;
+			foreach (int fallId in group != null ? group.fallItemId : new List<int>())
+			{
+				FallItem fall = _tables.Row<FallItem>(fallId);
+				for (int i = 0; fall != null && i < fall.itemId.Count; i++)
+				{
+					TowerGive(p, report, fall.itemId[i], fall.itemCount[i]);
+				}
+			}
 			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
 			if (npc != null)
 			{
@@ -301,6 +312,10 @@ namespace GameServer
 					FallItem fall = _tables.Row<FallItem>(monster.fallItemId);
 					for (int i = 0; fall != null && i < fall.itemId.Count; i++)
 					{
+						if (_random.Next(10000) >= fall.itemRate[i]) continue;
+						cn.gecko.player.msg.PackItemNotify added = p.BagAdd(_tables, fall.itemId[i], fall.itemCount[i], TRACE_TOWER);
+						if (added == null) continue;
+						session.notifies.Add(added);
 						TowerGive(p, report, fall.itemId[i], fall.itemCount[i]);
 					}
 				}

@@ -57,6 +57,27 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
 	}
 
+	[Fact]
+	public void TowerFloorPreviewsItsMonstersDropAndTheRankingShowsTheClimbersPower()
+	{
+		EnterCity("tower5", "塔中人");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		// the floor's preview names what its monster drops
+		const string DROP = CHALLENGE + "DropOut/Table/TrophyItemCellPrefab(Clone)/Name";
+		Until(() => Find(DROP) != null);
+		Assert.Matches(@"^\[\w+\]妖灵经验丹\[-\]$", Text(DROP));
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Assert.Equal(1, GameServer.GameServerStub.PlayerOnline("塔中人").BagCount(20501));
+		Click(CHALLENGE + "RankBtn");
+		const string RANK = "UILayer/TowerRankingListView(Clone)/Table/TowerRankingItem(Clone)/";
+		Until(() => Find(RANK + "Fighting") != null);
+		Assert.Matches(@"^\[\w+\]塔中人\[-\]$", Text(RANK + "Name"));
+		Assert.Matches(@"^\[\w+\][1-9]\d*\[-\]$", Text(RANK + "Fighting"));
+	}
+
 	/// <summary>Opens the tower, wins its first floor, goes back and starts the mop-up (its gold completion offered).</summary>
 	static void StartMopUpAfterTheFirstFloor()
 	{
