@@ -344,26 +344,9 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	[Fact]
-	public void MazeIsEnteredGoesDownALayerByStoneOrPortalRefusesADelayWithoutGoldAndIsLeft()
+	public void MazeIsEnteredGoesDownALayerRefusesADelayWithoutGoldAndIsLeft()
 	{
 		EnterCity("maze1", "迷宫客");
-		System.DateTime start = System.DateTime.UtcNow;
-		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
-		Gm("#add_item 24036 1");
-		Until(() => PacketModel.Instance.getPropNumByID(24036) == 1);
-		ProxyTestModule.Close();
-		ReachMazePortal(24051);
-		Until(() => Find(MAZE + "Btns/NextBtn") != null && Text(MAZE + "SceneNameLbl") == "幻影迷宫·第1层");
-		// 下一层 for the eye stone
-		Click(MAZE + "Btns/NextBtn");
-		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
-		Click("UILayer/ConfirmWindow(Clone)/OkButton");
-		Until(() => Text(MAZE + "SceneNameLbl") == "幻影迷宫·第2层" && PacketModel.Instance.getPropNumByID(24036) == 0);
-		Click(MAZE + "Btns/LeaveBtn");
-		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
-		Click("UILayer/ConfirmWindow(Clone)/OkButton");
-		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
-
 		ReachMazePortal(24051);
 		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫·第1层");
 		Assert.Equal("幻影迷宫·第1层", Text(MAZE + "SceneNameLbl"));
@@ -381,6 +364,26 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
 		Until(() => Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "主城" && Find(MAZE + "Btns/LeaveBtn") == null);
+	}
+
+	[Fact]
+	public void MazeNextLayerCostsAnEyeStoneOrItsPriceInGold()
+	{
+		EnterCity("maze3", "探路客");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Gm("#add_gold 100");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 100);
+		ProxyTestModule.Close();
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "Btns/NextBtn") != null && Text(MAZE + "SceneNameLbl") == "幻影迷宫·第1层");
+		// without a stone, its price in gold (the box ticked)
+		Click(MAZE + "Btns/NextBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Assert.Equal("可消耗1个天眼石瞬间到达下一层迷宫", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CheckBox");
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(MAZE + "SceneNameLbl") == "幻影迷宫·第2层" && PlayerModel.Instance.GetPlayer().wealth.gold == 0);
 	}
 
 	[Fact]
