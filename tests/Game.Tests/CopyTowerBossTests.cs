@@ -57,6 +57,27 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Assert.Equal("暂时无人入榜", Text("UILayer/TowerRankingListView(Clone)/NoRankLbl"));
 	}
 
+	[Fact]
+	public void TowerFloorPreviewsItsMonstersDropAndTheRankingShowsTheClimbersPower()
+	{
+		EnterCity("tower5", "塔中人");
+		OpenTower();
+		Click(ENTRY + "BeginChallengeBtn");
+		// the floor's preview names what its monster drops
+		const string DROP = CHALLENGE + "DropOut/Table/TrophyItemCellPrefab(Clone)/Name";
+		Until(() => Find(DROP) != null);
+		Assert.Matches(@"^\[\w+\]妖灵经验丹\[-\]$", Text(DROP));
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Assert.Equal(1, GameServer.GameServerStub.PlayerOnline("塔中人").BagCount(20501));
+		Click(CHALLENGE + "RankBtn");
+		const string RANK = "UILayer/TowerRankingListView(Clone)/Table/TowerRankingItem(Clone)/";
+		Until(() => Find(RANK + "Fighting") != null);
+		Assert.Matches(@"^\[\w+\]塔中人\[-\]$", Text(RANK + "Name"));
+		Assert.Matches(@"^\[\w+\][1-9]\d*\[-\]$", Text(RANK + "Fighting"));
+	}
+
 	/// <summary>Opens the tower, wins its first floor, goes back and starts the mop-up (its gold completion offered).</summary>
 	static void StartMopUpAfterTheFirstFloor()
 	{
@@ -312,16 +333,28 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		(WorldManager.Instance.GetNpcView().GetNpcUnit(npcId) as TriggerNpcUnit).DoTrigger();
 	}
 
+	/// <summary>A tap on the ground point (x, z), as the host's tap: the hero walks there and meets who stands there.</summary>
+	static void Tap(float x, float z)
+	{
+		UnityEngine.Input.mousePosition = LayerManager.Instance.getWorldCamera().WorldToScreenPoint(new UnityEngine.Vector3(x, 0f, z));
+		UnityEngine.Input.SetMouseButton(0, true);
+		UnityEngine.FrameLoop.Tick(1f / 30f);
+		UnityEngine.Input.SetMouseButton(0, false);
+	}
+
 	[Fact]
 	public void MazeIsEnteredGoesDownALayerRefusesADelayWithoutGoldAndIsLeft()
 	{
 		EnterCity("maze1", "迷宫客");
 		ReachMazePortal(24051);
-		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
-		Assert.Equal("幻影迷宫", Text(MAZE + "SceneNameLbl"));
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫·第1层");
+		Assert.Equal("幻影迷宫·第1层", Text(MAZE + "SceneNameLbl"));
 		Until(() => Text(MAZE + "RemainTimeLbl").StartsWith("00:29:"));
-		ReachMazePortal(24052);
+		// a tap on the portal 迷宫深处 walks the hero to it, and it takes the hero down
+		Until(() => WorldManager.Instance.GetNpcView().GetNpcUnit(24052) != null && WorldManager.Instance.GetNpcView().GetNpcUnit(24052).GetNpcColliderGO() != null);
+		Tap(14, 8);
 		Until(() => Find(MAZE + "Btns/NextBtn") == null);
+		Assert.Equal("幻影迷宫·第2层", Text(MAZE + "SceneNameLbl"));
 		Click(MAZE + "Btns/DelayedBtn");
 		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
 		Click("UILayer/ConfirmWindow(Clone)/OkButton");
@@ -333,11 +366,31 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	[Fact]
+	public void MazeNextLayerCostsAnEyeStoneOrItsPriceInGold()
+	{
+		EnterCity("maze3", "探路客");
+		System.DateTime start = System.DateTime.UtcNow;
+		Until(() => System.DateTime.UtcNow > start.AddSeconds(1.5));
+		Gm("#add_gold 100");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 100);
+		ProxyTestModule.Close();
+		ReachMazePortal(24051);
+		Until(() => Find(MAZE + "Btns/NextBtn") != null && Text(MAZE + "SceneNameLbl") == "幻影迷宫·第1层");
+		// without a stone, its price in gold (the box ticked)
+		Click(MAZE + "Btns/NextBtn");
+		Until(() => Find("UILayer/ConfirmWindow(Clone)/OkButton") != null);
+		Assert.Equal("可消耗1个天眼石瞬间到达下一层迷宫", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Click("UILayer/ConfirmWindow(Clone)/CheckBox");
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Text(MAZE + "SceneNameLbl") == "幻影迷宫·第2层" && PlayerModel.Instance.GetPlayer().wealth.gold == 0);
+	}
+
+	[Fact]
 	public void MazeWhoseTimeIsUpPutsTheRoleBackInTheCity()
 	{
 		EnterCity("maze2", "迷途客");
 		ReachMazePortal(24051);
-		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫");
+		Until(() => Find(MAZE + "SceneNameLbl") != null && Text("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName") == "幻影迷宫·第1层");
 		// the maze's time is run down on the server: it puts the role back and tells the client
 		GameServer.PlayerState me = GameServer.GameServerStub.PlayerOnline("迷途客");
 		me.mazeExpireAt = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
