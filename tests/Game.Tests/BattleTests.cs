@@ -202,6 +202,18 @@ public class BattlePlayTests : Play
 		Input.SetMouseButton(0, false);
 	}
 
+	/// <summary>Opens the map window's list of the players in the scene; the path of its first player's cell.</summary>
+	static string ShowScenePlayers()
+	{
+		Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
+		const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
+		const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
+		Until(() => Find(PLAYERS + "ShowBtn") != null);
+		Click(PLAYERS + "ShowBtn");
+		Until(() => Find(CELL) != null);
+		return CELL;
+	}
+
 	static string Field(MonsterController.MonsterSide side)
 	{
 		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
@@ -462,6 +474,7 @@ public class BattlePlayTests : Play
 		// the inviter's leaving is told to this side while it is still on line
 		Until(() => GameServer.GameServerStub.PlayerOnline("挑战者") == null);
 	}
+
 	[Fact]
 	public void InviterWaitsInTheTimerWindowAndCancelsTheInvitation()
 	{
@@ -473,12 +486,7 @@ public class BattlePlayTests : Play
 			GameServer.PlayerState invitee = null;
 			Until(() => (invitee = GameServer.GameServerStub.PlayerOnline("被邀者")) != null);
 			// the map window's list of the players in the scene: the other role's sparring button
-			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
-			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
-			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
-			Until(() => Find(PLAYERS + "ShowBtn") != null);
-			Click(PLAYERS + "ShowBtn");
-			Until(() => Find(CELL) != null);
+			string CELL = ShowScenePlayers();
 			Click(CELL);
 			Click(CELL + "/PlayerControlPanel/ItemTable/4_Pvp");
 
@@ -505,12 +513,7 @@ public class BattlePlayTests : Play
 			GameServer.PlayerState fighter = null;
 			Until(() => (fighter = GameServer.GameServerStub.PlayerOnline("战斗者")) != null);
 			// the map window's list of the players in the scene: watching one who is not fighting is refused
-			Click("UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/ScenesName");
-			const string PLAYERS = "UILayer/MapAndScenesWin(Clone)/Win/PlayerPanel/";
-			const string CELL = PLAYERS + "Players/Grid/ScenesPlayerCell(Clone)";
-			Until(() => Find(PLAYERS + "ShowBtn") != null);
-			Click(PLAYERS + "ShowBtn");
-			Until(() => Find(CELL) != null);
+			string CELL = ShowScenePlayers();
 			Assert.Equal("战斗者 Lv1", Text(CELL + "/NameTable/NameLabel"));
 			Click(CELL);
 			Click(CELL + "/PlayerControlPanel/ItemTable/6_watch");
