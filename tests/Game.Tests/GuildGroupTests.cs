@@ -459,8 +459,11 @@ public class GuildGroupTests : Play, System.IDisposable
 		{
 			other.MakeRole("g2landless", "散人辰");
 			other.Send("/scene/transmit", 2601);
-			System.Threading.Thread.Sleep(300);
-			Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("散人辰").sceneId);
+			// a walk sent after it is served after it: the refusal has come once the walk has
+			other.Send("/scene/planWalk", 10f, 6f);
+			GameServer.PlayerState them = null;
+			Until(() => (them = GameServer.GameServerStub.PlayerOnline("散人辰")) != null && them.x == 10f);
+			Assert.Equal(1001, them.sceneId);
 		}
 		Gone("散人辰");
 	}
