@@ -38,6 +38,18 @@ public class PacketTests : Play
 		return false;
 	}
 
+	/// <summary>Whether a request of that action is still unanswered on the link.</summary>
+	static bool Asking(string action)
+	{
+		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		object manager = typeof(SocketManager).GetField("_instance", Any).GetValue(null);
+		object socket = typeof(SocketManager).GetField("m_Socket", Any).GetValue(manager);
+		List<object> pending = new List<object>();
+		foreach (object p in (System.Collections.IEnumerable)typeof(XSocket).GetField("_waiting", Any).GetValue(socket)) pending.Add(p);
+		foreach (object p in ((System.Collections.IDictionary)typeof(XSocket).GetField("_sent", Any).GetValue(socket)).Values) pending.Add(p);
+		return pending.Exists(p => ((cn.gecko.broadcast.GeneralRequest)p.GetType().GetField("request").GetValue(p)).action == action);
+	}
+
 	static string LastTip()
 	{
 		string text = null;
@@ -48,7 +60,8 @@ public class PacketTests : Play
 		return text;
 	}
 
-	/// <summary>Enters the city and waits for this role's bag. The bag model is a singleton that listens for the bag's
+	/// <summary>Enters the city and waits for this role's bag (asked for on the main UI's setup and again on the first entry
+	/// into the world: both answers in). The bag model is a singleton that listens for the bag's
 	/// notifies from its first use on; in a game run it lives as long as the link, but here a run holds several
 	/// sessions, each with a new link: the model is put back on this one when an earlier session made it.</summary>
 	void EnterWithBag(string account, string nickname)
@@ -60,7 +73,7 @@ public class PacketTests : Play
 			ListenerRegister.regDtoExcuter(typeof(cn.gecko.player.msg.PackItemNotify), PacketModel.Instance);
 			ListenerRegister.regDtoExcuter(typeof(cn.gecko.player.msg.BackpackCapabillityNotify), PacketModel.Instance);
 		}
-		Until(() => PacketModel.Instance.GetBackpackDto() != null && PacketModel.Instance.GetBackpackDto() != before);
+		Until(() => PacketModel.Instance.GetBackpackDto() != null && PacketModel.Instance.GetBackpackDto() != before && !Asking("/backpack/getBackpack"));
 	}
 
 	/// <summary>A GM command sent from the developer test window, as a tester types it (the window stays open).</summary>
