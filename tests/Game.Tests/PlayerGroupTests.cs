@@ -130,6 +130,7 @@ public class PlayerGroupTests : Play
 		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("兑换者");
 		int had = role.BagCount(21007);
 		const string WIN = "UILayer/AuthcodeWin(Clone)/";
+		bool given = false;
 		foreach (string code in new string[] { "XINSHOU2026", "XINSHOU2026", "NOSUCHCODE" })
 		{
 			(WorldManager.Instance.GetWorldView().GetNpcView().GetNpcUnit(17003) as TriggerNpcUnit).DoTrigger();
@@ -141,11 +142,12 @@ public class PlayerGroupTests : Play
 			Type(WIN + "CodeInput", code);
 			Click(WIN + "GainBtn");
 			Until(() => Find("UILayer/AuthcodeWin(Clone)") == null);
-			if (code == "XINSHOU2026") Until(() => TipShown("领取礼品成功") || TipShown("已领取过该礼包"));
+			// the second use of the code waits for its own answer, not the first one's tip still standing
+			if (code == "XINSHOU2026") Until(() => TipShown(given ? "已领取过该礼包" : "领取礼品成功"));
+			given = true;
 		}
 		Until(() => TipShown("激活码无效"));
 		Assert.Equal(had + 1, role.BagCount(21007));
-		Assert.True(TipShown("已领取过该礼包"));
 	}
 
 	/// <summary>The dialogue's function cell whose label reads text.</summary>
