@@ -90,13 +90,14 @@ public class WorldGroupTests : Play
 		GameObject stick = Find("UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick");
 		UICamera.Press(stick, true);
 		UICamera.Drag(stick, new Vector2(0f, 50f));
-		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
+		Until(() => Find("WorldLayer/hero").transform.position.z > 25f);
 		UICamera.Press(stick, false);
+		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
 		Until(() => Position() != "x:32 y:18");
 		Assert.StartsWith("x:32 ", Position());
 
 		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
-		Tap(40f, 20f);
+		Tap(40.5f, 20.5f);
 		Until(() => Position() == "x:41 y:21");
 	}
 
