@@ -427,6 +427,7 @@ public class VersusTests : Play
 			Tap(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleBtn");
 			Until(() => Find(FIELD + "NumberLabel") != null && (int)BattleModel("state") == 2);
 			other.Send("/guildBattle/collect", 2651, 0);
+			Until(() => SeatHolders(2651, 0) == 1);
 			EnterFieldAndOpenPoint(8f, 10f);
 			Until(() => Find(SEATS + "Btn0").GetComponent<UISprite>().spriteName == "AttackBtn");
 			Tap(SEATS + "Btn0");
@@ -445,6 +446,14 @@ public class VersusTests : Play
 			Until(() => TipShown("秋明石+10，帮贡+5"));
 		}
 		Until(() => GameServer.GameServerStub.PlayerOnline("帮战庚") == null);
+	}
+
+	/// <summary>The roles at a seat of the field's resource point as the client holds them (the point's seats open with these).</summary>
+	static int SeatHolders(int npcId, int pos)
+	{
+		INpcUnit unit = WorldManager.Instance.GetNpcView() == null ? null : WorldManager.Instance.GetNpcView().GetNpcUnit(npcId);
+		object state = unit is ResourceCollectUnit ? typeof(ResourceCollectUnit).GetField("_stateDto", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(unit) : null;
+		return state == null ? 0 : ((com.obrevel.xy.modules.scene.dto.ResourceNpcStateDto)state).seats[pos].playerInfos.Count;
 	}
 
 	/// <summary>A property of the guild battle model (internal to the game).</summary>
@@ -497,7 +506,9 @@ public class VersusTests : Play
 			GameServer.PlayerState robber = null;
 			Until(() => (robber = GameServer.GameServerStub.PlayerOnline("劫匪庚")) != null && robber.point == 10);
 			other.Send("/escort/rob", me.id);
-			System.Threading.Thread.Sleep(300);
+			// a walk sent after it is served after it: the refusal has come once the walk has
+			other.Send("/scene/planWalk", 10f, 6f);
+			Until(() => robber.x == 10f);
 			Assert.Null(me.battle);
 			Assert.Equal(10, robber.point);
 
