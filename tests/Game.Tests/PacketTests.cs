@@ -150,9 +150,9 @@ public class PacketTests : Play
 		EnterWithBag("book1", "游记一");
 		OpenPacket();
 		Use(21005);
+		Until(() => TipShown("你读完了游记"));
 		Until(() => Server("book1").plots.Contains(2101));
 		Assert.Equal(0, Server("book1").BagCount(21005));
-		Assert.True(TipShown("你读完了游记"));
 		Assert.False(TipShown("剧情不存在"));
 		CloseMenu();
 	}
