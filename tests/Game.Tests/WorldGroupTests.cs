@@ -195,7 +195,7 @@ public class WorldGroupTests : Play
 		{
 			other.MakeRole("w6pet", "带宠子");
 			GameServer.PlayerState p = null;
-			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠子")) != null && p.pets != null);
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠子")) != null && p.pets != null && p.pets.Count > 0);
 			other.Send("/pet/follow", p.pets[0].id);
 			other.Send("/scene/transmit", 1001);
 			string holder = "WorldLayer/" + p.id + " FollowPet: " + p.pets[0].petId;
@@ -253,7 +253,7 @@ public class WorldGroupTests : Play
 		Until(() => Shown(AREA + "Scene_1002"));
 		Click(AREA + "Scene_1002");
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && MissionGuidePathFinder.Instance.GetNextNpc() == null);
-		Assert.Equal("x:8 y:8", Position());
+		Until(() => Position() == "x:8 y:8");
 	}
 
 	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
