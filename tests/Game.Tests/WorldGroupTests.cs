@@ -90,13 +90,14 @@ public class WorldGroupTests : Play
 		GameObject stick = Find("UILayer/MainUI(Clone)/JoystickAnchor/VirtualJoystick");
 		UICamera.Press(stick, true);
 		UICamera.Drag(stick, new Vector2(0f, 50f));
-		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
+		Until(() => Find("WorldLayer/hero").transform.position.z > 25f);
 		UICamera.Press(stick, false);
+		Until(() => GameServer.GameServerStub.PlayerOnline("行走丙").y > 25f);
 		Until(() => Position() != "x:32 y:18");
 		Assert.StartsWith("x:32 ", Position());
 
 		Click("UILayer/MainUI(Clone)/JoystickAnchor/JoystickSwitch");
-		Tap(40f, 20f);
+		Tap(40.5f, 20.5f);
 		Until(() => Position() == "x:41 y:21");
 	}
 
@@ -194,7 +195,7 @@ public class WorldGroupTests : Play
 		{
 			other.MakeRole("w6pet", "带宠子");
 			GameServer.PlayerState p = null;
-			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠子")) != null && p.pets != null);
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠子")) != null && p.pets != null && p.pets.Count > 0);
 			other.Send("/pet/follow", p.pets[0].id);
 			other.Send("/scene/transmit", 1001);
 			string holder = "WorldLayer/" + p.id + " FollowPet: " + p.pets[0].petId;
@@ -252,7 +253,7 @@ public class WorldGroupTests : Play
 		Until(() => Shown(AREA + "Scene_1002"));
 		Click(AREA + "Scene_1002");
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && MissionGuidePathFinder.Instance.GetNextNpc() == null);
-		Assert.Equal("x:8 y:8", Position());
+		Until(() => Position() == "x:8 y:8");
 	}
 
 	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
