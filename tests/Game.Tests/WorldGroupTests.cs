@@ -214,7 +214,8 @@ public class WorldGroupTests : Play
 
 	// W5: the scene name opens the map window on the area map, which shows the area's scenes from the server (areaMap);
 	// the world map tab shows the areas. A click on the scene the hero stands in is refused with a tip; a click on the
-	// other scene walks the hero there (through the city's gate) and closes the window.
+	// other scene walks the hero there (through the city's gate) and closes the window; the route ends where the gate puts
+	// the hero, at (8, 8) of 青竹林.
 	[Fact]
 	public void MapWindowShowsAreaAndWalksToAnotherScene()
 	{
@@ -238,22 +239,7 @@ public class WorldGroupTests : Play
 		Until(() => !Shown("UILayer/MapAndScenesWin(Clone)"));
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林");
 		Assert.Equal(1002, GameServer.GameServerStub.PlayerOnline("地图戊").sceneId);
-	}
-
-	// W5: the map window's walk ends in the scene it leads to: the route drops once the gate has put the hero at
-	// (8, 8) of 青竹林, where it stays.
-	[Fact]
-	public void MapWindowWalkEndsWhereTheGatePutsTheHero()
-	{
-		EnterCity("w5stay", "地图己");
-		Until(() => !UIManager.UILOCK);
-		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
-		Click(MAIN + "TopRightAnchor/ScenesName");
-		const string AREA = "UILayer/MapAndScenesWin(Clone)/Win/WorldMapPanel/MapView/MapGroupPrefab_1001(Clone)/";
-		Until(() => Shown(AREA + "Scene_1002"));
-		Click(AREA + "Scene_1002");
-		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "青竹林" && MissionGuidePathFinder.Instance.GetNextNpc() == null);
-		Until(() => Position() == "x:8 y:8");
+		Until(() => MissionGuidePathFinder.Instance.GetNextNpc() == null && Position() == "x:8 y:8");
 	}
 
 	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
