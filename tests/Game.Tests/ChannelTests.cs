@@ -80,5 +80,6 @@ public class ChannelTests : Play, IServiceProviderCallback
 		}
 		Assert.Equal(new[] { "com.obrevel.unity3d.umeng.UmengShareContent.openUmengShare" }, AndroidJavaObject.Calls);
 		Assert.Contains("我在" + GameInfo.GameName + "中得到了", log.ToString());
+		Assert.DoesNotContain("{N}", log.ToString());
 	}
 }
