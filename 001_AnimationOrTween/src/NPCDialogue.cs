@@ -709,6 +709,8 @@ public class NPCDialogue : MonoBehaviour
 
         GuideManager.Instance.CheckGuide();
         UIManager.Instance.ShowChatPanelEntrance();
+        UIManager.Instance.ShowNpcName();
+        UIManager.Instance.ShowPlayerNameMarksList();
 
         WorldView.ShowOtherPlayer = true;
         WorldManager.Instance.GetWorldView().CheckPlayerShowOrHide();

@@ -31,8 +31,8 @@ public class PlayerPetMountContent : MonoBehaviour
         _pageController.onPetItemSelected = OnPetItemSelected;
         _pageController.onPetReset = OnPetReset;
         _tipsLabel.text = I18nMessagesManager.gettext("您尚未获得可作为坐骑的妖灵");
-        // Paired with OnDisable; the world layer is shown when the panel wakes and hidden whenever
-        // it is disabled.
+        // Paired with OnResourceDestroy; the world layer is shown when the panel wakes and hidden
+        // when its tab tears it down, before the main menu's Close shows the world again.
         UIManager.Instance.ShowOrHideWorldLayer(true);
     }
 
@@ -41,7 +41,7 @@ public class PlayerPetMountContent : MonoBehaviour
         InitPageController();
     }
 
-    void OnDisable()
+    void OnResourceDestroy()
     {
         UIManager.Instance.ShowOrHideWorldLayer(false);
     }

@@ -348,8 +348,10 @@ public class PetTests : Play, System.IDisposable
 		Until(() => PetRidingModel.Instance.CurRidingPetID == 101);
 		Assert.Equal("下坐骑", Label(pane.gameObject, "rightContentAnchor/curPetInfoPan/PetRidingButton/Label"));
 		Assert.True(PetRidingModel.Instance.isOwnedMount(101));
-		// in the world the hero rides it, at the mount's speed
+		// in the world the hero rides it, at the mount's speed; the menu closed from this tab shows the world again
 		Until(() => hero.speed > walk);
+		Click(MENU + "ClosePanel/CloseButton");
+		Until(() => Find("UILayer/NewMainModulePrefab(Clone)") == null && Find("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2") != null);
 	}
 
 	[Fact]

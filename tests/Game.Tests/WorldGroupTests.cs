@@ -129,6 +129,22 @@ public class WorldGroupTests : Play
 		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
 	}
 
+	// W4: the merchant's dialogue hides the names over the hero and the NPCs, and the chief's mission mark; closing it shows
+	// them again.
+	[Fact]
+	public void ClosingNpcDialogueShowsTheNamesAndMissionMarksAgain()
+	{
+		EnterCity("w4close", "对话午");
+		Until(() => !UIManager.UILOCK);
+		Tap(36f, 22f);
+		const string DIALOGUE = "UILayer/NpcDialogue(Clone)/Dialogue/";
+		Until(() => Shown(DIALOGUE + "CloseButton"));
+		Assert.False(Shown("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
+		Click(DIALOGUE + "CloseButton");
+		Until(() => Shown("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2") && Shown("WorldLayer/npc_17001_17001/NpcNameAndMark/NpcNamePanel/NpcNameLabel")
+			&& Shown("WorldLayer/common_08@02_1801/NpcNameAndMark/MssionMark"));
+	}
+
 	// W4: in the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
 	// text; when it is full the herb is in the bag. With no room in the bag the server refuses it.
 	[Fact]
