@@ -709,8 +709,10 @@ public class NPCDialogue : MonoBehaviour
 
         GuideManager.Instance.CheckGuide();
         UIManager.Instance.ShowChatPanelEntrance();
+        UIManager.Instance.ShowMissionMark();
         UIManager.Instance.ShowNpcName();
         UIManager.Instance.ShowPlayerNameMarksList();
+        PetRidingModel.Instance.ShowRidingPet();
 
         WorldView.ShowOtherPlayer = true;
         WorldManager.Instance.GetWorldView().CheckPlayerShowOrHide();
