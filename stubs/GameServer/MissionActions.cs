@@ -227,7 +227,7 @@ namespace GameServer
 			}
 			if (exp > 0)
 			{
-				session.notifies.Add(GainExp(p, exp, TRACE_MISSION_SUBMIT));
+				GainExp(session, exp, TRACE_MISSION_SUBMIT);
 			}
 			return rewards;
 		}
@@ -287,26 +287,6 @@ namespace GameServer
 			}
 			p.missions.Remove(m.id);
 			return new SuccessResponse();
-		}
-
-		/// <summary>Adds exp to the role, raising its grade while the ExpGrade rows allow; the notify that tells it.</summary>
-		PlayerExpNotify GainExp(PlayerState p, long exp, int traceTypeId)
-		{
-			PlayerExpNotify notify = new PlayerExpNotify();
-			notify.oldGrade = p.grade;
-			p.exp += exp;
-			ExpGrade row = _tables.Row<ExpGrade>(p.grade);
-			while (row != null && p.exp >= row.needExp && _tables.Row<ExpGrade>(p.grade + 1) != null)
-			{
-				p.exp -= row.needExp;
-				p.grade++;
-				row = _tables.Row<ExpGrade>(p.grade);
-			}
-			notify.playerId = p.id;
-			notify.exp = p.exp;
-			notify.grade = p.grade;
-			notify.traceTypeId = traceTypeId;
-			return notify;
 		}
 
 		// The bounty board (the cycle-refresh missions): a few CycleMission rows of the bounty type, each with a reward
@@ -535,7 +515,7 @@ namespace GameServer
 				}
 				if (exp > 0)
 				{
-					session.notifies.Add(GainExp(p, exp, TRACE_BOUNTY));
+					GainExp(session, exp, TRACE_BOUNTY);
 					rewards.rewardArray.Add(new ItemDto { itemId = ITEM_EXP, itemCount = exp });
 				}
 			}
@@ -664,7 +644,7 @@ namespace GameServer
 			}
 			if (exp > 0)
 			{
-				session.notifies.Add(GainExp(p, exp, TRACE_CYCLE));
+				GainExp(session, exp, TRACE_CYCLE);
 				rewards.rewardArray.Add(new ItemDto { itemId = ITEM_EXP, itemCount = (int)exp });
 			}
 			session.notifies.Add(CycleProgress(p));

@@ -122,7 +122,8 @@ namespace GameServer
 			return round;
 		}
 
-		/// <summary>Ends the role's battle: a won PvE battle gives exp (player and lineup pets) and silver after the monsters' grades;
+		/// <summary>Ends the role's battle: a won tower fight gives its floor's rewards (TowerBattleWon), another won PvE battle
+		/// gives exp (player and lineup pets) and silver after the monsters' grades;
 		/// a lost one leaves the role dead (PlayerState.died) when its tollgate has a relive point.</summary>
 		GameReport Report(Session session, StandInBattle battle)
 		{
@@ -139,7 +140,11 @@ namespace GameServer
 			mine.items = new List<ItemDto>();
 			mine.petIds = new List<int>();
 			mine.playerPetIds = new List<string>();
-			if (battle.winId == p.id && battle.video is PveGameVideo)
+			if (battle.winId == p.id && battle.video is TowerPveGameVideo)
+			{
+				TowerBattleWon(session, mine);
+			}
+			else if (battle.winId == p.id && battle.video is PveGameVideo)
 			{
 				int exp = 0, silver = 0;
 				foreach (SoldierDto s in battle.b.first.soldiers)
@@ -156,14 +161,10 @@ namespace GameServer
 				mine.items.Add(new ItemDto { itemId = ITEM_PET_EXP, itemCount = exp });
 				session.notifies.Add(Wealth(p, TRACE_BATTLE));
 				PetsGainExp(session, battle, exp, mine.playerPetIds);
-				if (battle.video is TowerPveGameVideo) TowerBattleWon(session);
-				else
-				{
-					SceneBossKilled(((PveGameVideo)battle.video).npcMonsterId, p);
-					MissionMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
-					CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
-					ActiveDone(session, ACTIVE_MONSTER_BATTLE);
-				}
+				SceneBossKilled(((PveGameVideo)battle.video).npcMonsterId, p);
+				MissionMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
+				CopyMonsterBeaten(session, ((PveGameVideo)battle.video).npcMonsterId);
+				ActiveDone(session, ACTIVE_MONSTER_BATTLE);
 			}
 			else if (battle.tollgate != null && battle.tollgate.reliveSceneId != 0)
 			{

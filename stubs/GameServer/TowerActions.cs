@@ -124,11 +124,15 @@ namespace GameServer
 			return video;
 		}
 
-		/// <summary>A tower fight won (the PvE report calls it): the floor is passed, the run goes on to the next.</summary>
-		void TowerBattleWon(Session session)
+		/// <summary>A tower fight won (the PvE report calls it): the floor is passed, its rewards shown in the report; the run
+		/// goes on to the next.</summary>
+		void TowerBattleWon(Session session, PlayerGameReport mine)
 		{
 			PlayerState p = session.player;
-			TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), new List<ItemDto>());
+			int grade = p.grade;
+			TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), mine.items, mine.playerPetIds);
+			mine.playerUpgrade = p.grade > grade;
+			session.notifies.Add(Wealth(p, TRACE_TOWER));
 			p.towerId++;
 		}
 
@@ -270,16 +274,16 @@ namespace GameServer
 			PlayerState p = session.player;
 			if (p.towerState != TowerDto.TowerState_AUTOGAME) return;
 			int done = (int)((DateTime.UtcNow - p.towerAutoStart).TotalSeconds / Config(CONFIG_TOWER_FLOOR_SECONDS, 60));
-			int before = p.copper;
+			int before = p.silver;
 			while (p.towerId < p.towerAutoFrom + done && p.towerId <= p.towerAutoTo)
 			{
-				TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), p.towerReport);
+				TowerFloorPassed(session, _tables.Row<Tower>(p.towerId), p.towerReport, new List<string>());
 				p.towerId++;
 				TowerLevelUpdateNotify level = new TowerLevelUpdateNotify();
 				level.newLevel = p.towerId;
 				session.notifies.Add(level);
 			}
-			if (p.copper != before) session.notifies.Add(Wealth(p, TRACE_TOWER));
+			if (p.silver != before) session.notifies.Add(Wealth(p, TRACE_TOWER));
 			if (p.towerId > p.towerAutoTo)
 			{
 				p.towerState = TowerDto.TowerState_STOP;
@@ -290,8 +294,9 @@ namespace GameServer
 		}
 
 		/// <summary>A floor passed: its fall group (the Tower row's, by difficulty) gives silver and exp, and the monsters of its
-		/// NPC (by difficulty) drop their fall rows' props into the bag at their rates; all go to the report; the best floor rises.</summary>
-		void TowerFloorPassed(Session session, Tower tower, List<ItemDto> report)
+		/// NPC (by difficulty) drop their fall rows' props into the bag at their rates; all go to the report; the best floor rises.
+		/// Pets that grade up are named in upgraded.</summary>
+		void TowerFloorPassed(Session session, Tower tower, List<ItemDto> report, List<string> upgraded)
 		{
 			PlayerState p = session.player;
 			FallGroup group = tower != null && tower.fallGroupId.Count >= p.towerDifficulty ? _tables.Row<FallGroup>(tower.fallGroupId[p.towerDifficulty - 1]) : null;
@@ -300,7 +305,7 @@ namespace GameServer
 				FallItem fall = _tables.Row<FallItem>(fallId);
 				for (int i = 0; fall != null && i < fall.itemId.Count; i++)
 				{
-					TowerGive(p, report, fall.itemId[i], fall.itemCount[i]);
+					TowerGive(session, report, upgraded, fall.itemId[i], fall.itemCount[i]);
 				}
 			}
 			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
@@ -316,7 +321,7 @@ namespace GameServer
 						cn.gecko.player.msg.PackItemNotify added = p.BagAdd(_tables, fall.itemId[i], fall.itemCount[i], TRACE_TOWER);
 						if (added == null) continue;
 						session.notifies.Add(added);
-						TowerGive(p, report, fall.itemId[i], fall.itemCount[i]);
+						TowerGive(session, report, upgraded, fall.itemId[i], fall.itemCount[i]);
 					}
 				}
 			}
@@ -327,11 +332,18 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Gives an item (2 copper, 4 the role's exp, 5 pets' exp, as the mop-up view reads them) and adds it to the report.</summary>
-		static void TowerGive(PlayerState p, List<ItemDto> report, int itemId, int count)
+		/// <summary>Gives an item (2 silver, 4 the role's exp, 5 the lineup pets' exp, the bench's share to the bench, as the
+		/// battle report reads them) and adds it to the report.</summary>
+		void TowerGive(Session session, List<ItemDto> report, List<string> upgraded, int itemId, int count)
 		{
-			if (itemId == 2) p.copper += count;
-			else if (itemId == 4) p.exp += count;
+			PlayerState p = session.player;
+			if (itemId == ITEM_SILVER) p.silver += count;
+			else if (itemId == ITEM_EXP) GainExp(session, count, TRACE_TOWER);
+			else if (itemId == ITEM_PET_EXP)
+			{
+				foreach (string id in p.firstLineup) PetGainExp(session, FindPet(p, id), count, upgraded);
+				foreach (string id in p.benchLineup) PetGainExp(session, FindPet(p, id), count * Config(CONFIG_BENCH_PET_EXP, 0) / 10000, upgraded);
+			}
 			foreach (ItemDto item in report)
 			{
 				if (item.itemId == itemId)

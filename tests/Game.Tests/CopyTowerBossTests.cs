@@ -108,6 +108,10 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl") != null);
 		Assert.Equal("本次扫到[2aff00]2[-]层:", Text("UILayer/TowerMopUpFinishView(Clone)/TowerIdLbl"));
 		Assert.StartsWith("人物经验:[2aff00] + 10", Text("UILayer/TowerMopUpFinishView(Clone)/RewardLbl"));
+		// the floor won and the floor mopped up gave their own rewards: 20 silver, 10 exp and 8 pet exp each
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 1040 && PlayerModel.Instance.GetPlayer().exp == 20);
+		GameServer.PlayerState role = GameServer.GameServerStub.PlayerOnline("登塔者");
+		Assert.Equal(16, role.pets.Find(d => d.id == role.firstLineup[0]).exp);
 	}
 
 	[Fact]

@@ -85,10 +85,15 @@ public class MissionTests : Play
 		ClickMissionThrough();
 		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
 		SeeStory("初入主城");
+		// 100 exp short of grade 10, which the mission's exp reaches
+		ServiceRequestAction.requestServer(GmService.execute("#add_player_exp 28400"));
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 9);
 
 		TalkTo(1802);
 		Assert.Equal("(可提交)", Text(DIALOGUE + "MissionCellAnchor/MissionCell(Clone)/StateLabel"));
 		ClickMissionThrough();
+		// grade 10 reached: its title is told at once
+		Until(() => TipShown("获得新称号：【小有所成】"));
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == 1200);
 		Assert.Null(Mine(1801001));
 		// The next mission of the line is accepted at once.
