@@ -212,13 +212,16 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Find(COPY + "ChallengeBtn") != null && Text(COPY + "RemainSumLbl") != "");
 		Click(COPY + "ChallengeBtn");
 		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
-		int copper = PlayerModel.Instance.GetPlayer().wealth.copper;
+		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
 		FightMonster(24011);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver != silver);
+		int fight = PlayerModel.Instance.GetPlayer().wealth.silver - silver;
 		Assert.False(CopyModel.Instance.isCopyPassed);
 		FightMonster(24012);
 		Until(() => CopyModel.Instance.isCopyPassed);
 		Until(() => Text(OVERLAY + "Remainder/RemainPetCountLbl") == "[f8c460]已通关[-]");
-		Until(() => PlayerModel.Instance.GetPlayer().wealth.copper == copper + 200);
+		// the second monster's fight pays as the first did, and the pass its fall's 200 silver
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 2 * fight + 200);
 	}
 
 	[Fact]
