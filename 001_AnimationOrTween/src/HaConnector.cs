@@ -29,7 +29,8 @@ using System.Threading;
 /// (message code from ProtobufMap, protobuf bytes of the message).
 ///
 /// The socket is read on a worker thread; events wait in a queue until dispatchEvents runs them
-/// on the caller's (main) thread.
+/// on the caller's (main) thread. What came after the frame's first message went out waits for
+/// the next frame, as over a network: an answer never comes in the frame that asked for it.
 /// </summary>
 public class HaConnector
 {
@@ -51,6 +52,9 @@ public class HaConnector
 	private volatile HaStage _stage = HaStage.CLOSED;
 	// Raised by close, so a worker of an older connection drops what it still reads.
 	private volatile int _generation;
+	// The frame that sent a message, and how many events had come before its first one went out.
+	private int _sentFrame = -1;
+	private int _ready;
 	private DateTime _lastSend = DateTime.UtcNow;
 
 	public void addEventListener(string type, Action listener) { add(type, listener); }
@@ -120,6 +124,14 @@ public class HaConnector
 	/// </summary>
 	public void sendMessage(string serviceId, int routeType, ProtoByteArray message)
 	{
+		lock (_events)
+		{
+			if (_sentFrame != UnityEngine.Time.frameCount)
+			{
+				_sentFrame = UnityEngine.Time.frameCount;
+				_ready = _events.Count;
+			}
+		}
 		ProtoByteArray body = new ProtoByteArray();
 		body.WriteUTF(serviceId);
 		body.WriteUnsignedInt((uint)routeType);
@@ -160,8 +172,9 @@ public class HaConnector
 	}
 
 	/// <summary>
-	/// Runs the queued events on the calling thread, in arrival order, and sends a heartbeat when
-	/// the link has been quiet for the idle interval.
+	/// Runs the queued events on the calling thread, in arrival order (in a frame that sent a
+	/// message, those that had come before it), and sends a heartbeat when the link has been quiet
+	/// for the idle interval.
 	/// </summary>
 	public void dispatchEvents()
 	{
@@ -175,7 +188,7 @@ public class HaConnector
 			KeyValuePair<string, object> e;
 			lock (_events)
 			{
-				if (_events.Count == 0)
+				if (_events.Count == 0 || (_sentFrame == UnityEngine.Time.frameCount && _ready-- <= 0))
 				{
 					return;
 				}

@@ -29,10 +29,6 @@ public class ActivityTests : Play
 		LogIn("tips1");
 		Assert.True(TryName("云天行"));
 		PickPetAndEnter();
-		// The world's first-entry call that puts the button up may come before the main UI has started to listen (the
-		// frame order decides); it is made again once the main UI listens, and does nothing if it already ran.
-		Until(() => ActivityTipsModel.Instance.OnUpdateActivityTipsItemCallBack != null);
-		ActivityTipsModel.Instance.UpdateActivityTipsItemView();
 		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn") != null);
 		Click(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn");
 		Until(() => Find(TIPS + "Grid") != null && Find(TIPS + "Grid").transform.childCount == 2);

@@ -24,6 +24,31 @@ public class StartTests : Play
 		Until(() => Text(pane + "SilverLabel") == "1000");
 	}
 
+	/// <summary>A role that played before (made elsewhere, it entered the world and went on to 青竹林) logs in again: the
+	/// main UI names the scene and puts up the online reward, though the server, having answered the entry's requests
+	/// before, now answers them at once.</summary>
+	[Fact]
+	public void ReturningRoleEntersWithSceneNameAndOnlineReward()
+	{
+		StartClient();
+		GameServer.PlayerState p = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("back1", "云天行");
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("云天行")) != null);
+			other.Send("/backpack/getBackpack");
+			other.Send("/mission/enter");
+			other.Send("/scene/transmit", 1002);
+			Until(() => p.sceneId == 1002);
+		}
+		Until(() => p.offlineAt != null);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "back1";
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		string top = "UILayer/MainUI(Clone)/MainUIObject/TopRightAnchor/";
+		Until(() => Find(top + "ScenesName") != null && Text(top + "ScenesName") == "青竹林" && Find(top + "ActivityGroup/6_OnLineRewardBtn") != null);
+	}
+
 	[Fact]
 	public void RoleNameTakenOrEmptyIsRefused()
 	{
