@@ -188,7 +188,7 @@ namespace GameServer
 				return Error("没有这只宠物");
 			}
 			p.followPetId = pet.id;
-			PushFollow(session, pet.pet);
+			PushFollow(session, PetRow(pet));
 			return new SuccessResponse();
 		}
 

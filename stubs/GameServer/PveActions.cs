@@ -191,7 +191,8 @@ namespace GameServer
 		}
 
 		/// <summary>Adds exp to a pet, raising its grade while it has the PetGrade row's need (by its population) and stays
-		/// within the grades above the role's that a pet may have (StaticConfig 1246); a grade-up is told (PetUpgradeNotify).</summary>
+		/// within the grades above the role's that a pet may have (StaticConfig 1246); the pet's new exp is told (SimplePetDto),
+		/// a grade-up with it (PetUpgradeNotify).</summary>
 		void PetGainExp(Session session, PetDto pet, int exp, List<string> upgraded)
 		{
 			if (pet == null || exp <= 0) return;
@@ -206,10 +207,12 @@ namespace GameServer
 				pet.exp -= row.needExp[population - 1];
 				pet.grade++;
 			}
-			if (pet.grade == oldGrade) return;
-			pet.skillPoint = SkillPoints(pet);
-			Properties(pet);
-			upgraded.Add(pet.id);
+			if (pet.grade != oldGrade)
+			{
+				pet.skillPoint = SkillPoints(pet);
+				Properties(pet);
+				upgraded.Add(pet.id);
+			}
 			PetUpgradeNotify notify = new PetUpgradeNotify();
 			notify.oldGrade = oldGrade;
 			notify.playerPet = new SimplePetDto();
@@ -223,7 +226,7 @@ namespace GameServer
 			notify.playerPet.spirit = pet.spirit;
 			notify.playerPet.bpDto = pet.bpDto;
 			notify.playerPet.cultivationId = pet.cultivationId;
-			session.notifies.Add(notify);
+			session.notifies.Add(pet.grade == oldGrade ? (object)notify.playerPet : notify);
 		}
 	}
 }

@@ -249,6 +249,7 @@ public class BattlePlayTests : Play
 		Assert.Equal("+" + (Silver() - silver), Text("UILayer/GameReportPrefab(Clone)/WinView/SilverLabel"));
 		// the win's pet exp went to the lineup pet: grade 1 needs 100, the fox gives 30
 		Assert.Equal(30, pet.exp);
+		Until(() => PetCageModel.Instance.GetPetDto(pet.id).exp == 30);
 		Until(() => !BattleManager.IsBattlePlaying());
 		Assert.NotNull(Find("UILayer/MainUI(Clone)/MainUIObject"));
 		// back in the city, walking onto the merchant opens his dialogue

@@ -204,6 +204,34 @@ public class WorldGroupTests : Play
 		}
 	}
 
+	// W6: another role standing in the hero's scene that sets a pet to follow brings it in at once. The server names the
+	// pet from its own tables: the client's table is held back while the server takes the follow, as a server of its own
+	// never holds it.
+	[Fact]
+	public void OtherRolesFollowPetComesWhenSetInTheScene()
+	{
+		EnterCity("w6told", "看宠丑");
+		Until(() => !UIManager.UILOCK);
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("w6told2", "带宠寅");
+			GameServer.PlayerState p = null;
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("带宠寅")) != null && p.pets != null && p.pets.Count > 0);
+			other.Send("/scene/transmit", 1001);
+			Until(() => OtherPlayerId() != null);
+			string table = typeof(com.obrevel.xy.modules.pet.data.Pet).ToString();
+			com.obrevel.xy.modules.DataList rows = new com.obrevel.xy.modules.DataList();
+			rows.items = DataCache.getArrayByClsWithoutSort<com.obrevel.xy.modules.pet.data.Pet>().ConvertAll(r => (object)r);
+			DataCache.setup(new System.Collections.Generic.Dictionary<string, com.obrevel.xy.modules.DataList> { { table, new com.obrevel.xy.modules.DataList() } });
+			other.Send("/pet/follow", p.pets[0].id);
+			// the server answers a link's requests in turn: once the next is taken, the follow was told
+			other.Send("/playerConfig/surrenderMonster", true);
+			System.Threading.SpinWait.SpinUntil(() => p.surrenderMonster, 30000);
+			DataCache.setup(new System.Collections.Generic.Dictionary<string, com.obrevel.xy.modules.DataList> { { table, rows } });
+			Until(() => Shown("WorldLayer/" + p.id + " FollowPet: " + p.pets[0].petId));
+		}
+	}
+
 	internal static cn.gecko.broadcast.GeneralRequest Request(string action, params object[] args)
 	{
 		cn.gecko.broadcast.GeneralRequest request = new cn.gecko.broadcast.GeneralRequest();
