@@ -22,6 +22,9 @@ public class GuideOpenPetDraw : BaseGuideAction
 	{
         GameObject HandbookButton = Utility.GetGameObjectWithNameLink("MainUIObject",
             "TopRightAnchor/Daily/PetDrawBtn");
+        // The main UI is hidden (a battle): the guide runs again when it shows.
+        if (HandbookButton == null)
+            return;
 
         PointToGameObject.Instance.PointTo(HandbookButton,
             OnPetDrawOpen, 

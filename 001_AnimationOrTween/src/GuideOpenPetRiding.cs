@@ -18,6 +18,9 @@ public class GuideOpenPetRiding : BaseGuideAction
         NeedReExcute = true;
 
         GameObject go = Utility.GetGameObjectWithNameLink("MainUIObject", "BottomLeftAnchor/MainBtn/OpenGroup");
+        // The main UI is hidden (a battle): the guide runs again when it shows.
+        if (go == null)
+            return;
         // When the quick menu is already expanded, pointing at its toggle would close it, so the
         // guide goes straight to the player entry.
         if (!go.activeSelf)

@@ -14,6 +14,9 @@ public class GuideOpenTower : BaseGuideAction
         NeedReExcute = true;
 
         GameObject pointGO = Utility.GetGameObjectWithNameLink("MainUIObject", "TopLeftAnchor/PlayerInfoPane/HeadSprite");
+        // The main UI is hidden (a battle): the guide runs again when it shows.
+        if (pointGO == null)
+            return;
         PointToGameObject.Instance.PointTo(pointGO, onHeadClickFinish,
                                            OnGuidePause, null, I18nMessagesManager.gettext("【延维塔】功能开启!"), 50, -50, true, false);
     }

@@ -257,17 +257,24 @@ public class BattlePlayTests : Play
 		Assert.Equal("杂货商人", Text("UILayer/NpcDialogue(Clone)/Dialogue/NameLabel"));
 	}
 
-	[Fact]
-	public void GradeTwoReachedByTheFightsExpGuidesToTheHandbookBackInTheCity()
+	[Theory]
+	[InlineData(80, 2, "查看妖灵图鉴")]
+	[InlineData(470, 3, "【延维塔】功能开启!")]
+	[InlineData(1370, 4, "使用【坐骑】功能")]
+	[InlineData(5470, 6, "点击招募")]
+	public void GradeReachedByTheFightsExpGuidesToItsFunctionBackInTheCity(int exp, int grade, string tip)
 	{
 		EnterCity("b11", "升阶者");
-		// 80 of grade 1's 100: the fox's 30 brings grade 2 during the fight, the main UI hidden
+		// 30 short of the grade (80 of grade 1's 100, ...): the fox's 30 brings it during the fight, the main UI hidden
 		Click("UILayer/MainUI(Clone)/MainUIObject/TopLeftAnchor/PlayerInfoPane/TestBtn");
 		Until(() => Find("UILayer/TestModulePrefab(Clone)/Command") != null);
-		Type("UILayer/TestModulePrefab(Clone)/Command", "#add_player_exp 80");
+		Type("UILayer/TestModulePrefab(Clone)/Command", "#add_player_exp " + exp);
 		Click("UILayer/TestModulePrefab(Clone)/SubmitBtn");
-		Until(() => PlayerModel.Instance.GetPlayer().exp == 80);
+		Until(() => PlayerModel.Instance.GetPlayer().grade == grade - 1 && PlayerModel.Instance.GetPlayer().exp > 0);
 		Click("UILayer/TestModulePrefab(Clone)/CloseBtn");
+		// the guide of a grade passed in the city (the tower's at 3) points for its minute first
+		const string TIP = "UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel";
+		Until(() => Find(TIP) == null);
 		BattleController bc = MeetMonster();
 		MonsterController wild = bc.GetMonsters(MonsterController.MonsterSide.Enemy, true)[0];
 		while (Find("UILayer/GameReportPrefab(Clone)") == null)
@@ -280,13 +287,12 @@ public class BattlePlayTests : Play
 			Until(() => bc.battleState == BattleController.BattleSceneStat.BATTLE_READY || Find("UILayer/GameReportPrefab(Clone)") != null);
 		}
 		// the grade-up is taken in full while the report shows: its effect waits for the city
-		Until(() => PlayerModel.Instance.GetPlayer().grade == 2);
+		Until(() => PlayerModel.Instance.GetPlayer().grade == grade);
 		Assert.True(BattleManager.IsBattlePlaying());
 		Assert.True(PlayerUpgradeEffect.NeedEffect);
 		Until(() => !BattleManager.IsBattlePlaying());
-		// back in the city the handbook's guide points at the function menu's handbook
-		const string TIP = "UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel";
-		Until(() => Find(TIP) != null && Text(TIP) == "查看妖灵图鉴");
+		// back in the city the grade's guide points the way to its function (the handbook, the tower, the mount, the draw)
+		Until(() => Find(TIP) != null && Text(TIP) == tip);
 	}
 
 	[Fact]
