@@ -16,6 +16,9 @@ public class GuideOpenPlayerDressUp : BaseGuideAction
         NeedReExcute = true;
 
         GameObject go = Utility.GetGameObjectWithNameLink("MainUIObject", "BottomLeftAnchor/MainBtn/OpenGroup");
+        // The main UI is hidden (a battle): the guide runs again when it shows.
+        if (go == null)
+            return;
         // Opens the quick menu only when its button group is hidden; otherwise it skips ahead to
         // the player entry.
         if (!go.activeSelf)
