@@ -229,12 +229,7 @@ namespace GameServer
 				FallItem fall = _tables.Row<FallItem>(fallId);
 				for (int i = 0; fall != null && i < fall.itemId.Count; i++)
 				{
-					if (fall.itemId[i] == 2) p.silver += fall.itemCount[i];
-					else if (fall.itemId[i] == 4) GainExp(session, fall.itemCount[i], TRACE_COPY);
-					ItemDto item = new ItemDto();
-					item.itemId = fall.itemId[i];
-					item.itemCount = fall.itemCount[i];
-					notify.items.Add(item);
+					GiveFallItem(session, notify.items, new List<string>(), fall.itemId[i], fall.itemCount[i], TRACE_COPY);
 				}
 			}
 			session.notifies.Add(notify);

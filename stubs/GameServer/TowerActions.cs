@@ -305,7 +305,7 @@ namespace GameServer
 				FallItem fall = _tables.Row<FallItem>(fallId);
 				for (int i = 0; fall != null && i < fall.itemId.Count; i++)
 				{
-					TowerGive(session, report, upgraded, fall.itemId[i], fall.itemCount[i]);
+					GiveFallItem(session, report, upgraded, fall.itemId[i], fall.itemCount[i], TRACE_TOWER);
 				}
 			}
 			NpcMonster npc = tower != null && tower.npcMonsterId.Count >= p.towerDifficulty ? _tables.Row<Npc>(tower.npcMonsterId[p.towerDifficulty - 1]) as NpcMonster : null;
@@ -321,7 +321,7 @@ namespace GameServer
 						cn.gecko.player.msg.PackItemNotify added = p.BagAdd(_tables, fall.itemId[i], fall.itemCount[i], TRACE_TOWER);
 						if (added == null) continue;
 						session.notifies.Add(added);
-						TowerGive(session, report, upgraded, fall.itemId[i], fall.itemCount[i]);
+						GiveFallItem(session, report, upgraded, fall.itemId[i], fall.itemCount[i], TRACE_TOWER);
 					}
 				}
 			}
@@ -332,13 +332,13 @@ namespace GameServer
 			}
 		}
 
-		/// <summary>Gives an item (2 silver, 4 the role's exp, 5 the lineup pets' exp, the bench's share to the bench, as the
-		/// battle report reads them) and adds it to the report.</summary>
-		void TowerGive(Session session, List<ItemDto> report, List<string> upgraded, int itemId, int count)
+		/// <summary>Gives an item of a tower floor's or a copy's fall (2 silver, 4 the role's exp under traceTypeId, 5 the lineup
+		/// pets' exp, the bench's share to the bench, as the battle report reads them) and adds it to the report.</summary>
+		void GiveFallItem(Session session, List<ItemDto> report, List<string> upgraded, int itemId, int count, int traceTypeId)
 		{
 			PlayerState p = session.player;
 			if (itemId == ITEM_SILVER) p.silver += count;
-			else if (itemId == ITEM_EXP) GainExp(session, count, TRACE_TOWER);
+			else if (itemId == ITEM_EXP) GainExp(session, count, traceTypeId);
 			else if (itemId == ITEM_PET_EXP)
 			{
 				foreach (string id in p.firstLineup) PetGainExp(session, FindPet(p, id), count, upgraded);

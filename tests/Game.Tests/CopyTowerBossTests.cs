@@ -213,15 +213,22 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Click(COPY + "ChallengeBtn");
 		Until(() => Find(OVERLAY + "Remainder/RemainPetCountLbl") != null && Text(OVERLAY + "Remainder/RemainPetCountLbl") != "");
 		int silver = PlayerModel.Instance.GetPlayer().wealth.silver;
+		string petId = PlayerModel.Instance.getLineupDto().first[0].petDto.id;
 		FightMonster(24011);
-		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver != silver);
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver != silver && PetCageModel.Instance.GetPetDto(petId).exp > 0);
 		int fight = PlayerModel.Instance.GetPlayer().wealth.silver - silver;
+		long fightPetExp = PetCageModel.Instance.GetPetDto(petId).exp;
 		Assert.False(CopyModel.Instance.isCopyPassed);
 		FightMonster(24012);
 		Until(() => CopyModel.Instance.isCopyPassed);
 		Until(() => Text(OVERLAY + "Remainder/RemainPetCountLbl") == "[f8c460]已通关[-]");
 		// the second monster's fight pays as the first did, and the pass its fall's 200 silver
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 2 * fight + 200);
+		// and its pet exp (item 5) to the fighting pet, with the two fights' past grade 1's need
+		com.obrevel.xy.modules.player.data.FallItem fall = DataCache.getDtoByCls<com.obrevel.xy.modules.player.data.FallItem>(24301);
+		long need = DataCache.getDtoByCls<com.obrevel.xy.modules.pet.data.PetGrade>(1).needExp[0];
+		Until(() => PetCageModel.Instance.GetPetDto(petId).grade == 2
+			&& PetCageModel.Instance.GetPetDto(petId).exp == 2 * fightPetExp + fall.itemCount[fall.itemId.IndexOf(5)] - need);
 	}
 
 	[Fact]
