@@ -218,6 +218,8 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver != silver && PetCageModel.Instance.GetPetDto(petId).exp > 0);
 		int fight = PlayerModel.Instance.GetPlayer().wealth.silver - silver;
 		long fightPetExp = PetCageModel.Instance.GetPetDto(petId).exp;
+		// grade 1's need, as the pet tab reads it
+		long need = PetCageModel.Instance.GetPetDto(petId).petGrade.needExp[0];
 		Assert.False(CopyModel.Instance.isCopyPassed);
 		FightMonster(24012);
 		Until(() => CopyModel.Instance.isCopyPassed);
@@ -226,9 +228,10 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 2 * fight + 200);
 		// and its pet exp (item 5) to the fighting pet, with the two fights' past grade 1's need
 		com.obrevel.xy.modules.player.data.FallItem fall = DataCache.getDtoByCls<com.obrevel.xy.modules.player.data.FallItem>(24301);
-		long need = DataCache.getDtoByCls<com.obrevel.xy.modules.pet.data.PetGrade>(1).needExp[0];
 		Until(() => PetCageModel.Instance.GetPetDto(petId).grade == 2
 			&& PetCageModel.Instance.GetPetDto(petId).exp == 2 * fightPetExp + fall.itemCount[fall.itemId.IndexOf(5)] - need);
+		// the pet tab then reads grade 2's need
+		Assert.Equal(DataCache.getDtoByCls<com.obrevel.xy.modules.pet.data.PetGrade>(2).needExp[0], PetCageModel.Instance.GetPetDto(petId).petGrade.needExp[0]);
 	}
 
 	[Fact]

@@ -141,9 +141,9 @@ namespace com.obrevel.xy.modules.pet.dto
         {
             get
             {
-                // Keyed by grade; a cached row stays even if grade changes later, for example
+                // Keyed by grade; a cached row is looked up again once grade changes, for example
                 // after an upgrade.
-                if (_petGrade != null)
+                if (_petGrade != null && _petGrade.id == grade)
                 {
                     return _petGrade;
                 }
