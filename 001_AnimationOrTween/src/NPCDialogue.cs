@@ -711,6 +711,7 @@ public class NPCDialogue : MonoBehaviour
         UIManager.Instance.ShowChatPanelEntrance();
         UIManager.Instance.ShowMissionMark();
         UIManager.Instance.ShowNpcName();
+        UIManager.Instance.ShowNpcDialogueBubble();
         UIManager.Instance.ShowPlayerNameMarksList();
         PetRidingModel.Instance.ShowRidingPet();
 

@@ -129,8 +129,8 @@ public class WorldGroupTests : Play
 		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
 	}
 
-	// W4: the merchant's dialogue hides the names over the hero and the NPCs, and the chief's mission mark; closing it shows
-	// them again.
+	// W4: the merchant's dialogue hides the names over the hero and the NPCs, the chief's mission mark and the merchant's
+	// dialogue bubble; closing it shows them again.
 	[Fact]
 	public void ClosingNpcDialogueShowsTheNamesAndMissionMarksAgain()
 	{
@@ -142,7 +142,7 @@ public class WorldGroupTests : Play
 		Assert.False(Shown("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2"));
 		Click(DIALOGUE + "CloseButton");
 		Until(() => Shown("WorldLayer/hero/PlayerHUD/Table/Mark_1/NpcNameLabel2") && Shown("WorldLayer/npc_17001_17001/NpcNameAndMark/NpcNamePanel/NpcNameLabel")
-			&& Shown("WorldLayer/common_08@02_1801/NpcNameAndMark/MssionMark"));
+			&& Shown("WorldLayer/common_08@02_1801/NpcNameAndMark/MssionMark") && Shown("WorldLayer/npc_17001_17001/NpcNameAndMark/NpcDialogueBubble"));
 	}
 
 	// W4: in the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
