@@ -226,7 +226,7 @@ public class CopyTowerBossTests : Play, System.IDisposable
 		Until(() => Text(OVERLAY + "Remainder/RemainPetCountLbl") == "[f8c460]已通关[-]");
 		// the second monster's fight pays as the first did, and the pass its fall's 200 silver
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.silver == silver + 2 * fight + 200);
-		// and its pet exp (item 5) to the fighting pet, with the two fights' past grade 1's need
+		// and its pet exp (item 5) to the fighting pet: with the two fights' it passes grade 1's need
 		com.obrevel.xy.modules.player.data.FallItem fall = DataCache.getDtoByCls<com.obrevel.xy.modules.player.data.FallItem>(24301);
 		Until(() => PetCageModel.Instance.GetPetDto(petId).grade == 2
 			&& PetCageModel.Instance.GetPetDto(petId).exp == 2 * fightPetExp + fall.itemCount[fall.itemId.IndexOf(5)] - need);
