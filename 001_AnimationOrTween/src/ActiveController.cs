@@ -262,8 +262,7 @@ public class ActiveController : MonoBehaviour
 		ActiveItem item = null;
 		
 		// A full refresh resets the chests, then destroys and rebuilds every row from the table;
-		// like OnActiveEventChanged it skips the maxGrade filter used by InitItems and sets no
-		// click callback.
+		// like OnActiveEventChanged it skips the maxGrade filter used by InitItems.
 		InitActiveBox();
 		
 		ClearTheItemDictionary();
@@ -286,6 +285,7 @@ public class ActiveController : MonoBehaviour
 				item.setProgressMaxValue(dto.count);
 				item.setActiveName(dto.name);
 				item.setActiveReward(dto.point);
+				item.SetActiveIdAndDelegate(dto.id, CallBackOnClickItem);
 				_itemDict.Add(dto.id, item);
 			}
 			// Events with no notify in the latest data show zero progress.
