@@ -21,7 +21,7 @@ public class ActivityTipsController : MonoBehaviour
         // Each Open call adds items again without clearing the old ones.
         ActivityTipsMessageList activityList = ActivityTipsModel.Instance.GetActivityTipsList();
 
-        if (activityList !=null && activityList.list.Count > 0)
+        if (activityList !=null && activityList.list != null && activityList.list.Count > 0)
         {
             if (itemPrefab == null)
             {
