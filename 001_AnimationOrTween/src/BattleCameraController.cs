@@ -159,9 +159,9 @@ public class BattleCameraController : MonoBehaviour
     }
     public void setCamera(GameObject cameObj, CameraConfigInfo info = null)
     {
-        // Only reassigns the camera when the config changes; passing null with a config already
-        // set replaces the camera but keeps the old config.
-        if (camInfo != info)
+        // Only reassigns the camera when the config changes or no config is passed; passing null
+        // replaces the camera but keeps any config already set.
+        if (camInfo != info || info == null)
         {
             cameraObj = cameObj;
 
