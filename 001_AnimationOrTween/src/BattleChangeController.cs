@@ -665,8 +665,8 @@ public class BattleChangeController : MonoBehaviour {
 
     /// <summary>
     /// Puts a new pet into the first empty slot. A size-3 pet takes index 0 and blocks the other
-    /// two slots. A size-2 pet marks index 2 unavailable. If it landed at index 0 next to an
-    /// occupied index 1, that pet is first moved to index 2.
+    /// two slots. A size-2 pet marks index 2 unavailable. If it landed at index 0 and index 2 is
+    /// occupied, that pet is first moved to index 1.
     /// </summary>
     private bool PlacePet(PetDto dto, ref PetLineupModel model) {
         int volume_ = dto.pet.population;
@@ -707,7 +707,7 @@ public class BattleChangeController : MonoBehaviour {
             elements[position_].petId = dto.id;
             elements[position_].position = position_;
             if (volume_ == 2) {
-                if (position_ == 0 && elements[1].status == PetLineupElement.Status.Normal) {
+                if (position_ == 0 && elements[2].status == PetLineupElement.Status.Normal) {
                     ExchangeTwoArray(model.elements, model.elements, 1, 2);
                 }
                 elements[2].status = PetLineupElement.Status.UnAvaliable;
