@@ -162,9 +162,9 @@ public class BattleNetworkHandler : MonoBehaviour, IDtoListenerExcute
             // A report arrives on its own, so it is wrapped as a final round numbered one past the
             // current round, e.g. battleRound 3 gives count 4.
             GameVideoRound gameRound = new GameVideoRound();
-            // Unlike the other branches this reads battleController before the null check below,
-            // so it needs the battle scene to be set up.
-            gameRound.count = battleController.battleRound + 1;
+            // Before the battle scene is set up the current round is taken as zero.
+            int currentRound = battleController != null ? battleController.battleRound : 0;
+            gameRound.count = currentRound + 1;
             gameRound.over = true;
             // The local player is always recorded as the winner of a round built from a report.
             gameRound.winId = PlayerModel.Instance.GetPlayer().id;
