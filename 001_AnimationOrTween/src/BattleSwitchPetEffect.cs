@@ -135,12 +135,13 @@ public class BattleSwitchPetEffect : MonoBehaviour {
         battleController.SetBattleStat(BattleController.BattleSceneStat.BATTLE_READY);
 
 
-        // Clearing after the call keeps a later run without a callback from reusing this one.
+        // Clearing before the call keeps a later run without a callback from reusing this one.
         if (OnSwitchEffectFinish != null)
         {
             System.GC.Collect();
-            OnSwitchEffectFinish(monsterSide);
+            OnSwitchEffectFinishDelegate finish = OnSwitchEffectFinish;
             OnSwitchEffectFinish = null;
+            finish(monsterSide);
         }
 
         // Closes the tip opened in Run, about three seconds later.
