@@ -108,7 +108,19 @@ public class BlendController:IntensifyBaseController {
             gemItem.Number += dto_.count;
             
             TSStorageSlot slot = gemObj.GetComponent<TSStorageSlot>();
-            slot.gameItem.Count += dto_.count;
+            if(slot.gameItem == null){
+                GemData gemData = new GemData();
+                gemData.itemId = dto_.itemId;
+                TSInvGameItem newItem = new TSInvGameItem();
+                newItem.IconName = dto_.item.icon;
+                newItem.ItemType = -1;
+                newItem.Data = gemData;
+                newItem.Count = dto_.count;
+                newItem.Quality = dto_.item.quality;
+                slot.gameItem = newItem;
+            }else{
+                slot.gameItem.Count += dto_.count;
+            }
             return;
         }
         GameObject charObject = Utility.AddChild(_leftGridObj,mListItemPrefab,0f,0f,0f);
@@ -631,9 +643,8 @@ public class BlendController:IntensifyBaseController {
                 }
             }
             BlendItem gemItem = gameObject.GetComponent<BlendItem>();
-            // The row number grows by the full stack count in dto_, while the slot above grows
-            // only by the difference.
-            gemItem.Number += dto_.count;
+            // The row number grows by the difference, as the slot above does.
+            gemItem.Number += count;
             return;
         }        
         // The new row name follows the zero-padded child-count scheme used by InitGemItems, so the
