@@ -180,7 +180,7 @@ public class BossListItem : MonoBehaviour
     void WhenFinish()
     {
         _refreshTimeLbl.text = string.Empty;
-        _selectSprite.enabled = true;
+        _stateSprite.enabled = true;
         _stateSprite.spriteName = "unKill";
         SetLblColor();
 
