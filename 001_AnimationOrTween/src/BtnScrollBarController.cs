@@ -71,24 +71,13 @@ public class BtnScrollBarController : MonoBehaviour {
 		UIFunObject funObj = go.GetComponent<UIFunObject>();
 		funObj.setSelect(true);
 		
-		// Only the direct neighbours of the centred button are deselected, on the view that no
-		// others can be selected.
+		// Every button other than the centred one is deselected.
 		for(int i = 0; i < _btnList.Count; i++)
 		{
-			if(_btnList[i] == go)
+			if(_btnList[i] != go)
 			{
-				if(i >= 1)
-				{
-					UIFunObject funObj1 = _btnList[i-1].GetComponent<UIFunObject>();
-					funObj1.setSelect(false);
-				}
-				if(i+1 < _btnList.Count)
-				{
-					UIFunObject funObj2 = _btnList[i+1].GetComponent<UIFunObject>();
-					funObj2.setSelect(false);
-				}
-				
-				break;
+				UIFunObject funObj1 = _btnList[i].GetComponent<UIFunObject>();
+				funObj1.setSelect(false);
 			}
 		}
 		// The callback from Init must be set before any drag ends.
