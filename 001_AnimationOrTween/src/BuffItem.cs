@@ -161,9 +161,9 @@ public class BuffItem : MonoBehaviour
         //点击状态提示
         string content = notify.buff.description;
         string replaceContent = remainLbl.text.ToString();
+        replaceContent = replaceContent.Replace("s", I18nMessagesManager.gettext("秒"));
+        replaceContent = replaceContent.Replace("m", I18nMessagesManager.gettext("分钟"));
         content = content.Replace("(T)", replaceContent);
-        content = content.Replace("s", I18nMessagesManager.gettext("秒"));
-        content = content.Replace("m", I18nMessagesManager.gettext("分钟"));
         if (CanDeleteBuff())
         {
             PlayerBuffControl.Instance.BuffWindowHandleId = WindowManager.openConfirmWindowUserDefault(content + I18nMessagesManager.gettext("\n是否确认取消该状态?"), I18nMessagesManager.gettext("取消状态"),
