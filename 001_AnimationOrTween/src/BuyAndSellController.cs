@@ -589,8 +589,8 @@ public class BuyAndSellController : MonoBehaviour
             PetDto petdto = PetCageModel.Instance.CurrPet;
             int oldGrade = petdto.grade;
             long oldExp = petdto.exp;
-            // Sends a count of 1 to applyToPet, regardless of the number chosen.
-            ServiceRequestAction.requestServer(BackpackService.applyToPet(_dto.index, 1, petdto.id), string.Empty, delegate(cn.gecko.broadcast.GeneralResponse e)
+            // Sends the chosen count to applyToPet.
+            ServiceRequestAction.requestServer(BackpackService.applyToPet(_dto.index, count, petdto.id), string.Empty, delegate(cn.gecko.broadcast.GeneralResponse e)
             {
                 PetDto pd = e as PetDto;
                 if (pd != null)
