@@ -242,8 +242,9 @@ public class CameraController : MonoBehaviour
             }
             else
             {
-                // The glide starts from the current values. camInfo is not replaced on this path.
+                // The glide starts from the current values. camInfo is recorded without resetting them.
                 BeginCameraSlerp(info.lookAtPosition, info.tiltAngle, info.panAngle, info.distance, info.movieFrameTime);
+                _camInfo = info;
             }
         }
     }
