@@ -67,6 +67,7 @@ public class ChallengeCell : MonoBehaviour {
 	
 	public void clear()
 	{
+        _dto = null;
         headIcon.gameObject.SetActive(false);
         rankingTF.text = string.Empty;
 		nameTF.text = string.Empty;
