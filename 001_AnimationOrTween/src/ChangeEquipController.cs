@@ -74,6 +74,7 @@ public class ChangeEquipController : MonoBehaviour
 
         if (mCurrentItemCell != null)
         {
+            SetButtonObject(true);
             _ShowEquipmentDetail(mCurrentItemCell.dto);
         }
         else
@@ -99,6 +100,12 @@ public class ChangeEquipController : MonoBehaviour
     void _InitLeftItems()
     {
         int displayIndex = 0;
+        Transform gridTransform = _leftGridObj.transform;
+        for (int i = gridTransform.childCount - 1; i >= 0; i--)
+        {
+            NGUITools.Destroy(gridTransform.GetChild(i).gameObject);
+        }
+        this.mCurrentItemCell = null;
         if (mPackItemList == null)
         {
             return;
