@@ -59,6 +59,7 @@ public class CharacterPortrait : MonoBehaviour
             {
                 isHero = true;
 				int sex = (modelName == "boy") ? 1 : 0;
+				gender = sex;
                 
                 path = AppUtils.GetHeroPrefabPath(sex);
             }
