@@ -34,16 +34,19 @@ public class CharmActivityController : BaseActivitesTabContentView
             _dto = activities[0];
             if (_dto.rewardItemDto != null && _dto.rewardItemDto.Count > 0)
             {
-                // The button state comes from the last reward whose state is non-zero, while the
-                // claim target is the last reward in state 1. For example, the states [1, 2] show
-                // "claimed" even though rank one is still claimable.
+                // The button is claimable when any reward is in state 1, otherwise it takes the state
+                // of the last reward whose state is non-zero. The claim target is the last reward in
+                // state 1.
                 int _state = 0;
                 for (int i = 0; i < _dto.rewardItemDto.Count; i++)
                 {
                     addRankItem(_dto.rewardItemDto[i]);
                     if (_dto.rewardItemDto[i].receiveState != 0)
                     {
-                        _state = _dto.rewardItemDto[i].receiveState;
+                        if (_state != 1)
+                        {
+                            _state = _dto.rewardItemDto[i].receiveState;
+                        }
                         if (_dto.rewardItemDto[i].receiveState == 1)
                         {
                             _rewardItemDto = _dto.rewardItemDto[i];
