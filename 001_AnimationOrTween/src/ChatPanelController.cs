@@ -933,9 +933,9 @@ public class ChatPanelController : UIViewController {
     private void OnPlayerMessageReceive(ChatRecord record_)
     {
         // Player messages outside the channel being viewed are dropped here rather than appended.
-        // Each record carries a ChannelTalk whose channelType matches the checkbox indices: 1
+        // A record's ChannelTalk, when present, has a channelType matching the checkbox indices: 1
         // world, 3 guild, 5 private.
-        if (mViewChannelType != Channel_All && mViewChannelType != record_.ChannelTalk.channelType)
+        if (record_.ChannelTalk != null && mViewChannelType != Channel_All && mViewChannelType != record_.ChannelTalk.channelType)
         {
             GameDebuger.Log("type != viewType,ignore!");
             return;
