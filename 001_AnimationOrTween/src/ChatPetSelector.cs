@@ -65,18 +65,19 @@ public class ChatPetSelector : MonoBehaviour
     /// </summary>
     static int SortPetModel(com.obrevel.xy.modules.pet.dto.PetDto first, com.obrevel.xy.modules.pet.dto.PetDto second)
     {
-        bool isFirstInBattleLine = PlayerModel.Instance.isPetInBattleLine(first.id);
+        bool isFirstInBattleLine = PlayerModel.Instance.isPetInBattleLineFirst(first.id);
         bool isFirstInBattleLineBench = PlayerModel.Instance.isPetInBattleLineBench(first.id);
 
-        // The second pet is tested with isPetInBattleLineFirst, not isPetInBattleLine as the first
-        // pet is, so the two sides of the comparison may not be symmetric.
+        // Both pets are tested with isPetInBattleLineFirst, so the two sides of the comparison are
+        // symmetric.
         bool isSecondInBattleLineFirst = PlayerModel.Instance.isPetInBattleLineFirst(second.id);
         bool isSecondInBattleLineBench = PlayerModel.Instance.isPetInBattleLineBench(second.id);
 
         if ((isFirstInBattleLine || isFirstInBattleLineBench) && (isSecondInBattleLineFirst || isSecondInBattleLineBench))
         {
-            // When both are lined up, the result depends only on the first pet, so two pets in the
-            // battle line give -1 rather than 0.
+            // When both are lined up, a battle-line pet comes before a bench pet, and two pets in
+            // the same place give 0.
+            if (isFirstInBattleLine == isSecondInBattleLineFirst) return 0;
             if (isFirstInBattleLine) return -1; else return 1;
         }
         else if (isFirstInBattleLine || isFirstInBattleLineBench) return -1;
