@@ -298,6 +298,8 @@ public class ControlLoginAn : MonoBehaviour
 		else
 		{
 			GameDebuger.Log("OnClickBack");	
+			CancelInvoke("InitInPutPanel");
+			CancelInvoke("InitServerPanel");
 			transform.GetComponent<BoxCollider>().enabled = true;
 			quickLoginButton.GetComponent<BoxCollider>().enabled = true;
 			accountLoginButton.GetComponent<BoxCollider>().enabled = true;
