@@ -324,7 +324,7 @@ public class CopyController : MonoBehaviour {
 
                         DailyCopyUIInfoModel.Instance.UpdateCopyContentWhenCopyIsPass(playerCopyDto.copyId, true);
 
-                    });
+                    }, new ServiceRequestAction.CallbackOnError(ChalengeFailed), null, delegate() { ChallengeBtn.GetComponent<BoxCollider>().enabled = true; });
                     }, I18nMessagesManager.gettext("取消"),
                     delegate()
                     {
@@ -408,7 +408,7 @@ public class CopyController : MonoBehaviour {
                             }
 
                             ChallengeBtn.GetComponent<BoxCollider>().enabled = true;
-                        });
+                        }, new ServiceRequestAction.CallbackOnError(ChalengeFailed), null, delegate() { ChallengeBtn.GetComponent<BoxCollider>().enabled = true; });
                     }, I18nMessagesManager.gettext("取消"),
                         delegate()
                         {
