@@ -353,21 +353,24 @@ public class CopyModel
 
 	/// <summary>
 	/// Returns true when no NPC key in the scene appears in the pass list for the chosen type; an
-	/// empty scene counts as cleared. This check always uses MyChoseCopyType, even for a kept run.
+	/// empty scene counts as cleared. A kept run uses its saved challengeType; otherwise MyChoseCopyType is used.
 	/// </summary>
 	bool JudgeIsKillMustKillPet(Copy _copy)
 	{
+		int copyType = Instance.MyChoseCopyType;
+		if (Instance.MyCopyDto != null && Instance.MyCopyDto.keepCopyId > 0)
+			copyType = Instance.MyCopyDto.challengeType;
 		Dictionary<int, INpcUnit> npcs = WorldManager.Instance.GetNpcView().GetNpcs();
 		if (npcs != null && npcs.Count > 0)
 		{
 			foreach (KeyValuePair<int, INpcUnit> de in npcs)
 			{
-				if (Instance.MyChoseCopyType == 1)
+				if (copyType == 1)
 				{
 					if (_copy.passPets.IndexOf(de.Key) != -1)
 						return false;
 				}
-				else if (Instance.MyChoseCopyType == 2)
+				else if (copyType == 2)
 				{
 					if (_copy.hardPassPets.IndexOf(de.Key) != -1)
 						return false;
