@@ -49,10 +49,10 @@ public class DailyCopyUIInfoModel : BaseUIInfo
 		_needToServiceNext = needToServiceNext;	
 		_callBackGetDataFinish = callbackGetData;
 		
-		// No fail handler is passed, so if this request fails the chain is not advanced.
+		// Fail and give-up handlers are passed, so the chain is advanced even if this request fails.
 		ServiceRequestAction.requestServer (
 			CopyService.copys (), I18nMessagesManager.gettext ("请求所有副本数据中"),
-			GetCopysSuccess);
+			GetCopysSuccess, GetCopysFail, null, GetCopysGiveUp);
 	}
 
 	private void GetCopysSuccess (cn.gecko.broadcast.GeneralResponse e)
@@ -71,10 +71,18 @@ public class DailyCopyUIInfoModel : BaseUIInfo
 	
 	private void GetCopysFail (cn.gecko.broadcast.ErrorResponse e)
 	{
+		TipManager.AddRedTip (e.message);
 		if (_needToServiceNext) {
 			CallBackWhenSerivceFinish ();		
 		}
 	}	
+
+	private void GetCopysGiveUp ()
+	{
+		if (_needToServiceNext) {
+			CallBackWhenSerivceFinish ();
+		}
+	}
 	
 	public PlayerCopyListDto GetPlayerCopyDto ()
 	{
