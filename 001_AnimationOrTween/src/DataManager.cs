@@ -108,6 +108,11 @@ public class DataManager
 	
 	private void onError(ErrorResponse e) {
 		Debug.Log("ErrorResponse serial=" + e.serial);
+		if (_currentLoadData == null) {
+			// The version list request failed, so every table is downloaded.
+			CheckDataVersion(null);
+			return;
+		}
 		string dataType = _currentLoadData.ToString();
 		
 		//数据加载失败，也把新的数据的版本号设置为1.0.1，强制重新加载
