@@ -232,8 +232,8 @@ public class EmbedController : IntensifyBaseController
     protected override void OnDestroy ()
     {
         base.OnDestroy ();
-		// Unsubscribes here too because RequestPickGem subscribes and only a matching update
-		// notify unsubscribes.
+		// Unsubscribes here too because RequestPickGem subscribes and only the end of a pick
+		// unsubscribes.
 		PacketModel.Instance.onPacketItemUpdateNotify -= OnPacketItemUpdateNotify;
 		TSStorageSlot.ClearAll();
     }
@@ -764,6 +764,7 @@ public class EmbedController : IntensifyBaseController
         }
 
         isBusy = false;
+        PacketModel.Instance.onPacketItemUpdateNotify -= OnPacketItemUpdateNotify;
         TipManager.AddRedTip (errorResponse_.message);
     }
 
@@ -774,6 +775,7 @@ public class EmbedController : IntensifyBaseController
         }
 
         isBusy = false;
+        PacketModel.Instance.onPacketItemUpdateNotify -= OnPacketItemUpdateNotify;
         TipManager.AddRedTip (I18nMessagesManager.gettext("取下宝石失败 请重试"));
     }
 
