@@ -179,11 +179,11 @@ class EquipmentTipGroup : ItemBaseTipGroup
                 XYProperty xyPro = DataCache.getDtoByCls<XYProperty>(equipment.mainPropertyId[i]);
                 if (xyPro == null)
                     continue;
-                EquipmentExtraDto equipmentExa = (itemDto.extra as EquipmentDto).equipmentExtraDto;
+                EquipmentExtraDto equipmentExa = itemDto.extra != null ? (itemDto.extra as EquipmentDto).equipmentExtraDto : null;
                 // Plain value without the star: effect × factor3 + factor2, rounded to the nearest
                 // integer. It is replaced below when a star is present.
                 int val =Convert.ToInt32(equipment.mainPropertyEffect[i]*equipment.factor3[i] + equipment.factor2[i]);
-                if (equipmentExa.star != null)
+                if (equipmentExa != null && equipmentExa.star != null)
                 {
                     EquipmentStar star = equipmentExa.star;
                     // An entry of 1 in ignoreStarId makes this row use star id 0 instead of the
@@ -281,15 +281,15 @@ class EquipmentTipGroup : ItemBaseTipGroup
             int i = 0;
             if ((itemDto.extra != null && pet != null) || !string.IsNullOrEmpty(itemDto.uniqueId))
             {
-                EquipmentExtraDto equipmentExa = (itemDto.extra as EquipmentDto).equipmentExtraDto;
+                EquipmentExtraDto equipmentExa = itemDto.extra != null ? (itemDto.extra as EquipmentDto).equipmentExtraDto : null;
                 int partType = equip.partType;
-                int fixValue = equipmentExa.star.fixValue;
-                int factor = equipmentExa.star.factor;
+                int fixValue = equipmentExa != null && equipmentExa.star != null ? equipmentExa.star.fixValue : 0;
+                int factor = equipmentExa != null && equipmentExa.star != null ? equipmentExa.star.factor : 0;
                 string color1 = string.Empty;
                 string color2 = string.Empty;
                 string color3 = string.Empty;
                 string color4 = string.Empty;
-                if (equipmentExa.extraPropertyList != null)
+                if (equipmentExa != null && equipmentExa.extraPropertyList != null)
                 {
                     for (; i < equipmentExa.extraPropertyList.Count; i++)
                     {
@@ -342,7 +342,7 @@ class EquipmentTipGroup : ItemBaseTipGroup
             return;
         EquipmentExtraDto equipmentExa = (itemDto.extra as EquipmentDto).equipmentExtraDto;
 
-        if (equipmentExa.holeCount > 0)
+        if (equipmentExa != null && equipmentExa.holeCount > 0)
         {
             addLabel(I18nMessagesManager.gettext("镶嵌属性"), "549686");
             int i = 0;
