@@ -246,9 +246,14 @@ public class FreeAssetbundleDownLoader : AssetsLoader
             // URL is the resource path plus the package name plus ".pririvia".
             string downLoadStr = _assetsResPath + curMergePackage.packageName + ".pririvia";
 
-            HttpController.Instance.DownLoad(downLoadStr, _BackStageDownloadFinish, curMergePackage, null, _LoadAssetsError, false, SimpleWWW.ConnectionType.Continued_Connect);
+            HttpController.Instance.DownLoad(downLoadStr, _BackStageDownloadFinish, curMergePackage, null, _BackStageLoadError, false, SimpleWWW.ConnectionType.Continued_Connect);
             
         }
+    }
+    private void _BackStageLoadError(Exception e)
+    {
+        _SetBackStageStop();
+        _LoadAssetsError(e);
     }
     /// <summary>
     /// Only the most recent result is held while stopped, and an earlier held result is replaced.
