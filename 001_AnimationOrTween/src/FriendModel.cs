@@ -8,7 +8,7 @@ using com.obrevel.xy.modules.mail.dto;
 
 /// <summary>
 /// Process-wide singleton holding the friend list from the server. _dtos is null until the first
-/// enter response, and getFriendList and inviteByNickname both dereference it.
+/// enter response, and getFriendList dereferences it.
 /// </summary>
 internal class FriendModel {
 	public delegate void OnFriendUpdateDelegate();
@@ -80,7 +80,7 @@ internal class FriendModel {
 	/// Nicknames already in the local list are refused locally without a request.
 	/// </summary>
 	public void inviteByNickname(string nickname) {
-		foreach (FriendRelationDto dto in _dtos.friendRelations) {
+		foreach (FriendRelationDto dto in (_dtos != null && _dtos.friendRelations != null ? _dtos.friendRelations : new List<FriendRelationDto>())) {
 			if (nickname == dto.player.nickname) {
 				TipManager.AddGreenTip(AppUtils.toText(I18nMessagesManager.gettext("{}已经是您的好友"), nickname));
 				return ;
