@@ -52,17 +52,19 @@ public class GuideOpenRefine : BaseGuideAction
 
     private void OnIntensifyClick()
     {
-        // Takes the first lineup pet; an empty first lineup throws here. This method only stores
-        // the pet and does not point anywhere or finish.
+        // Takes the first lineup pet; an empty first lineup throws here. This method stores
+        // the pet and then moves on to the equipment step.
         List<LineupPetDto> lineups = PlayerModel.Instance.GetPlayer().lineupDto.first;
         petDto = lineups[0].petDto;
+        ClickPetEquipment();
     }
 
     private void ClickPetEquipment()
     {
-        // A pet with no equipment has nothing to select, so no pointer is shown.
+        // A pet with no equipment has nothing to select, so no pointer is shown and the guide ends.
         if (petDto.equipmentDtos.Count == 0)
         {
+            Finish();
             return;
         }
         GameObject go = Utility.GetGameObjectWithNameLink("NewMainModulePrefab(Clone)",
@@ -72,7 +74,11 @@ public class GuideOpenRefine : BaseGuideAction
         {
             PointToGameObject.Instance.PointTo(go, ClickCommitBtn,
                                                OnGuidePause, null, I18nMessagesManager.gettext("选中一件装备"), 0, 0, false, true);
-        }            
+        }
+        else
+        {
+            Finish();
+        }
     }
 
     private void ClickCommitBtn()
