@@ -28,9 +28,8 @@ using cn.gecko.broadcast;
 		void OnTime()
 		{
 			int time = GuildBattleModel.Instance.remainTime;
-			// The inner time > 0 check always passes, so the "准备开始" and "活动结束" text is never set
-			// here.
-			if(time > 0){
+			// At 0 the label shows "准备开始" or "活动结束" instead of a time.
+			if(time >= 0){
 				if(time > 0){
 					expirelbl.text = DateUtil.getTimeString(time,true);
 					// During READY the action box always shows; once running, it is hidden only
