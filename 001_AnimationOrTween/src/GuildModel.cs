@@ -105,6 +105,7 @@ class GuildModel
             {
                 GuildDto gDto = e as GuildDto;
                 _myGuildDto = gDto;
+                _self = null;
                 // The player's guild id and name are synced from the reply, so server-side renames
                 // reach the player model.
                 PlayerModel.Instance.setGuildIdAndName(_myGuildDto.guildId, _myGuildDto.guildName);
@@ -175,17 +176,17 @@ class GuildModel
     }
 
     /// <summary>
-    /// This overload replaces the whole cached guild and raises no event. It also leaves _self
-    /// unchanged.
+    /// This overload replaces the whole cached guild and raises no event. It also clears _self.
     /// </summary>
     public void upDateMyGuildInfo(GuildDto dto)
     {
         _myGuildDto = dto;
+        _self = null;
     }
 	
     /// <summary>
-    /// The lookup result is cached in _self until the guild is cleared. It is cleared only by
-    /// calling this method while no guild is loaded. If the player is missing from the member list,
+    /// The lookup result is cached in _self until the guild is cleared. It is cleared by calling
+    /// this method while no guild is loaded, and when guild info is reloaded or replaced. If the player is missing from the member list,
     /// null is returned and the search runs again on the next call.
     /// </summary>
     public GuildPlayerDto getSelf()
