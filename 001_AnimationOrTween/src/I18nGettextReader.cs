@@ -142,7 +142,7 @@ public class I18nGettextReader
 	private int findString (string str, int start = -1, int end = -1)
 	{
 		// If either bound is -1, the whole table is searched. The binary search relies on the
-		// originals being sorted in the order string.Compare uses.
+		// originals being sorted in the order string.CompareOrdinal uses.
 		if (start == -1 || end == -1) {
 			start = 0;
 			end = (int)total;
@@ -165,7 +165,7 @@ public class I18nGettextReader
 
 			//二分移動，找到爲止
 			int mid = (start + end) / 2;
-			int result = string.Compare (str, getOriginalString ((uint)mid));
+			int result = string.CompareOrdinal (str, getOriginalString ((uint)mid));
 			if (result == 0) {
 				return mid;
 			} else if (result < 0) {
