@@ -59,19 +59,31 @@ public class IllustrationModel
         //Pet unlock but not in dataList we need to manaully add a temp info
         //status = 2 mean the temp info will not add to mReceivedPetCount.
         List<Pet> petlist = DataCache.getArrayByCls<Pet>();
-        // Pets already unlocked by grade are merged as status 2 with isNew false. They never enter
+        // Pets unlocked by grade but not listed are added as status 2 with isNew false. They never enter
         // the new-pet groups, and each one fires callUpdatePetIllustration.
         for (int i = 0; i < petlist.Count; i++)
         {
-            if (isPetUnlock(petlist[i]))
+            if (isPetUnlock(petlist[i]) && !isPetListed(petlist[i].id))
             {
                 PetIllustrationNotify notify = new PetIllustrationNotify();
                 notify.id = petlist[i].id;
                 notify.pet = petlist[i];
                 notify.status = 2;
+                int receivedCount = mReceivedPetCount;
                 UpDatePetIllustration(notify, false);
+                mReceivedPetCount = receivedCount;
             }
         }
+    }
+
+    private bool isPetListed(int petId)
+    {
+        for (int i = 0, length = dataList.items.Count; i < length; i++)
+        {
+            PetIllustrationNotify petNotify = dataList.items[i] as PetIllustrationNotify;
+            if (petNotify.id == petId) return true;
+        }
+        return false;
     }
 
 	private void InitReceivedPetCount()

@@ -98,8 +98,8 @@ public class PetCaveTests : Play, System.IDisposable
 		Assert.Equal("查看妖灵图鉴", Text("UILayer/MainUI(Clone)/GuideAnchor/GuideTipPrefab(Clone)/borderSprite/TipLabel"));
 		Click(MENU + "2/Illustrations");
 		Until(() => Find(BOOK + "ReceivedLabel") != null);
-		// the starter kind owned and 九尾灵狐 unlocked at grade 1; 紫电貂 not met: its cell can't be chosen
-		Assert.StartsWith("2 / ", Text(BOOK + "ReceivedLabel"));
+		// the starter kind received (九尾灵狐, unlocked at grade 1, is not); 紫电貂 not met: its cell can't be chosen
+		Assert.StartsWith("1 / ", Text(BOOK + "ReceivedLabel"));
 		PetHandBookItem[] items = null;
 		Until(() => (items = Find(BOOK + "PetPage/Grid").GetComponentsInChildren<PetHandBookItem>()).Any(i => i.PetId == 2501));
 		Assert.True(items.Single(i => i.PetId == 101).HasOwned);
