@@ -366,7 +366,7 @@ public class JournalPrefabController : UIViewController
         {
             Chapter chapter = DataCache.getDtoByCls<Chapter>(chapterId);
             GameObject chapterItemGo = Utility.AddChild(_manualListTableParent, mChapterItemPrefab);
-            chapterItemGo.name = "chapter_" + chapter.id;
+            chapterItemGo.name = "chapter_" + chapter.id.ToString().PadLeft(10, '0');
             ChapterItem chapterItem = chapterItemGo.GetComponent<ChapterItem>();
             chapterItem.ID = chapter.id;
             chapterItem.Title = chapter.name;

@@ -254,11 +254,11 @@ public class ActivityTests : Play
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
-		Assert.Equal("江湖初见", Text(journal + "List/Table/chapter_2301/Title"));
-		Assert.Equal("初入江湖", Text(journal + "List/Table/chapter_2301_0000000001/Title"));
+		Assert.Equal("江湖初见", Text(journal + "List/Table/chapter_0000002301/Title"));
+		Assert.Equal("初入江湖", Text(journal + "List/Table/chapter_0000002301_0000000001/Title"));
 		Assert.Equal("你来到了主城，一段旅程由此开始。", Text(journal + "Content/Grid/0000000001/UILabel"));
-		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000001").GetComponent<BoxCollider>());
-		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Assert.NotNull(Find(journal + "List/Table/chapter_0000002301_0000000001").GetComponent<BoxCollider>());
+		Assert.Null(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
 	}
 
 	[Fact]
@@ -267,8 +267,8 @@ public class ActivityTests : Play
 		EnterCity("journal2", "云天行");
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
-		Until(() => Find(journal + "List/Table/chapter_2301_0000000002") != null);
-		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Until(() => Find(journal + "List/Table/chapter_0000002301_0000000002") != null);
+		Assert.Null(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
 		Click(journal + "CloseBtn");
 		Until(() => Find(journal) == null);
 		// Grade 10 opens entry 2 in the same session: the journal shows it unlocked the next time it opens.
@@ -276,8 +276,8 @@ public class ActivityTests : Play
 		Until(() => PlayerModel.Instance.GetPlayer().grade == 10);
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
-		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
-		Click(journal + "List/Table/chapter_2301_0000000002");
+		Assert.NotNull(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
+		Click(journal + "List/Table/chapter_0000002301_0000000002");
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null && Text(journal + "Content/Grid/0000000001/UILabel") == "你的名字渐渐为人所知。");
 	}
 

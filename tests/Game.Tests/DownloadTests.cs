@@ -75,12 +75,12 @@ public class ChapterTests : Play
 		EnterCity("j2", "章节二");
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		string list = "UILayer/JournalPrefab(Clone)/Journal/List/Table/";
-		Until(() => Find(list + "chapter_2301_0000000001") != null);
-		Until(() => Find(list + "chapter_2301/PlayIcon").GetComponent<UISprite>().spriteName == "x");
-		Click(list + "chapter_2301");
-		Until(() => Find(list + "chapter_2301_0000000001") == null);
-		Until(() => Find(list + "chapter_2301/PlayIcon").GetComponent<UISprite>().spriteName == "s");
-		Click(list + "chapter_2301");
-		Until(() => Find(list + "chapter_2301_0000000001") != null);
+		Until(() => Find(list + "chapter_0000002301_0000000001") != null);
+		Until(() => Find(list + "chapter_0000002301/PlayIcon").GetComponent<UISprite>().spriteName == "x");
+		Click(list + "chapter_0000002301");
+		Until(() => Find(list + "chapter_0000002301_0000000001") == null);
+		Until(() => Find(list + "chapter_0000002301/PlayIcon").GetComponent<UISprite>().spriteName == "s");
+		Click(list + "chapter_0000002301");
+		Until(() => Find(list + "chapter_0000002301_0000000001") != null);
 	}
 }
