@@ -65,6 +65,9 @@ public class JsonNoticeVOListParser
 	
 	private List<System.Object> SerializeJson_List_NoticeVO (List<NoticeVO> list_) 
 	{
+		if (list_ == null) {
+			return null;
+		}
 		List<System.Object> jsonList_ = new List<System.Object>();
 		for (int i_= 0, count_ = list_.Count; i_ < count_; i_++) {
 			System.Object item_ = SerializeJson_NoticeVO(list_[i_]);
