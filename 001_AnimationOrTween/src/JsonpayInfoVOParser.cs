@@ -53,7 +53,7 @@ class JsonPayInfoVOParser {
         jsonData_.Add("id",objectData_.id);
         if (objectData_.channelId != null)
         {
-            jsonData_.Add("channel",objectData_.channelId);
+            jsonData_.Add("channelId",objectData_.channelId);
         }
         if (objectData_.adContent != null)
         {
@@ -66,7 +66,7 @@ class JsonPayInfoVOParser {
         jsonData_.Add("returnRate",objectData_.returnRate);
         if (objectData_.body != null)
         {
-            jsonData_.Add("bodys",objectData_.body);
+            jsonData_.Add("body",objectData_.body);
         }
         return jsonData_;
     }
