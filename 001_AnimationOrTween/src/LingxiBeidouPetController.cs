@@ -268,7 +268,7 @@ public class LingxiBeidouPetController : MonoBehaviour {
 		int allMirrorDirk = AppUtils.GetStaticConfigValue(1275, 300); 
 		// Number of gain ticks over the cooldown, with a partial tick rounded up; for example
 		// cdTime 700 with config value 300 gives 2 ticks plus 1, so 3.
-		int tims = hole.cdTime / 300;
+		int tims = hole.cdTime / allMirrorDirk;
 		if(hole.cdTime % allMirrorDirk > 0) tims++;
 
 		long new_exp = petDto.exp;
