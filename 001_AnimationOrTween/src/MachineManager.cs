@@ -263,12 +263,13 @@ public class MachineManager
     	try
     	{
     		var data =_CalculateData(Json.Serialize(jsonObj));
-    		HttpController.Instance.UpLoad(_errorMessageURL,data,finishFunc,SendMachineMessageErrorInfo);
+    		HttpController.Instance.UpLoad(_errorMessageURL,data,finishFunc,(ex) => { SendMachineMessageErrorInfo(ex); finishFunc(); });
     	}
     	catch(Exception e)
     	{
     		Debug.LogError(e);
     		GameDebuger.Log("--------Send machine debug infomation errer  : " + e.Message,true);
+    		finishFunc();
     	}
     }
 
