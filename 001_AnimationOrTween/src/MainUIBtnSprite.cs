@@ -17,6 +17,7 @@ public class MainUIBtnSprite : MonoBehaviour {
 	private GameObject twinkleObj;
 	private bool getOnlineReward = false;
 	private CallBackWhenRewardTimeFinish _callBack;
+	private string _timeName;
 
 	void Awake() {
 
@@ -97,6 +98,7 @@ public class MainUIBtnSprite : MonoBehaviour {
 	{
 
 		_callBack = callBack;
+		_timeName = timeName;
 		if (!CoolDownManager.Instance.IsCoolDownExist(timeName))
 		{
 			// Cooldowns are in milliseconds. An existing timer with this name is reset, not
@@ -153,8 +155,10 @@ public class MainUIBtnSprite : MonoBehaviour {
 
 	private void OnDestroy()
 	{
-		// Only the online-reward timer is cancelled, whatever name SetTimeLbl used.
-		CoolDownManager.Instance.CancelCoolDown(onlineRewardTimeStr);
+		// The timer named in the last SetTimeLbl call is cancelled.
+		if (_timeName != null) {
+			CoolDownManager.Instance.CancelCoolDown(_timeName);
+		}
 	}
 
 	public delegate void CallBackWhenRewardTimeFinish();
