@@ -682,13 +682,24 @@ public class MapAreasDataController
     }
     public bool Check(bool fristCheck = false, Action finishCallBack = null)
     {
-        // Local-asset mode skips checking entirely, and finishCallBack is never invoked on this
+        // Local-asset mode skips checking entirely, and finishCallBack is invoked at once on this
         // path.
         if (GameSetting.IsLoadLocalAssets())
+        {
+            if (finishCallBack != null)
+                finishCallBack();
             return true;
+        }
 
         if (isChecking) // 已经在check
+        {
+            if (finishCallBack != null && _com != null)
+            {
+                _com.AddWaitHandle(finishCallBack);
+                _com.Wait();
+            }
             return true;
+        }
 
 
         // isChecking is set before the work item is queued, so a second Check call returns early
