@@ -81,6 +81,9 @@ public class MaterialChosePanel : MonoBehaviour
 
         materialLabel.text = AppUtils.toText(I18nMessagesManager.gettext("材料数量：{}/6"), new object[] { _petSelectList.Count.ToString() });
         spiritualPowerLabel.text = I18nMessagesManager.gettext("获得灵元：") + GetSpiritualPowers();
+
+        _petList = PetCageModel.Instance.getMaterialPets(_withoutPet, hideMaterialCheckbox.isChecked);
+        Onpen(page);
     }
 
     private void Onpen(int page)
