@@ -338,7 +338,8 @@ public class MissionGuidePathFinder
             // the change stays on that object after this call.
             temp_23.npcMonster.sceneId = temp_23.sceneId;
 			temp_23.npcMonster.x = temp_23.x;
-			temp_23.npcMonster.y = temp_23.y;
+			temp_23.npcMonster.y = 0;
+			temp_23.npcMonster.z = temp_23.y;
             toNpc = temp_23.npcMonster;
         } else if (conditionId == SubmitCondition_24.ID) {
             SubmitCondition_24 temp_24 = submitCondition as SubmitCondition_24;
