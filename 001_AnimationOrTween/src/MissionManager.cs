@@ -368,6 +368,7 @@ public class MissionManager
 
     void OnSubmitMissionSuccessed(GeneralResponse e)
     {
+        bool submitPlot = _plotMission;
         // For type 3 missions from a cycle NPC, the next cycle mission is fetched by talking to
         // the accepting NPC, and the first one offered is accepted.
         if (submitMission.mission.type == 3)
@@ -396,7 +397,11 @@ public class MissionManager
                 AcceptMission(storyAccept);
         }
         // Runs right after the follow-up requests are sent, without waiting for their replies.
+        bool acceptPlot = _plotMission;
+        _plotMission = submitPlot;
         SubmitMissionSuccessed(submitMission, (e as SubmitRewards));
+        if (_plotMission)
+            _plotMission = acceptPlot;
     }
     #endregion
 
