@@ -25,7 +25,7 @@ public class MountCell : MonoBehaviour {
 	{
 		_data = data;
 		_content = content;
-		_unLock = true;
+		_unLock = unlock;
 		_isSelect = isSelect;
 
 		if(_unLock)
