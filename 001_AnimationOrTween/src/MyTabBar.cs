@@ -441,8 +441,8 @@ public class MyTabBar : MonoBehaviour
         if(object_.GetComponent<BoxCollider>() == null) {
             BoxCollider collider_ = NGUITools.AddWidgetCollider(object_);
             Vector3 ext_ = collider_.extents;
-            ext_.x = this._unitWidth;
-            ext_.y = this._unitHeight;
+            ext_.x = this._unitWidth / 2;
+            ext_.y = this._unitHeight / 2;
             collider_.extents = ext_;
         }
 
