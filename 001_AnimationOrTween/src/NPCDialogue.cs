@@ -113,6 +113,8 @@ public class NPCDialogue : MonoBehaviour
     {
         this._npc = npc;
         this._dialogueFinishDelegate = dialogueFinishDelegate;
+        this._step = 0;
+        this._maxStep = 0;
 
         npcNameLabel.text  = npc.name;
         contentLabel.text  =  SceneStoryPlayer.HandlerTalkMsg(npc.description);
@@ -250,7 +252,7 @@ public class NPCDialogue : MonoBehaviour
                 else if(npcFunction.type == 10)
                 {
                     if(!FunctionPermissionConst.CycleRefreshMission())
-                        return ;
+                        continue ;
                     AddFunCell(npcFunction,index);
                     index ++;
                 }
