@@ -92,9 +92,9 @@ public class NewGuyController : MonoBehaviour
 			if(_dto.remainPointTimes>0)
 			{
 				pointCdLabel.text = AppUtils.toText(I18nMessagesManager.gettext("还可以领取[FFC731]{}[-]次"), _dto.remainPointTimes.ToString());	
-				// The stamina button stays disabled here even when claims remain and no cooldown
-				// runs, so OnPointBtn is reachable only through other paths.
-				bool enableBtn = false;		//是否按钮可以点击
+				// The stamina button is enabled here because claims remain and no cooldown
+				// runs, so OnPointBtn is reachable.
+				bool enableBtn = true;		//是否按钮可以点击
 
 				setBtnBoxEnabled(pointBtn, enableBtn, effPoint);
 			}
