@@ -157,19 +157,20 @@ public class NpcNameAndMissionMark : MonoBehaviour
 	}
 
     /// <summary>
-    /// Retried on each player refresh until the grade or guide check passes. It then unsubscribes,
-    /// so the mark is built only once.
+    /// Retried on each player refresh until no mark is shown and the grade or guide check passes.
+    /// It then unsubscribes, so the mark is built only once.
     /// </summary>
     private void ListenerInitCycleMark(XYPlayerDto xyDto)
 	{
 		if(npc is NpcCycleMission)
 		{
 			NpcCycleMission npcCyclMission = npc as NpcCycleMission ;
-			if(PlayerAcceptAboutMissionInfo.JudgePlayerGradeAndMissionGuide(npcCyclMission))
+			if(missionMark == null && PlayerAcceptAboutMissionInfo.JudgePlayerGradeAndMissionGuide(npcCyclMission))
 			{
 				PlayerMissionDto dto = PackageMissionDto();
 				InitMark(npc,dto);  
                 PlayerModel.Instance.OnPlayerDtoInit -= ListenerInitCycleMark;
+                PlayerModel.Instance.OnPlayerDtoInit += ListenDestroyCycleMark;
 			}
 		}
 	}
@@ -247,7 +248,7 @@ public class NpcNameAndMissionMark : MonoBehaviour
 		{
 			return ;
 		}
-		if(MissionManager.Instance.GetMinssionModel().JudgePlayerCanGetRefreshMission())
+		if(missionMark == null && MissionManager.Instance.GetMinssionModel().JudgePlayerCanGetRefreshMission())
 		{
 			PlayerMissionDto dto = PackageMissionDto();
 			InitMark(npc,dto);  
@@ -278,7 +279,7 @@ public class NpcNameAndMissionMark : MonoBehaviour
 		if (missionDto.mission.submitNpcId == npc.id) {
 			
 			GameDebuger.Log (I18nMessagesManager.gettext("***************************************从") + npc.name + I18nMessagesManager.gettext(" 身上删除任务： ") + missionDto.mission.name, true);
-			if (missionMark != null){
+			if (missionMark != null && npcMissionDict.ContainsKey(npc.id)){
 				List<PlayerMissionDto> list = npcMissionDict[npc.id];
 				
 				if(list.Count > 0){
@@ -546,11 +547,11 @@ public class NpcNameAndMissionMark : MonoBehaviour
 			if(missionMark == null){
 				
 				missionMark = Utility.AddChild(obj.gameObject, missionMarkPrefab) ;
+				missionMark.transform.localPosition = new Vector3(missionMark.transform.localPosition.x,missionMark.transform.localPosition.y +31,missionMark.transform.localPosition.z);
 			}else{
 				missionMark.transform.parent = obj ;
 			}
 			
-			missionMark.transform.localPosition = new Vector3(missionMark.transform.localPosition.x,missionMark.transform.localPosition.y +31,missionMark.transform.localPosition.z);
 			// A z scale of 0 flattens the mark like the other head-top widgets.
 			missionMark.transform.localScale = new Vector3(1.5f,1.5f,0);
 		}else {
@@ -949,6 +950,8 @@ public class NpcNameAndMissionMark : MonoBehaviour
 	public void DestroyMissionMrak () {
 		if(missionMark != null){
 			NGUITools.Destroy(missionMark) ;
+			missionMark = null;
+			missionMarkSprite = null;
 		}
 	}
 	
