@@ -493,6 +493,7 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
         _endDownLoadBytes = 0;
         _downLoadSpeed = 0;
         isDownLocalPackage = false;
+        _percent = -1;
 
         //有更新资源
         if (updateNum > 0)
@@ -860,7 +861,7 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
             else
             {
                 num = (int)_percent;
-                downLoadBytes = size * num / 100;
+                downLoadBytes = (int)((long)size * num / 100);
             }
 
             if (loadingProgress != null)
