@@ -87,9 +87,10 @@ public class PacketModel : IDtoListenerExcute
             if (onPacketItemUpdateNotify != null) {
                 onPacketItemUpdateNotify (output);
             }
-            // updateItem reads _dto.dtos without a null check, so a PackItemNotify that arrives
-            // before the first backpack response throws.
-            updateItem (output);
+            // updateItem needs a loaded backpack, so a PackItemNotify that arrives before the
+            // first backpack response is not applied locally.
+            if (_dto != null)
+                updateItem (output);
         }
         if (dto is BackpackCapabillityNotify) {
             BackpackCapabillityNotify output = dto as BackpackCapabillityNotify;
