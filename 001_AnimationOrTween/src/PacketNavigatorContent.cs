@@ -315,7 +315,9 @@ public class PacketNavigatorContent : BaseTabContentView
 		this.handlePackItemsData();
 		if (this._PackItems != null)
 		{
-			// Keeps the current page so using or selling an item does not jump back to page 1.
+			// Keeps the current page (limited to the last page) so using or selling an item does
+			// not jump back to page 1.
+			this._currPage = Math.Min(this._currPage, Math.Max(1, this._summary.getTotalPage()));
 			this.setPage(this._currPage);
 		}
 		this.capabilityLabel.text = string.Concat(new object[]
