@@ -43,7 +43,7 @@ public class PayInfoModel
             List<PayItemVO> list = vo.GetBodys();
             for (int i = 0, size = list.Count; i < size; i++)
             {
-                if (!payIndexDict.ContainsKey(list[i].commodityId))
+                if (list[i].commodityId != null && !payIndexDict.ContainsKey(list[i].commodityId))
                     payIndexDict.Add(list[i].commodityId, list[i]);
             }
         }
