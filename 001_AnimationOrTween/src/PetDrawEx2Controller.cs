@@ -62,10 +62,10 @@ public class PetDrawEx2Controller : MonoBehaviour , IDtoListenerExcute
 
     /// <summary>
     /// Static, so the "don't remind me" choice lasts across screen instances for the rest of the
-    /// session. It starts false, which means currency draws go through with no confirmation until
-    /// IsShowLockTip sets it to true.
+    /// session. It starts true, which means currency draws ask for confirmation until
+    /// IsShowLockTip sets it to false.
     /// </summary>
-    static bool isShowLockTip = false;
+    static bool isShowLockTip = true;
 
     void Awake()
     {
@@ -101,9 +101,12 @@ public class PetDrawEx2Controller : MonoBehaviour , IDtoListenerExcute
     {
         if (notify is PetDrawUpdateNotify)
         {
-            // Unlike the branch below, this has no null check on _playerPetDrawDto. A
-            // PetDrawUpdateNotify that arrives before OnEnterSuccess has stored the dto would
-            // dereference null.
+            // Like the branch below, a PetDrawUpdateNotify that arrives before OnEnterSuccess
+            // has stored the dto is ignored.
+            if (_playerPetDrawDto == null)
+            {
+                return;
+            }
             _playerPetDrawDto.petDrawInfo = (notify as PetDrawUpdateNotify).petDrawDto;
             return;
         }
