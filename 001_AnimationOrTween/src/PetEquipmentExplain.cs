@@ -166,7 +166,7 @@ public class PetEquipmentExplain : MonoBehaviour {
         PackItemDto packItemDto = new PackItemDto();
         packItemDto.extra = curDto_;
         packItemDto.item = curDto_.equipment;
-        UpdateView(packItemDto, mTakeOffCallBack, mChangeCallBack, mIntensifyCallBack, null, I18nMessagesManager.gettext("脱掉"), I18nMessagesManager.gettext("更换"), _petDto);
+        UpdateView(packItemDto, mTakeOffCallBack, mChangeCallBack, mIntensifyCallBack, mCloseViewCallBack, I18nMessagesManager.gettext("脱掉"), I18nMessagesManager.gettext("更换"), _petDto);
         //记录最新的ITEM
         if (mIntensifyCallBack != null)
         {
