@@ -1014,8 +1014,8 @@ public class PetLineupController : MonoBehaviour {
 
     /// <summary>
     /// Writes the picked pet over the selected slot and reshapes the neighbouring slots so the team
-    /// still spans three slots. It returns false when the same pet is picked again, and the caller
-    /// then only clears the selection.
+    /// still spans three slots. It returns false when the same pet is picked again or the pet does
+    /// not fit, and the caller then only clears the selection.
     /// </summary>
     private bool ReplacePet(PetDto dto, ref PetLineupModel model)
     {
@@ -1025,11 +1025,17 @@ public class PetLineupController : MonoBehaviour {
         int existedVolume = elements[mSelectIndex].volume;
         int toalVolume = model.totalVolume;
 
-        // upOverflow is computed but not read.
-        bool upOverflow = (toalVolume + toPlacedVolume) > PetLineupDef.MAXVOLUME;
+        // upOverflow is true when the picked pet does not fit once the selected pet leaves.
+        bool upOverflow = (toalVolume - existedVolume + toPlacedVolume) > PetLineupDef.MAXVOLUME;
 
         if (dto.id == elements[mSelectIndex].petId)
         {
+            return false;
+        }
+
+        if (upOverflow)
+        {
+            TipManager.AddRedTip(I18nMessagesManager.gettext("人口已满,不能在有妖灵上阵"));
             return false;
         }
 
@@ -1152,8 +1158,8 @@ public class PetLineupController : MonoBehaviour {
     }
 
     /// <summary>
-    /// Puts a new pet into an empty slot. Capacity was already checked by the caller, so this
-    /// always returns true.
+    /// Puts a new pet into an empty slot. It returns false when the pet does not fit the team's
+    /// free capacity.
     /// </summary>
     private bool PlacePet(PetDto dto, ref PetLineupModel model)
     {
@@ -1167,6 +1173,12 @@ public class PetLineupController : MonoBehaviour {
         element.volume = toPlacedVolume;
 
         Debug.Log("toPlacedVolume == " + toPlacedVolume + ",selectIndex = " + mSelectIndex);
+
+        if (toPlacedVolume > PetLineupDef.MAXVOLUME - model.totalVolume)
+        {
+            TipManager.AddRedTip(I18nMessagesManager.gettext("人口已满,不能在有妖灵上阵"));
+            return false;
+        }
 
         if (toPlacedVolume == PetLineupDef.SINGLELVOLUME)
         {
