@@ -41,15 +41,17 @@ public class PetLineupManager {
 			return false;
 		}
 		
-		// Only one request should be in flight at a time, because a second call overwrites the
-		// temp lists that the first response applies.
+		// Each request keeps its own copy of the temp lists, because a second call overwrites the
+		// temp lists before the first response applies them.
 		SetLineupInfoToList(lineupInfo_);
+		List<PetTempData> sentFirst = new List<PetTempData>(tempFirstPetIds);
+		List<PetTempData> sentBench = new List<PetTempData>(tempBenchPetIds);
 
 		GeneralRequest request = PetService.lineupUpdate(lineupInfo_);
 		ServiceRequestAction.requestServer(
 			request, 
 			lockRequest ? "request ... " : string.Empty,
-			OnLineupUpdateSuccessed,
+			(GeneralResponse e) => { RestoreTempData(sentFirst, sentBench); OnLineupUpdateSuccessed(e); },
 			OnLineupUpdateFailed,
 			OnLineupUpdateTimeout,
 			OnLineupUpdateGiveup
@@ -66,6 +68,8 @@ public class PetLineupManager {
 		}
 		
 		SetLineupInfoToList(lineupInfo_);
+		List<PetTempData> sentFirst = new List<PetTempData>(tempFirstPetIds);
+		List<PetTempData> sentBench = new List<PetTempData>(tempBenchPetIds);
 
 		GeneralRequest request = PetService.lineupUpdate(lineupInfo_);
 		// This is the same request without the public delegates. Timeout and give-up both go to
@@ -73,7 +77,7 @@ public class PetLineupManager {
 		ServiceRequestAction.requestServer(
 			request, 
 			lockRequest_ ? "request ... " : string.Empty,
-			OnLineupUpdateSuccessedWithoutCallback,
+			(GeneralResponse e) => { RestoreTempData(sentFirst, sentBench); OnLineupUpdateSuccessedWithoutCallback(e); },
 			OnLineupUpdateFailedWithoutCallback,
 			OnLineupUpdateErrorWithoutCallback,
 			OnLineupUpdateErrorWithoutCallback
@@ -204,6 +208,12 @@ public class PetLineupManager {
 		
 		if (onPetLineupUpdateGiveup != null)
 			onPetLineupUpdateGiveup ();
+	}
+
+	// restore the temp lists captured when a request was sent
+	private void RestoreTempData(List<PetTempData> first_, List<PetTempData> bench_) {
+		tempFirstPetIds = new List<PetTempData>(first_);
+		tempBenchPetIds = new List<PetTempData>(bench_);
 	}
 
 	// clear temp data
