@@ -99,6 +99,9 @@ public class PetMixController : MonoBehaviour
     private List<string> _negativePetEquips;
     private string _mixPetName;
     private List<PackItemDto> _takeoffEquips;
+    // Parents of the current attempt, kept so equipment can still be re-worn after reset.
+    private PetDto _takeoffPositivePet;
+    private PetDto _takeoffNegativePet;
     /// <summary>
     /// These flags are set when the compose reply arrives before all taken-off equipment has shown
     /// up in the pack. OnPacketItemUpdate then finishes the re-wear once the counts match.
@@ -915,6 +918,7 @@ public class PetMixController : MonoBehaviour
             else if (_resultPet == null)
             {
                 tiplbl.text = AppUtils.createColorText(I18nMessagesManager.gettext("没有合成结果"), "FF0000");
+                mixBtn.gameObject.SetActive(false);
             }
         }
         else
@@ -1029,6 +1033,9 @@ public class PetMixController : MonoBehaviour
         _NewPetCanEquip = false;
         // When both parents are equipped, the positive one is done first and the negative one is
         // queued. The bag check for the first request counts both pets' equipment.
+        _nextTakeOffPet = null;
+        _takeoffPositivePet = _positivePet;
+        _takeoffNegativePet = _negativePet;
         if (_positivePet.equipmentDtos != null && _positivePet.equipmentDtos.Count > 0)
         {
             if (_negativePet.equipmentDtos != null && _negativePet.equipmentDtos.Count > 0)
@@ -1106,6 +1113,23 @@ public class PetMixController : MonoBehaviour
     private void TakeoffFailed(ErrorResponse e)
     {
         TipManager.AddRedTip(I18nMessagesManager.gettext("妖灵脱下装备出错,合成失败"));
+        if (_positivePetEquips.Count > 0 && _negativePetEquips.Count > 0)
+        {
+            foreach (string id in _negativePetEquips)
+            {
+                _takeoffEquipIds.Remove(id);
+            }
+            if (_takeoffEquips.Count == _takeoffEquipIds.Count)
+            {
+                handleOldPetEquip(_positivePet, _positivePetEquips);
+                _takeoffEquips.Clear();
+            }
+            else
+            {
+                _OldPetCanEquip = true;
+            }
+        }
+        lockGo.SetActive(false);
     }
 
     private void handleNewPetEquip(PetDto petDto)
@@ -1333,8 +1357,8 @@ public class PetMixController : MonoBehaviour
         {
             if (_takeoffEquips.Count == _takeoffEquipIds.Count)
             {
-                handleOldPetEquip(_positivePet, _positivePetEquips);
-                handleOldPetEquip(_negativePet, _negativePetEquips);
+                handleOldPetEquip(_takeoffPositivePet, _positivePetEquips);
+                handleOldPetEquip(_takeoffNegativePet, _negativePetEquips);
                 _OldPetCanEquip = false;
                 _takeoffEquips.Clear();
             }
@@ -1533,9 +1557,7 @@ public class PetMixController : MonoBehaviour
         {
             return;
         }
-        // The nature is set to mixed before the confirm, so cancelling still leaves 0 even though
-        // the random nature is still shown as selected.
-        _resultNature = 0;
+        // The nature is set to mixed only once the choice is confirmed.
         if (isShowNatureTip)
         {
             int itemId = (int)AppUtils.getBaseFactor((int)BaseFactor.PetMixGradeItemId);
@@ -1567,12 +1589,15 @@ public class PetMixController : MonoBehaviour
                                     return;
                                 }
                             }
+                            _resultNature = 0;
                             NGUITools.SetActive(randomNatureCellSelectSprite.gameObject, false);
                             NGUITools.SetActive(mixNatureCellSelectSprite.gameObject, true);
+                            upDateTip();
                         }, I18nMessagesManager.gettext("取消"), null, I18nMessagesManager.gettext("不再提示"), IsShowNatureTip);
         }
         else
         {
+            _resultNature = 0;
             NGUITools.SetActive(randomNatureCellSelectSprite.gameObject, false);
             NGUITools.SetActive(mixNatureCellSelectSprite.gameObject, true);
             upDateTip();
