@@ -73,6 +73,10 @@ public class PlayerAutoFighting : UnityEngine.MonoBehaviour {
 				_areaIndex = 0;
 			}
 			
+			if(_mapInfo.randomTollgateInfo == null || _mapInfo.randomTollgateInfo.Count == 0){
+				return;
+			}
+			
 			if(_areaIndex >= _mapInfo.randomTollgateInfo.Count){
 				_areaIndex = 0;
 			}
