@@ -17,9 +17,8 @@ public class PlayerMissionDtoListener : BaseDtoListener
     {
 
         PlayerMissionDto notify = dto as PlayerMissionDto;
-        // The log line reads notify.mission.name, so a message without a mission object fails here
-        // before the model update.
-        GameDebuger.Log("*********************************" + notify.mission.name + " id=" + notify.missionId + " status=" + notify.status, true);
+        // The log line reads notify.mission.name only when the message carries a mission object.
+        GameDebuger.Log("*********************************" + (notify.mission != null ? notify.mission.name : "") + " id=" + notify.missionId + " status=" + notify.status, true);
 
         // The forge check runs before UpdateMission, so it still sees the mission state from
         // before this update.
