@@ -92,6 +92,8 @@ public class PlayerMissionTaskInfo : BaseTabContentView
 	{
 		if (dto_1.status != dto_2.status) {
 			return -dto_1.status.CompareTo (dto_2.status);
+		} else if (null == dto_1.mission || null == dto_2.mission) {
+			return (null == dto_1.mission).CompareTo (null == dto_2.mission);
 		} else {
 			if (dto_1.mission.type != dto_2.mission.type) {
 				if (dto_1.mission.type == (int)MissionType.NewbieMission) {
