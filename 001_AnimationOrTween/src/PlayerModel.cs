@@ -702,9 +702,9 @@ public class PlayerModel
 			} else {
 				//修改称号
 				if (_playerId == _dto.id) {
-					// When a title is already equipped, a title id already in the player's list
-					// ends processing, so it is never added twice.
-					if (player.titleIds.IndexOf (_title.id) != -1) {
+					// When a title is already equipped, granting a title id already in the player's
+					// list ends processing, so it is never added twice.
+					if (_type == 1 && player.titleIds.IndexOf (_title.id) != -1) {
 						return;
 					}
 					if (_type == 1) {
@@ -821,8 +821,8 @@ public class PlayerModel
 					ServiceRequestAction.requestServer (GameOnHookService.startOnHook (), string.Empty);
 				}
 				// Scene type 3 always starts. Other scenes start only if the map has random
-				// encounter entries; otherwise a tip is shown and the start is abandoned. The
-				// server start request has already been sent by then.
+				// encounter entries; otherwise a tip is shown, the server is told to stop and the
+				// start is abandoned.
 				if (WorldManager.Instance.getWorldModel ().GetSceneDto ().sceneMap.sceneType == 3) {
 					PlayAutoHangUp ();
 					CopyModel.Instance.FindDoubleNpcWhenIsAutoHangUp ();
@@ -830,6 +830,7 @@ public class PlayerModel
 					if(WorldManager.Instance.getWorldModel().GetMapInfo().randomTollgateInfo == null || WorldManager.Instance.getWorldModel().GetMapInfo().randomTollgateInfo.Count == 0)
 					{
 						TipManager.AddRedTip(I18nMessagesManager.gettext("该场景没有妖灵出没"));
+						ServiceRequestAction.requestServer (GameOnHookService.stopOnHook (), string.Empty);
 						StopAutoHangUp();
 						return;
 					}
