@@ -599,6 +599,8 @@ public class PlayerNameAndTitle : MonoBehaviour
 			return;
 		}
 
+		_simpleXYPlayerDto.vip = _vipDto;
+
 		if (null == tableTransform) {
 			GameDebuger.Log ("can't find table in PlayerHUD", true);
 			return;
