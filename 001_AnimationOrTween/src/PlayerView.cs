@@ -498,9 +498,9 @@ public class PlayerView : MonoBehaviour
         PetMount petMount = DataCache.getDtoByCls<PetMount>(petId) as PetMount;
         if (pet != null && petMount != null)
         {
-            // Dismounting first divides out the old mount's speed bonus before _curRidingPetMount
-            // is replaced.
-            if (_isRiding && _curRidingPetMount.id != petId)
+            // Dismounting first, also from the pet already ridden, divides out the old mount's
+            // speed bonus and releases its model before _curRidingPetMount is replaced.
+            if (_isRiding)
                 SwitchToPlayerState();
             _curRidingPetMount = petMount;
             ResourcePoolManager.Instance.Spawn(Utility.GetCharacterPrefabPath(pet.style), OnLoadPetRideFinish, ResourcePoolManager.PoolType.DESTROY_NO_REFERENCE);
