@@ -112,6 +112,7 @@ public class PointToGameObject : MonoBehaviour
 		_clickFinishDelegate = clickFinishDelegate;
 		if(gameObject==null || gameObject.activeSelf==false)
 		{
+			_forceGuide = false;
 			PauseGuide();
 			return;
 		}
