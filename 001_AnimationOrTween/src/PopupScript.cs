@@ -244,10 +244,10 @@ public class PopupScript : MonoBehaviour
         if (!AlwaysHideWacthEndButton && WacthEndBtn != null)
 			NGUITools.SetActive(WacthEndBtn, true);
         // Runs after the permission check above, so the switch-pet button's final state follows
-        // AlwaysHideSwitchPetBtn alone.
+        // AlwaysHideSwitchPetBtn together with the pet-team permission.
         if (SwitchPetButton != null)
         {
-            NGUITools.SetActive(SwitchPetButton, !AlwaysHideSwitchPetBtn);
+            NGUITools.SetActive(SwitchPetButton, !AlwaysHideSwitchPetBtn && FunctionPermissionConst.petTeam());
         }
 
         ShowConsignmentButton(true);
