@@ -12,8 +12,8 @@ class DataListInfo
 }
 
 /// <summary>
-/// Each SaveFile call stores its input in fields and writes on a new thread, so it returns before
-/// the file exists.
+/// Each SaveFile call writes on a new thread, which stores its input in fields under a lock, so it
+/// returns before the file exists.
 /// </summary>
 public class ProtobufFileThread
 {
@@ -23,24 +23,38 @@ public class ProtobufFileThread
 	
 	private string _filePath;
 	
+	private readonly object _saveLock = new object();
+	
 	public void SaveFile(byte[] bytes, string filePath)
 	{
-		_bytes = bytes;
-		
-		_filePath = filePath;
-		 
-		Thread thread = new Thread(DoSaveByteFile);
+		Thread thread = new Thread(() =>
+		{
+			lock (_saveLock)
+			{
+				_bytes = bytes;
+				
+				_filePath = filePath;
+				
+				DoSaveByteFile();
+			}
+		});
 		
 		thread.Start();
 	}
 	
 	public void SaveFile(object obj, string filePath)
 	{
-		_obj = obj;
-		
-		_filePath = filePath;
-		
-		Thread thread = new Thread(DoSaveObjFile);
+		Thread thread = new Thread(() =>
+		{
+			lock (_saveLock)
+			{
+				_obj = obj;
+				
+				_filePath = filePath;
+				
+				DoSaveObjFile();
+			}
+		});
 		
 		thread.Start();
 	}
