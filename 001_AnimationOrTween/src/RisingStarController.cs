@@ -456,6 +456,8 @@ public class RisingStarController : IntensifyBaseController
                 com.obrevel.xy.modules.player.data.EquipmentRefine curRefine = DataCache.getDtoByCls<com.obrevel.xy.modules.player.data.EquipmentRefine>(equipmentDto.equipmentExtraDto.refineCount + 1);
 
                 bool isChecked = isUseCrash;
+                _risingStarItemLabel.alpha = 1;
+                _risingStarSilverLabel.alpha = 1;
                 mStarItemId = curRefine.propsId;
                 mNeedItemName = curRefine.props.name;
                 mNeedItemCount = curRefine.propsAmount;
@@ -785,8 +787,8 @@ public class RisingStarPropItem : MonoBehaviour
     public UISprite thingUpSprite;
 
     /// <summary>
-    /// Percent properties are stored x100, e.g. 1250 shows +12%. The gain uses the value after that
-    /// division while the next value is undivided.
+    /// Percent properties are stored x100, e.g. 1250 shows +12%. The gain compares both values
+    /// after that division.
     /// </summary>
     public void UpdateView(com.obrevel.xy.modules.player.data.EquipmentStar star_ , com.obrevel.xy.modules.player.data.Equipment equip_ , com.obrevel.xy.modules.player.data.XYProperty property_, int effectValueIndex_, double factor1 , double factor2 , double factor3, int playerGrade_ = 1)
     {
@@ -809,6 +811,10 @@ public class RisingStarPropItem : MonoBehaviour
             com.obrevel.xy.modules.player.data.EquipmentStar nextStar = DataCache.getDtoByCls<com.obrevel.xy.modules.player.data.EquipmentStar>(star_.id + 1);
 			
             int nextStarPropValue = AppUtils.getMainPropertyValue(nextStar, equip_, effectValueIndex_, factor1, factor2, factor3, playerGrade_);
+            if (property_.percent)
+            {
+                nextStarPropValue /= 100;
+            }
             int gap = nextStarPropValue - curStarPropValue;
             increaseValueLbl.text = string.Format("[00FF00]{0}[-]" , gap);
             increaseValueLbl.alpha = 1;
