@@ -333,7 +333,7 @@ public class SceneStoryPlayer
 	private void OnFinishExitFadeEffect()
 	{
 		UIManager.UILOCK = false;
-		NpcView.EnableTrigger = false;
+		NpcView.EnableTrigger = true;
 		ClearNpcList();
 		ClearEffect();
 		Utility.removeGameObjectChildren(LayerManager.Instance.getStoryLayer());
