@@ -131,13 +131,13 @@ public class ScenesNpcWinController : MonoBehaviour
         }
         else
         {
-            // An empty list is treated like null only on one side: (empty, non-empty) returns 0,
-            // while (null, non-empty) returns 1.
-            if (lhs.npcFunctionId == null && rhs.npcFunctionId != null && rhs.npcFunctionId.Count > 0)
+            // An empty list is treated like null on both sides: (null or empty, non-empty) returns 1,
+            // and (non-empty, null or empty) returns -1.
+            if ((lhs.npcFunctionId == null || lhs.npcFunctionId.Count == 0) && rhs.npcFunctionId != null && rhs.npcFunctionId.Count > 0)
             {
                 return 1;
             }
-            if (lhs.npcFunctionId != null && lhs.npcFunctionId.Count > 0 && rhs.npcFunctionId != null)
+            if (lhs.npcFunctionId != null && lhs.npcFunctionId.Count > 0)
             {
                 return -1;
             }
