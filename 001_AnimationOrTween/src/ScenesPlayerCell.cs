@@ -126,6 +126,7 @@ public class ScenesPlayerCell : MonoBehaviour
         }
         // The escort icon and rob action appear only in scenes of sceneType 8, and only for
         // players with an escortId above 0.
+        this.escortSprite.gameObject.SetActive(false);
         if (WorldManager.Instance.getWorldModel().GetSceneDto().sceneMap.sceneType == 8)
         {
             if (this.IsInEscort())
