@@ -90,6 +90,13 @@ public class ScenesPlayerController : MonoBehaviour {
 		}
 	}
 
+	void OnDestroy () {
+		if (!isInit) {
+			WorldManager.Instance.getWorldModel ().OnPlayerListUpdate -= OnPlayerSelectionChange;
+			WorldManager.Instance.OnSceneChanged -= OnSceneChanged;
+		}
+	}
+
 	public void OnSceneChanged(SceneDto dto) {
 		OnPlayerSelectionChange();
 	}
