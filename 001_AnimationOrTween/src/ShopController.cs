@@ -112,6 +112,10 @@ public class ShopController : MonoBehaviour {
 			RefreshBtnLabel.text = _shopInfo.refreshGold + I18nMessagesManager.gettext("元宝刷新");
 			ShopModel.Instance.openShop(ShopModel.TYPE_RANDOM_SHOP,_shopInfo.id, ShowRandomItem);
 		}else{
+			if(_isTimer) {
+				CancelInvoke("OnRandomTime");
+				_isTimer = false;
+			}
 			randomShopGroup.SetActive(false);
 			ShopModel.Instance.openShop(ShopModel.TYPE_SHOP,  _shopInfo.id, ShowItem);
 		}
@@ -122,6 +126,14 @@ public class ShopController : MonoBehaviour {
 	/// cells are hidden rather than destroyed.
 	/// </summary>
 	private void ShowItem() {
+		if(_buyItem != null) {
+			_buyItem.setSelect(false);
+		}
+		_buyItem = null;
+		NGUITools.SetActiveSelf (tipsLabel.gameObject, true);
+		buyBtn.gameObject.SetActive(false);
+		ResponseLabel.text = string.Empty;
+		ItemInfoLabel.text = string.Empty;
 		ArrayList goods = ShopModel.Instance.getGoods();
 		int index = 0;
 		foreach(ShopItem item in goods) {
