@@ -50,7 +50,7 @@ public class ShopModel {
 				_goods = new ArrayList();
 				foreach(RandomShopItemDto dto in resp.items){
 					// The initial random shop list drops items with no shopItem or not for sale. A
-					// refresh in refreshRandomShop keeps every item.
+					// refresh in refreshRandomShop applies the same filter.
 					if(dto.shopItem != null && dto.shopItem.sell){ //只显示出售物品
 						_goods.Add(dto);
 					}
@@ -100,7 +100,9 @@ public class ShopModel {
 			refreshRemainTime = resp.refreshRemainTime;
 			_goods = new ArrayList();
 			foreach(RandomShopItemDto dto in resp.items){
-				_goods.Add(dto);
+				if(dto.shopItem != null && dto.shopItem.sell){ //只显示出售物品
+					_goods.Add(dto);
+				}
 			}
 			if(OnShowItem != null ) {
 				OnShowItem();
