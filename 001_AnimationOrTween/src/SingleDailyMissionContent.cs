@@ -94,6 +94,10 @@ public class SingleDailyMissionContent : MonoBehaviour
         // Tabs appear in the order they were added, so this order is also the left-to-right order
         // in the tab bar.
         mPrefabHolder = new Dictionary<string, GameObject>();
+        if (null == tabInfoList)
+        {
+            tabInfoList = new List<TabInfo>();
+        }
         UITabButton showBtn = null;
         UITabButton btn = null;
         tabBar.Init(OnTabSelectCallback);
