@@ -339,12 +339,14 @@ public class SystemDownloadContentPane : MonoBehaviour {
 						downLoadAssetsList =MapAreasDataController.Instance.GetUnFinishAssetsRefIdFromSection(downloadId);
 				}
 
-				// With nothing to download, isDownloading stays false and _curDownloadItemInfo
-				// stays set, so later start clicks are refused.
+				// With nothing to download, isDownloading stays false and the cleanup used after
+				// a finished download runs at once, releasing _curDownloadItemInfo.
 				if(null != downLoadAssetsList && downLoadAssetsList.Count >0){
 						List<string> refIdlist = ChangRefIdComToString(downLoadAssetsList);
 						AssetbundleManager.Instance.DownLoadAssets(refIdlist,new System.Action<int>(_AssetsDownLoadProcess),new AssetbundeMsgSyn.DataLoadFinish(_AssetDownLoadFinish));
 						isDownloading = true;
+				}else{
+						yield return StartCoroutine(_EndDownloadAssets(downloadId));
 				}
 
 
