@@ -44,10 +44,12 @@ public class SystemSetOtherContentPane : BaseTabContentView {
 		}
 	
 		/// <summary>
-		/// Only the switch changes; SystemSetting.UsePool is not written here.
+		/// Flips the switch and writes SystemSetting.UsePool, saving it like the other settings.
 		/// </summary>
 		public void OnPool() {
 				poolSwitchBtn.changeState();
+				SystemSetting.UsePool = poolSwitchBtn.isOpen();
+				AppUtils.SaveLocalString("UsePool",SystemSetting.UsePool.ToString());
 		}
 		
 		public void OnFollowPet() {
