@@ -215,6 +215,13 @@ public class TabBossListController : MonoBehaviour
         if (npc is NpcMonster)
         {
             NpcMonster bossMonsterDto = npc as NpcMonster;
+            if (showItemPrefabList != null)
+            {
+                for (int i = 0; i < showItemPrefabList.Count; i++)
+                {
+                    showItemPrefabList[i].gameObject.SetActive(false);
+                }
+            }
             FallGroup fallGroup = DataCache.getDtoByCls<FallGroup>(bossMonsterDto.fallGroupId);
             if (fallGroup == null) return;
             if (fallGroup.fallItemId.Count > 0)
