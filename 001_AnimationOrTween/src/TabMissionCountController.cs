@@ -31,11 +31,11 @@ public class TabMissionCountController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only the text is refreshed here, so a badge hidden at Start stays hidden even after the
-	/// count rises above zero.
+	/// Refreshes the text and shows the badge only while at least one quest is accepted.
 	/// </summary>
 	private void UpdateMissionCount (PlayerMissionDto playerMissionDto)
 	{
+		missionCount.SetActive(MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count > 0);
 		if(MissionManager.Instance.GetMinssionModel ().GetAcceptedmissions().Count>10)
 			{
 				int tempCount = 10;
