@@ -505,7 +505,7 @@ public class TabPetSkillInfoContent : BaseTabContentView {
         if (remainSkillPoint >= needSkillPoint) {
 
             // Disabled to stop double clicks. It is enabled again on success or cancel. On the
-            // first scene's failure path it is not enabled again here.
+            // failure path it is enabled again in SendFailed.
             learnBtn.GetComponent<BoxCollider>().enabled = false;
 
             //build the skill series allocation string
@@ -604,6 +604,9 @@ public class TabPetSkillInfoContent : BaseTabContentView {
 
     private void SendFailed(ErrorResponse e) {
         canSelectNextSkill = true;
+        if (this != null) {
+            learnBtn.GetComponent<BoxCollider>().enabled = true;
+        }
         TipManager.AddRedTip(e.message);
     }
 
