@@ -55,8 +55,7 @@ public class TextImageCheckItem : TextImageItem
 	}
 
 	/// <summary>
-	/// Stores its arguments so Refresh can redraw later. grade_ is stored but the label uses the
-	/// current player's grade.
+	/// Stores its arguments so Refresh can redraw later. The label uses the passed grade_.
 	/// </summary>
 	public void SetData(Equipment equip_, ExtraPropertyDto extra_, int grade_) {
 		mEquipment = equip_;
@@ -67,7 +66,7 @@ public class TextImageCheckItem : TextImageItem
 			EnableBoxCollider();
 			string equalityColor = string.Empty;
 			string maxIdentifyValue = string.Empty;
-			string identifyValue = AppUtils.getAdditionValueString(equip_, extra_, PlayerModel.Instance.GetPlayer().grade, ref equalityColor, ref maxIdentifyValue);
+			string identifyValue = AppUtils.getAdditionValueString(equip_, extra_, grade_, ref equalityColor, ref maxIdentifyValue);
 			_lockSprite.alpha = 1;
 			if (isUnlocked) {
 				_lockSprite.spriteName = _unlockedSpriteName;
