@@ -416,7 +416,12 @@ public class TowerChallengeViewContent : MonoBehaviour
 
 		SetTowerPetName();
 
-		// Spawned on every SetUp; only the last spawned object is kept in effectObj.
+		// Spawned on every SetUp; the previously spawned object is despawned first.
+		if(effectObj != null)
+		{
+			ResourcePoolManager.Instance.Despawn(effectObj, ResourcePoolManager.PoolType.DESTROY_NO_REFERENCE);
+			effectObj = null;
+		}
 		ResourcePoolManager.Instance.Spawn(effectAddress, LoadEffectFinish, ResourcePoolManager.PoolType.DESTROY_NO_REFERENCE);
 	}
 
@@ -906,6 +911,11 @@ public class TowerChallengeViewContent : MonoBehaviour
 	void GoldExecFail(ErrorResponse e)
 	{
 		TipManager.AddRedTip(e.message);
+		requestPanelPrefab.SetActive(false);
+		if(CoolDownManager.Instance.IsCoolDownExist(requestPanelStr))
+		{
+			CoolDownManager.Instance.CancelCoolDown(requestPanelStr);
+		}
 	}
 	
 	void UpdateRequestPanelLbl(long time_)
