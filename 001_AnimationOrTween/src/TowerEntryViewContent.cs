@@ -36,6 +36,7 @@ public class TowerEntryViewContent : MonoBehaviour {
 	private UILabel choseTowerLbl;
 
 	public GameObject[] TowerCountObj;
+	private Color[] towerCountLblColors;
 
 	private TowerDto towerDto;
 	/// <summary>
@@ -64,6 +65,10 @@ public class TowerEntryViewContent : MonoBehaviour {
 		dropListPanel = DropOutPanelTrans.FindChild("DropList").gameObject;
 		DropOutPanelTrans.FindChild("DropList").gameObject.SetActive(false);
 		DropOutPanelTrans.FindChild("Sprite (b2)").gameObject.SetActive(false);
+		towerCountLblColors = new Color[TowerCountObj.Length];
+		for (int i = 0; i < TowerCountObj.Length && i < 19; i++) {
+			towerCountLblColors[i] = TowerCountObj[i].transform.FindChild("Label").GetComponent<UILabel>().color;
+		}
 	}
 
 	void Start () {
@@ -226,7 +231,7 @@ public class TowerEntryViewContent : MonoBehaviour {
 							vipLbl.text = I18nMessagesManager.gettext("成为【Vip】可购买更多的挑战次数");
 						}
 						TowerUIInfoModel.Instance.JugdeTowerCount();
-					}, null);
+					}, null, null, null, () => lockChangeBtn = false);
 				}, I18nMessagesManager.gettext("取消"),() => lockChangeBtn = false , WindowManager.WINDOW_LEVEL.NORMAL_LEVEL, false,null);
 			} else {
 				WindowManager.openConfirmWindowUserDefault(I18nMessagesManager.gettext("需要成为VIP才可以继续购买，是否现在[6bff5c]购买VIP[-]"),I18nMessagesManager.gettext("确定"),() => {
@@ -380,13 +385,14 @@ public class TowerEntryViewContent : MonoBehaviour {
 	public void UpDateTowerCountX(int _historyCount){
 		// One marker per five floors cleared; a best of 23 lights markers 0 to 3.
 		int tempInt = _historyCount / 5;
-		for (int i = 0; i < tempInt; i++) {
+		for (int i = 0; i < TowerCountObj.Length; i++) {
 			// Only the first 19 markers are recolored; the 20th is left alone.
 			if(i < 19) { //如果i小于19  第20个通关打开开始按钮
+				bool lit = i < tempInt;
 				Transform TowerCountTrans = TowerCountObj[i].transform;
-				TowerCountTrans.FindChild("Sprite (dd)").gameObject.SetActive(true);
-				TowerCountTrans.FindChild("Sprite (dd1)").gameObject.SetActive(false);
-				TowerCountTrans.FindChild("Label").GetComponent<UILabel>().color = new Color(1f,(255f/255f),(131f/255f));
+				TowerCountTrans.FindChild("Sprite (dd)").gameObject.SetActive(lit);
+				TowerCountTrans.FindChild("Sprite (dd1)").gameObject.SetActive(!lit);
+				TowerCountTrans.FindChild("Label").GetComponent<UILabel>().color = lit ? new Color(1f,(255f/255f),(131f/255f)) : towerCountLblColors[i];
 			}
 
 		}
