@@ -120,9 +120,9 @@ public class TowerModel {
 	/// <returns>The manual dto.</returns>
 	/// <param name="dto">Current tower dto.</param>
 	public TowerDto GetNextManualDto(TowerDto dto) {
-		// The record is raised only when the finished floor is at least the easy best and exists
-		// in the tower data. The check always uses historyTop[0], even for hard mode.
-		if (dto.towerId >= dto.historyTop[0] && DataCache.getDtoByCls<Tower>(dto.towerId) != null) {
+		// The record is raised only when the finished floor is at least the best of its own
+		// difficulty and exists in the tower data. Hard mode checks historyTop[1], others historyTop[0].
+		if (dto.towerId >= dto.historyTop[dto.difficultyType == 2 ? 1 : 0] && DataCache.getDtoByCls<Tower>(dto.towerId) != null) {
 			if (dto.difficultyType == 1){
 				dto.historyTop[0] = dto.towerId;
 			} else if (dto.difficultyType == 2) {
