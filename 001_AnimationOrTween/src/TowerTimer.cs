@@ -39,6 +39,7 @@ public class TowerTimer : MonoBehaviour
 				gameObject.GetComponent <UILabel> ().text = "00:00";
 				
 				TimerManager.RemoveTimer (monoTimer);
+				monoTimer = null;
 			}
 		} else if (FIXEDSUM > 0 && FIXEDSUM <= 10) {
 			gameObject.GetComponent <UILabel> ().text = "0" + MIX_TOWERMINUTE + ":0" + (FIXEDSUM - 1);
@@ -46,6 +47,14 @@ public class TowerTimer : MonoBehaviour
 		} else {
 			gameObject.GetComponent <UILabel> ().text = "0" + MIX_TOWERMINUTE + ":" + (FIXEDSUM - 1);
 			FIXEDSUM--;	
+		}
+	}
+	
+	void OnDestroy ()
+	{
+		if (monoTimer != null) {
+			TimerManager.RemoveTimer (monoTimer);
+			monoTimer = null;
 		}
 	}
 	
