@@ -419,7 +419,7 @@ public class TreasureController : MonoBehaviour
     {
         if (mItemUniqueId != -1)
         {
-            com.obrevel.xy.modules.scene.data.SceneMap currentSceneMap = DataCache.getDtoByCls<com.obrevel.xy.modules.scene.data.SceneMap>(mSceneId);
+            com.obrevel.xy.modules.scene.data.SceneMap currentSceneMap = DataCache.getDtoByCls<com.obrevel.xy.modules.scene.data.SceneMap>(WorldManager.Instance.getWorldModel().GetSceneDto().id);
 
             // Reads the item id from static config 1116, with 0 when it is not set.
             int eyeStoneId = AppUtils.GetStaticConfigValue(1116, 0);
