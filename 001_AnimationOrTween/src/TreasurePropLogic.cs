@@ -94,6 +94,10 @@ public class TreasurePropLogic :IPropUseLogic
     /// </summary>
     private void onSuccess(GeneralResponse response)
     {
+        if (_props == null)
+        {
+            return;
+        }
         if (_props.propsParam is PropsParam_35)
         {
             PropsParam_35 param = _props.propsParam as PropsParam_35;
