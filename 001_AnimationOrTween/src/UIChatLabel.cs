@@ -165,10 +165,10 @@ public class UIChatLabel : MonoBehaviour
 			}
 			else if(_record != null)
 			{
-				// When the old target was collected, IsAlive is false and the new record is not
-				// stored. Setting null first clears the reference, so the next assignment makes a
-				// new one.
-				if(_record.IsAlive && _record.Target != value)
+				// When the old target was collected, IsAlive is false and the new record is
+				// stored in its place. Setting null first clears the reference, so the next
+				// assignment makes a new one.
+				if(!_record.IsAlive || _record.Target != value)
 				{
 					_record.Target = value;
 					bChanged = true;
@@ -1038,7 +1038,7 @@ public class UIChatLabel : MonoBehaviour
 				char ch = rest_[j];
 				curCharWidth = GetFontCharSize(ch, this.font).x;
 				//如果长度超长了，那么就返回
-				needNewLine = AddToTempPixel(curCharWidth);
+				needNewLine = hasNoMaxWidthLimit && AddToTempPixel(curCharWidth);
 				if(needNewLine)
 				{
 					break;
