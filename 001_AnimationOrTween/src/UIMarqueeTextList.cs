@@ -226,9 +226,13 @@ public class UIMarqueeTextList : MonoBehaviour
         marqueeText.content = content_;
         marqueeText.color = Color.white;
 
-        // Does not activate the object; it plays only if the object is already active.
+        // Reactivates the object if it was hidden after the queue drained.
         mMarqueeTextQueue.Add(marqueeText);
         mEmpty = false;
+        if (mCachedObject != null && NGUITools.GetActive(mCachedObject) == false)
+        {
+            NGUITools.SetActiveSelf(mCachedObject, true);
+        }
     }
 
     public void AddText(string content_, Color color_)
