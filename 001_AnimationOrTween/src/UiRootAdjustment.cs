@@ -6,13 +6,13 @@ public class UIRootAdjustment : MonoBehaviour
 	UIRoot mRoot;
 	
 	/// <summary>
-	/// Screen height is read once here, so later size changes are measured against the starting
-	/// height.
+	/// The shorter screen side is read once here, so later size changes are measured against the
+	/// starting short side.
 	/// </summary>
 	void Awake ()
 	{
 		mRoot = gameObject.GetComponent<UIRoot> ();
-		mTargetHeight = Screen.height;
+		mTargetHeight = Mathf.Min (Screen.width, Screen.height);
 	}
 	
 	void Update ()
