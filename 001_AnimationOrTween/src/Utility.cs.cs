@@ -458,9 +458,9 @@ public class Utility
         // Each channel is read from one byte of a packed 0xRRGGBBAA value and scaled to 0..1; for
         // example an alpha byte of 0x80 gives 128 / 255, about 0.502.
         const float unit = 1.0f / 255;
-        float R = (colorValue >> 24) * unit;
-        float G = (colorValue >> 16) * unit;
-        float B = (colorValue >> 8) * unit;
+        float R = ((colorValue >> 24) & 0xff) * unit;
+        float G = ((colorValue >> 16) & 0xff) * unit;
+        float B = ((colorValue >> 8) & 0xff) * unit;
         float A = (colorValue & 0xff) * unit;
 
         Color c = new Color(R, G, B, A);
@@ -1034,21 +1034,21 @@ public class Utility
 		}
 		if(audioInfoDict_.ContainsKey("delayTime"))
 		{
-			// MiniJSON yields numbers with a fraction part as double, so every time field is
-			// unboxed as double.
-			result.delayTime = (double)audioInfoDict_["delayTime"];
+			// MiniJSON yields whole numbers as long and others as double, so every time field is
+			// converted to double.
+			result.delayTime = Convert.ToDouble(audioInfoDict_["delayTime"]);
 		}
 		if(audioInfoDict_.ContainsKey("stayTime"))
 		{
-			result.stayTime = (double)audioInfoDict_["stayTime"];
+			result.stayTime = Convert.ToDouble(audioInfoDict_["stayTime"]);
 		}
         if (audioInfoDict_.ContainsKey("fadeInTime"))
         {
-            result.fadeInTime = (double)audioInfoDict_["fadeInTime"];
+            result.fadeInTime = Convert.ToDouble(audioInfoDict_["fadeInTime"]);
         }
         if (audioInfoDict_.ContainsKey("fadeOutTime"))
         {
-            result.fadeOutTime = (double)audioInfoDict_["fadeOutTime"];
+            result.fadeOutTime = Convert.ToDouble(audioInfoDict_["fadeOutTime"]);
         }
         return result;
     }
