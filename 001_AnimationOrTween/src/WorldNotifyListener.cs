@@ -103,6 +103,7 @@ public class WorldNotifyListener : IDtoListenerExcute
             _listener.Start(this);
 
             // 白天黑夜模式变化监听
+            PlayerModel.Instance.OnDayNightIndexChanged -= OnDayNightIndexChanged;
             PlayerModel.Instance.OnDayNightIndexChanged += OnDayNightIndexChanged;
         }
     }
