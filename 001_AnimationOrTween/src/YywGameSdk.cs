@@ -47,9 +47,10 @@ public class YywGameSdk : BaseIGameSdk {
      * 退出游戏
      */
     public override void exit() {
-        // Exit here only runs the pause hook, so the Java class receives "yayawanPause" and no
+        // Exit runs the pause hook first, then the Java class receives "yayawanPause" and the
         // exit call.
         gameApplicationPause();
+        callSdkApi("exit");
 
     }
 
