@@ -48,9 +48,8 @@ namespace com.obrevel.xy.modules.scene.data
                     return _sceneMap;
                 }
 
-                // Looked up with this NPC's own id, not toSceneId, so the SceneMap returned is the
-                // one whose id equals the NPC id.
-                _sceneMap = DataCache.getDtoByCls<SceneMap>(id);
+                // Looked up with toSceneId, so the SceneMap returned is the destination scene.
+                _sceneMap = DataCache.getDtoByCls<SceneMap>(toSceneId);
                 return _sceneMap;
             }
             set { _sceneMap = value; }
