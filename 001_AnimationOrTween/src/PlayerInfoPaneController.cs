@@ -749,7 +749,7 @@ public class PlayerInfoPaneController : MonoBehaviour
 		ActivityTipsMessageList activityTipsList = ActivityTipsModel.Instance.GetActivityTipsList();
 		// Only a non-empty tips list shows the button; an empty list never hides one already
 		// shown.
-		if (activityTipsList != null && activityTipsList.list.Count > 0)
+		if (activityTipsList != null && activityTipsList.list != null && activityTipsList.list.Count > 0)
 		{
 			activityTipsBtn.SetCircleActive(b: false);
 			NGUITools.SetActiveSelf(activityTipsBtn.gameObject, true);
