@@ -39,6 +39,24 @@ public class ActivityTests : Play
 	}
 
 	[Fact]
+	public void ActivityTipsWithoutEntriesLeaveTheFirstEntryWhole()
+	{
+		// The operator's tips page holds no promotion entries: no tips button, and the first entry into the world still
+		// runs to its end.
+		typeof(ActivityTipsModel).GetField("isFistEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
+		StartClient();
+		if (Find("UILayer/MainUI(Clone)") != null) Object.DestroyImmediate(Find("UILayer/MainUI(Clone)"));
+		Until(() => ActivityTipsModel.Instance.GetActivityTipsList() != null);
+		typeof(ActivityTipsModel).GetField("_tipsList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.SetValue(ActivityTipsModel.Instance, new JsonActivityTipsMessageListParser().DeserializeJson_ActivityTipsMessageList(new System.Collections.Generic.Dictionary<string, object>()));
+		LogIn("tips2");
+		Assert.True(TryName("风无痕"));
+		PickPetAndEnter();
+		Until(() => !WorldView.FirstEnter);
+		Assert.Null(Find(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn"));
+	}
+
+	[Fact]
 	public void DailyActivityShowsTodaysEventsAndBoxesAndGuidesToAnEvent()
 	{
 		EnterCity("active1", "云天行");
