@@ -66,4 +66,19 @@ public class StartTests : Play
 		Assert.Equal("角色名不能为空", Text(ROLE + "ChoseRole/ErrorLabel"));
 		Assert.True(TryName("李逍遥"));
 	}
+
+	/// <summary>The server answers the table versions with an error: the client loads every table anew and the role
+	/// screen shows.</summary>
+	[Fact]
+	public void TableVersionsRefusedStillLoadsTheTables()
+	{
+		StartClient();
+		const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+		object actions = typeof(GameServer.GameServerStub).GetField("s_Actions", Any).GetValue(null);
+		var handlers = (System.Collections.Generic.Dictionary<string, System.Func<GameServer.Session, System.Collections.Generic.List<object>, cn.gecko.broadcast.GeneralResponse>>)
+			typeof(GameServer.Actions).GetField("_handlers", Any).GetValue(actions);
+		handlers["/staticData/dataTableVersions"] = (session, args) => GameServer.Actions.Error("versions unavailable");
+		LogIn("versions1");
+		Assert.True(TryName("云天行"));
+	}
 }
