@@ -126,6 +126,21 @@ public class ActivityTests : Play
 		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "10");
 	}
 
+	[Fact]
+	public void NewGuyBenefitGivesStaminaWhileClaimsRemain()
+	{
+		EnterCity("newguy2", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		string newGuy = "UILayer/NewGuyModulePrefab(Clone)/NewGuy/";
+		Until(() => Find(newGuy + "PointBtn/CdLabel") != null && Text(newGuy + "PointBtn/CdLabel") == "还可以领取[FFC731]3[-]次");
+		Assert.True(Find(newGuy + "PointBtn").GetComponent<BoxCollider>().enabled);
+		Click(newGuy + "PointBtn");
+		Until(() => p.point == 20);
+		Until(() => !Find(newGuy + "PointBtn").GetComponent<BoxCollider>().enabled);
+	}
+
 	/// <summary>The tab of the bar whose name ends with the type (the bars name their tabs by count and type).</summary>
 	static string Tab(string bar, string type)
 	{
