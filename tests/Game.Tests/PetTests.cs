@@ -313,6 +313,41 @@ public class PetTests : Play, System.IDisposable
 	}
 
 	[Fact]
+	public void PaidDrawAsksBeforeSpendingGold()
+	{
+		EnterCity("pet16", "问金人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		EnteringInfosAsked();
+		Gm("#add_player_exp 5500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 6 && Find(MAIN + "TopRightAnchor/Daily/PetDrawBtn") != null);
+		Gm("#add_gold 500");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 500);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
+		const string LV1 = DRAW + "DrawGroup/1_Lv1ButtonGroup/Lv1Button";
+		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
+		Until(() => Find(LV1 + "/Count") != null && Text(LV1 + "/Count").EndsWith("1"));
+		// the free draw first
+		Click(LV1);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+
+		// no free draw left: the gold draw asks first, and draws once confirmed
+		Click(LV1);
+		Assert.NotNull(Find("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Assert.Equal("本次召唤需要消耗100元宝，是否确定？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Equal(3, PetCageModel.Instance.GetPetsCount());
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
+		Click(DRAW + "CloseBtn");
+		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
+	}
+
+	[Fact]
 	public void MountTabRidesTheOwnedPetAndLeavesTheOthersShut()
 	{
 		EnterCity("pet7", "骑灵人");
