@@ -167,6 +167,39 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
 	}
 
+	[Fact]
+	public void LineupRefusesADoublePetForTheLastFreeSlotAndKeepsTheTeam()
+	{
+		EnterCity("pet17", "满阵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Gm("#add_pet 103 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 3);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		PetDto second = PetCageModel.Instance.getPets().Single(d => d.petId == 102);
+
+		GameObject panel = OpenTab("6TabButton_Tab_Pet_Team", "PetLineUpInfoPanel");
+		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/";
+		UICamera.Click(first[1].gameObject);
+		Until(() => Find(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_102") != null);
+		Click(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Until(() => PlayerModel.Instance.getLineupDto().first.Count == 2);
+		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+
+		// one place left: the two-place 青岩龟 does not fit, and the team stays as it was
+		UICamera.Click(first[2].gameObject);
+		Until(() => Find(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_103") != null);
+		Click(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_103");
+		Until(() => Tipped("人口已满,不能在有妖灵上阵"));
+		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+		Assert.Equal("碧水灵", first[1].nameLabel.text);
+		Assert.Equal(2, PlayerModel.Instance.getLineupDto().first.Count);
+		Assert.Equal(second.id, PlayerModel.Instance.getLineupDto().first.Single(l => l.position == 1).petDto.id);
+	}
+
 	/// <summary>The bag model listens for the bag's notifies from its first use on, on the link of that session: an earlier
 	/// test's session left it on its own link, so it is put on this one (in a game run there is one link).</summary>
 	static void BagListens()
