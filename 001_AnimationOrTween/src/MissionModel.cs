@@ -378,7 +378,7 @@ public class MissionModel
 	{
 		// Once a real main-line mission arrives, the placeholder added by
 		// VirtualAndGetTrunkMissionDto is removed.
-		if (missionDto_.mission.type == 1 && tempMissionDtoForForgeDto != null)
+		if (missionDto_.mission != null && missionDto_.mission.type == 1 && tempMissionDtoForForgeDto != null)
 		{
 			RemoveMission(tempMissionDtoForForgeDto.missionId);
 			tempMissionDtoForForgeDto = null;
