@@ -10,7 +10,7 @@ public class SystemSetting
 	public static bool ShowEffect = LoadBool("ShowEffect", true);
 	public static bool ShowFollowPet = LoadBool("ShowFollowPet", true);
 	public static bool ShowPlayer = LoadBool("ShowPlayer", true);
-	public static bool UsePool = true;
+	public static bool UsePool = LoadBool("UsePool", true);
 	public static bool AutoBattle = false;
 	public static bool LowMemory = false;
 	/// <summary>Battle play speed.</summary>
