@@ -121,6 +121,25 @@ public class ShopTests : Play
 		Click(SHOP + "CloseBtn");
 	}
 
+	// S1: a choice made on one tab does not carry over to the next: the store's own tab, shown in the cells the random
+	// shop used, has nothing chosen and no buy button until a row is picked.
+	[Fact]
+	public void SwitchingTabsClearsTheChosenRow()
+	{
+		EnterCity("shop3", "韩掌柜");
+		OpenShop();
+		Click(SHOP + "TabBar/2TabButton_22002");
+		Until(() => Find(SHOP + "RandomShop/TimeLabel") != null && Text(SHOP + "RandomShop/TimeLabel") != "");
+		ClickChild(SHOP + "Items", 0);
+		Assert.True(Find(SHOP + "BuyBtn") != null);
+
+		Click(SHOP + "TabBar/1TabButton_17001");
+		Until(() => Find(SHOP + "RandomShop") == null && Find(SHOP + "Items").transform.GetChild(0).Find("NameLabel").GetComponent<UILabel>().text == "止血草");
+		Assert.Null(Find(SHOP + "BuyBtn"));
+		Assert.Equal("", Text(SHOP + "ItemInfoLabel"));
+		Click(SHOP + "CloseBtn");
+	}
+
 	// S2: the main UI's mall button opens the mall panel on its first tab with the server's rows (the VIP mall tab
 	// stays hidden below VIP 1); a row shows its limit; buying without gold turns the dialog into a recharge that
 	// opens the pay screen.
