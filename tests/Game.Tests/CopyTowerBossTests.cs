@@ -115,6 +115,23 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	[Fact]
+	public void TowerEntryMarkersShowTheChosenModesBest()
+	{
+		EnterCity("tower6", "两难客");
+		GameServer.GameServerStub.PlayerOnline("两难客").towerTop[0] = 10;
+		OpenTower();
+		// the easy best of 10 lights a marker for each five floors
+		Assert.NotNull(Find(ENTRY + "TowerCount/Mark1/Sprite (dd)"));
+		Assert.Null(Find(ENTRY + "TowerCount/Mark2/Sprite (dd)"));
+		// the hard mode, without a best, lights none
+		Click(ENTRY + "HardBtn");
+		Until(() => Text(ENTRY + "HistoryTopLbl") == "没有记录");
+		Assert.Null(Find(ENTRY + "TowerCount/Mark0/Sprite (dd)"));
+		Assert.NotNull(Find(ENTRY + "TowerCount/Mark0/Sprite (dd1)"));
+		Assert.Null(Find(ENTRY + "TowerCount/Mark1/Sprite (dd)"));
+	}
+
+	[Fact]
 	public void MopUpEndedWithTheTowerClosedPutsUpItsIconWhichShowsTheReport()
 	{
 		EnterCity("tower3", "扫塔人");
