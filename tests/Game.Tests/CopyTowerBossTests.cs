@@ -132,6 +132,26 @@ public class CopyTowerBossTests : Play, System.IDisposable
 	}
 
 	[Fact]
+	public void HardFloorWonBelowTheHardBestKeepsThatBest()
+	{
+		EnterCity("tower7", "险峰客");
+		GameServer.GameServerStub.PlayerOnline("险峰客").towerTop[1] = 10;
+		OpenTower();
+		Click(ENTRY + "HardBtn");
+		Until(() => Text(ENTRY + "HistoryTopLbl") == "10");
+		Click(ENTRY + "BeginChallengeBtn");
+		Until(() => Find(CHALLENGE + "ChallengeBtn") != null);
+		Click(CHALLENGE + "ChallengeBtn");
+		FightToTheReport();
+		Until(() => Find(CHALLENGE + "ChoseAgainBtn") != null && Find(CHALLENGE + "RightTowerCountLbl") != null && Text(CHALLENGE + "RightTowerCountLbl") == "第2层");
+		Click(CHALLENGE + "ChoseAgainBtn");
+		Until(() => Find(ENTRY + "HardBtn") != null);
+		Click(ENTRY + "HardBtn");
+		Until(() => Text(ENTRY + "HistoryTopLbl") != "没有记录");
+		Assert.Equal("10", Text(ENTRY + "HistoryTopLbl"));
+	}
+
+	[Fact]
 	public void MopUpEndedWithTheTowerClosedPutsUpItsIconWhichShowsTheReport()
 	{
 		EnterCity("tower3", "扫塔人");
