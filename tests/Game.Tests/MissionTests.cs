@@ -75,6 +75,22 @@ public class MissionTests : Play
 	}
 
 	[Fact]
+	public void MissionBadgeShowsOnceAMissionIsAccepted()
+	{
+		FreshStories();
+		EnterCity("m5", "任务五");
+		Until(() => Mine(1801001) != null);
+		UnityEngine.GameObject badge = Find(MAIN + "MissionGuideAnchor/MissionBtn").transform.Find("MissionCount").gameObject;
+		Assert.False(badge.activeSelf);
+
+		MissionManager.Instance.AcceptMission(Mine(1801001));
+		Until(() => Mine(1801001).status == PlayerMissionDto.PlayerMissionStatus_Progress);
+		SeeStory("初入主城");
+		Assert.True(badge.activeSelf);
+		Assert.Equal("[f33244]1", badge.transform.Find("Count").GetComponent<UILabel>().text);
+	}
+
+	[Fact]
 	public void AcceptAtNpcTalkAndSubmitGivesTheReward()
 	{
 		FreshStories();
