@@ -39,6 +39,24 @@ public class ActivityTests : Play
 	}
 
 	[Fact]
+	public void ActivityTipsWithoutEntriesLeaveTheFirstEntryWhole()
+	{
+		// The operator's tips page holds no promotion entries: no tips button, and the first entry into the world still
+		// runs to its end.
+		typeof(ActivityTipsModel).GetField("isFistEnter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, true);
+		StartClient();
+		if (Find("UILayer/MainUI(Clone)") != null) Object.DestroyImmediate(Find("UILayer/MainUI(Clone)"));
+		Until(() => ActivityTipsModel.Instance.GetActivityTipsList() != null);
+		typeof(ActivityTipsModel).GetField("_tipsList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.SetValue(ActivityTipsModel.Instance, new JsonActivityTipsMessageListParser().DeserializeJson_ActivityTipsMessageList(new System.Collections.Generic.Dictionary<string, object>()));
+		LogIn("tips2");
+		Assert.True(TryName("风无痕"));
+		PickPetAndEnter();
+		Until(() => !WorldView.FirstEnter);
+		Assert.Null(Find(MAIN + "TopRightAnchor/ActivityGroup/7_ActivityTipsBtn"));
+	}
+
+	[Fact]
 	public void DailyActivityShowsTodaysEventsAndBoxesAndGuidesToAnEvent()
 	{
 		EnterCity("active1", "云天行");
@@ -106,6 +124,21 @@ public class ActivityTests : Play
 		Assert.False(Find(newGuy + "GoldBtn").GetComponent<BoxCollider>().enabled);
 		Click("UILayer/NewBiePanelPrefab(Clone)/Panel/CloseBtn");
 		Until(() => Find(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") != null && Text(MAIN + "TopLeftAnchor/PlayerInfoPane/GoldLabel") == "10");
+	}
+
+	[Fact]
+	public void NewGuyBenefitGivesStaminaWhileClaimsRemain()
+	{
+		EnterCity("newguy2", "云天行");
+		GameServer.PlayerState p = GameServer.GameServerStub.PlayerOnline("云天行");
+		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton") != null);
+		Click(MAIN + "TopRightAnchor/ActivityGroup/4_NewBieButton");
+		string newGuy = "UILayer/NewGuyModulePrefab(Clone)/NewGuy/";
+		Until(() => Find(newGuy + "PointBtn/CdLabel") != null && Text(newGuy + "PointBtn/CdLabel") == "还可以领取[FFC731]3[-]次");
+		Assert.True(Find(newGuy + "PointBtn").GetComponent<BoxCollider>().enabled);
+		Click(newGuy + "PointBtn");
+		Until(() => p.point == 20);
+		Until(() => !Find(newGuy + "PointBtn").GetComponent<BoxCollider>().enabled);
 	}
 
 	/// <summary>The tab of the bar whose name ends with the type (the bars name their tabs by count and type).</summary>
@@ -254,11 +287,11 @@ public class ActivityTests : Play
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
-		Assert.Equal("江湖初见", Text(journal + "List/Table/chapter_2301/Title"));
-		Assert.Equal("初入江湖", Text(journal + "List/Table/chapter_2301_0000000001/Title"));
+		Assert.Equal("江湖初见", Text(journal + "List/Table/chapter_0000002301/Title"));
+		Assert.Equal("初入江湖", Text(journal + "List/Table/chapter_0000002301_0000000001/Title"));
 		Assert.Equal("你来到了主城，一段旅程由此开始。", Text(journal + "Content/Grid/0000000001/UILabel"));
-		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000001").GetComponent<BoxCollider>());
-		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Assert.NotNull(Find(journal + "List/Table/chapter_0000002301_0000000001").GetComponent<BoxCollider>());
+		Assert.Null(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
 	}
 
 	[Fact]
@@ -267,8 +300,8 @@ public class ActivityTests : Play
 		EnterCity("journal2", "云天行");
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		string journal = "UILayer/JournalPrefab(Clone)/Journal/";
-		Until(() => Find(journal + "List/Table/chapter_2301_0000000002") != null);
-		Assert.Null(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
+		Until(() => Find(journal + "List/Table/chapter_0000002301_0000000002") != null);
+		Assert.Null(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
 		Click(journal + "CloseBtn");
 		Until(() => Find(journal) == null);
 		// Grade 10 opens entry 2 in the same session: the journal shows it unlocked the next time it opens.
@@ -276,8 +309,8 @@ public class ActivityTests : Play
 		Until(() => PlayerModel.Instance.GetPlayer().grade == 10);
 		Click(MAIN + "BottomLeftAnchor/JournalButton");
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null);
-		Assert.NotNull(Find(journal + "List/Table/chapter_2301_0000000002").GetComponent<BoxCollider>());
-		Click(journal + "List/Table/chapter_2301_0000000002");
+		Assert.NotNull(Find(journal + "List/Table/chapter_0000002301_0000000002").GetComponent<BoxCollider>());
+		Click(journal + "List/Table/chapter_0000002301_0000000002");
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null && Text(journal + "Content/Grid/0000000001/UILabel") == "你的名字渐渐为人所知。");
 	}
 

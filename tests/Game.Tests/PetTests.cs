@@ -167,6 +167,39 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
 	}
 
+	[Fact]
+	public void LineupRefusesADoublePetForTheLastFreeSlotAndKeepsTheTeam()
+	{
+		EnterCity("pet17", "满阵人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1 && PlayerModel.Instance.isPetInBattleLineFirst(PetCageModel.Instance.CurrPet.id));
+		Gm("#add_pet 102 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 2);
+		Gm("#add_pet 103 1");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 3);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		PetDto second = PetCageModel.Instance.getPets().Single(d => d.petId == 102);
+
+		GameObject panel = OpenTab("6TabButton_Tab_Pet_Team", "PetLineUpInfoPanel");
+		PetLineupCell[] first = panel.transform.Find("First").GetComponentsInChildren<PetLineupCell>();
+		const string CHOSE = "UILayer/PetChosePanel(Clone)/";
+		UICamera.Click(first[1].gameObject);
+		Until(() => Find(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_102") != null);
+		Click(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_102");
+		Until(() => Find("UILayer/PetChosePanel(Clone)") == null);
+		Until(() => PlayerModel.Instance.getLineupDto().first.Count == 2);
+		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+
+		// one place left: the two-place 青岩龟 does not fit, and the team stays as it was
+		UICamera.Click(first[2].gameObject);
+		Until(() => Find(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_103") != null);
+		Click(CHOSE + "Panel/UIGrid/PetTextureCellPrefab_103");
+		Until(() => Tipped("人口已满,不能在有妖灵上阵"));
+		Assert.Equal("2/3", Label(panel, "FirstPopulationLabel"));
+		Assert.Equal("碧水灵", first[1].nameLabel.text);
+		Assert.Equal(2, PlayerModel.Instance.getLineupDto().first.Count);
+		Assert.Equal(second.id, PlayerModel.Instance.getLineupDto().first.Single(l => l.position == 1).petDto.id);
+	}
+
 	/// <summary>The bag model listens for the bag's notifies from its first use on, on the link of that session: an earlier
 	/// test's session left it on its own link, so it is put on this one (in a game run there is one link).</summary>
 	static void BagListens()
@@ -308,6 +341,41 @@ public class PetTests : Play, System.IDisposable
 		Assert.Equal("您的元宝不足，是否充值", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
 		Click("UILayer/ConfirmWindow(Clone)/CancelButton");
 		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		Click(DRAW + "CloseBtn");
+		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
+	}
+
+	[Fact]
+	public void PaidDrawAsksBeforeSpendingGold()
+	{
+		EnterCity("pet16", "问金人");
+		Until(() => PetCageModel.Instance.GetPetsCount() == 1);
+		EnteringInfosAsked();
+		Gm("#add_player_exp 5500");
+		Until(() => PlayerModel.Instance.GetPlayer().grade == 6 && Find(MAIN + "TopRightAnchor/Daily/PetDrawBtn") != null);
+		Gm("#add_gold 500");
+		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 500);
+		ModuleManager.Instance.CloseModule("Prefabs/Module/TestModule/TestModulePrefab");
+		const string DRAW = "UILayer/PetDrawEx2Prefab(Clone)/PetDrawPanel/";
+		const string LV1 = DRAW + "DrawGroup/1_Lv1ButtonGroup/Lv1Button";
+		Click(MAIN + "TopRightAnchor/Daily/PetDrawBtn");
+		Until(() => Find(LV1 + "/Count") != null && Text(LV1 + "/Count").EndsWith("1"));
+		// the free draw first
+		Click(LV1);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+
+		// no free draw left: the gold draw asks first, and draws once confirmed
+		Click(LV1);
+		Assert.NotNull(Find("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Assert.Equal("本次召唤需要消耗100元宝，是否确定？", Text("UILayer/ConfirmWindow(Clone)/InfoLabel"));
+		Assert.Equal(2, PetCageModel.Instance.GetPetsCount());
+		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
+		Click("UILayer/ConfirmWindow(Clone)/OkButton");
+		Until(() => Find("UILayer/PetGetPrefab(Clone)/PetInfoGroup/NameLabel") != null);
+		Assert.Equal(3, PetCageModel.Instance.GetPetsCount());
+		Until(() => Find("UILayer/PetGetPrefab(Clone)") == null);
 		Click(DRAW + "CloseBtn");
 		Until(() => Find("UILayer/PetDrawEx2Prefab(Clone)") == null);
 	}
