@@ -101,7 +101,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Until(() => PlayerModel.Instance.hasGuild());
 	}
 
-	// G1: the steward's guild function is refused below the create grade; past it the create screen shows the cost, a name
+	// The steward's guild function is refused below the create grade; past it the create screen shows the cost, a name
 	// of one character is refused, a good one founds the guild (the silver taken, the role its leader).
 	[Fact]
 	public void StewardCreatesGuildForItsCost()
@@ -134,7 +134,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Assert.Equal(PlayerModel.Instance.getGuildId(), p.guildId);
 	}
 
-	// G1: the steward's guild ranking lists the server's guilds; applying to one marks it applied, and the server keeps
+	// The steward's guild ranking lists the server's guilds; applying to one marks it applied, and the server keeps
 	// the application.
 	[Fact]
 	public void GuildListAppliesToAGuild()
@@ -184,7 +184,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		return cell.Find(path).GetComponent<UILabel>().text;
 	}
 
-	// G2 info: the tab shows the guild the server keeps; the leader's new notice is kept and shown; an upgrade the guild's
+	// Info: the tab shows the guild the server keeps; the leader's new notice is kept and shown; an upgrade the guild's
 	// assets can't pay is refused; with the assets and contribution the test window adds, it shows them and the upgrade
 	// raises the grade and capacity; the leader alone dismisses the guild, which leaves the role without one.
 	[Fact]
@@ -236,7 +236,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Assert.Null(GameServer.GameServerStub.PlayerOnline("帮主丙").guildId);
 	}
 
-	// G2 approval and members: another role applies, the leader hears it and lets it in from the approval tab; the members
+	// Approval and members: another role applies, the leader hears it and lets it in from the approval tab; the members
 	// tab lists it; the leader's position panel refuses an empty choice and raises it to elder; when it leaves the list
 	// loses it.
 	[Fact]
@@ -278,7 +278,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Gone("帮众己");
 	}
 
-	// G2 diplomacy: another guild asks for an alliance; the leader sees the ask, approves it and the ally shows; dismissing
+	// Diplomacy: another guild asks for an alliance; the leader sees the ask, approves it and the ally shows; dismissing
 	// the alliance takes it off both guilds.
 	[Fact]
 	public void DiplomacyApprovesAndDismissesAnAlliance()
@@ -315,7 +315,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Gone("盟主辛");
 	}
 
-	// G2 invitations and leaving: another guild's leader invites the role, which accepts in the window the invitation
+	// Invitations and leaving: another guild's leader invites the role, which accepts in the window the invitation
 	// opens and joins; from the info tab it leaves again (a member, not the leader, leaves rather than dismisses).
 	[Fact]
 	public void InvitationJoinsAndInfoTabLeaves()
@@ -349,7 +349,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Gone("帮主子");
 	}
 
-	// G2 guild tree: the holy tree in the city opens the guild's tree; a watering with silver takes the silver and matures
+	// Guild tree: the holy tree in the city opens the guild's tree; a watering with silver takes the silver and matures
 	// the tree, the role gaining contribution; the third watering ripens the tree (its maturity full) and bears a fruit;
 	// when the day's waterings are used up another is refused.
 	[Fact]
@@ -382,7 +382,7 @@ public class GuildGroupTests : Play, System.IDisposable
 
 	const string TREE = "UILayer/GuildTreeModulePrefab(Clone)/";
 
-	// G2 guild tree's fruit and upgrade: the ripe tree's fruit is picked (exp, guild assets and contribution); the upgrade
+	// Guild tree's fruit and upgrade: the ripe tree's fruit is picked (exp, guild assets and contribution); the upgrade
 	// is asked with the tree's cost and refused while the guild's assets fall short; with the assets the tree grows to the
 	// next grade, paid from the guild's assets.
 	[Fact]
@@ -436,7 +436,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		return model.GetMethod("getMyGuildInfo").Invoke(model.GetProperty("Instance").GetValue(null), null);
 	}
 
-	// G2 territory: the info tab's button takes the role to its guild's territory (a second click there is refused); the
+	// Territory: the info tab's button takes the role to its guild's territory (a second click there is refused); the
 	// territory's gate leads back to the city; a role without a guild is refused the territory.
 	[Fact]
 	public void InfoTabEntersTheGuildTerritoryAndItsGateLeadsBack()
@@ -468,7 +468,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Gone("散人辰");
 	}
 
-	// G2 member info: a member's name in the members tab opens its actions; 查看资料 opens the player's info window with the
+	// Member info: a member's name in the members tab opens its actions; 查看资料 opens the player's info window with the
 	// member the server describes.
 	[Fact]
 	public void MembersTabShowsAMembersInfo()
@@ -522,7 +522,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Assert.Equal("回归未", Text(PANE + "GuildInfoPanel(Clone)/BossLabel"));
 	}
 
-	// G2 QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
+	// QQ: the social section's QQ tab lists the QQ groups of the build's channel from the operator's social file.
 	[Fact]
 	public void QQTabListsTheChannelsGroups()
 	{

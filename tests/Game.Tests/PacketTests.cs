@@ -99,7 +99,7 @@ public class PacketTests : Play
 		Click(PACKET + "UseButton");
 	}
 
-	// E1: the bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
+	// The bag shows the role's stacks in their cells; an item's tip by its kind; a gift opened puts its items in
 	// the bag, a buff prop is taken for its buff, a book is used up, a treasure map leads to its treasure; a full bag refuses the gift first.
 	[Fact]
 	public void PacketShowsItemsTipsAndUsesThem()
@@ -143,7 +143,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E1: the help book is read: used up, with its tip, and its plot is seen (recorded), with no error.
+	// The help book is read: used up, with its tip, and its plot is seen (recorded), with no error.
 	[Fact]
 	public void HelpBookIsReadAndItsPlotSeen()
 	{
@@ -157,7 +157,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: intensify opens on rising star; the chooser lists the bag's equipment, the chosen one shows its star and
+	// Intensify opens on rising star; the chooser lists the bag's equipment, the chosen one shows its star and
 	// cost; rising star takes the iron and silver and shows the new star; without the iron it is refused.
 	[Fact]
 	public void RisingStarTakesCostAndRaisesTheStar()
@@ -190,7 +190,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: decompose, reached from the intensify menu once an equipment is chosen: the bag's equipment is listed, one put
+	// Decompose, reached from the intensify menu once an equipment is chosen: the bag's equipment is listed, one put
 	// in a slot is broken up into its fall items; one with no fall items is refused at the slot.
 	[Fact]
 	public void DecomposeBreaksEquipmentIntoItsFallItems()
@@ -217,7 +217,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: determine, reached from the intensify menu once an equipment is chosen: its extra properties not yet found show
+	// Determine, reached from the intensify menu once an equipment is chosen: its extra properties not yet found show
 	// as such with the cost; identifying takes the iron and silver and shows the property found; without the iron it is refused.
 	[Fact]
 	public void DetermineFindsAnExtraPropertyForItsCost()
@@ -248,7 +248,7 @@ public class PacketTests : Play
 		return (com.obrevel.xy.modules.player.dto.EquipmentDto)Server(account).bag.Find(s => s.itemId == 21001).extra;
 	}
 
-	// E2: embed, reached from the intensify menu once an equipment is chosen: the bag's gems are listed beside the sword's
+	// Embed, reached from the intensify menu once an equipment is chosen: the bag's gems are listed beside the sword's
 	// open holes; a gem put in a hole is set in it (taken from the bag), a second one on the same hole is refused, and the
 	// gem taken out of the hole onto an empty bag cell goes back into the bag.
 	[Fact]
@@ -287,7 +287,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: a gem is set as well into the hole of an equipment a pet wears, chosen in the chooser's tab of that pet: the
+	// A gem is set as well into the hole of an equipment a pet wears, chosen in the chooser's tab of that pet: the
 	// server finds it on the pet and tells the pet anew.
 	[Fact]
 	public void EmbedInAWornEquipmentUpdatesThePet()
@@ -347,7 +347,7 @@ public class PacketTests : Play
 		Click(BLEND + "Right/Slots/Slot1");
 	}
 
-	// E2: compose: the bag's gems are listed; a gem of the top grade is refused at the slot; three of a grade in the slot
+	// Compose: the bag's gems are listed; a gem of the top grade is refused at the slot; three of a grade in the slot
 	// show the count, silver and rate, and composing takes them and the silver and makes one of the next grade.
 	[Fact]
 	public void BlendMakesAGemOfTheNextGrade()
@@ -378,7 +378,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: one-click compose composes while the gems and the silver last; the result window shows the times, the silver and
+	// One-click compose composes while the gems and the silver last; the result window shows the times, the silver and
 	// the gems made, and says when the silver ran out.
 	[Fact]
 	public void OneClickComposeShowsItsResult()
@@ -406,7 +406,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E2: merge star: the wooden sword raised to +1 on the rising-star tab, the merge tab offers no equipment of a higher star
+	// Merge star: the wooden sword raised to +1 on the rising-star tab, the merge tab offers no equipment of a higher star
 	// for it; with the bronze sword as the main one the wooden sword is offered, and merging takes the silver, gives the
 	// bronze sword its star and uses the wooden sword up.
 	[Fact]
@@ -464,7 +464,7 @@ public class PacketTests : Play
 		Until(() => Find("UILayer/IntensifyItemSelectContainer(Clone)") == null);
 	}
 
-	// E3: the formula of a pet bred from two others: the cage's formula button shows only for such a pet (a starter pet has
+	// The formula of a pet bred from two others: the cage's formula button shows only for such a pet (a starter pet has
 	// none); for the pet the cave's mix made of 赤焰狐 and 碧水灵 it opens the formula window with the pet and both
 	// parents, which closes again.
 	[Fact]
@@ -573,7 +573,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E4: a dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
+	// A dress used from the bag is put on (the menu closes, the role wears it, the bag no longer holds it).
 	[Fact]
 	public void DressFromTheBagIsWorn()
 	{
@@ -588,7 +588,7 @@ public class PacketTests : Play
 		Assert.Equal(0, Server("dress1").BagCount(21009));
 	}
 
-	// E4: the dress worn shows on the player tab; its tip offers to take it off: with the bag full that is refused, with
+	// The dress worn shows on the player tab; its tip offers to take it off: with the bag full that is refused, with
 	// room the dress goes back in the bag and its slot shows empty.
 	[Fact]
 	public void DressWornIsTakenOffFromThePlayerTab()
@@ -644,7 +644,7 @@ public class PacketTests : Play
 		CloseMenu();
 	}
 
-	// E1: part of a stack sold for its sale price; several of a batch-usable prop used at once; the bag expanded for
+	// Part of a stack sold for its sale price; several of a batch-usable prop used at once; the bag expanded for
 	// gold, slot by slot and at one click (less what was paid before); one click without the gold offers to pay instead.
 	[Fact]
 	public void StackSoldInPartUsedInBatchAndBagExpanded()

@@ -29,7 +29,7 @@ public class PlayerGroupTests : Play
 		return tip != null ? tip.GetComponent<UILabel>().text : null;
 	}
 
-	// U4: the test window's GM command adds gold, which the main UI shows, and exp, whose grade 10 brings its title; a
+	// The test window's GM command adds gold, which the main UI shows, and exp, whose grade 10 brings its title; a
 	// command the server doesn't know is refused.
 	[Fact]
 	public void GmCommandAddsGoldAndUnknownOneIsRefused()
@@ -45,7 +45,7 @@ public class PlayerGroupTests : Play
 		Assert.Equal(500, PlayerModel.Instance.GetPlayer().wealth.gold);
 	}
 
-	// U3: the tips tab's switch is sent to the server when the tab is left; the other tab's switch is kept locally.
+	// The tips tab's switch is sent to the server when the tab is left; the other tab's switch is kept locally.
 	[Fact]
 	public void SettingsSwitchesAreKept()
 	{
@@ -65,7 +65,7 @@ public class PlayerGroupTests : Play
 		Assert.Equal(shown, SystemSetting.ShowPlayer);
 	}
 
-	// U1: the player tab shows the role; renaming takes a free name for the rename card's price in gold; a name too short
+	// The player tab shows the role; renaming takes a free name for the rename card's price in gold; a name too short
 	// is refused by the window, a name another role holds by the server.
 	[Fact]
 	public void PlayerTabShowsRoleAndRenameTakesAFreeName()
@@ -100,7 +100,7 @@ public class PlayerGroupTests : Play
 		Until(() => PlayerModel.Instance.GetPlayer().wealth.gold == 200);
 	}
 
-	// U2: the talent tab is not in the player section below the grade its talents ask for; reaching it puts up the talent
+	// The talent tab is not in the player section below the grade its talents ask for; reaching it puts up the talent
 	// guide icon, which opens the menu on the talent tab.
 	[Fact]
 	public void TalentTabOpensFromItsGuideOnceTheGradeIsReached()
@@ -120,7 +120,7 @@ public class PlayerGroupTests : Play
 		Assert.Equal("Tab_Player_Talent", ProxyMainModule.CurrTabType);
 	}
 
-	// U4: the 镖头's gift-code function opens the code window; a known code puts its gift in the bag, once a role; an
+	// The 镖头's gift-code function opens the code window; a known code puts its gift in the bag, once a role; an
 	// unknown code is refused.
 	[Fact]
 	public void GiftCodeFromTheNpcGivesItsGiftOnce()

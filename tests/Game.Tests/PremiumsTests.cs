@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// The premiums view (A11) through the game: a copy whose fall group is drawn as cards deals them with the report of the
+// The premiums view through the game: a copy whose fall group is drawn as cards deals them with the report of the
 // battle that passes it.
 public class PremiumsTests : Play
 {

@@ -54,7 +54,7 @@ public class ShopTests : Play
 		FrameLoop.Tick(1f / 30f);
 	}
 
-	// S1: the general store lists its rows with their silver prices; three of the first cost 300 silver, shown in the
+	// The general store lists its rows with their silver prices; three of the first cost 300 silver, shown in the
 	// shop and on the main UI (the wealth notify), and go to the bag; the one dearer than the purse is refused in the buy dialog.
 	[Fact]
 	public void ShopSellsForSilverAndRefusesWhenShort()
@@ -89,7 +89,7 @@ public class ShopTests : Play
 		Click(SHOP + "CloseBtn");
 	}
 
-	// S1: the random shop, the store's second tab, shows the slots the server drew with a refresh countdown; buying
+	// The random shop, the store's second tab, shows the slots the server drew with a refresh countdown; buying
 	// takes the slot's silver (the wealth notify updates the shop and the main UI); the paid refresh is refused without gold (the recharge question shows).
 	[Fact]
 	public void RandomShopSellsItsDrawnSlotsAndRefreshNeedsGold()
@@ -121,7 +121,7 @@ public class ShopTests : Play
 		Click(SHOP + "CloseBtn");
 	}
 
-	// S1: a choice made on one tab does not carry over to the next: the store's own tab, shown in the cells the random
+	// A choice made on one tab does not carry over to the next: the store's own tab, shown in the cells the random
 	// shop used, has nothing chosen and no buy button until a row is picked.
 	[Fact]
 	public void SwitchingTabsClearsTheChosenRow()
@@ -140,7 +140,7 @@ public class ShopTests : Play
 		Click(SHOP + "CloseBtn");
 	}
 
-	// S2: the main UI's mall button opens the mall panel on its first tab with the server's rows (the VIP mall tab
+	// The main UI's mall button opens the mall panel on its first tab with the server's rows (the VIP mall tab
 	// stays hidden below VIP 1); a row shows its limit; buying without gold turns the dialog into a recharge that
 	// opens the pay screen.
 	[Fact]
@@ -164,7 +164,7 @@ public class ShopTests : Play
 		Click(PAY + "PayInfo/CloseBtn");
 	}
 
-	// S3: entering the city brings the online stamina gift (the point buff with its countdown); clicking it gives 50
+	// Entering the city brings the online stamina gift (the point buff with its countdown); clicking it gives 50
 	// stamina on the main UI and takes the buff's countdown away.
 	[Fact]
 	public void OnlineGiftGivesStamina()
@@ -178,7 +178,7 @@ public class ShopTests : Play
 		Until(() => Text(buff + "/Label") == "");
 	}
 
-	// S3: a gift let run out is refused when received and the server's expiry notify removes it.
+	// A gift let run out is refused when received and the server's expiry notify removes it.
 	[Fact]
 	public void ExpiredGiftIsRefusedAndRemoved()
 	{
@@ -210,7 +210,7 @@ public class ShopTests : Play
 		return null;
 	}
 
-	// S5 and S4: while the first-pay gift stands in the VIP button's place, the VIP screen opens where a VIP right is
+	// While the first-pay gift stands in the VIP button's place, the VIP screen opens where a VIP right is
 	// asked for (the cornucopia's tier above the role's VIP: 查看特权): level 0, the next level's rows and the deposit
 	// still needed; its pay button opens the pay screen with the tiers of the channel's pay configuration; paying a tier
 	// goes to the billing, which answers unpaid: nothing is granted.
@@ -253,7 +253,7 @@ public class ShopTests : Play
 		Click(PAY + "PayInfo/CloseBtn");
 	}
 
-	// S4: the first-pay activity puts up the gift button, whose window shows the activity's rewards and a pay button
+	// The first-pay activity puts up the gift button, whose window shows the activity's rewards and a pay button
 	// (not paid yet) that leads to the pay screen; the operating activities' pay tabs wait for a payment: the single-pay
 	// reward is shut (未满足) and the server refuses it, the accumulated-pay tab offers the pay screen.
 	[Fact]

@@ -164,7 +164,7 @@ public class SocialGroupTests : Play, IDisposable
 		Click(TEST + "SubmitBtn");
 	}
 
-	// F3: the chat opens from the main UI; a player's line and a system line said before it opened show; an empty line is refused, a typed one
+	// The chat opens from the main UI; a player's line and a system line said before it opened show; an empty line is refused, a typed one
 	// reaches the other player and shows in the panel.
 	[Fact]
 	public void ChatSendsALineAndShowsAnotherPlayersLine()
@@ -201,7 +201,7 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
-	// F3 rules: the world channel is refused below grade 8; a private line goes by name, refused for a name nobody holds,
+	// Rules: the world channel is refused below grade 8; a private line goes by name, refused for a name nobody holds,
 	// and reaches only its listener.
 	[Fact]
 	public void WorldChatNeedsTheGradeAndPrivateLinesGoByName()
@@ -233,7 +233,7 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
-	// F3: a pet of the role's picked in the chat's pet selector is shown on the world channel, to the others too; a pet
+	// A pet of the role's picked in the chat's pet selector is shown on the world channel, to the others too; a pet
 	// the role doesn't have is refused.
 	[Fact]
 	public void ChatShowsAPetOfTheRole()
@@ -260,7 +260,7 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
-	// F3 guild channel: a role without a guild is refused; a member's line on 帮 reaches the guild's other member, and
+	// Guild channel: a role without a guild is refused; a member's line on 帮 reaches the guild's other member, and
 	// a member's line shows in the panel as 【帮会】.
 	[Fact]
 	public void GuildChannelLineReachesTheGuildsMembers()
@@ -298,7 +298,7 @@ public class SocialGroupTests : Play, IDisposable
 		ClickAndWait(MENU + "TabBar(Clone)/" + subTab);
 	}
 
-	// F2: the system mail's silver is taken (the mail can't be deleted before), then the mail is deleted.
+	// The system mail's silver is taken (the mail can't be deleted before), then the mail is deleted.
 	[Fact]
 	public void SystemMailAttachmentIsTakenThenTheMailDeleted()
 	{
@@ -317,7 +317,7 @@ public class SocialGroupTests : Play, IDisposable
 		Until(() => Find(SYSTEM_MAIL + "List/Grid/MailItemPrefab(Clone)") == null);
 	}
 
-	// F2 and the new-mail guide: another player's mail arrives (a tip and the guide's icon tell of it); the icon opens
+	// Mail and the new-mail guide: another player's mail arrives (a tip and the guide's icon tell of it); the icon opens
 	// the letters tab, where the mail shows and is read.
 	[Fact]
 	public void AnotherPlayersMailIsListedAndRead()
@@ -363,7 +363,7 @@ public class SocialGroupTests : Play, IDisposable
 		return null;
 	}
 
-	// F1: a player found by name in the search tab is invited (oneself refused); once the other agrees, the friend shows
+	// A player found by name in the search tab is invited (oneself refused); once the other agrees, the friend shows
 	// in the friends tab.
 	[Fact]
 	public void PlayerFoundByNameIsInvitedAndBecomesAFriend()
@@ -389,7 +389,7 @@ public class SocialGroupTests : Play, IDisposable
 		}
 	}
 
-	// F1: an invite mail is agreed in the letters tab; the friend's window gives flowers (refused without the prop or
+	// An invite mail is agreed in the letters tab; the friend's window gives flowers (refused without the prop or
 	// the gold, then bought with gold), and removes the friend, who is told.
 	[Fact]
 	public void FriendGetsFlowersAndIsRemoved()

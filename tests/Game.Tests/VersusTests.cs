@@ -47,7 +47,7 @@ public class VersusTests : Play
 		return "BattleLayer/BattleScene/BattleController/" + BattleManager.Instance.GetBattleController().GetMonsters(side, true)[0].name;
 	}
 
-	// V1: the arena lists the other role above the new one; a challenge of it is fought round by round to the PvP
+	// The arena lists the other role above the new one; a challenge of it is fought round by round to the PvP
 	// report (one's own cell is refused); the server counts the challenge, keeps the record and gives the winner the better rank.
 	[Fact]
 	public void ArenaChallengeIsFoughtToTheReport()
@@ -120,7 +120,7 @@ public class VersusTests : Play
 		}
 	}
 
-	// V2: the cave's cross-server entry opens the lobby with the role's score; signing up queues the role (the lobby
+	// The cave's cross-server entry opens the lobby with the role's score; signing up queues the role (the lobby
 	// can't be closed while it waits) and signing up again leaves the queue; with another role waiting, a sign-up
 	// matches the two: the ready screen shows both, counts down and the battle is fought to its report and score,
 	// which the ranking shows.
@@ -270,7 +270,7 @@ public class VersusTests : Play
 		return PlayerModel.Instance.GetPlayer().buffs.Exists(b => b.buffId == 1001);
 	}
 
-	// V3: the escort head's escort function opens the cargo panel (the first cargo, its rewards after the role's grade);
+	// The escort head's escort function opens the cargo panel (the first cargo, its rewards after the role's grade);
 	// a refresh for gold gives the next cargo or a better chance of it; setting off without the stamina is refused; with it the role carries the escort buff and is walked to the escort's
 	// end NPC, whose hand-in function ends the run with its silver.
 	[Fact]
@@ -335,7 +335,7 @@ public class VersusTests : Play
 		Until(() => Find(SEATS + "Btn0") != null);
 	}
 
-	// V4: the main UI's guild battle button refuses a role without a guild; a guild's member enters the field, whose right
+	// The main UI's guild battle button refuses a role without a guild; a guild's member enters the field, whose right
 	// panel shows the battle's time and players; a resource point's free seat starts collecting (the quit-collecting button
 	// shows), each collection adds to the guild's resource and the role's contribution until the point runs dry; the right
 	// panel's ranks show the guild and the role.
@@ -379,7 +379,7 @@ public class VersusTests : Play
 		Assert.Equal(1001, me.sceneId);
 	}
 
-	// V4 the battle's end: when the field's points are all collected the battle ends: the guild's collected resource goes
+	// The battle's end: when the field's points are all collected the battle ends: the guild's collected resource goes
 	// into its assets, the main UI's battle button gives way to the ranks button, whose ranks show the money; the battle is
 	// cleaned away a while later (the ranks button goes).
 	[Fact]
@@ -406,7 +406,7 @@ public class VersusTests : Play
 		Until(() => Find(MAIN + "TopRightAnchor/ActivityGroup/0_GuildBattleRankBtn") == null);
 	}
 
-	// V4 seats: a seat another guild collects at shows the attack action, and sitting there is refused; a free seat of the
+	// Seats: a seat another guild collects at shows the attack action, and sitting there is refused; a free seat of the
 	// same point is collected at.
 	[Fact]
 	public void GuildBattleSeatOfAnotherGuildIsRefused()
@@ -482,7 +482,7 @@ public class VersusTests : Play
 		Assert.Equal(2501, role.sceneId);
 	}
 
-	// V3 robbed on escort: a role escorting takes the gate to 西山昆仑 (the escort scene); another role there robs it (a role
+	// Robbed on escort: a role escorting takes the gate to 西山昆仑 (the escort scene); another role there robs it (a role
 	// outside that scene is refused): the robbery's fight comes to the escorting role, is fought round by round to the PvP
 	// report, and the robber's win takes its share off the cargo's hand-in.
 	[Fact]
@@ -543,7 +543,7 @@ public class VersusTests : Play
 		Until(() => GameServer.GameServerStub.PlayerOnline("劫匪庚") == null);
 	}
 
-	// V3 robbing from the map window: in 西山昆仑 the players list marks the escorting role with the rob action; without the
+	// Robbing from the map window: in 西山昆仑 the players list marks the escorting role with the rob action; without the
 	// cargo's rob stamina it is refused; with it the robbery's fight is fought round by round to the PvP report.
 	[Fact]
 	public void EscortingRoleIsRobbedFromTheMapWindowsPlayers()

@@ -28,7 +28,7 @@ public class WorldGroupTests : Play
 		FrameLoop.Tick(1f / 30f);
 	}
 
-	// W1: the main UI shows the role's numbers; the function menu's entries show as their unlocks decide
+	// The main UI shows the role's numbers; the function menu's entries show as their unlocks decide
 	// (no guild: no guild entry), and the toggle folds the menu away and back.
 	[Fact]
 	public void MainUiShowsRoleAndFunctionMenu()
@@ -50,7 +50,7 @@ public class WorldGroupTests : Play
 		Assert.True(Shown(MAIN + "BottomLeftAnchor/MainBtn/OpenGroup/BtnGroup/6/5_Packet"));
 	}
 
-	// W2: a menu entry opens the shell on its section and tab, the main UI hides; another section's tab button
+	// A menu entry opens the shell on its section and tab, the main UI hides; another section's tab button
 	// switches the sub-tabs; the close button closes back to the city.
 	[Fact]
 	public void MainMenuShellOpensOnAskedTabAndClosesBack()
@@ -74,7 +74,7 @@ public class WorldGroupTests : Play
 		Assert.True(Shown(MAIN + "TopLeftAnchor/PlayerInfoPane/HeadSprite"));
 	}
 
-	// W3: with the joystick switched on, pushing it up walks the hero away from the camera and the position label
+	// With the joystick switched on, pushing it up walks the hero away from the camera and the position label
 	// follows; the walk is told to the server (planWalk) every three seconds. Switched off, a tap on the ground walks
 	// the hero there; while the joystick drives, a tap is not taken.
 	[Fact]
@@ -101,7 +101,7 @@ public class WorldGroupTests : Play
 		Until(() => Position() == "x:41 y:21");
 	}
 
-	// W4, W5: a tap on the merchant walks the hero to him and opens his dialogue with his functions (from the Npc and
+	// A tap on the merchant walks the hero to him and opens his dialogue with his functions (from the Npc and
 	// NpcFunction rows); his "go to the bamboo forest" function transfers the role to the second map, and the gate there
 	// walks it back to the city.
 	[Fact]
@@ -129,7 +129,7 @@ public class WorldGroupTests : Play
 		Assert.Equal(1001, GameServer.GameServerStub.PlayerOnline("对话丁").sceneId);
 	}
 
-	// W4: the merchant's dialogue hides the names over the hero and the NPCs, the chief's mission mark and the merchant's
+	// The merchant's dialogue hides the names over the hero and the NPCs, the chief's mission mark and the merchant's
 	// dialogue bubble; closing it shows them again.
 	[Fact]
 	public void ClosingNpcDialogueShowsTheNamesAndMissionMarksAgain()
@@ -145,7 +145,7 @@ public class WorldGroupTests : Play
 			&& Shown("WorldLayer/common_08@02_1801/NpcNameAndMark/MssionMark") && Shown("WorldLayer/npc_17001_17001/NpcNameAndMark/NpcDialogueBubble"));
 	}
 
-	// W4: in the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
+	// In the bamboo forest, a tap on the herb patch walks the hero there and runs the progress bar with the point's
 	// text; when it is full the herb is in the bag. With no room in the bag the server refuses it.
 	[Fact]
 	public void CollectingPointFillsTheBarAndPutsItsItemInTheBag()
@@ -180,7 +180,7 @@ public class WorldGroupTests : Play
 		Until(() => Text(MAIN + "TopRightAnchor/ScenesName") == "主城");
 	}
 
-	// W6: the cage's follow button sets the pet to follow; on leaving the menu the server takes it and the pet follows
+	// The cage's follow button sets the pet to follow; on leaving the menu the server takes it and the pet follows
 	// the hero in the world.
 	[Fact]
 	public void ChosenPetFollowsTheHeroInTheWorld()
@@ -200,7 +200,7 @@ public class WorldGroupTests : Play
 		Until(() => Shown("WorldLayer/" + name));
 	}
 
-	// W6: another role that has a pet following it comes into the hero's scene with the pet, drawn at its follow size (Pet
+	// Another role that has a pet following it comes into the hero's scene with the pet, drawn at its follow size (Pet
 	// followScale, in ten-thousandths).
 	[Fact]
 	public void OtherRolesFollowPetComesIntoTheSceneAtItsSize()
@@ -220,7 +220,7 @@ public class WorldGroupTests : Play
 		}
 	}
 
-	// W6: another role standing in the hero's scene that sets a pet to follow brings it in at once. The server names the
+	// Another role standing in the hero's scene that sets a pet to follow brings it in at once. The server names the
 	// pet from its own tables: the client's table is held back while the server takes the follow, as a server of its own
 	// never holds it.
 	[Fact]
@@ -256,7 +256,7 @@ public class WorldGroupTests : Play
 		return request;
 	}
 
-	// W5: the scene name opens the map window on the area map, which shows the area's scenes from the server (areaMap);
+	// The scene name opens the map window on the area map, which shows the area's scenes from the server (areaMap);
 	// the world map tab shows the areas. A click on the scene the hero stands in is refused with a tip; a click on the
 	// other scene walks the hero there (through the city's gate) and closes the window; the route ends where the gate puts
 	// the hero, at (8, 8) of 青竹林.
@@ -286,7 +286,7 @@ public class WorldGroupTests : Play
 		Until(() => MissionGuidePathFinder.Instance.GetNextNpc() == null && Position() == "x:8 y:8");
 	}
 
-	// W6: another role (a second connection) entering the city shows in the world with its name; its planned walk
+	// Another role (a second connection) entering the city shows in the world with its name; its planned walk
 	// moves it; when it goes off line it leaves the world.
 	[Fact]
 	public void OtherPlayerEntersWalksAndLeaves()
@@ -315,7 +315,7 @@ public class WorldGroupTests : Play
 		return null;
 	}
 
-	// W8: in the city, which has no field monsters, the auto hang-up button is refused with a tip; in the bamboo forest
+	// In the city, which has no field monsters, the auto hang-up button is refused with a tip; in the bamboo forest
 	// it starts (one use of the day counted by the server), walks the hero round the hang-up areas, and stops again.
 	[Fact]
 	public void AutoHangUpRefusedInCityRunsInTheField()
@@ -340,7 +340,7 @@ public class WorldGroupTests : Play
 		Until(() => !GameServer.GameServerStub.PlayerOnline("挂机辛").onHook);
 	}
 
-	// W8: the day's hang-ups count against the role's own VIP level: a VIP1 role (five a day), which has used the three of a
+	// The day's hang-ups count against the role's own VIP level: a VIP1 role (five a day), which has used the three of a
 	// role without VIP, still starts one.
 	[Fact]
 	public void AutoHangUpAllowanceIsTheRolesOwnVip()
@@ -357,7 +357,7 @@ public class WorldGroupTests : Play
 		Assert.False(TipShown("今日挂机次数已用完"));
 	}
 
-	// W7: the clock's sprite shows the server's night on entering and turns with it; the bamboo forest, where it always
+	// The clock's sprite shows the server's night on entering and turns with it; the bamboo forest, where it always
 	// rains at night (its SceneMap row's weights), shows the rain.
 	[Fact]
 	public void DayNightClockAndWeatherFollowTheServer()
@@ -448,7 +448,7 @@ public class WorldJobsTests : Play
 		ProxyTestModule.Close();
 	}
 
-	// W9: a grade-up while the main UI shows plays the level effect on the grade, over the effect layer's backdrop; the
+	// A grade-up while the main UI shows plays the level effect on the grade, over the effect layer's backdrop; the
 	// effect goes when it has run, and the backdrop with it.
 	[Fact]
 	public void GradeUpPlaysTheLevelEffectOnTheMainUi()
@@ -465,7 +465,7 @@ public class WorldJobsTests : Play
 		Assert.False(Shown(EFFECT + "Bg"));
 	}
 
-	// W1: a buff prop used from the bag puts its buff in the main UI's buff pane with its time left; a click on it offers to
+	// A buff prop used from the bag puts its buff in the main UI's buff pane with its time left; a click on it offers to
 	// take it off, and the server takes it off the role and the pane. Taking off a buff the role doesn't carry is refused.
 	[Fact]
 	public void BuffPropShowsItsBuffOnTheMainUiUntilTakenOff()
@@ -501,7 +501,7 @@ public class WorldJobsTests : Play
 		Assert.Equal("您没有这个状态", ((cn.gecko.broadcast.ErrorResponse)actions.Handle(session, WorldGroupTests.Request("/player/removeBuff", 2101))).message);
 	}
 
-	// W5: the map window's scene tab lists the provinces of the area the hero stands in (AreaMap, ProvinceMap rows) and the
+	// The map window's scene tab lists the provinces of the area the hero stands in (AreaMap, ProvinceMap rows) and the
 	// scene's NPCs; a province lists its scenes in walking order from the area's scene. The scene the hero stands in is
 	// refused with a tip; another one closes the window and walks the hero there.
 	[Fact]
