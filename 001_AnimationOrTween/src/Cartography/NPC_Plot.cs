@@ -8,8 +8,8 @@ namespace Cartography
 
 namespace FluorineFx.IO.Readers
 {
-    internal interface IProtoReader
+    internal interface IAMFReader
     {
-        object ReadData(ProtoReader reader);
+        object ReadData(AMFReader reader);
     }
 }
