@@ -426,8 +426,7 @@ public class BlendController:IntensifyBaseController {
         // Inventory notifies are followed only while a request is pending; every success, failure,
         // timeout or give-up path unregisters, so slots are not changed by unrelated pack updates.
         RegisterPacketUpdateCallback();
-        var ds1 = PetEquipmentService.autoCompose(GetItemsFormatedString());
-        ServiceRequestAction.requestServer(ds1,I18nMessagesManager.gettext("正在一键合成..."),
+        ServiceRequestAction.requestServer(PetEquipmentService.autoCompose(GetItemsFormatedString()),I18nMessagesManager.gettext("正在一键合成..."),
                                                     OnRequestBlendsInOneSuccessed,
                                                     OnRequestBlendsInOneFailed,
                                                     OnRequestBlendsInOneTimeoutOrGiveup,
@@ -468,8 +467,7 @@ public class BlendController:IntensifyBaseController {
             return;
         }
         RegisterPacketUpdateCallback();
-        var ds1 = PetEquipmentService.compose(GetItemsFormatedString());
-        ServiceRequestAction.requestServer(ds1,I18nMessagesManager.gettext("正在合成..."),
+        ServiceRequestAction.requestServer(PetEquipmentService.compose(GetItemsFormatedString()),I18nMessagesManager.gettext("正在合成..."),
                                                     OnRequestBlendSucessed,
                                                     OnRequestBlendFailed,
                                                     OnRequestBlendTimeoutOrGiveup,
