@@ -496,7 +496,7 @@ public class GuildGroupTests : Play, System.IDisposable
 		Gone("帮众午");
 	}
 
-	// G: the guild is kept over a new login: a role that made its guild elsewhere logs in, and the function menu's guild
+	// The guild is kept over a new login: a role that made its guild elsewhere logs in, and the function menu's guild
 	// button opens its guild's info tab.
 	[Fact]
 	public void GuildIsKeptOverANewLogin()
