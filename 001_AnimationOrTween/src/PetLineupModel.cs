@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using FluorineFx.IO;
 using cn.gecko.player.msg;
 using cn.gecko.broadcast;
 
