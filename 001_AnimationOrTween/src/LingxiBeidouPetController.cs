@@ -308,12 +308,12 @@ public class LingxiBeidouPetController : MonoBehaviour {
 		int intimate = (int)(hole.intimate * intimateMulit + 0.5f);
 
 		long giveExp = 0;
-		int ll = 0;
-		long ll2 = 0;
-		long rr = 0;
-		long rr2 = 0;
-		int ret = AppUtils.GetPetToLevelByExpPoint(petDto, bagExp, ref ll, ref ll2, ref giveExp, ref rr2, ref rr);
-		mNewGrade = ll;
+		int newGrade = 0;
+		long newGradeExp = 0;
+		long gradeNeedExp = 0;
+		long gradeExp = 0;
+		int ret = AppUtils.GetPetToLevelByExpPoint(petDto, bagExp, ref newGrade, ref newGradeExp, ref giveExp, ref gradeExp, ref gradeNeedExp);
+		mNewGrade = newGrade;
 		// The reported experience is the raw total gained over all ticks, not what remains after
 		// levelling.
 		mNewExp = bagExp;
@@ -322,10 +322,10 @@ public class LingxiBeidouPetController : MonoBehaviour {
 		// has passed the player.
 		if(ret == 0 || ret == -2)
 		{
-			float progress = (float)((double)rr2 / (double)rr);
+			float progress = (float)((double)gradeExp / (double)gradeNeedExp);
 			progress = Mathf.Clamp01(progress);
 			petLevelSlider.sliderValue = progress;
-			petLevelPercentLabel.text = string.Format("{0}/{1}",rr2,rr);
+			petLevelPercentLabel.text = string.Format("{0}/{1}",gradeExp,gradeNeedExp);
 			petBeyondPlayerTipLabel.alpha = (ret == -2) ? 1f : 0f;
 		}
 		else
@@ -335,7 +335,7 @@ public class LingxiBeidouPetController : MonoBehaviour {
 		}
 
 		fromLevelLabel.text = "Lv " + mPetDto.grade;
-		toLevelLabel.text = "Lv " + ll;
+		toLevelLabel.text = "Lv " + newGrade;
 		petExpUpLabel.text = I18nMessagesManager.gettext("妖灵经验增加 ") + giveExp;
 
 		// Nothing to gain, so the confirm button is greyed out and its collider turned off.
