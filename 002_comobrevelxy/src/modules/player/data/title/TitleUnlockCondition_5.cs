@@ -1,18 +1,11 @@
-using ProtoBuf;
-using com.obrevel.xy.proto;
 namespace com.obrevel.xy.modules.player.data.title
 {
 	/// <summary>
 	/// The unlock condition for title logic type 5.
 	/// </summary>
-	public class TitleUnlockCondition_5:TitleUnlockCondition
+	public class TitleUnlockCondition_5 : TitleUnlockCondition
 	{
-		public TitleUnlockCondition_5()
-		{
-			// Type 5 is the win streak condition, and winStreak holds the streak count that is
-			// needed.
-			type = 5;
-		}
 
-		public int winStreak { get; set; }	}
+		public int winStreak;
+	}
 }

@@ -1,17 +1,10 @@
-using ProtoBuf;
-using com.obrevel.xy.proto;
 namespace com.obrevel.xy.modules.player.data.title
 {
 	/// <summary>
 	/// The unlock condition for title logic type 6.
 	/// </summary>
-	public class TitleUnlockCondition_6:TitleUnlockCondition
+	public class TitleUnlockCondition_6 : TitleUnlockCondition
 	{
-		public TitleUnlockCondition_6()
-		{
-			// Type 6 is the total wins condition, and winTimes holds the count that is needed.
-			type = 6;
-		}
-
-		public int winTimes { get; set; }	}
+		public int winTimes;
+	}
 }

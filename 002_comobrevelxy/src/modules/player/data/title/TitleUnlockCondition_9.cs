@@ -1,17 +1,11 @@
-using ProtoBuf;
-using com.obrevel.xy.proto;
 namespace com.obrevel.xy.modules.player.data.title
 {
 	/// <summary>
 	/// The unlock condition for title logic type 9.
 	/// </summary>
-	public class TitleUnlockCondition_9:TitleUnlockCondition
+	public class TitleUnlockCondition_9 : TitleUnlockCondition
 	{
-		public TitleUnlockCondition_9()
-		{
-			// Type 9 is the level condition, and level holds the level that is needed.
-			type = 9;
-		}
 
-		public int level { get; set; }	}
+		public int level;
+	}
 }
