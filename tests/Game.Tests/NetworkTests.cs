@@ -40,7 +40,7 @@ public class NetworkTests : IDisposable
 	/// <summary>The shipped server list with its port set to the test's listener; then the game's own connect.</summary>
 	void ConnectTo(int port)
 	{
-		string shipped = File.ReadAllText(Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "Resources", "Setting", "ServerList.txt"));
+		string shipped = File.ReadAllText(Path.Combine(Setup.Root, "Data", "Resources", "Setting", "ServerList.txt"));
 		string dir = Path.Combine(_root, "Data", "Resources", "Setting");
 		Directory.CreateDirectory(dir);
 		File.WriteAllText(Path.Combine(dir, "ServerList.txt"), Regex.Replace(shipped, "\"port\":\\s*\\d+", "\"port\": " + port));
@@ -55,7 +55,7 @@ public class NetworkTests : IDisposable
 
 	static int StartServer()
 	{
-		return GameServerStub.Start(0, Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData"));
+		return GameServerStub.Start(0, Path.Combine(Setup.Root, "Data", "StaticData"));
 	}
 
 	static void TickUntil(Func<bool> done)

@@ -39,12 +39,12 @@ public class Play : System.IDisposable
 	{
 		Setup.Client();
 		WorldView.FirstEnter = true;
-		int port = GameServer.GameServerStub.Start(0, Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData"));
+		int port = GameServer.GameServerStub.Start(0, Path.Combine(Setup.Root, "Data", "StaticData"));
 		string root = _root = Path.Combine(Path.GetTempPath(), "StartTests-" + System.Guid.NewGuid().ToString("N"));
 		string resources = Path.Combine(root, "Data", "Resources");
-		foreach (string file in Directory.GetFiles(Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "Resources"), "*", SearchOption.AllDirectories))
+		foreach (string file in Directory.GetFiles(Path.Combine(Setup.Root, "Data", "Resources"), "*", SearchOption.AllDirectories))
 		{
-			string to = Path.Combine(resources, Path.GetRelativePath(Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "Resources"), file));
+			string to = Path.Combine(resources, Path.GetRelativePath(Path.Combine(Setup.Root, "Data", "Resources"), file));
 			Directory.CreateDirectory(Path.GetDirectoryName(to));
 			File.Copy(file, to);
 		}

@@ -27,7 +27,7 @@ static class Setup
 	{
 		SocketManager.destroyInstance();
 		FrameLoop.Reset();
-		Application.SetRootFolder(Path.Combine(Root, "001_AnimationOrTween"));
+		Application.SetRootFolder(Root);
 		Resources.SetRootFolder(null);
 	}
 }

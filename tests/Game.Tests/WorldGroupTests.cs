@@ -401,7 +401,7 @@ public class SceneServiceTests
 	[Fact]
 	public void SceneServiceRefusesNpcOfAnotherSceneAndResetsPointOffMap()
 	{
-		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData")), new GameServer.PlayerStore());
+		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "Data", "StaticData")), new GameServer.PlayerStore());
 		GameServer.Session session = new GameServer.Session();
 		session.player = new GameServer.PlayerState { id = "p1", uid = 1, nickname = "甲", sceneId = 1001, x = 32, y = 18 };
 		Assert.IsType<com.obrevel.xy.modules.scene.dto.NpcTalkDto>(actions.Handle(session, Request("/scene/talk", 17001)));
@@ -495,7 +495,7 @@ public class WorldJobsTests : Play
 		Assert.False(p.buffUntil.ContainsKey(2101));
 		Assert.Empty(PlayerModel.Instance.GetPlayer().buffs);
 
-		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "001_AnimationOrTween", "Data", "StaticData")), new GameServer.PlayerStore());
+		GameServer.Actions actions = new GameServer.Actions(new GameServer.StaticTables(System.IO.Path.Combine(Setup.Root, "Data", "StaticData")), new GameServer.PlayerStore());
 		GameServer.Session session = new GameServer.Session();
 		session.player = p;
 		Assert.Equal("您没有这个状态", ((cn.gecko.broadcast.ErrorResponse)actions.Handle(session, WorldGroupTests.Request("/player/removeBuff", 2101))).message);
