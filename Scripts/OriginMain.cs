@@ -456,9 +456,9 @@ public class OriginMain : MonoBehaviour, IServiceProviderCallback
             {
                 int size = (int)(updateAssetsSize * 1024);
                 // Example: updateAssetsSize 2048 gives size 2,097,152 bytes, and at _percent 5 the
-                // bar shows 104,857 bytes. size * percent is done in int, so a total near 21 MB or
-                // more overflows before the division by 100.
-                int downloadBytes = size * (int)_percent / 100;
+                // bar shows 104,857 bytes. size * percent is done in long, so a total near 21 MB or
+                // more does not overflow before the division by 100.
+                int downloadBytes = (int)((long)size * (int)_percent / 100);
                 LoadingAssets(downloadBytes);
             }
         }
