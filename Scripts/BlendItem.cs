@@ -78,9 +78,10 @@ public class BlendItem :MonoBehaviour {
         _equipmentLabel.text = mEquipmentName;
         GeneralItem item = DataCache.getDtoByCls<GeneralItem>(GemId);
         Gem gem = item as Gem;
-        // Assumes GemId resolves to a Gem in DataCache; another item type would leave gem null
-        // here.
-        _equipmentLabel.color = AppUtils.GetColorByItemQuality(gem.quality);
+        // An empty row (GemId still 0) or another item type leaves gem null: the colour is kept.
+        if(gem != null) {
+            _equipmentLabel.color = AppUtils.GetColorByItemQuality(gem.quality);
+        }
         bool isEmpty = String.IsNullOrEmpty(_equipmentLabel.text);
         _equipmentLabel.alpha = isEmpty ? 0f : 1f;
     }
