@@ -210,7 +210,7 @@ public class TSStorageSlot : MonoBehaviour
 			} else {
 				// A swap also lifts the current item, so it has to pass the pick condition.
 				if (SendCustomPickConditionNotify(gameItem) == false) {
-					return null;
+					return fromItem_;
 				}
 
 				TSInvGameItem traceGameItem = gameItem;
