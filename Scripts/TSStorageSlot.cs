@@ -141,8 +141,10 @@ public class TSStorageSlot : MonoBehaviour
 			// With the default PickNormal, a click lifts one item: a stack of 5 leaves 4 here and
 			// 1 on the cursor.
 			int realNum = PressNumberOfPick(num);
-			// A count of 0 from PressNumberOfPick falls into the split branch, making an empty
-			// drag item and leaving the stack unchanged.
+			// A count of 0 from PressNumberOfPick refuses the pick, as a failed pick condition does.
+			if (realNum == 0) {
+				return null;
+			}
 			if (realNum == gameItem.Count) {
 				TSInvSlotItem traceSlotItem = new TSInvSlotItem();
 				TSInvGameItem traceGameItem = gameItem;
