@@ -227,11 +227,11 @@ public class TSStorageSlot : MonoBehaviour
 			}
 		} else {
 			// -1 (the default) places the whole stack, 0 refuses, and a positive count places that
-			// many: dropping 3 of 10 leaves 7 in the hand.
+			// many, at most the whole stack: dropping 3 of 10 leaves 7 in the hand.
 			int num = SendNumberOfPutNotify();
 			if (num == 0) {
 				return fromItem_;
-			} else if (num < 0) {
+			} else if (num < 0 || num > fromItem_.SelfItem.Count) {
 				num = fromItem_.SelfItem.Count;
 			}
 
