@@ -141,8 +141,10 @@ public class TSStorageSlot : MonoBehaviour
 			// With the default PickNormal, a click lifts one item: a stack of 5 leaves 4 here and
 			// 1 on the cursor.
 			int realNum = PressNumberOfPick(num);
-			// A count of 0 from PressNumberOfPick falls into the split branch, making an empty
-			// drag item and leaving the stack unchanged.
+			// A count of 0 from PressNumberOfPick refuses the pick, as a failed pick condition does.
+			if (realNum == 0) {
+				return null;
+			}
 			if (realNum == gameItem.Count) {
 				TSInvSlotItem traceSlotItem = new TSInvSlotItem();
 				TSInvGameItem traceGameItem = gameItem;
@@ -210,7 +212,7 @@ public class TSStorageSlot : MonoBehaviour
 			} else {
 				// A swap also lifts the current item, so it has to pass the pick condition.
 				if (SendCustomPickConditionNotify(gameItem) == false) {
-					return null;
+					return fromItem_;
 				}
 
 				TSInvGameItem traceGameItem = gameItem;
@@ -225,11 +227,11 @@ public class TSStorageSlot : MonoBehaviour
 			}
 		} else {
 			// -1 (the default) places the whole stack, 0 refuses, and a positive count places that
-			// many: dropping 3 of 10 leaves 7 in the hand.
+			// many, at most the whole stack: dropping 3 of 10 leaves 7 in the hand.
 			int num = SendNumberOfPutNotify();
 			if (num == 0) {
 				return fromItem_;
-			} else if (num < 0) {
+			} else if (num < 0 || num > fromItem_.SelfItem.Count) {
 				num = fromItem_.SelfItem.Count;
 			}
 
