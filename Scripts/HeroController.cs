@@ -17,12 +17,12 @@ public class HeroController : UnityEngine.MonoBehaviour {
 	void Start () 
 	{
 		cam = LayerManager.Instance.getWorldCamera();
+		myTransform=this.gameObject.transform;
 		anim = GetComponentInChildren<UnityEngine.Animation>();
 		if(anim == null){
 			return;
 		}
 		AppUtils.PlayAnimation(anim, "idle", true, null, UnityEngine.WrapMode.Loop, false);
-		myTransform=this.gameObject.transform;
 	}
 
 	// Update is called once per frame
