@@ -45,6 +45,7 @@ public class TitlePane : MonoBehaviour
 
         TitleCell titleCell = titleGo.GetComponent<TitleCell>();
         List<int> titleIds = PlayerModel.Instance.GetPlayer().titleIds;
+        titleCell.setData(dto, null, titleIds.IndexOf(dto.id) != -1, dto.id == PlayerModel.Instance.GetPlayer().titleId);
 
         _cells.Add(titleCell);
         this.gameObject.GetComponent<UITable>().Reposition();
