@@ -15,8 +15,7 @@ public class OfflineExp : MonoBehaviour
 		XYPlayerDto Player = PlayerModel.Instance.GetPlayer(); 
 		int vTime = Player.offlineTime;
 		int vT = (int)AppUtils.getBaseFactor(1483);
-		// vTime is capped by factor 1483, but the exp formula below uses the raw offlineTime, so
-		// only gold is capped.
+		// vTime is the offline time capped by factor 1483; both the exp and the gold below use it.
 		if (vTime > vT) vTime = vT;
 
 		float k = AppUtils.getBaseFactor(1474);
@@ -29,8 +28,8 @@ public class OfflineExp : MonoBehaviour
 		float _m = AppUtils.getBaseFactor(1481);
 
 		// (grade - 1) / _E normalises the level; at grade 1 both powers are 0 (when the exponents
-		// are positive), giving k × m / 60 × 24 × offlineTime.
-		mExp = (int)System.Math.Round(((k + (K - k) * System.Math.Pow(((Player.grade - 1) / (double)_E), E)) * (m + (_k - m) * System.Math.Pow(((Player.grade - 1) / (double)_E), _K))) / 60) * 24 * Player.offlineTime;
+		// are positive), giving k × m / 60 × 24 × vTime.
+		mExp = (int)System.Math.Round(((k + (K - k) * System.Math.Pow(((Player.grade - 1) / (double)_E), E)) * (m + (_k - m) * System.Math.Pow(((Player.grade - 1) / (double)_E), _K))) / 60) * 24 * vTime;
 
 		// Negative results from the factors are shown as 0.
 		if (mExp < 0)
