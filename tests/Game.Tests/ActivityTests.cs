@@ -351,6 +351,29 @@ public class ActivityTests : Play
 		Assert.Equal("没有可领取的离线经验", refused);
 	}
 
+	/// <summary>Off line longer than the 600 minutes of the cap: the window's exp is that of the 600 minutes, as its
+	/// gold is.</summary>
+	[Fact]
+	public void OfflineExpShownIsCappedAsTheGoldIs()
+	{
+		StartClient();
+		GameServer.PlayerState p = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole("offline2", "风无痕");
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline("风无痕")) != null);
+		}
+		Until(() => p.offlineAt != null);
+		p.offlineAt = p.offlineAt.Value.AddMinutes(-700);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "offline2";
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		string offline = "UILayer/OfflineExpPrefab(Clone)/OfflineExp/";
+		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		Assert.Equal("1200", Text(offline + "GoldLabel"));
+		Assert.Equal("14400", Text(offline + "ExpLabel"));
+	}
+
 	/// <summary>At grade 2 the assistant tells of the new-guy benefits: a click on its text points at the newbie button
 	/// (领取奖励); the next helper, of the seven-day targets, points at it too (有可完成的目标奖励).</summary>
 	[Fact]
