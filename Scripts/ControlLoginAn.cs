@@ -141,12 +141,13 @@ public class ControlLoginAn : MonoBehaviour
 	
 	/// <summary>
 	/// Adds a fresh collider on each call; OnClickBack destroys it, which keeps one collider per
-	/// forward pass.
+	/// forward pass. The register button's own collider, turned off by OnClickBack, is turned on.
 	/// </summary>
 	void InitInPutPanel()
 	{
 		InputPanel.SetActive(true);
 
+		RegisterButtonObj.GetComponent<BoxCollider>().enabled = true;
 		LoginButtonObj.AddComponent<BoxCollider>();
 		BoxCollider collider = LoginButtonObj.GetComponent<BoxCollider>();
 		collider.center =  new Vector3(220,0,0);
@@ -213,6 +214,7 @@ public class ControlLoginAn : MonoBehaviour
 	
 	void InitServerPanel()
 	{		
+		RegisterButtonObj.GetComponent<BoxCollider>().enabled = true;
 		LoginButtonObj.AddComponent<BoxCollider>();
 		BoxCollider collider = LoginButtonObj.GetComponent<BoxCollider>();
 		collider.center =  new Vector3(220,0,0);
@@ -321,10 +323,11 @@ public class ControlLoginAn : MonoBehaviour
 			// -110.74.
 			iTween.MoveTo(backBtnBg,iTween.Hash("x", BackBtnBGVector3.x-120f,"time",1f,"isLocal",true));
 			
-			// Removes the colliders added in InitInPutPanel or InitServerPanel so the next forward
-			// pass can add them again.
+			// Removes the collider added in InitInPutPanel or InitServerPanel so the next forward
+			// pass can add it again; the register button's own collider is only turned off, and
+			// the next forward pass turns it on.
 			Destroy(LoginButtonObj.GetComponent<BoxCollider>());
-			Destroy(RegisterButtonObj.GetComponent<BoxCollider>());
+			RegisterButtonObj.GetComponent<BoxCollider>().enabled = false;
 			
 			InputPanel.SetActive(false);
 			RegisterPanel.SetActive(false);
