@@ -378,7 +378,10 @@ public class MapAreasDataController
         }
     }
     public bool isSetup { get; private set; }
-    public bool isChecking { get; private set; }
+    // Volatile: the check's worker thread clears it last, and the main-thread readers wait for it
+    // to fall before they read the lists the worker wrote.
+    private volatile bool _isChecking;
+    public bool isChecking { get { return _isChecking; } private set { _isChecking = value; } }
     //--------
 
     public bool Setup()
