@@ -49,7 +49,7 @@ namespace GameServer
 		}
 
 		/// <summary>The StaticConfig rows of the offline exp: the factors of the formula, the least minutes off line, the
-		/// most minutes paid for in gold, the grade from which there is none.</summary>
+		/// most minutes paid for, the grade from which there is none.</summary>
 		const int CONFIG_OFFLINE_FACTOR = 1474, CONFIG_OFFLINE_CON_TIME = 1482, CONFIG_OFFLINE_MAX_TIME = 1483, CONFIG_OFFLINE_MAX_GRADE = 1484;
 		const int TRACE_OFFLINE_EXP = 2307;
 
@@ -59,13 +59,13 @@ namespace GameServer
 			return row != null ? float.Parse(row.value, System.Globalization.CultureInfo.InvariantCulture) : 0f;
 		}
 
-		/// <summary>receiveFreeExp() / receiveFree3Exp(): the exp of the minutes off line (the formula of the client's
-		/// window), once; the threefold take costs the gold of the minutes (capped). Refused below the least minutes, from
+		/// <summary>receiveFreeExp() / receiveFree3Exp(): the exp of the minutes off line, capped (the formula of the client's
+		/// window), once; the threefold take costs the gold of those minutes. Refused below the least minutes, from
 		/// the top grade, and when the gold is short.</summary>
 		GeneralResponse ReceiveOfflineExp(Session session, int times)
 		{
 			PlayerState p = session.player;
-			int minutes = p.offlineMinutes;
+			int minutes = (int)Math.Min(p.offlineMinutes, Factor(CONFIG_OFFLINE_MAX_TIME));
 			if (minutes < Factor(CONFIG_OFFLINE_CON_TIME) || p.grade >= Factor(CONFIG_OFFLINE_MAX_GRADE))
 			{
 				return Error("没有可领取的离线经验");
@@ -76,7 +76,7 @@ namespace GameServer
 			long exp = Math.Max(0, (long)Math.Round((k + (K - k) * Math.Pow(level, E)) * (m + (k2 - m) * Math.Pow(level, K2)) / 60) * 24 * minutes);
 			if (times > 1)
 			{
-				int gold = Math.Max(0, (int)Math.Round(Math.Ceiling(p.grade / 10.0) * Math.Min(minutes, Factor(CONFIG_OFFLINE_MAX_TIME)) / m2 * 2, 0));
+				int gold = Math.Max(0, (int)Math.Round(Math.Ceiling(p.grade / 10.0) * minutes / m2 * 2, 0));
 				if (p.gold < gold)
 				{
 					return Error("元宝不足");
