@@ -128,13 +128,13 @@ public class BattleChangeController : MonoBehaviour {
         PrintElements(mFirst.elements);
         GameDebuger.Log("mFirst.totalVolume = " + volume);
 
-        // With no saved bench, this list is built from lineup.first.
+        // With no saved bench, this list is built from lineup.bench.
         List<LineupPetDto> benchPetList = null;
         if (BattleChangeModel.Instance.GetSetSecondLineUpList() != null) {
             benchPetList = BattleChangeModel.Instance.GetSetSecondLineUpList();
         } else {
             benchPetList = new List<LineupPetDto>();
-            foreach (LineupPetDto petDto in lineup.first) {
+            foreach (LineupPetDto petDto in lineup.bench) {
                 LineupPetDto tmp = new LineupPetDto();
                 tmp.aiId = petDto.aiId;
                 tmp.petDto = petDto.petDto;
