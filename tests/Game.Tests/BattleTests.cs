@@ -106,6 +106,13 @@ public class BattleTests
 		return null;
 	}
 
+	/// <summary>Runs frames until the object at path shows.</summary>
+	static GameObject Await(string path)
+	{
+		for (int i = 0; i < 400 && GameObject.Find("/" + path) == null; i++) FrameLoop.Tick(0.05f);
+		return GameObject.Find("/" + path);
+	}
+
 	/// <summary>The report closes itself after its countdown and takes the battle down.</summary>
 	static void RunToEnd()
 	{
@@ -159,6 +166,28 @@ public class BattleTests
 		Assert.Equal(shown, report.resultSprite.spriteName);
 		Assert.Equal(MonsterController.MonsterSide.Player, BattleManager.Instance.GetBattleController().GetMonsterFromSoldierID("a").side);
 		RunToEnd();
+	}
+
+	/// <summary>In an auto battle (no lineup kept for the switch) the switch window shows the role's lineup: its starter, and its bench on the bench row.</summary>
+	[Fact]
+	public void SwitchWindowOfAnAutoBattleShowsTheLineupsBench()
+	{
+		GameScene();
+		PetDto starter = new PetDto { id = "a", name = "首发", pet = new Pet { population = 1 } };
+		PetDto reserve = new PetDto { id = "c", name = "替补", pet = new Pet { population = 1 } };
+		PetCageModel.Instance.addPet(new List<PetDto> { starter, reserve });
+		PlayerModel.Instance.getLineupDto().first.Add(new LineupPetDto { petDto = starter, position = 0 });
+		PlayerModel.Instance.getLineupDto().bench.Add(new LineupPetDto { petDto = reserve, position = 0 });
+		PveGameVideo video = Video(Side("p1", "a", 100), Side("npc", "b", 80));
+		video.auto = true;
+		BattleManager.Instance.PlayBattle(video);
+		FrameLoop.Tick(0.05f);
+
+		UICamera.Click(Await("UILayer/BattleSceneUIPrefab(Clone)/Anchor-Right/InstructionPanel/ChangePetButton"));
+		PetLineupCell[] first = Await("UILayer/BattleChangePrefab(Clone)/First").GetComponentsInChildren<PetLineupCell>();
+		PetLineupCell[] bench = Await("UILayer/BattleChangePrefab(Clone)/Bench").GetComponentsInChildren<PetLineupCell>();
+		Assert.Equal("首发", first[0].nameLabel.text);
+		Assert.Equal("替补", bench[0].nameLabel.text);
 	}
 }
 
