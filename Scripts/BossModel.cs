@@ -45,9 +45,9 @@ BossModel : IDtoListenerExcute
 			{
 				_sceneId = notify.sceneId;
 			}
+			_isInActivity = notify !=null;
 			if (OnBossActivityEnter != null)
 			{
-				_isInActivity = notify !=null;
 				OnBossActivityEnter(notify !=null);
 			}
 		});
