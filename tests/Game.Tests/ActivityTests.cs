@@ -314,26 +314,34 @@ public class ActivityTests : Play
 		Until(() => Find(journal + "Content/Grid/0000000001/UILabel") != null && Text(journal + "Content/Grid/0000000001/UILabel") == "你的名字渐渐为人所知。");
 	}
 
+	/// <summary>Makes the role on another connection, sets it off line for the minutes given, and logs it in on the
+	/// client until the offline exp window shows its exp.</summary>
+	GameServer.PlayerState LogInAfterOffline(string account, string name, int minutes, string offline)
+	{
+		StartClient();
+		GameServer.PlayerState p = null;
+		using (OtherClient other = new OtherClient())
+		{
+			other.MakeRole(account, name);
+			Until(() => (p = GameServer.GameServerStub.PlayerOnline(name)) != null);
+		}
+		Until(() => p.offlineAt != null);
+		p.offlineAt = p.offlineAt.Value.AddMinutes(-minutes);
+		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = account;
+		FrameLoop.Tick(1f / 30f);
+		Click(LOGIN + "StartGameBtn");
+		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		return p;
+	}
+
 	/// <summary>The role, made and left by another connection half an hour ago, logs in on the client: the world's first
 	/// entry opens the offline exp window with the exp of the thirty minutes; the threefold take wants 60 gold the role
 	/// lacks (the recharge question shows, nothing taken); the plain take raises the role to grade 3, once.</summary>
 	[Fact]
 	public void OfflineExpOfTheMinutesOffLineIsTakenOnce()
 	{
-		StartClient();
-		GameServer.PlayerState p = null;
-		using (OtherClient other = new OtherClient())
-		{
-			other.MakeRole("offline1", "云天行");
-			Until(() => (p = GameServer.GameServerStub.PlayerOnline("云天行")) != null);
-		}
-		Until(() => p.offlineAt != null);
-		p.offlineAt = p.offlineAt.Value.AddMinutes(-30);
-		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "offline1";
-		FrameLoop.Tick(1f / 30f);
-		Click(LOGIN + "StartGameBtn");
 		string offline = "UILayer/OfflineExpPrefab(Clone)/OfflineExp/";
-		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		GameServer.PlayerState p = LogInAfterOffline("offline1", "云天行", 30, offline);
 		Assert.Equal("720", Text(offline + "ExpLabel"));
 		Assert.Equal("60", Text(offline + "GoldLabel"));
 		Click(offline + "TripleTakeBtn");
@@ -356,20 +364,8 @@ public class ActivityTests : Play
 	[Fact]
 	public void OfflineExpShownIsCappedAsTheGoldIs()
 	{
-		StartClient();
-		GameServer.PlayerState p = null;
-		using (OtherClient other = new OtherClient())
-		{
-			other.MakeRole("offline2", "风无痕");
-			Until(() => (p = GameServer.GameServerStub.PlayerOnline("风无痕")) != null);
-		}
-		Until(() => p.offlineAt != null);
-		p.offlineAt = p.offlineAt.Value.AddMinutes(-700);
-		Find(LOGIN + "Account/NameInput").GetComponent<UIInput>().text = "offline2";
-		FrameLoop.Tick(1f / 30f);
-		Click(LOGIN + "StartGameBtn");
 		string offline = "UILayer/OfflineExpPrefab(Clone)/OfflineExp/";
-		Until(() => Find(offline + "ExpLabel") != null && Text(offline + "ExpLabel") != "");
+		LogInAfterOffline("offline2", "风无痕", 700, offline);
 		Assert.Equal("1200", Text(offline + "GoldLabel"));
 		Assert.Equal("14400", Text(offline + "ExpLabel"));
 	}
